@@ -1,0 +1,430 @@
+using Microsoft.VisualBasic;
+using System;
+using System.Windows.Forms;
+
+namespace MineTra
+{
+	public partial class FormFacoryCalibrationMicroPAQ
+	{
+		public enum DoCorrectionByteModeDef
+		{
+			Waiting = 0,
+			Init = 1,
+			StartInitInstrument = 2,
+			WaitInitInstrumnent = 3,
+			InitDevice = 4,
+			WaitInitDevice = 5,
+			NewCustomSetting = 6,
+			WaitNewCustomSetting = 7,
+			StartCorrect = 8,
+			StartCorrectWaitInstrument = 9,
+			StartUpDateDevice = 10,
+			StartUpDateDeviceWait = 11,
+			StartMeassureCurrent = 12,
+			StartMeassureCurrentWaitDevice = 13,
+			StartMeassureFineCurrent = 14,
+			StartMeassureFineCurrentWaitDevice = 15,
+			StartFineUpDateDevice = 16,
+			StartFineUpDateDeviceWait = 17,
+			StartFineMeassureCurrent = 18,
+			StartFineMeassureCurrentWaitDevice = 19,
+			MeasuringResult = 20,
+			MeasuringContinue = 21,
+			MeasuringReady = 22,
+			SaveCorrectionByte = 23,
+			WaitSaveCorrectionByte = 24,
+			RestoreDevice = 25,
+			WaitRestoreDevice = 26,
+			DeviceReadyEnd = 27,
+			DeviceMeasuringErrorEnd = 28,
+			DeviceMeasuringError = 29,
+			ErrorUndef = 30,
+			ErrorState = 31,
+			ErrorCommunication = 32,
+			ErrorMeasuring = 33,
+			FinalOutAlways = 34,
+			WaitCommunication = 35
+		}
+
+		public enum WarmingUpStateDef
+		{
+			Init = 0,
+			Start = 1,
+			SetupRTDInstrument = 2,
+			SetupRTDInstrumentWait = 3,
+			SetupMultimeterInstrument = 4,
+			SetupMultimeterInstrumentWait = 5,
+			Measuring = 6,
+			FinishOk = 7,
+			FinishError = 8,
+			Waiting = 9,
+			ErrorState = 10,
+			ErrorDrift = 11,
+			ErrorMeasuring = 12,
+			FinishAlwaysOut = 13,
+			Stoped = 14
+		}
+
+		/// <summary>
+		/// Timer-driven warm-up state machine: one state step per tick.
+		/// WarmingUpStateTimeoutCounter counts ticks without progress; states that make progress
+		/// reset it, so any state stuck for more than SizeOfSamples ticks is forced into
+		/// ErrorState.
+		/// </summary>
+		public void TimerWarmingUp_Tick(object sender, EventArgs e)
+		{
+			WarmingUpStateTimeoutCounter += 1;
+			// This check runs before the switch, so the error state replaces whatever state was
+			// pending on this tick.
+			if (WarmingUpStateTimeoutCounter > SizeOfSamples)
+			{
+				WarmingUpStateMode = WarmingUpStateDef.ErrorState;
+			}
+			switch (WarmingUpStateMode)
+			{
+				case WarmingUpStateDef.Init:
+					TimerWarmingUp.Interval = CalibrationTimerSetupDevice;
+
+					TimeCounter = 0;
+					//clear samples to zerro
+
+					for (int n1 = 0, loopTo = SizeOfSamples - 1; n1 <= loopTo; n1++)
+					{
+						DiffCurrent[n1] = 0L;
+					}
+
+					WarmingUpStateMode = WarmingUpStateDef.Start;
+					break;
+
+				case WarmingUpStateDef.Start:
+					WarmingUpStateMode = WarmingUpStateDef.SetupRTDInstrument;
+					break;
+
+				case WarmingUpStateDef.SetupRTDInstrument:
+					// The same set-point command goes to whichever reference calibrator is
+					// selected on the start form.
+					if (! StartCalibration201.Default.RadioButtonMartel.Checked)
+					{
+						FormFluke525A.Default.TextBoxCommand.Text = "400.00";
+						FormFluke525A.Default.ButtonSendToFluke525A_Click(sender, e);
+					}
+					else
+					{
+						FormMartel3001.Default.TextBoxCommand.Text = "400.00";
+						FormMartel3001.Default.ButtonSendCommand_Click(sender, e);
+					}
+
+					WarmingUpStateMode = WarmingUpStateDef.SetupRTDInstrumentWait;
+					DelayCounter = (new Microsoft.VisualBasic.Devices.Computer()).Clock.TickCount;
+					break;
+
+				case WarmingUpStateDef.SetupRTDInstrumentWait:
+					{
+						int tid = (new Microsoft.VisualBasic.Devices.Computer()).Clock.TickCount;
+						// Waits more than 600 ms of Clock.TickCount after the set-point command
+						// before the first reading. Math.Abs keeps the comparison positive if the
+						// tick count wraps.
+						if (Math.Abs(tid - DelayCounter) > 600)
+						{
+							WarmingUpStateMode = WarmingUpStateDef.SetupMultimeterInstrument;
+							CorrectionByteErrorCounter = 0;
+						}
+					}
+					break;
+
+				case WarmingUpStateDef.SetupMultimeterInstrument:
+					// Resetting here keeps the setup delay from counting against the measuring
+					// timeout.
+					WarmingUpStateTimeoutCounter = 0;
+
+					// StartCurrent uses the same scaling as the readings in Measuring, so the
+					// drift differences compare like with like.
+					StartCurrent = (int)(double.Parse(FormatTo4Decimal(ReadCurrent(sender, e))) / 10d);
+					// The first sample slot is always 0, because there is no earlier reading yet.
+					DiffCurrent[TimeCounter] = StartCurrent - StartCurrent;
+					PresentCurrent = StartCurrent;
+
+					// TimeCounter indexes DiffCurrent, so it must stay below SizeOfSamples. The
+					// Measuring exit test depends on CalibrationWarmingUp for that.
+					TimeCounter += 1;
+
+					TimerWarmingUp.Interval = CalibrationStep_5_1_max;
+
+					StopCounter = 0;
+
+					ClockStartTime = DateAndTime.Now;
+					FormCalibrationControl.Default.RichTextBoxInfo.AppendText("\r" + "\n" + "Warming Up Starttime = " + ClockStartTime + "\r" + "\n");
+
+					WarmingUpStateMode = WarmingUpStateDef.Measuring;
+					break;
+
+				case WarmingUpStateDef.SetupMultimeterInstrumentWait:
+					break;
+
+				case WarmingUpStateDef.Measuring:
+					LastCurrent = PresentCurrent;
+
+					// The reading is padded to four decimals, parsed, divided by 10 and truncated
+					// to int. For example, "12.5" becomes "12.5000", then 1.25, then 1.
+					PresentCurrent = (int)(double.Parse(FormatTo4Decimal(ReadCurrent(sender, e))) / 10d);
+					FinalCurrent = (int)PresentCurrent;
+					DiffCurrent[TimeCounter] = LastCurrent - PresentCurrent;
+
+					// A step counts as stable when the change from the previous reading is within
+					// plus or minus 2 in the scaled units. One bigger step resets the run of
+					// stable readings.
+					if (DiffCurrent[TimeCounter] <= 2L & DiffCurrent[TimeCounter] >= -2L)
+					{
+						StopCounter += 1;
+					}
+					else
+					{
+						StopCounter = 0;
+					}
+
+					TimeCounter += 1;
+
+					WarmingUpStateTimeoutCounter = 0;
+
+
+					// Warm-up ends after more than CalibrationWarmingUp samples or after six
+					// consecutive stable readings (StopCounter > 5), whichever comes first. Both
+					// paths go to FinishOk.
+					if (TimeCounter > CalibrationWarmingUp | StopCounter > 5)
+					{
+						object VBMathTemp = FinalCurrent - StartCurrent;
+						WarmingUpStateMode = WarmingUpStateDef.FinishOk;
+						FormCalibrationControl.Default.RichTextBoxInfo.AppendText("StartCurrent = " + StartCurrent + "   " + "StopCurrent = " + FinalCurrent + "   " + "DiffCurrent = " + VBMathTemp + "" + "\r" + "\n");
+						FormCalibrationControl.Default.RichTextBoxInfo.AppendText("TimeCounter = " + TimeCounter + "   " + "StopCounter = " + StopCounter + "" + "\r" + "\n");
+
+
+						ClockStopTime = DateAndTime.Now;
+						FormCalibrationControl.Default.RichTextBoxInfo.AppendText("Warming Up Finishtime = " + ClockStopTime + "\r" + "\n");
+
+
+						TimerWarmingUp.Interval = CalibrationTimerSetupDevice;
+
+						TimeSpan TotalTime = (ClockStopTime - ClockStartTime);
+						if (!FormCalibrationControl.Default.UpDateTempLogFile(TextBoxSerialNumber.Text + "\t" + ClockStartTime + "\t" + StartCurrent.ToString() + "\t" + ClockStopTime + "\t" + FinalCurrent.ToString() + "\t" + TotalTime.ToString()))
+						{
+							FormCalibrationControl.Default.RichTextBoxInfo.AppendText("Error writing to logfile");
+						}
+					}
+					break;
+				case WarmingUpStateDef.FinishOk:
+					FormCalibrationControl.Default.RichTextBoxInfo.AppendText("Warming Up Ok " + "\r\n");
+					FormCalibrationControl.Default.RichTextBoxInfo.Text = FormCalibrationControl.Default.RichTextBoxInfo.Text + "______________________________________________________________\n";
+					FormCalibrationControl.Default.RichTextBoxInfo.Text = FormCalibrationControl.Default.RichTextBoxInfo.Text + "\n";
+					FormCalibrationControl.Default.RichTextBoxInfo.Text = FormCalibrationControl.Default.RichTextBoxInfo.Text + "No" + "\t" + "Range" + "\t\t" + "Gain" + "\t" + "Spann" + "\t" + "Lower Range" + "\t" + "Upper Range" + "\t" + "Lin RTD" + "\t" + "Measure Final" + "\t" + "Register     " + "\n";
+
+					TimerCalibrationMode = 1000;
+					LastTimerCalibrationMode = TimerCalibrationMode;
+
+					// TYPE 4 starts the calibration run at CalibrationStep_OPC_1 instead of mode
+					// 1000.
+					int Result = ModuleXTR108.TYPE;
+					if (Result == 4)
+					{
+						TimerCalibrationMode = CalibrationStep_OPC_1;
+						LastTimerCalibrationMode = TimerCalibrationMode;
+					}
+
+					// FinishAlwaysOut hands control to TimerCalibration on the next tick, which
+					// then runs from TimerCalibrationMode.
+					WarmingUpStateMode = WarmingUpStateDef.FinishAlwaysOut;
+					break;
+				case WarmingUpStateDef.FinishError:
+					break;
+				case WarmingUpStateDef.Waiting:
+					break;
+
+				case WarmingUpStateDef.ErrorState:
+					TimerWarmingUp.Interval = CalibrationTimerSetupDevice;
+					WarmingUpStateTimeoutCounter = 0;
+					// Error codes used by the warm-up: 14 is a state timeout, 15 is a measuring
+					// error and 16 is drift.
+					CalibrationError = 14;
+					TimerCalibrationMode = CalibrationErrorHandler;
+					// The timer is disabled while the message box is open, so ticks don't re-enter
+					// this handler, then re-enabled so FinishAlwaysOut can run.
+					TimerWarmingUp.Enabled = false;
+
+					if (FormCalibrationControl.Default.CheckBoxMessage.Checked)
+					{
+						MessageBox.Show("Error in Warming Up Error in state timeout , program is stoped");
+					}
+					TimerWarmingUp.Enabled = true;
+					WarmingUpStateMode = WarmingUpStateDef.FinishAlwaysOut;
+					break;
+
+				case WarmingUpStateDef.ErrorDrift:
+					TimerWarmingUp.Interval = CalibrationTimerSetupDevice;
+					WarmingUpStateTimeoutCounter = 0;
+					CalibrationError = 16;
+					TimerCalibrationMode = CalibrationErrorHandler;
+					TimerWarmingUp.Enabled = false;
+
+					if (FormCalibrationControl.Default.CheckBoxMessage.Checked)
+					{
+						MessageBox.Show("Error in Warming Up Drift to high");
+					}
+					TimerWarmingUp.Enabled = true;
+					WarmingUpStateMode = WarmingUpStateDef.FinishAlwaysOut;
+					break;
+				case WarmingUpStateDef.ErrorMeasuring:
+					TimerWarmingUp.Interval = CalibrationTimerSetupDevice;
+					WarmingUpStateTimeoutCounter = 0;
+					CalibrationError = 15;
+					TimerCalibrationMode = CalibrationErrorHandler;
+					TimerWarmingUp.Enabled = false;
+
+					if (FormCalibrationControl.Default.CheckBoxMessage.Checked)
+					{
+						MessageBox.Show("Error in Warming Up Mesuring error");
+					}
+					TimerWarmingUp.Enabled = true;
+					WarmingUpStateMode = WarmingUpStateDef.FinishAlwaysOut;
+					break;
+
+				case WarmingUpStateDef.FinishAlwaysOut:
+					TimerWarmingUp.Enabled = false;
+					TimerCalibration.Enabled = true;
+					break;
+			}
+		}
+
+		/// <summary>
+		/// Decrements Time by one and stops at zero. A value of zero is returned unchanged.
+		/// </summary>
+		private int TestCalibrationTime(int Time)
+		{
+			int TestCalibrationTimeRet = default;
+			TestCalibrationTimeRet = Time;
+
+			if (Time != 0)
+			{
+				Time -= 1;
+				TestCalibrationTimeRet = Time;
+			}
+			return TestCalibrationTimeRet;
+
+		}
+
+		/// <summary>
+		/// Pads a numeric string with zeros so it has four decimals when the integer part has one
+		/// or two digits. With no point, ".0000" is appended. Other positions of the point are
+		/// returned unchanged. For example, "3.1" becomes "3.1000" and "12.5" becomes "12.5000".
+		/// </summary>
+		private string FormatTo4Decimal(string InString)
+		{
+			string FormatTo4DecimalRet = default;
+
+			// Fill 0 to result string
+
+			int InStringLength = 0;
+			int DecimalPointIndex = 0;
+			int DecimalCount = 0;
+
+			string Add = "";
+
+			InStringLength = 0;
+			DecimalCount = 0;
+			Add = "";
+
+
+			FormatTo4DecimalRet = InString;
+
+			InStringLength = InString.Length;
+			// Strings.InStr is 1-based and returns 0 when no point is found.
+			DecimalPointIndex = (int)Strings.InStr(InString, ".");
+
+			switch (DecimalPointIndex - 0)
+			{
+				case 0:
+					Add = ".0000";
+					break;
+				case 1:
+					break;
+				case 2:
+					if (InStringLength < 6)
+					{
+						DecimalCount = 6 - InStringLength;
+					}
+					break;
+				case 3:
+					if (InStringLength < 7)
+					{
+						DecimalCount = 7 - InStringLength;
+					}
+					break;
+			}
+
+			while ((DecimalCount != 0))
+			{
+				Add = Add + "0";
+				DecimalCount -= 1;
+			}
+			FormatTo4DecimalRet = InString + "" + Add;
+
+			return FormatTo4DecimalRet;
+		}
+
+		public void ButtonStartCalibration_Click(object sender, EventArgs e)
+		{
+			TimerCalibrationMode = 0;
+			TimerCalibration.Enabled = true;
+		}
+
+		/// <summary>
+		/// Disables every timer and resets each state machine so that no pending tick resumes a
+		/// stopped run.
+		/// </summary>
+		public void ButtonStopCalibration_Click(object sender, EventArgs e)
+		{
+			LabelNumber.Text = "STOP";
+
+			DoOneMeasureMode = 0;
+			TimerOneMeasure.Enabled = false;
+
+			TimerCalibrationMode = CalibrationStop;
+			TimerCalibration.Enabled = false;
+
+			TimerWarmingUp.Enabled = false;
+			WarmingUpStateMode = WarmingUpStateDef.Stoped;
+
+			TimerCorrectionByte.Enabled = false;
+			DoCorrectionByteMode = DoCorrectionByteModeDef.Waiting;
+
+			TimerStatus = 0;
+			TimerCounter = 0;
+			TimerDelay.Enabled = false;
+
+			// A device marked as new gets its factory data cleared when the run is stopped.
+			if (ModuleDravaZo.NewDevice)
+			{
+				FormCalibrationControl.Default.RichTextBoxInfo.AppendText("Devices serial number is clearing " + "\r\n");
+				FormCalibration.Default.ButtonClearFacory_Click(sender, e);
+			}
+		}
+
+		public void TimerOneMeasure_Tick(object sender, EventArgs e)
+		{
+			DoOneMeasure(sender, e);
+		}
+
+		public void ButtonFluke_Click(object sender, EventArgs e)
+		{
+			FormFluke525A.Default.Show();
+		}
+
+		public void ButtonAgilent_Click(object sender, EventArgs e)
+		{
+			FormAgilent.Default.Show();
+		}
+
+		public void ButtonMartel_Click(object sender, EventArgs e)
+		{
+			FormMartel3001.Default.Show();
+		}
+	}
+}

@@ -1,0 +1,52 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.Versioning;
+using System.Windows.Forms;
+using GalaSoft.MvvmLight.Messaging;
+using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
+
+namespace MineTra
+{
+	public partial class Form_1601 : FormTransmitter
+	{
+		/// <summary>
+		/// State codes for the log step sequence. Values are explicit and spaced by ten, with 15
+		/// placed between connect and disconnect, so the numeric order follows the step order.
+		/// </summary>
+		private enum LogModeDEf : int
+		{
+            LogInit = 0,
+            LogConnect = 10,
+            LogWaitConnect = 15,
+            LogDissconect = 20,
+            LogErrorConnect = 30,
+            LogWriting = 40,
+            LogWaitingAnswer = 50,
+            LogSortedANswerr = 60,
+            LogError = 70,
+            LogFinishOk = 80,
+            LogEndErrorMessage = 90,
+            LogFinishLogging = 100
+        }
+
+        /// <summary>
+        /// Measuring step codes; each member holds the same number as its LogModeDEf counterpart,
+        /// so both sequences share one numbering.
+        /// </summary>
+        private enum SystemMeasuringDef : int
+		{
+            SysInit = 0,
+            SysConnect = 10,
+            SysWaitConnect = 15,
+            SysDissconect = 20,
+            SysErrorConnect = 30,
+            SysWriting = 40,
+            SysWaitingAnswer = 50,
+            SysSortedANswerr = 60,
+            SysError = 70,
+            SysFinishOk = 80,
+            SysEndErrorMessage = 90,
+            SysFinishMeasuring = 100
+        }
+	}
+}

@@ -1,0 +1,10 @@
+namespace MineTra
+{
+	internal sealed class ModuleParameterCommand
+	{
+		/// <summary>
+		/// Public static flag that every caller shares.
+		/// </summary>
+		public static bool OldParamerSetup;
+	}
+}
