@@ -6,7 +6,7 @@ using System.Windows.Threading;
 using MineTra.Resources.Texts;
 using MineTra.Services;
 using GalaSoft.MvvmLight.Ioc;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using log4net;
 using log4net.Repository.Hierarchy;
 

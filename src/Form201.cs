@@ -11,7 +11,7 @@ namespace MineTra
 
     
     using System.Resources;
-    using Microsoft.Practices.ServiceLocation;
+    using CommonServiceLocator;
     using MineTra.Services;
     [DesignerGenerated()]
 	public partial class Form201 : FormTransmitter

@@ -2,7 +2,7 @@ namespace MineTra
 {
     using global::MineTra.Properties;
     using global::MineTra.Services;
-    using global::Microsoft.Practices.ServiceLocation;
+    using global::CommonServiceLocator;
     using global::Microsoft.VisualBasic;
     using global::Microsoft.VisualBasic.CompilerServices;
     using global::System;

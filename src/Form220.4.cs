@@ -1,9 +1,7 @@
 using System;
 using System.Windows.Forms;
-using DMD_Support.HART_Commands;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
-using NamurNE131;
 using MineTra.My.Resources;
 using System.Runtime.Remoting.Lifetime;
 

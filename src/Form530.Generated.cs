@@ -1,15 +1,9 @@
 using System.Windows.Forms;
 using MineTra.My;
 using MineTra.My.Resources;
-using MineTraServices.Entities;
 using GalaSoft.MvvmLight.Messaging;
-using CommonTypes;
 using MineTra;
-using MineTraData;
-using MineTraServices.Services;
-using Microsoft.Practices.ServiceLocation;
-using AnalogOutputCurveLib;
-using DesktopEnhancementControls;
+using CommonServiceLocator;
 using System.Runtime.CompilerServices;
 using System.Runtime.Versioning;
 using System.Windows;

@@ -5,18 +5,9 @@ using System.Windows.Forms;
 
 namespace MineTra
 {
-	[global::Microsoft.VisualBasic.CompilerServices.DesignerGenerated]
-	public class FormFacoryCalibrationMicroPAQ : Form
+	public partial class FormFacoryCalibrationMicroPAQ : Form
 	{
-		public const int CalibrationInitObjectReady = 40;
 
-		public ComboBox ComboBoxSpann;
-
-		public ComboBox ComboBoxGain;
-
-		public TextBox TextBoxRTDHigh;
-
-		public TextBox TextBoxTempHigh;
 
 		/// <summary>
 		/// Shows temperature in Kelvin and the matching sensor resistance for a Celsius input; the

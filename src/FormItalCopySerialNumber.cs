@@ -60,7 +60,7 @@ namespace MineTra
             ButtonSave.Click += ButtonSave_Click;
             TextBoxFileName = new TextBox();
             TextBoxFileName.MouseHover += TextBoxFileName_MouseHover;
-            SaveFileDialog1 = new SaveFileDialog();
+            SaveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
             ToolTip1 = new ToolTip(components);
             RichTextBox1 = new RichTextBox();
             Label4 = new Label();
@@ -291,7 +291,7 @@ namespace MineTra
         internal Button ButtonSaveAS;
         internal Button ButtonSave;
         internal TextBox TextBoxFileName;
-        internal SaveFileDialog SaveFileDialog1;
+        internal System.Windows.Forms.SaveFileDialog SaveFileDialog1;
         internal ToolTip ToolTip1;
         internal RichTextBox RichTextBox1;
         internal Label Label4;

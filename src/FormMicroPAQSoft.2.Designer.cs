@@ -11,10 +11,6 @@ namespace MineTra
 	[global::Microsoft.VisualBasic.CompilerServices.DesignerGenerated()]
 	public partial class FormMicroPAQSoft : Form
 {
-		public FormMicroPAQSoft()
-		{
-			InitializeComponent();
-		}
 
 	//Required by the Windows Form Designer
 

@@ -5,7 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using MineTra.Properties;
 using MineTra;
-using My.Resources;
+using MineTra.My.Resources;
 
 namespace MineTra
 {

@@ -57,6 +57,7 @@ public class FormValidated : Form
     errorProvider.BlinkStyle = ErrorBlinkStyle.NeverBlink;
     // Validation runs continuously from the timer, so the error state follows edits without
     // needing focus changes.
+    timerValidate.Tick += TimerValidate_Tick;
     timerValidate.Start();
     // The settings object outlives the form, so this handler is detached in FormClosing to avoid
     // updating a closed form.

@@ -676,7 +676,7 @@ namespace MineTra
             {
                 SystemErrorCorrectionOff();
 
-                MineTra.Services.IBrandService brandService = Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<MineTra.Services.IBrandService>();
+                MineTra.Services.IBrandService brandService = CommonServiceLocator.ServiceLocator.Current.GetInstance<MineTra.Services.IBrandService>();
                 string brandName = brandService.BrandName;
                 GetTransmitterPrivateLabel(brandName);
             }

@@ -4,9 +4,7 @@ using System.IO.Ports;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using GalaSoft.MvvmLight.Messaging;
-using MineTra.VoTelecom;
 using MineTra._330;
-using MineTra_Struct;
 
 namespace MineTra
 {

@@ -162,7 +162,7 @@ namespace MineTra
                     }
                     else if (this.FormTransmitter.Private_label_distribute_code == "")
                     {
-                        brandservice = Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<MineTra.Services.IBrandService>();
+                        brandservice = CommonServiceLocator.ServiceLocator.Current.GetInstance<MineTra.Services.IBrandService>();
                         if (brandservice.BrandName == "Peltador" || brandservice.BrandName == "NORRIDOR-Set")
                         {
                             switch (i)

@@ -265,7 +265,7 @@ namespace MineTra
 				if (transmitter_.My330.Private_label_distribute_code == "F000")
 				{
 					this.PeltaDorVersion = true;
-					string value2 = Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<MineTra.Services.IBrandService>().BrandName;
+					string value2 = CommonServiceLocator.ServiceLocator.Current.GetInstance<MineTra.Services.IBrandService>().BrandName;
 					if (value2 == "TTX-Set")
 					{
 						this.TTxSet = true;
@@ -277,7 +277,7 @@ namespace MineTra
 					{
 						this.PeltaDorVersion = true;
 						this.FormTransmitter.Private_label_distribute_code = "F000";
-						string value2 = Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<MineTra.Services.IBrandService>().BrandName;
+						string value2 = CommonServiceLocator.ServiceLocator.Current.GetInstance<MineTra.Services.IBrandService>().BrandName;
 						if (value2 == "TTX-Set")
 						{
 							this.TTxSet = true;
@@ -288,7 +288,7 @@ namespace MineTra
 						this.PeltaDorVersion = false;
 						if (this.FormTransmitter.Private_label_distribute_code == "")
 						{
-							MineTra.Services.IBrandService brandService = Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<MineTra.Services.IBrandService>();
+							MineTra.Services.IBrandService brandService = CommonServiceLocator.ServiceLocator.Current.GetInstance<MineTra.Services.IBrandService>();
 							if (brandService.BrandName == "Symeza")
 							{
 								this.FormTransmitter.Private_label_distribute_code = "005B";

@@ -344,7 +344,6 @@ namespace MineTra
 		/// This holds the Transmitter_1601 passed to the constructor, typed as the base class. Code
 		/// that needs model-specific members has to cast it back.
 		/// </summary>
-		public override TransmitterBase Transmitter { get; set; }
 
 		/// <summary>
 		/// The parameterless constructor exists so the Windows Forms designer can create the form.

@@ -755,7 +755,7 @@ namespace MineTra
 
         public void Form201_Load(System.Object sender, System.EventArgs e)
         {
-            IBrandService brandService = Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<IBrandService>();
+            IBrandService brandService = CommonServiceLocator.ServiceLocator.Current.GetInstance<IBrandService>();
 
             if (brandService.BrandName == "Jaldeto")
             {

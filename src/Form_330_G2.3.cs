@@ -6,7 +6,6 @@ using System.Data;
 using System.ComponentModel;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
-using RE330;
 using MineTra;
 using MineTra._330;
 

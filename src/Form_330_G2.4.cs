@@ -1,4 +1,4 @@
-using MineTra._330.SC1504;
+using static MineTra._330.SC1504;
 using Microsoft.VisualBasic;
 using System;
 using System.Drawing;

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Conf.Properties;
 using log4net;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;

@@ -11,11 +11,6 @@ namespace MineTra
 	[DesignerGenerated]
 	public partial class Form_330_G2 : FormTransmitter
 	{
-		public override TransmitterBase Transmitter
-		{
-			get;
-			set;
-		}
 
 		private Label MyTransmitterLabel;
 

@@ -5,7 +5,6 @@ using System.Data;
 using System.Linq;
 using System.IO.Ports;
 using System.Windows.Forms;
-using HartCommunication;
 using System.Threading;
 using Microsoft.VisualBasic;
 using MineTra._330;

@@ -3,13 +3,9 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Linq;
 using System.Windows.Forms;
-using RibbonControlsLibrary;
 using System.Data;
 using MineTra.My.Resources;
 using MineTra._330;
-using MineTra.Protocol;
-using MineTra.Protocol.Configuration;
-using MineTra.Protocol.Hart;
 
 namespace MineTra
 {

@@ -4,7 +4,6 @@ using Microsoft.VisualBasic;
 
 namespace MineTra;
 
-[global::Microsoft.VisualBasic.CompilerServices.DesignerGenerated()]
 public partial class Form220 : FormTransmitter
 {
     // CALCULATE MEASUREMENT CORRECTION RANGE VALUE
@@ -838,7 +837,7 @@ public partial class Form220 : FormTransmitter
     {
         // Starts the progress display and a log read, then disables the form until the timer
         // fires. The reading is taken in the tick, once the log values have had time to update.
-        Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<MineTra.Services.IProgressService>().ReportProgress(null, true);
+        CommonServiceLocator.ServiceLocator.Current.GetInstance<MineTra.Services.IProgressService>().ReportProgress(null, true);
         MeasureNo = "1";
         FormParameter.Default.ButtonUserLog_Click(sender, e);
         TimerWaitMeasure.Enabled = true;
@@ -846,7 +845,7 @@ public partial class Form220 : FormTransmitter
     }
     public void ButtonMeasure2_Click(object sender, System.EventArgs e)
     {
-        Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<MineTra.Services.IProgressService>().ReportProgress(null, true);
+        CommonServiceLocator.ServiceLocator.Current.GetInstance<MineTra.Services.IProgressService>().ReportProgress(null, true);
         MeasureNo = "2";
         FormParameter.Default.ButtonUserLog_Click(sender, e);
         TimerWaitMeasure.Enabled = true;
@@ -854,7 +853,7 @@ public partial class Form220 : FormTransmitter
     }
     public void ButtonMeasure3_Click(object sender, System.EventArgs e)
     {
-        Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<MineTra.Services.IProgressService>().ReportProgress(null, true);
+        CommonServiceLocator.ServiceLocator.Current.GetInstance<MineTra.Services.IProgressService>().ReportProgress(null, true);
         MeasureNo = "3";
         FormParameter.Default.ButtonUserLog_Click(sender, e);
         TimerWaitMeasure.Enabled = true;
@@ -862,7 +861,7 @@ public partial class Form220 : FormTransmitter
     }
     public void ButtonMeasure4_Click(object sender, System.EventArgs e)
     {
-        Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<MineTra.Services.IProgressService>().ReportProgress(null, true);
+        CommonServiceLocator.ServiceLocator.Current.GetInstance<MineTra.Services.IProgressService>().ReportProgress(null, true);
         MeasureNo = "4";
         FormParameter.Default.ButtonUserLog_Click(sender, e);
         TimerWaitMeasure.Enabled = true;
@@ -1021,7 +1020,7 @@ public partial class Form220 : FormTransmitter
             FormParameter.Default.ButtonUserLog_Click(sender, e);
         }
         // Always clears the progress started by the measure button, even after an error.
-        Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<MineTra.Services.IProgressService>().ReportReady();
+        CommonServiceLocator.ServiceLocator.Current.GetInstance<MineTra.Services.IProgressService>().ReportReady();
     }
 
     private void ValueLabelRangeLimits_Click(object sender, System.EventArgs e)

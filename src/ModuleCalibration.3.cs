@@ -1,7 +1,5 @@
 using System;
 using System.Linq;
-using PmCommand;
-using PmCommand.Command;
 using System.IO;
 using System.Windows.Forms;
 

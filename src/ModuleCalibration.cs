@@ -1,5 +1,4 @@
 using System;
-using Minetra.ICT;
 using log4net;
 using System.IO;
 using System.Windows.Forms;

@@ -206,11 +206,6 @@ namespace MineTra
 
 		public static int TimerCommandMode;
 
-		public static byte FACTORY;
-
-		public static string PRODUCT_NAME;
-
-		public static string TypeOf201;
 
 		public static void EndMicroSoft()
 		{

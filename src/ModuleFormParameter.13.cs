@@ -10,8 +10,6 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Runtime.Versioning;
 using System.Windows.Forms;
-using Ucf.ViewModels;
-using Ucf.ViewModels.Messages;
 
 namespace MineTra
 {

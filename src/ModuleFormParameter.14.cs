@@ -5,8 +5,6 @@ using System.IO.Ports;
 using System.Windows.Markup;
 
 using Microsoft.VisualBasic;
-using DONNA002A_Support;
-using DONNA002A_Com;
 
 namespace MineTra
 {

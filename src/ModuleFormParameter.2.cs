@@ -4,20 +4,8 @@ using Microsoft.VisualBasic;
 
 namespace MineTra
 {
-    internal sealed class ModuleFormParameter
+    internal sealed partial class ModuleFormParameter
     {
-        public static byte STX;
-        public static byte ETX;
-        public static byte COMMAND_SEP;
-        public static byte ACK;
-        public static byte NAK;
-        public static bool GlobalSameModeCheck;
-        public static string C220X_Answer { get; set; }
-        public static string LastCommand;
-        public static string ErrorCode;
-        public static bool Acknowledge;
-        public static bool NotAcknowledge;
-        public static bool AutoRun;
         private static bool CheckCommand()
         {
             bool returnValue = default;

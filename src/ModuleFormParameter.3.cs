@@ -7,7 +7,6 @@ using System.IO;
 using MineTra;
 
 using Microsoft.VisualBasic;
-using View;
 using System.Windows;
 using GalaSoft.MvvmLight.Ioc;
 

@@ -1,8 +1,5 @@
-using MineTra.ViewModel;
-using MineTra.View.Pages;
 using System;
 using System.Windows;
-using MineTra.View;
 
 namespace MineTra
 {

@@ -130,7 +130,7 @@ namespace MineTra
             // 
             // PictureBox1
             // 
-            this.PictureBox1.Image = global::My.Resources.Resources.setup;
+            this.PictureBox1.Image = global::MineTra.My.Resources.Resources.setup;
             this.PictureBox1.InitialImage = null;
             this.PictureBox1.Location = new System.Drawing.Point(-2, -1);
             this.PictureBox1.Name = "PictureBox1";

@@ -289,7 +289,7 @@ public class Transmitter201 : TransmitterBase
     s = "201";
     // The model name on the protocol depends on the brand service; "201" is used when neither
     // brand matches.
-    Services.IBrandService service = Microsoft.Practices.ServiceLocation.ServiceLocator.Current.GetInstance<Services.IBrandService>();
+    Services.IBrandService service = CommonServiceLocator.ServiceLocator.Current.GetInstance<Services.IBrandService>();
     if (service.BrandName == "Krohne")
         s = "TT 20";
     if (service.BrandName == "Inor")

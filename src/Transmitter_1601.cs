@@ -9,10 +9,8 @@ using System.Threading;
 using MineTra.Properties;
 using System.Globalization;
 using System.ComponentModel;
-using Shared;
 using MineTra._330;
 using MineTra;
-using MineTra.UtilityClasses;
 using Resources = MineTra.My.Resources.Resources;
 
 namespace MineTra

@@ -2,17 +2,11 @@ using System;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using MineTra.Annotations;
 using MineTra.My;
 using MineTra.My.Resources;
-using MineTraServices.Services;
-using MineTraServices.Entities;
 using GalaSoft.MvvmLight.Messaging;
-using Microsoft.Practices.ServiceLocation;
-using CommonTypes;
+using CommonServiceLocator;
 using MineTra.Properties;
-using MineTraData;
-using MineTraServices;
 using System.Runtime.CompilerServices;
 using System.Runtime.Versioning;
 

@@ -53,7 +53,7 @@ namespace MineTra.Transmitters
 
         protected virtual Task<bool> LoadAsync()
         {
-            return TaskEx.Run(() =>
+            return Task.Run(() =>
             {
                 // Definitions live in Configurations\Transmitters next to the executable. If the
                 // folder is missing, the call returns false and keeps the current list.

@@ -1,7 +1,7 @@
 using System;
 using System.Reflection;
 using GalaSoft.MvvmLight;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using MineTra.Services;
 using MineTra.Utilities;
 using MineTra.Resources;

@@ -5,7 +5,7 @@ using System.Windows;
 using MineTra.Properties;
 using MineTra.Services;
 using GalaSoft.MvvmLight;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 
 namespace MineTra.ViewModels
 {

@@ -9,7 +9,7 @@ using MineTra.Transmitters;
 using MineTra.Views;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using MineTra.Services;
 
 namespace MineTra.ViewModels

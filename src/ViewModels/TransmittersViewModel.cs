@@ -10,7 +10,7 @@ using MineTra.Services;
 using MineTra.Transmitters;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 
 namespace MineTra.ViewModels
 {

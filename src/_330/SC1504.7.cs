@@ -29,7 +29,7 @@ namespace MineTra._330
                 LenString = InString.Length;
                 // IndexSTX is -1 when no STX is present, and the Remove of the STX below then
                 // throws.
-                IndexSTX = InString.IndexOf(Convert.ToChar(MineTra.Checksum.STX));      // Read the location of the STX
+                IndexSTX = InString.IndexOf(Convert.ToChar(Checksum.STX));      // Read the location of the STX
                 // The 4 trailing characters are cut before the STX is removed. The STX sits ahead
                 // of the tail, so IndexSTX is still valid after the tail is gone. Removing the STX
                 // first would shift the tail by one character.
@@ -45,7 +45,7 @@ namespace MineTra._330
 
             // Fields are split on the shared separators. Indices 0 to 3 hold the header and status
             // fields, so payload field k is found at index 4 + k.
-            string[] aSplitDataArray = InString.Split(MineTra.Checksum.NewcharSeparators);           // String to int array 
+            string[] aSplitDataArray = InString.Split(Checksum.NewcharSeparators);           // String to int array 
             // Every field below is read at aStatusBitsOffset plus a fixed position. Changing this
             // value moves every field together.
             UInt32 aStatusBitsOffset = 4;                                                             // Start up index omkrig status bits

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using RibbonControlsLibrary;
 using System.Xml.Serialization;
 
 namespace MineTra._330

@@ -1,4 +1,4 @@
-namespace My.Resources {
+namespace MineTra.My.Resources {
     using System;
     
     

@@ -19,7 +19,7 @@ namespace System.Windows.Threading
         {
             // Runs on a pool thread so that waiting on the event below never blocks the caller;
             // only the action itself runs on the dispatcher's thread.
-            return TaskEx.Run(() =>
+            return Task.Run(() =>
             {
                 T result = default(T);
                 Exception exception = null;
