@@ -367,7 +367,7 @@ namespace MineTra
 			// -----------------------------------------------------
 			if (Sensor1 == null)
 			{
-				LabelSensor1.Text = Resources.None;
+				LabelSensor1.Text = My.Resources.Resources.None;
 				isChannel1Visible = false;
 				GroupBoxChannel1.Enabled = false;
 				GroupBoxErrorCorrection1.Enabled = false;
@@ -385,7 +385,7 @@ namespace MineTra
 			// -----------------------------------------------------
 			if (Sensor2 == null)
 			{
-				LabelSensor2.Text = Resources.None;
+				LabelSensor2.Text = My.Resources.Resources.None;
 				isChannel2Visible = false;
 				GroupBoxChannel2.Enabled = false;
 				GroupBoxErrorCorrection2.Enabled = false;
@@ -502,10 +502,10 @@ namespace MineTra
 					index = 1;
 				}
 				ComboConnection1.Items.Clear();
-				ComboConnection1.Items.Add(Resources.TwoWire);
-				ComboConnection1.Items.Add(Resources.ThreeWire);
+				ComboConnection1.Items.Add(My.Resources.Resources.TwoWire);
+				ComboConnection1.Items.Add(My.Resources.Resources.ThreeWire);
 				if (Module1.transmitterName == "R520" || Module1.transmitterName == "TT 51 R") {
-					ComboConnection1.Items.Add(Resources.FourWire);
+					ComboConnection1.Items.Add(My.Resources.Resources.FourWire);
 				}
 				// On other transmitters four-wire (index 2) is offered only when channel 2 has no
 				// sensor. If both channels are used, a saved four-wire choice falls back to
@@ -513,7 +513,7 @@ namespace MineTra
 				if (Module1.transmitterName != "R520" && Module1.transmitterName != "TT 51 R") {
 					if (Sensor2 == null)
 					{
-						ComboConnection1.Items.Add(Resources.FourWire);
+						ComboConnection1.Items.Add(My.Resources.Resources.FourWire);
 					}
 					else if (index == 2)
 					{
@@ -567,15 +567,15 @@ namespace MineTra
 					index = 1;
 				}
 				ComboConnection2.Items.Clear();
-				ComboConnection2.Items.Add(Resources.TwoWire);
-				ComboConnection2.Items.Add(Resources.ThreeWire);
+				ComboConnection2.Items.Add(My.Resources.Resources.TwoWire);
+				ComboConnection2.Items.Add(My.Resources.Resources.ThreeWire);
 				if (Module1.transmitterName == "R520" || Module1.transmitterName == "TT 51 R") {
-					ComboConnection2.Items.Add(Resources.FourWire);
+					ComboConnection2.Items.Add(My.Resources.Resources.FourWire);
 				}
 				if (Module1.transmitterName != "R520" && Module1.transmitterName != "TT 51 R") {
 					if (Sensor1 == null)
 					{
-						ComboConnection2.Items.Add(Resources.FourWire);
+						ComboConnection2.Items.Add(My.Resources.Resources.FourWire);
 					}
 					else if (index == 2)
 					{
@@ -616,8 +616,8 @@ namespace MineTra
 
 			// The shared label compares the selected item's text with the resource string, so it
 			// depends on the items above being added from the same resources.
-			LabelWireResistance.Visible = Convert.ToBoolean(this.IsSensorResistance(1) && ComboConnection1.SelectedItem != null && ComboConnection1.SelectedItem.ToString() == Resources.TwoWire
-				|| this.IsSensorResistance(2) && ComboConnection2.SelectedItem != null && ComboConnection2.SelectedItem.ToString() == Resources.TwoWire ? true : false);
+			LabelWireResistance.Visible = Convert.ToBoolean(this.IsSensorResistance(1) && ComboConnection1.SelectedItem != null && ComboConnection1.SelectedItem.ToString() == My.Resources.Resources.TwoWire
+				|| this.IsSensorResistance(2) && ComboConnection2.SelectedItem != null && ComboConnection2.SelectedItem.ToString() == My.Resources.Resources.TwoWire ? true : false);
 
 			// The connection chart is repainted after the connection settings change.
 			GroupConnectionChart.Invalidate();

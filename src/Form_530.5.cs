@@ -723,35 +723,35 @@ namespace MineTra
 
             if (DataGridViewCustomTab.RowCount < 3)
             {
-                SetError(DataGridViewCustomTab, Resources.CustomTabelError);
+                SetError(DataGridViewCustomTab, My.Resources.Resources.CustomTabelError);
                 ErrorInTabel = true;
                 return;
             }
 
             if (DataGridViewCustomTab.RowCount > 51)
             {
-                SetError(DataGridViewCustomTab, Resources.CustomTabelError);
+                SetError(DataGridViewCustomTab, My.Resources.Resources.CustomTabelError);
                 ErrorInTabel = true;
                 return;
             }
 
             if (CheckMaxValueOk() == false)
             {
-                SetError(DataGridViewCustomTab, Resources.CustomTabelError);
+                SetError(DataGridViewCustomTab, My.Resources.Resources.CustomTabelError);
                 ErrorInTabel = true;
                 return;
             }
 
             if (CheckMinValueOk() == false)
             {
-                SetError(DataGridViewCustomTab, Resources.CustomTabelError);
+                SetError(DataGridViewCustomTab, My.Resources.Resources.CustomTabelError);
                 ErrorInTabel = true;
                 return;
             }
 
             if (CheckIncreasingValueOk() == false)
             {
-                SetError(DataGridViewCustomTab, Resources.CustomTabelError);
+                SetError(DataGridViewCustomTab, My.Resources.Resources.CustomTabelError);
                 ErrorInTabel = true;
                 return;
             }
@@ -762,7 +762,7 @@ namespace MineTra
 
             if (ErrorInTabel == true)
             {
-                SetError(buttonSaveTabel, Resources.SaveTabel);
+                SetError(buttonSaveTabel, My.Resources.Resources.SaveTabel);
                 ErrorInTabel = true;
             }
             else
@@ -940,12 +940,12 @@ namespace MineTra
                 textBoxHartAssemblyNumber.Text = "0";
             if (int.TryParse(textBoxHartAssemblyNumber.Text, out value) == false)
             {
-                SetError(textBoxHartAssemblyNumber, Resources.MustBeNumeric);
+                SetError(textBoxHartAssemblyNumber, My.Resources.Resources.MustBeNumeric);
                 return;
             }
             else if (value >= 16777216)
             {
-                SetError(textBoxHartAssemblyNumber, Resources.InvalidValue);
+                SetError(textBoxHartAssemblyNumber, My.Resources.Resources.InvalidValue);
                 return;
             }
             ClearError(textBoxHartAssemblyNumber);

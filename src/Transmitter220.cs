@@ -589,13 +589,13 @@ namespace MineTra
         public override CommunicationStatus InitWriteToTransmitter()
         {
             ModuleC220Globals.UserConfigurationReadWrite = this;
-            _ = Resources.AllFiles;
+            _ = My.Resources.Resources.AllFiles;
             // The PC values are packed for the device before ParameterStatus 1 and the write
             // click, so the write sends the current configuration.
             ModuleFormParameter.PCParametersToTransmitter();
             ModuleC220Globals.ParameterStatus = 1;
             FormMCC.Default.ButtonWriteField_Click(null, null);
-            _ = Resources.AllFiles;
+            _ = My.Resources.Resources.AllFiles;
 
             return CommunicationStatus.Wait;
         }
@@ -606,7 +606,7 @@ namespace MineTra
         /// </summary>
         public override CommunicationStatus TryWaitForWriteComplete()
         {
-            _ = Resources.AllFiles;
+            _ = My.Resources.Resources.AllFiles;
             var parameterStatus = ModuleC220Globals.ParameterStatus;
 
             if (parameterStatus == 3)
@@ -978,12 +978,12 @@ namespace MineTra
 
             if (countPage == 0)
             {
-                e.Graphics.DrawString(Resources.Configuration, h2Font, Brushes.Black, x + 215, y + 0);
+                e.Graphics.DrawString(My.Resources.Resources.Configuration, h2Font, Brushes.Black, x + 215, y + 0);
                 printLine = DateTime.Now.ToShortDateString();
                 e.Graphics.DrawString(printLine, regularFont, Brushes.Black, x + 275, yLogo + 25);
 
-                e.Graphics.DrawString(Resources.DeviceInformation, titelFont, Brushes.Black, x, yLogo + 65);
-                printLine = Resources.Transmitter + "\n" + Resources.Id + "\n" + Resources.SerialNumber + "\n" + Resources.VONumber + "\n" + Resources.Version + "\n" + "HART serial number";
+                e.Graphics.DrawString(My.Resources.Resources.DeviceInformation, titelFont, Brushes.Black, x, yLogo + 65);
+                printLine = My.Resources.Resources.Transmitter + "\n" + My.Resources.Resources.Id + "\n" + My.Resources.Resources.SerialNumber + "\n" + My.Resources.Resources.VONumber + "\n" + My.Resources.Resources.Version + "\n" + "HART serial number";
                 e.Graphics.DrawString(printLine, regularFont, Brushes.Black, x, yLogo + 85);
                 // An empty JaldetoId falls back to Id on the printed report.
                 if (JaldetoId == "")
@@ -995,18 +995,18 @@ namespace MineTra
                     printLine = Module1.transmitterName + "\n" + JaldetoId + "\n" + SerialNumber + "\n" + VONumber + "\n" + Version + "\n" + HARTSerielNumber;
                 }
                 e.Graphics.DrawString(printLine, regularFont, Brushes.Black, x + 120, yLogo + 85);
-                printLine = Resources.IPMVersion + "\n" + Resources.OPMVersion + "\n" + Resources.Tag + "\n" + Resources.Description + "\n" + Resources.Message;
+                printLine = My.Resources.Resources.IPMVersion + "\n" + My.Resources.Resources.OPMVersion + "\n" + My.Resources.Resources.Tag + "\n" + My.Resources.Resources.Description + "\n" + My.Resources.Resources.Message;
                 e.Graphics.DrawString(printLine, regularFont, Brushes.Black, x + 300, yLogo + 85);
                 printLine = IPMVersion + "\n" + OPMVersion + "\n" + Tag + "\n" + Description + "\n" + Message;
                 e.Graphics.DrawString(printLine, regularFont, Brushes.Black, x + 420, yLogo + 85);
 
-                e.Graphics.DrawString(Resources.Sensors, titelFont, Brushes.Black, x + 0, yLogo + 180);
-                printLine = Resources.Channel1 + "\n" + "Type" + "\n" + Resources.Connection + "\n" + Resources.WireResistance;
+                e.Graphics.DrawString(My.Resources.Resources.Sensors, titelFont, Brushes.Black, x + 0, yLogo + 180);
+                printLine = My.Resources.Resources.Channel1 + "\n" + "Type" + "\n" + My.Resources.Resources.Connection + "\n" + My.Resources.Resources.WireResistance;
                 e.Graphics.DrawString(printLine, regularFont, Brushes.Black, x, yLogo + 200);
                 printLine = "";
                 if (Channel1 == null)
                 {
-                    printLine = printLine + Resources.None + "\n";
+                    printLine = printLine + My.Resources.Resources.None + "\n";
                     printLine = printLine + "\n";
                 }
                 else
@@ -1041,11 +1041,11 @@ namespace MineTra
 
                 if (ConnectionSensor1.Wires == 0)
                 {
-                    printLine = printLine + Resources.None + "\n";
+                    printLine = printLine + My.Resources.Resources.None + "\n";
                 }
                 else
                 {
-                    printLine = printLine + ConnectionSensor1.Wires + " " + Resources.Wire + "\n";
+                    printLine = printLine + ConnectionSensor1.Wires + " " + My.Resources.Resources.Wire + "\n";
                 }
 
                 // Wire resistance is printed only for a 2-wire connection on a sensor that is not
@@ -1071,12 +1071,12 @@ namespace MineTra
                     printLine = printLine + "N/A" + "\n";
                 e.Graphics.DrawString(printLine, regularFont, Brushes.Black, x + 120, yLogo + 200);
 
-                printLine = Resources.Channel2 + "\n" + "Type" + "\n" + Resources.Connection + "\n" + Resources.WireResistance;
+                printLine = My.Resources.Resources.Channel2 + "\n" + "Type" + "\n" + My.Resources.Resources.Connection + "\n" + My.Resources.Resources.WireResistance;
                 e.Graphics.DrawString(printLine, regularFont, Brushes.Black, x + 300, yLogo + 200);
                 printLine = "";
                 if (Channel2 == null)
                 {
-                    printLine = printLine + Resources.None + "\n";
+                    printLine = printLine + My.Resources.Resources.None + "\n";
                     printLine = printLine + "\n";
                 }
                 else
@@ -1112,11 +1112,11 @@ namespace MineTra
 
                 if (ConnectionSensor2.Wires == 0)
                 {
-                    printLine = printLine + Resources.None + "\n";
+                    printLine = printLine + My.Resources.Resources.None + "\n";
                 }
                 else
                 {
-                    printLine = printLine + ConnectionSensor2.Wires + " " + Resources.Wire + "\n";
+                    printLine = printLine + ConnectionSensor2.Wires + " " + My.Resources.Resources.Wire + "\n";
                 }
 
                 if (ConnectionSensor2.Wires == 2)
@@ -1154,19 +1154,19 @@ namespace MineTra
 
                 if (CJC2 == "None")
                 {
-                    printLine = Resources.ColdJunctionTemperature + ": N/A";
+                    printLine = My.Resources.Resources.ColdJunctionTemperature + ": N/A";
                 }
                 else
                 {
-                    printLine = Resources.ColdJunctionTemperature + ": " + CJC2;
+                    printLine = My.Resources.Resources.ColdJunctionTemperature + ": " + CJC2;
                 }
                 if (CJC2 == "Fixed")
                     printLine = printLine + " " + diffrenceTemperature + " " + chosenTemperatureUnit.ToString();
 
                 e.Graphics.DrawString(printLine, regularFont, Brushes.Black, x + 0, yLogo + 260);
 
-                e.Graphics.DrawString(Resources.FunctionText, titelFont, Brushes.Black, x + 0, yLogo + 290);
-                printLine = Resources.MeasuringRange;
+                e.Graphics.DrawString(My.Resources.Resources.FunctionText, titelFont, Brushes.Black, x + 0, yLogo + 290);
+                printLine = My.Resources.Resources.MeasuringRange;
                 e.Graphics.DrawString(printLine, regularFont, Brushes.Black, x + 0, yLogo + 310);
                 string startKust = chosenTemperatureUnit.ToString();
                 string start = "";
@@ -1202,43 +1202,43 @@ namespace MineTra
                 {
                     case OutputFunctionType.Channel1:
                         {
-                            printLine = Resources.Channel1;
+                            printLine = My.Resources.Resources.Channel1;
                             break;
                         }
 
                     case OutputFunctionType.Channel2:
                         {
-                            printLine = Resources.Channel2;
+                            printLine = My.Resources.Resources.Channel2;
                             break;
                         }
 
                     case OutputFunctionType.Channel1MinusChannel2:
                         {
-                            printLine = Resources.Ch1MinusCh2;
+                            printLine = My.Resources.Resources.Ch1MinusCh2;
                             break;
                         }
 
                     case OutputFunctionType.Channel2MinusChannel1:
                         {
-                            printLine = Resources.Ch2MinusCh1;
+                            printLine = My.Resources.Resources.Ch2MinusCh1;
                             break;
                         }
 
                     case OutputFunctionType.Minimum:
                         {
-                            printLine = Resources.Minimum;
+                            printLine = My.Resources.Resources.Minimum;
                             break;
                         }
 
                     case OutputFunctionType.Maximum:
                         {
-                            printLine = Resources.Maximum;
+                            printLine = My.Resources.Resources.Maximum;
                             break;
                         }
 
                     case OutputFunctionType.Average:
                         {
-                            printLine = Resources.Average;
+                            printLine = My.Resources.Resources.Average;
                             break;
                         }
                 }
@@ -1404,9 +1404,9 @@ namespace MineTra
                 e.Graphics.DrawString(printLine, regularFont, Brushes.Black, x + 0, yLogo + 435);
 
                 e.Graphics.DrawString("Error Correction", titelFont, Brushes.Black, x + 0, yLogo + 465);
-                printLine = Resources.Channel1;
+                printLine = My.Resources.Resources.Channel1;
                 e.Graphics.DrawString(printLine, regularFont, Brushes.Black, x + 0, yLogo + 485);
-                printLine = Resources.Channel2;
+                printLine = My.Resources.Resources.Channel2;
                 e.Graphics.DrawString(printLine, regularFont, Brushes.Black, x + 300, yLogo + 485);
                 printLine = "Sensor error upper";
                 e.Graphics.DrawString(printLine, regularFont, Brushes.Black, x + 0, yLogo + 500);

@@ -508,7 +508,7 @@ namespace MineTra
             // does not treat it as a communication fault.
             if ((my330Temp.FeatureSensorLock == 1) && (My330.ProductID != my330Temp.ProductID))
             {
-                MessageBox.Show(Resources.TransmitterLocked);
+                MessageBox.Show(My.Resources.Resources.TransmitterLocked);
                 return CommunicationStatus.Done;
             }
 
@@ -642,7 +642,7 @@ namespace MineTra
             // silently.
             if (My330.Private_label_distribute_code == "F000")
             {
-                MessageBox.Show(Resources.TransmitterUpdatedCorrectly);
+                MessageBox.Show(My.Resources.Resources.TransmitterUpdatedCorrectly);
             }
 
             return CommunicationStatus.Done;
@@ -753,45 +753,45 @@ namespace MineTra
             strFormat.Alignment = StringAlignment.Center;
             strFormatRight.Alignment = StringAlignment.Far;
 
-            e.Graphics.DrawString(Resources.Protocol, headerFont,
+            e.Graphics.DrawString(My.Resources.Resources.Protocol, headerFont,
             Brushes.Black, e.MarginBounds, strFormat);
             // draw table
-            tempString = Resources.Transmitter + "\n" +
-            Resources.Tag + "\n" +
-            Resources.Sensors + "\n" +
-            Resources.LowerRangeValue + "\n" +
-            Resources.SensorErrorLowerValue + "\n" +
-            Resources.SensorErrorMeasuredLowerrValue + "\n" +
-            Resources.UpperRangeValue + "\n" +
-            Resources.SensorErrorUpperValue + "\n" +
-            Resources.SensorErrorMeasuredUpperValue + "\n" +
-            Resources.SensorBreak + "\n" +
-            Resources.SensorShort + "\n" +
-            Resources.SerialNumber + "\n" +
-            Resources.Signature + "\n";
+            tempString = My.Resources.Resources.Transmitter + "\n" +
+            My.Resources.Resources.Tag + "\n" +
+            My.Resources.Resources.Sensors + "\n" +
+            My.Resources.Resources.LowerRangeValue + "\n" +
+            My.Resources.Resources.SensorErrorLowerValue + "\n" +
+            My.Resources.Resources.SensorErrorMeasuredLowerrValue + "\n" +
+            My.Resources.Resources.UpperRangeValue + "\n" +
+            My.Resources.Resources.SensorErrorUpperValue + "\n" +
+            My.Resources.Resources.SensorErrorMeasuredUpperValue + "\n" +
+            My.Resources.Resources.SensorBreak + "\n" +
+            My.Resources.Resources.SensorShort + "\n" +
+            My.Resources.Resources.SerialNumber + "\n" +
+            My.Resources.Resources.Signature + "\n";
 
-            nameText = Resources.Transmitter + "\n" +
-            Resources.Tag + "\n" +
-            Resources.Description + "\n" +
-            Resources.Message + "\n" +
-            Resources.Sensors + "\n" +
-            Resources.LowerRangeValue + "\n" +
-            Resources.UpperRangeValue + "\n" +
-            Resources.Connection + "\n";
+            nameText = My.Resources.Resources.Transmitter + "\n" +
+            My.Resources.Resources.Tag + "\n" +
+            My.Resources.Resources.Description + "\n" +
+            My.Resources.Resources.Message + "\n" +
+            My.Resources.Resources.Sensors + "\n" +
+            My.Resources.Resources.LowerRangeValue + "\n" +
+            My.Resources.Resources.UpperRangeValue + "\n" +
+            My.Resources.Resources.Connection + "\n";
 
             // This adds the extra label line that matches the extra value line added for the same
             // connection type further down, keeping the two columns aligned.
             switch (My330.MyCompleteSensor.Connection)
             {
                 case ConnectionType.TwoWire:
-                    nameText = nameText + Resources.WireResistance + "\n";
+                    nameText = nameText + My.Resources.Resources.WireResistance + "\n";
                     break;
                 case ConnectionType.ThreeWire:
                     break;
                 case ConnectionType.ForuWire:
                     break;
                 case ConnectionType.Tc:
-                    nameText = nameText + Resources.ColdJunctionTemperature + "\n";
+                    nameText = nameText + My.Resources.Resources.ColdJunctionTemperature + "\n";
                     break;
                 case ConnectionType.Vcc:
                     break;
@@ -803,18 +803,18 @@ namespace MineTra
             }
 
 
-            nameErrorText = Resources.SensorErrorLowerValue + "\n" +
-            Resources.SensorErrorMeasuredLowerrValue + "\n" +
-            Resources.SensorErrorUpperValue + "\n" +
-            Resources.SensorErrorMeasuredUpperValue + "\n";
+            nameErrorText = My.Resources.Resources.SensorErrorLowerValue + "\n" +
+            My.Resources.Resources.SensorErrorMeasuredLowerrValue + "\n" +
+            My.Resources.Resources.SensorErrorUpperValue + "\n" +
+            My.Resources.Resources.SensorErrorMeasuredUpperValue + "\n";
 
-            nameBoxResult = Resources.SensorBreak + "\n" +
-            Resources.SensorShort + "\n" +
-            Resources.SerialNumber + "\n" +
-            Resources.ConfigurationCounter + "\n" +
-            Resources.OperationalHours + "\n" +
-           Resources.Signature + "\n" +
-            Resources.DateString + "\n";
+            nameBoxResult = My.Resources.Resources.SensorBreak + "\n" +
+            My.Resources.Resources.SensorShort + "\n" +
+            My.Resources.Resources.SerialNumber + "\n" +
+            My.Resources.Resources.ConfigurationCounter + "\n" +
+            My.Resources.Resources.OperationalHours + "\n" +
+           My.Resources.Resources.Signature + "\n" +
+            My.Resources.Resources.DateString + "\n";
 
             // The correction rows are printed only when the switch is exactly 1, after a blank
             // line.
@@ -900,32 +900,32 @@ namespace MineTra
             {
                 if (My330.SensorBreakValue >= 21000)
                 {
-                    actualErrorBreakIndication = Resources.UpScale;
+                    actualErrorBreakIndication = My.Resources.Resources.UpScale;
                 }
                 else
                 {
-                    actualErrorBreakIndication = Resources.DownScale;
+                    actualErrorBreakIndication = My.Resources.Resources.DownScale;
                 }
             }
             else
             {
-                actualErrorBreakIndication = Resources.SetToOff;
+                actualErrorBreakIndication = My.Resources.Resources.SetToOff;
             }
             actualErrorSCIndication = "";
             if (My330.SensorSCSwitch == 1)
             {
                 if (My330.SensorSCValue >= 21000)
                 {
-                    actualErrorSCIndication = Resources.UpScale;
+                    actualErrorSCIndication = My.Resources.Resources.UpScale;
                 }
                 else
                 {
-                    actualErrorSCIndication = Resources.DownScale;
+                    actualErrorSCIndication = My.Resources.Resources.DownScale;
                 }
             }
             else
             {
-                actualErrorSCIndication = Resources.SetToOff;
+                actualErrorSCIndication = My.Resources.Resources.SetToOff;
             }
 
 
@@ -961,29 +961,29 @@ namespace MineTra
             switch (My330.MyCompleteSensor.Connection)
             {
                 case ConnectionType.TwoWire:
-                    nameText = nameText + Resources.TwoWire + "\n" + myResistance.ToString() + " Ω\n";
+                    nameText = nameText + My.Resources.Resources.TwoWire + "\n" + myResistance.ToString() + " Ω\n";
                     break;
                 case ConnectionType.ThreeWire:
-                    nameText = nameText + Resources.ThreeWire + "\n";
+                    nameText = nameText + My.Resources.Resources.ThreeWire + "\n";
                     break;
                 case ConnectionType.ForuWire:
-                    nameText = nameText + Resources.FourWire + "\n";
+                    nameText = nameText + My.Resources.Resources.FourWire + "\n";
                     break;
                 case ConnectionType.Tc:
-                    nameText = nameText + Resources.TwoWire + "\n";
+                    nameText = nameText + My.Resources.Resources.TwoWire + "\n";
                     string myCJCMidleText = "";
                     // CJC source: 1 internal, 2 external, 3 fixed value. The fixed value is in
                     // thousandths of a kelvin and is shown in the current unit.
                     switch (My330.CJCSelectType)
                     {
                         case 1:
-                            myCJCMidleText = Resources.CJCInternal;
+                            myCJCMidleText = My.Resources.Resources.CJCInternal;
                             break;
                         case 2:
-                            myCJCMidleText = Resources.CJCExternal;
+                            myCJCMidleText = My.Resources.Resources.CJCExternal;
                             break;
                         case 3:
-                            myCJCMidleText = Resources.CJCFixed + " ";
+                            myCJCMidleText = My.Resources.Resources.CJCFixed + " ";
                             TemperatureUnit tempTemperatureUnit = new TemperatureUnit(Settings.Default.CurrentTemperatureUnit);
                             string tempFixedText = new AbsoluteTemperature((decimal)My330.CJCFixedValue / 1000, TemperatureUnit.K).ToString("0.##", tempTemperatureUnit);
                             myCJCMidleText = myCJCMidleText + tempFixedText + " " + tempTemperatureUnit;
@@ -1043,7 +1043,7 @@ namespace MineTra
 
             e.Graphics.DrawString("_______________________________________________________________________", textFont, Brushes.Black, x, y + yHight);
 
-            e.Graphics.DrawString(Resources.Input + " (" + myTempUnitName + ")", textFont,
+            e.Graphics.DrawString(My.Resources.Resources.Input + " (" + myTempUnitName + ")", textFont,
             Brushes.Black, new RectangleF(x, y + yHight + 25, 100, 200), strFormatRight);
 
             double tempActualUpperRange = actualUpperRange;
@@ -1074,7 +1074,7 @@ namespace MineTra
                 Brushes.Black, new RectangleF(x, y + yHight + 85 + i * 30, 100, 200), strFormatRight);
             }
 
-            e.Graphics.DrawString(Resources.TheoreticalOut + " (mA)", textFont,
+            e.Graphics.DrawString(My.Resources.Resources.TheoreticalOut + " (mA)", textFont,
             Brushes.Black, new RectangleF(x + 150, y + yHight + 25, 110, 200), strFormatRight);
             // The theoretical output is the linear 4 to 20 mA span. 4 + 16·i/8 gives 4, 6, 8 and
             // so on up to 20 mA, matching the input rows one for one.
@@ -1087,7 +1087,7 @@ namespace MineTra
             }
 
 
-            e.Graphics.DrawString(Resources.MeasuredOut + " (mA)", textFont,
+            e.Graphics.DrawString(My.Resources.Resources.MeasuredOut + " (mA)", textFont,
             Brushes.Black, new RectangleF(x + 300, y + yHight + 25, 110, 200), strFormatRight);
             // Empty lines where the measured current is written by hand during calibration.
             for (int i = 0; i <= 8; i++)
@@ -1098,7 +1098,7 @@ namespace MineTra
 
 
             // Empty lines for the hand-computed deviation in percent.
-            e.Graphics.DrawString(Resources.Diff + " (%)", textFont,
+            e.Graphics.DrawString(My.Resources.Resources.Diff + " (%)", textFont,
             Brushes.Black, new RectangleF(x + 450, y + yHight + 25, 100, 200), strFormatRight);
             for (int i = 0; i <= 8; i++)
             {
@@ -1108,7 +1108,7 @@ namespace MineTra
 
 
             DateTime localDate = DateTime.Now;
-            tempString = Resources.DateString + "\n\n" + Resources.Signature;
+            tempString = My.Resources.Resources.DateString + "\n\n" + My.Resources.Resources.Signature;
             e.Graphics.DrawString(tempString, textFont, Brushes.Black,
           x, y + yHight + 475);
             // The print time is formatted with the current culture, next to a blank signature

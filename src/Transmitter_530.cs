@@ -857,45 +857,45 @@ namespace MineTra
             maPrintPosition_top = e.MarginBounds.Top;
             strFormat_0.Alignment = StringAlignment.Center;
             strFormat_1.Alignment = StringAlignment.Far;
-            e.Graphics.DrawString(Resources.Protocol, font_header, Brushes.Black,
+            e.Graphics.DrawString(My.Resources.Resources.Protocol, font_header, Brushes.Black,
                 e.MarginBounds, strFormat_0);
             // This first label text is replaced by the combination built further down before
             // anything is drawn.
-            maText1a = Resources.Transmitter + "\n" +
-                       Resources.Tag + "\n" +
-                       Resources.Sensors + "\n" +
-                       Resources.LowerRangeValue + "\n" +
-                       Resources.SensorErrorLowerValue + "\n" +
-                       Resources.SensorErrorMeasuredLowerrValue + "\n" +
-                       Resources.UpperRangeValue + "\n" +
-                       Resources.SensorErrorUpperValue + "\n" +
-                       Resources.SensorErrorMeasuredUpperValue + "\n" +
-                       Resources.SensorBreak + "\n" +
-                       Resources.SensorShort + "\n" +
-                       Resources.SerialNumber + "\n" +
-                       Resources.Signature + "\n";
-            maText2a = Resources.Transmitter + "\n" +
-                       Resources.Tag + "\n" +
-                       Resources.Description + "\n" +
-                       Resources.Message + "\n" +
-                       Resources.Sensors + "\n" +
-                       Resources.LowerRangeValue + "\n" +
-                       Resources.UpperRangeValue + "\n" +
-                       Resources.Connection + "\n";
+            maText1a = My.Resources.Resources.Transmitter + "\n" +
+                       My.Resources.Resources.Tag + "\n" +
+                       My.Resources.Resources.Sensors + "\n" +
+                       My.Resources.Resources.LowerRangeValue + "\n" +
+                       My.Resources.Resources.SensorErrorLowerValue + "\n" +
+                       My.Resources.Resources.SensorErrorMeasuredLowerrValue + "\n" +
+                       My.Resources.Resources.UpperRangeValue + "\n" +
+                       My.Resources.Resources.SensorErrorUpperValue + "\n" +
+                       My.Resources.Resources.SensorErrorMeasuredUpperValue + "\n" +
+                       My.Resources.Resources.SensorBreak + "\n" +
+                       My.Resources.Resources.SensorShort + "\n" +
+                       My.Resources.Resources.SerialNumber + "\n" +
+                       My.Resources.Resources.Signature + "\n";
+            maText2a = My.Resources.Resources.Transmitter + "\n" +
+                       My.Resources.Resources.Tag + "\n" +
+                       My.Resources.Resources.Description + "\n" +
+                       My.Resources.Resources.Message + "\n" +
+                       My.Resources.Resources.Sensors + "\n" +
+                       My.Resources.Resources.LowerRangeValue + "\n" +
+                       My.Resources.Resources.UpperRangeValue + "\n" +
+                       My.Resources.Resources.Connection + "\n";
             // The extra label line for each connection must match the extra value lines below.
             // Two-wire adds a wire-resistance line, thermocouple adds a cold-junction line, and
             // the other types add none.
             switch (My530.MyCompleteSensor.Connection)
             {
                 case ConnectionType.TwoWire:
-                    maText2a = maText2a + Resources.WireResistance + "\n";
+                    maText2a = maText2a + My.Resources.Resources.WireResistance + "\n";
                     break;
                 case ConnectionType.ThreeWire:
                     break;
                 case ConnectionType.ForuWire:
                     break;
                 case ConnectionType.Tc:
-                    maText2a = maText2a + Resources.ColdJunctionTemperature + "\n";
+                    maText2a = maText2a + My.Resources.Resources.ColdJunctionTemperature + "\n";
                     break;
                 case ConnectionType.Vcc:
                     break;
@@ -905,17 +905,17 @@ namespace MineTra
                     maText2a = maText2a + "N/A" + "\n";
                     break;
             }
-            maText3a = Resources.SensorErrorLowerValue + "\n" +
-                       Resources.SensorErrorMeasuredLowerrValue + "\n" +
-                       Resources.SensorErrorUpperValue + "\n" +
-                       Resources.SensorErrorMeasuredUpperValue + "\n";
-            string zaText1a = Resources.SensorBreak + "\n" +
-                              Resources.SensorShort + "\n" +
-                              Resources.SerialNumber + "\n" +
-                              Resources.ConfigurationCounter + "\n" +
-                              Resources.OperationalHours + "\n" +
-                              Resources.Signature + "\n" +
-                              Resources.DateString + "\n";
+            maText3a = My.Resources.Resources.SensorErrorLowerValue + "\n" +
+                       My.Resources.Resources.SensorErrorMeasuredLowerrValue + "\n" +
+                       My.Resources.Resources.SensorErrorUpperValue + "\n" +
+                       My.Resources.Resources.SensorErrorMeasuredUpperValue + "\n";
+            string zaText1a = My.Resources.Resources.SensorBreak + "\n" +
+                              My.Resources.Resources.SensorShort + "\n" +
+                              My.Resources.Resources.SerialNumber + "\n" +
+                              My.Resources.Resources.ConfigurationCounter + "\n" +
+                              My.Resources.Resources.OperationalHours + "\n" +
+                              My.Resources.Resources.Signature + "\n" +
+                              My.Resources.Resources.DateString + "\n";
             // The four correction lines are printed only when the correction switch is exactly 1,
             // after a blank line. The value side below uses the same test and the same blank line.
             if (My530.SensorCorrectionSwitch == 1)
@@ -997,28 +997,28 @@ namespace MineTra
             // and anything else is printed as off.
             if (My530.SensorBreakSwitch == 2)
             {
-                aaTemp2 = Resources.UpScale;
+                aaTemp2 = My.Resources.Resources.UpScale;
             }
             else if (My530.SensorBreakSwitch == 1)
             {
-                aaTemp2 = Resources.DownScale;
+                aaTemp2 = My.Resources.Resources.DownScale;
             }
             else
             {
-                aaTemp2 = Resources.SetToOff;
+                aaTemp2 = My.Resources.Resources.SetToOff;
             }
             string aaTemp3 = "";
             if (My530.SensorSCSwitch == 2)
             {
-                aaTemp3 = Resources.UpScale;
+                aaTemp3 = My.Resources.Resources.UpScale;
             }
             else if (My530.SensorSCSwitch == 1)
             {
-                aaTemp3 = Resources.DownScale;
+                aaTemp3 = My.Resources.Resources.DownScale;
             }
             else
             {
-                aaTemp3 = Resources.SetToOff;
+                aaTemp3 = My.Resources.Resources.SetToOff;
             }
             string aaTemp4 = Module1.transmitterName;
             // The product prefix depends only on whether the transmitter name contains "TT".
@@ -1044,31 +1044,31 @@ namespace MineTra
                 // For two-wire, two value lines are added: the connection name and the resistance.
                 // This matches the connection label plus the wire-resistance label.
                 case ConnectionType.TwoWire:
-                    maText2a = maText2a + Resources.TwoWire + "\n" + aaRes.ToString() + " Ω\n";
+                    maText2a = maText2a + My.Resources.Resources.TwoWire + "\n" + aaRes.ToString() + " Ω\n";
                     break;
                 case ConnectionType.ThreeWire:
-                    maText2a = maText2a + Resources.ThreeWire + "\n";
+                    maText2a = maText2a + My.Resources.Resources.ThreeWire + "\n";
                     break;
                 case ConnectionType.ForuWire:
-                    maText2a = maText2a + Resources.FourWire + "\n";
+                    maText2a = maText2a + My.Resources.Resources.FourWire + "\n";
                     break;
                 // For a thermocouple, two value lines are added: the connection name and the
                 // cold-junction description. This matches the connection label plus the
                 // cold-junction label. A fixed CJC value is stored in thousandths of a kelvin and
                 // is printed in the user's unit with up to 2 decimals.
                 case ConnectionType.Tc:
-                    maText2a = maText2a + Resources.TwoWire + "\n";
+                    maText2a = maText2a + My.Resources.Resources.TwoWire + "\n";
                     switch (My530.CJCSelectType)
                     {
                         case 1:
-                            maText3a = Resources.CJCInternal;
+                            maText3a = My.Resources.Resources.CJCInternal;
                             break;
                         case 2:
-                            maText3a = Resources.CJCExternal;
+                            maText3a = My.Resources.Resources.CJCExternal;
                             break;
                         case 3:
                             {
-                                maText3a = Resources.CJCFixed + " ";
+                                maText3a = My.Resources.Resources.CJCFixed + " ";
                                 TemperatureUnit CJCUnit = new TemperatureUnit(Settings.Default.CurrentTemperatureUnit);
                                 string CJCValue = (new AbsoluteTemperature((decimal)My530.CJCFixedValue / 1000, TemperatureUnit.K)).ToString("0.##", CJCUnit);
                                 maText3a = maText3a + CJCValue + " " + CJCUnit + "";
@@ -1134,7 +1134,7 @@ namespace MineTra
             {
                 Units = "0.00";
             }
-            e.Graphics.DrawString(Resources.Input + " (" + xas + ")", font_header2, Brushes.Black,
+            e.Graphics.DrawString(My.Resources.Resources.Input + " (" + xas + ")", font_header2, Brushes.Black,
                     new RectangleF(maPrintPosition_left, maPrintPosition_top + maxOffset + 25, 100, 200), strFormat_1);
             for (int x = 0; x <= 8; x++)
             {
@@ -1143,7 +1143,7 @@ namespace MineTra
                 e.Graphics.DrawString(aaVal, font_header2, Brushes.Black,
                     new RectangleF(maPrintPosition_left, maPrintPosition_top + maxOffset + 85 + (int)((x * 30)), 100, 200), strFormat_1);
             }
-            e.Graphics.DrawString(Resources.TheoreticalOut + " (mA)", font_header2, Brushes.Black,
+            e.Graphics.DrawString(My.Resources.Resources.TheoreticalOut + " (mA)", font_header2, Brushes.Black,
                    new RectangleF(maPrintPosition_left + 150, maPrintPosition_top + maxOffset + 25, 110, 200), strFormat_1);
             // The theoretical output runs from 4 to 20 mA in eight equal steps of 2 mA: 4, 6, 8,
             // and so on up to 20. Each value lines up with the input point on the same row.
@@ -1155,7 +1155,7 @@ namespace MineTra
                 e.Graphics.DrawString(aaVal, font_header2, Brushes.Black,
                     new RectangleF(maPrintPosition_left + 120, maPrintPosition_top + maxOffset + 85 + (int)((x * 30)), 100, 200), strFormat_1);
             }
-            e.Graphics.DrawString(Resources.MeasuredOut + " (mA)", font_header2, Brushes.Black,
+            e.Graphics.DrawString(My.Resources.Resources.MeasuredOut + " (mA)", font_header2, Brushes.Black,
                    new RectangleF(maPrintPosition_left + 300, maPrintPosition_top + maxOffset + 25, 110, 200), strFormat_1);
             // The measured and difference columns are left blank, nine lines each, to be filled in
             // by hand during the test.
@@ -1164,7 +1164,7 @@ namespace MineTra
                 e.Graphics.DrawString("_________", font_header2, Brushes.Black,
                     new RectangleF(maPrintPosition_left + 300, maPrintPosition_top + maxOffset + 85 + ((int)(x * 30)), 100, 200), strFormat_1);
             }
-            e.Graphics.DrawString(Resources.Diff + " (%)", font_header2, Brushes.Black,
+            e.Graphics.DrawString(My.Resources.Resources.Diff + " (%)", font_header2, Brushes.Black,
                     new RectangleF(maPrintPosition_left + 450, maPrintPosition_top + maxOffset + 25, 100, 200), strFormat_1);
             for (int x = 0; x <= 8; x++)
             {
@@ -1172,7 +1172,7 @@ namespace MineTra
                     new RectangleF(maPrintPosition_left + 450, maPrintPosition_top + maxOffset + 85 + ((int)(x * 30)), 100, 200), strFormat_1);
             }
             DateTime maDate = DateTime.Now;
-            maText1a = Resources.DateString + "\n\n" + Resources.Signature;
+            maText1a = My.Resources.Resources.DateString + "\n\n" + My.Resources.Resources.Signature;
             e.Graphics.DrawString(maText1a, font_header2, Brushes.Black,
                 maPrintPosition_left, maPrintPosition_top + maxOffset + 475);
             // The print time uses the current culture's default date format, and the signature
