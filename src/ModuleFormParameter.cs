@@ -13,17 +13,17 @@ namespace MineTra
 		public const string ERROR_IN_PARAMETER_STRING = "Error in parameterstring ";
 		public const string ERROR_NO_ANSWER = "Communication error , no answer ";
 		public const string EEROR_IN_PARAMETER_STRING = "Missing parameter in decveice";
-		public static byte STX;
-		public static byte ETX;
-		public static byte EOT;
-		public static byte LF;
-		public static byte HT;
-		public static byte COMMAND_SEP;
-		public static byte DATA_FIELD_SEP;
-		public static string STX_STRING;
-		public static string ETX_STRING;
-		public static byte ACK;
-		public static byte NAK;
+		public static byte STX = 2;
+		public static byte ETX = 3;
+		public static byte EOT = 13;
+		public static byte LF = 10;
+		public static byte HT = 9;
+		public static byte COMMAND_SEP = 60;
+		public static byte DATA_FIELD_SEP = 62;
+		public static string STX_STRING = "02";
+		public static string ETX_STRING = "03";
+		public static byte ACK = 6;
+		public static byte NAK = 21;
 		public static bool G_Mod_FormParametr_FatoryToUserSwitch;
 		public static bool G_Mod_FormParametr_HartUseSerialNumberInFile;
 		public static TextBox AnswerText = new TextBox
