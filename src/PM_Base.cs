@@ -105,7 +105,7 @@ namespace MineTra
         Byte MyValue;
 
         //Konstruktor
-        public PM_Byte(String ParameterName, String ParameterDescription, String ParameterType, String ParameterPlace, String ParameterGroup, byte ParameterValue, String ParameterUnit)
+        public PM_Byte(String ParameterName, String ParameterDescription, String ParameterType, String ParameterPlace, String ParameterGroup, byte ParameterValue = 0, String ParameterUnit = "")
         {
             PMName = ParameterName;
             PMDescr = ParameterDescription;
@@ -181,7 +181,12 @@ namespace MineTra
     {
         UInt16 MyValue;
 
-        public PM_Int16(String ParameterName, String ParameterDescription, String ParameterType, String ParameterPlace, String ParameterGroup, UInt16 ParameterValue, String ParameterUnit)
+        public PM_Int16(String ParameterName, String ParameterDescription, String ParameterType, String ParameterPlace, String ParameterGroup, Int16 ParameterValue, String ParameterUnit)
+            : this(ParameterName, ParameterDescription, ParameterType, ParameterPlace, ParameterGroup, (UInt16)ParameterValue, ParameterUnit)
+        {
+        }
+
+        public PM_Int16(String ParameterName, String ParameterDescription, String ParameterType, String ParameterPlace, String ParameterGroup, UInt16 ParameterValue = 0, String ParameterUnit = "")
         {
             PMName = ParameterName;
             PMDescr = ParameterDescription;
@@ -260,7 +265,7 @@ namespace MineTra
         uint MyValue;
         uint Temp;
 
-        public PM_Int32(String ParameterName, String ParameterDescription, String ParameterType, String ParameterPlace, String ParameterGroup, UInt32 ParameterValue, String ParameterUnit)
+        public PM_Int32(String ParameterName, String ParameterDescription, String ParameterType, String ParameterPlace, String ParameterGroup, UInt32 ParameterValue = 0, String ParameterUnit = "")
         {
             PMName = ParameterName;
             PMDescr = ParameterDescription;
