@@ -115,7 +115,7 @@ namespace MineTra
 		/// </summary>
 		public void OpenFileDialog1_FileOk(object sender, CancelEventArgs e)
 		{
-			this.RichTextBoxOpenFile.LoadFile(this.OpenFileDialog1.FileName, RichTextBoxStreamType.PlainText);
+			this.RichTextBoxOpenFile.Text = System.IO.File.ReadAllText(this.OpenFileDialog1.FileName);
 			this.ReadyReadFile = true;
 		}
 	}

@@ -110,11 +110,11 @@ namespace MineTra
 		}
 
 		/// <summary>
-		/// Raised by the dialog when the user confirms a name: the text is written as plain text.
+		/// Raised by the dialog when the user confirms a name: the text is written as UTF-8, so °C and Ω survive.
 		/// </summary>
 		public void SaveFileDialog1_FileOk(object sender, CancelEventArgs e)
 		{
-			this.RichTextBoxSave.SaveFile(this.SaveFileDialog1.FileName, RichTextBoxStreamType.PlainText);
+			System.IO.File.WriteAllText(this.SaveFileDialog1.FileName, this.RichTextBoxSave.Text);
 		}
 	}
 }
