@@ -101,8 +101,10 @@ namespace MineTra
 
         public void ButtonStartLog_Click(object sender, EventArgs e)
         {
-           // My202Connect is refreshed only by TimerUpDateValues_Tick, so it stays false right
-           // after ButtonConnect_Click until the next tick sees the device text.
+           // My202Connect is refreshed here as well, because TimerUpDateValues only runs while
+           // this form is loaded; the kit is reset and asked again only when it has not
+           // identified the 202.
+           TimerUpDateValues_Tick(sender, e);
            if (!Module202.My202Connect)
                 ButtonConnect_Click(sender, e);
             Module202.StartLog("First");
@@ -145,6 +147,7 @@ namespace MineTra
 
         public void ButtonStartSimulation_Click(object sender, EventArgs e)
         {
+            TimerUpDateValues_Tick(sender, e);
             if (!Module202.My202Connect)
                 ButtonConnect_Click(sender, e);
             Module202.StartSimulation("First");

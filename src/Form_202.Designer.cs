@@ -178,12 +178,11 @@ namespace MineTra
         {
             get
             {
-                Transmitter_202 withs = new Transmitter_202("C/R202");
-
                 if (!IsValidationOk)
                 {
-                    return withs;
+                    throw new Exception("Configuration is not valid.");
                 }
+                Transmitter_202 withs = new Transmitter_202("C/R202");
                 // All parameters checked - all OK
 
                 withs.RangeLower = rangeLower;
@@ -299,7 +298,7 @@ namespace MineTra
                 TextUserSign.Text = transmitter202.UserSign;
                 TextConfigDate.Text = transmitter202.ConfigDate;
 
-                ComboFilterLevel.SelectedIndex = transmitter202.FilterLevel;
+                ComboFilterLevel.SelectedIndex = Math.Min(transmitter202.FilterLevel, ComboFilterLevel.Items.Count - 1);
 
                 TextHourCounter.Text = transmitter202.Hour24Counter.ToString();
                 TextVONumber.Text = transmitter202.VoNumber;
@@ -316,7 +315,7 @@ namespace MineTra
                 }
 
                 this.Text = transmitter202.Name;
-                if (FileName != "")
+                if (!string.IsNullOrEmpty(FileName))
                     this.Text += " - " + FileName;
                 UpdateTemperatureValues();
             }

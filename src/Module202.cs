@@ -1713,7 +1713,7 @@ namespace MineTra
             try
             {
                 Index = ReadConfigMessageIndex.FactoryStation;
-                Read202Device.FactoryCalibration = Convert.ToByte(CommandParameter[(int)Index], 16);
+                ReadDevice202Factory.CalibrationStation = Convert.ToByte(CommandParameter[(int)Index], 16);
                 Form202Control.Default.TextBox202CalibrationStation.Text = CommandParameter[(int)Index];
             }
             catch (Exception)

@@ -108,32 +108,30 @@ namespace MineTra
 
                     ErrorCorrectionLower = Module202.Read202Device.SensorCorrectionLow/(decimal) 1000;
                     ErrorCorrectionUpper = Module202.Read202Device.SensorCorrectionHigh/(decimal) 1000;
-                    // Break and short are both taken from the open-circuit setting alone. A value
-                    // of 3550 or less means downscale; anything else, or open-circuit off, means
-                    // upscale.
+                    // Break comes from the open-circuit setting, short from the short-circuit
+                    // setting. A value of 3550 or less means downscale; anything else, or the
+                    // setting off, means upscale.
                     if (Module202.Read202Device.OpenCircuitOn)
                     {
                         if (Module202.Read202Device.OpenCircuitValue <=3550)
                         {
                             SensorBreak = ErrorIndication.DownScale;
-                            SensorShort =ErrorIndication.DownScale;
                         }
                         else if (Module202.Read202Device.OpenCircuitValue >= 22000)
                         {
                             SensorBreak =ErrorIndication.UpScale;
-                            SensorShort = ErrorIndication.UpScale;
                         }
                         else
                         {
                             SensorBreak = ErrorIndication.UpScale;
-                            SensorShort = ErrorIndication.UpScale;
                         }
                     }
                     else
                     {
                         SensorBreak = ErrorIndication.UpScale;
-                        SensorShort = ErrorIndication.UpScale;
                     }
+                    SensorShort = Module202.Read202Device.ShortCircuitOn && Module202.Read202Device.ShortCircuitValue <= 3550
+                        ? ErrorIndication.DownScale : ErrorIndication.UpScale;
 
 
                     UserSign = Module202.Read202Device.ConfigUserSignn;
@@ -176,23 +174,21 @@ namespace MineTra
                     // 273.1505 K becomes 273150.
                     Module202.Write202Device.SpannLo = (int)(RangeLower*1000);
                     Module202.Write202Device.SpannHi = (int)(RangeUpper*1000);
-                    // One choice drives both fault outputs. Downscale writes 3550 and upscale
-                    // writes 22000. These are the same limits the read path uses to tell them
-                    // apart.
+                    // Break drives the open-circuit output, short the short-circuit output.
+                    // Downscale writes 3550 and upscale writes 22000. These are the same limits
+                    // the read path uses to tell them apart.
                     if (SensorBreak == ErrorIndication.DownScale)
                     {
                         Module202.Write202Device.OpenCircuitOn = true;
                         Module202.Write202Device.OpenCircuitValue = 3550;
-                        Module202.Write202Device.ShortCircuitOn = true;
-                        Module202.Write202Device.ShortCircuitValue = 3550;
                     }
                     else
                     {
                         Module202.Write202Device.OpenCircuitOn = true;
                         Module202.Write202Device.OpenCircuitValue = 22000;
-                        Module202.Write202Device.ShortCircuitOn = true;
-                        Module202.Write202Device.ShortCircuitValue = 22000;
                     }
+                    Module202.Write202Device.ShortCircuitOn = true;
+                    Module202.Write202Device.ShortCircuitValue = (short)(SensorShort == ErrorIndication.DownScale ? 3550 : 22000);
                     if (ErrorCorrectionSwitch)
                     {
                         Module202.Write202Device.SensorCorrectionOn = true;
