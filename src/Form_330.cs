@@ -72,7 +72,7 @@ namespace MineTra {
         private decimal MaxAmbientTemperature;
         private decimal MinAmbientTemperature;
         private decimal CurrentAmbientTemperature;
-        private Sensor FormSensor = new Sensor(13);
+        private _330.Sensor FormSensor = new _330.Sensor(13);
         private SC1504 FormTransmitter = new SC1504();
 
         // Simulation
@@ -346,7 +346,7 @@ namespace MineTra {
                 }
 
                 var MyProfileCorrectedSensor = new CustomTabel();
-                var CheckSensor = new Sensor(IDefaultTransmitter.SensorNumber);
+                var CheckSensor = new _330.Sensor(IDefaultTransmitter.SensorNumber);
                 // Sensor numbers above 200 are custom tables. Their limits, minimum span and
                 // temperature flag come from the table, not from the built-in sensor definition.
                 if (IDefaultTransmitter.My330.SensorType > 200) {
@@ -588,7 +588,7 @@ namespace MineTra {
                     My330Transmitter.My330.SensorType = 130;
                     My330Transmitter.My330.MyCompleteSensor.SensorNumber = 130;
                     var NewSensor =
-                        new Sensor(My330Transmitter.My330.MyCompleteSensor.SensorNumber);
+                        new _330.Sensor(My330Transmitter.My330.MyCompleteSensor.SensorNumber);
                     My330Transmitter.My330.MyCompleteSensor = NewSensor;
                 }
 
@@ -2462,6 +2462,7 @@ namespace MineTra {
                                     MyValue =
                                         decimal.Round((decimal) (((double) loc_Block2.MessuredValue)/1000.0), 3);
                                     textBoxMonitorTemperature.Text = MyValue.ToString();
+                                    SysMode330 = SystemMeasuringDef.SysFinishOk;
                                     break;
 
                                 // Temperature readings are stored unrounded in kelvin, from
@@ -2560,10 +2561,8 @@ namespace MineTra {
                textBoxSampling.Text = "1";
             }
       
-            // The same button starts and stops file logging, depending on LogToFile. Cancelling
-            // the dialog still leaves LogToFile set, so the next press takes the stop branch.
+            // The same button starts and stops file logging, depending on LogToFile.
             if (LogToFile == false) {
-                LogToFile = true;
                 SaveFileDialog.DefaultExt = "csv";
                 SaveFileDialog.Filter = "Text files (*.csv)|*.csv";
                 SaveFileDialog.FileName = "*.csv";
@@ -2571,6 +2570,7 @@ namespace MineTra {
                 if (dialogResult != DialogResult.OK) {
                    return; 
                 }
+                LogToFile = true;
 
                 {
                     string fileName = SaveFileDialog.FileName;
@@ -2990,13 +2990,13 @@ namespace MineTra {
 
             string sensorText = ComboSensorSender.Text;
             string connectionText = comboBoxConnection.Text;
-            var loc_Sensor = new Sensor();
+            var loc_Sensor = new _330.Sensor();
             // The sensor number is recomputed from both combos. Limits come from the table for
             // numbers above 200, otherwise from the built-in sensor. All limits are stored in
             // thousandths and are divided by 1000 here.
             SensorType = loc_Sensor.SensorNumberFromCombobox_330(sensorIndex, comboBoxConnection.SelectedIndex, true);
 
-            loc_Sensor = new Sensor( SensorType );
+            loc_Sensor = new _330.Sensor( SensorType );
 
             // Update different scalings
             if (SensorType > 200) {
@@ -3198,7 +3198,7 @@ namespace MineTra {
                 if (FormTransmitter.MyCompleteSensor.SensorNumber !=
                     ((int) localMyCompleteTabel.TabelNumber)) {
                     var MyTabel =
-                        new Sensor(
+                        new _330.Sensor(
                             (byte) localMyCompleteTabel.TabelNumber);
                     comboBoxSensors.Text = MyTabel.ComboBoxName;
                 }

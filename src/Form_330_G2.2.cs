@@ -140,7 +140,7 @@ namespace MineTra
 				iu = new PhysicalQuantity(0, UpDateUnit(SensorType));
                 if (this.FormTransmitter.SensorType >= 205)
                 {
-                    CompleteTabel completeTabel = this.FormTransmitter.MyCompleteTabel;
+                    CustomTabel completeTabel = this.FormTransmitter.MyCompleteTabel;
                     iu = new PhysicalQuantity((decimal)completeTabel.UnitNumber, completeTabel.UnitName);
 
 
@@ -154,7 +154,7 @@ namespace MineTra
 
                     if (checkBoxEngineering.Checked)
                     {
-                        CompleteTabel completeTabel1 = this.FormTransmitter.MyCompleteTabel;
+                        CustomTabel completeTabel1 = this.FormTransmitter.MyCompleteTabel;
                         iu = new PhysicalQuantity((decimal)completeTabel1.UnitNumber, completeTabel1.UnitName);
                         LabelRangeLowerUnit.Text = iu.Unit.ToString();
                         LabelRangeUpperUnit.Text = iu.Unit.ToString();
@@ -242,8 +242,8 @@ namespace MineTra
                     // stored values are divided by 1000; for example, 20000 becomes 20.
                     if (this.FormTransmitter.SensorType == 83 || this.FormTransmitter.SensorType == 4)
                     {
-                        Sensor sen = new Sensor();
-                        sen = new Sensor(SensorType, true);
+                        _330.Sensor sen = new _330.Sensor();
+                        sen = new _330.Sensor(SensorType, true);
                         this.rangeMaxUpper = (decimal)sen.MaxUpper / 1000;
                         this.rangeMinLower = (decimal)sen.MaxLower / 1000;
                         this.MinSpann = (decimal)sen.Spann / 1000;

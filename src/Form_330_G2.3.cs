@@ -522,7 +522,6 @@ namespace MineTra
             {
             }
 
-            TabControl.TabPages.Remove(TabHart);
         }
 
 

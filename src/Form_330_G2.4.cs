@@ -128,7 +128,7 @@ namespace MineTra
                                         // Block 4 is taken as thousandths of a kelvin. For
                                         // example, 296150 becomes 296.15 K, which is then shown in
                                         // the unit chosen in settings.
-                                        num2 = decimal.Round(new decimal((double)logDataBlockFloat4.MessuredValue / 1000), 2);
+                                        num2 = decimal.Round(new decimal((double)logDataBlockFloat4.MessuredValueFloat / 1000), 2);
                                         textBoxPlintTemp.Text = Convert.ToString(new AbsoluteTemperature(num2, TemperatureUnit.K)[currentTemperatureUnit]);
                                     }
                                     catch (Exception)

@@ -298,7 +298,7 @@ namespace MineTra
             ComboBoxTemp = comboBoxConnection;
             ComboBoxTemp.Text = ComboBoxTemp.Text;
             // try to get comSensors identity 530,530P or 530S
-            Sensor MySensor = new Sensor();
+            _330.Sensor MySensor = new _330.Sensor();
             // The sensor number comes from both the sensor index and the connection index. That is
             // why the connection combo box is defaulted above, before this lookup runs.
             SensorType = MySensor.SensorNumberFromCombobox_530(SelectedIndex, comboBoxConnection.SelectedIndex);
@@ -311,7 +311,7 @@ namespace MineTra
             // The sensor number and the complete Sensor are copied to the owning transmitter form,
             // so other screens see the same selection.
             this.FormTransmitter.SensorType = SensorType;
-            MySensor = new Sensor(SensorType, true);
+            MySensor = new _330.Sensor(SensorType, true);
             // MySensor.MaxUpper, MaxLower and Spann are divided by 1000 to get the range fields,
             // so a MaxUpper of 850000 gives a rangeMaxUpper of 850.
             rangeMaxUpper = MySensor.MaxUpper/1000m;
@@ -576,7 +576,7 @@ namespace MineTra
                 // text re-runs the sensor change handler for that table's sensor.
                 if(this.FormTransmitter.MyCompleteSensor.SensorNumber != UserSensor.TabelNumber)
                 {
-                    Sensor sensor = new Sensor(Convert.ToByte(UserSensor.TabelNumber), true);
+                    _330.Sensor sensor = new _330.Sensor(Convert.ToByte(UserSensor.TabelNumber), true);
                     comboBoxSensors.Text = sensor.ComboBoxName;
                 }
                 UpdateTemperatureValues();

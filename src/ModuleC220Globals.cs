@@ -652,5 +652,62 @@ namespace MineTra
             return Unit;
         }
 
+        /// <summary>
+        /// HART unit codes written for a sensor; the values are the UNIT_ codes above.
+        /// </summary>
+        public enum SensorCode
+        {
+            Celsius = UNIT_Celsius,
+            Fahrenheit = UNIT_Fahrenheit,
+            Kelvin = UNIT_Kelvin,
+            mV = UNIT_mV,
+            UserTemperature = UNIT_mV,
+            OtherSensor = UNIT_Ohm,
+            Volt = UNIT_V,
+            UserSensor = 83
+        }
+
+        /// <summary>
+        /// HART unit classes, as UnitClass gives them.
+        /// </summary>
+        public enum SensorClass
+        {
+            Temperature = 64,
+            mV = 83,
+            OtherSensor = 83,
+            OhmSensor = 85
+        }
+
+        /// <summary>
+        /// UnLockStatus values of the 330/530 family: 1 locked by the RS232 password, 2 by HART.
+        /// </summary>
+        public enum Lock
+        {
+            Rs232Password = 1,
+            Hart = 2
+        }
+
+    }
+
+    public enum HartUnitCodes : byte
+    {
+        DegreeCelsius = ModuleC220Globals.UNIT_Celsius,
+        DegreeFahrenheit = ModuleC220Globals.UNIT_Fahrenheit,
+        DegreeKelvin = ModuleC220Globals.UNIT_Kelvin
+    }
+
+    public enum HartUnitClasses : byte
+    {
+        Temperature = 64
+    }
+
+    public static class ConvertInfo
+    {
+        public enum Units
+        {
+            Celsius = ModuleC220Globals.UNIT_Celsius,
+            Kelvin = ModuleC220Globals.UNIT_Kelvin,
+            Fahrenheit = ModuleC220Globals.UNIT_Fahrenheit
+        }
     }
 }

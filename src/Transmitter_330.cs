@@ -21,7 +21,7 @@ namespace MineTra
 		#region Properties
 
         public CustomTabel MyCustomTabel = new CustomTabel();
-        public Sensor MyCompleteSensor = new Sensor(14);
+        public _330.Sensor MyCompleteSensor = new _330.Sensor(14);
         public SC1504 My330 = new SC1504();
 
 
@@ -178,7 +178,7 @@ namespace MineTra
 
             //Update values in Transmitter_330   
             SensorNumber = My330.SensorType;
-            Sensor APISensor = new Sensor(SensorNumber);
+            _330.Sensor APISensor = new _330.Sensor(SensorNumber);
             My330.MyCompleteSensor = APISensor;
             ComboBoxTransmitterName = My330.MyCompleteSensor.ComboBoxName;
             ComboBoxTransmitterConnection = My330.MyCompleteSensor.ConnectionName;
@@ -533,10 +533,9 @@ namespace MineTra
                         return CommunicationStatus.ErrorState;
                     }
 
-                    // The answer buffer is not cleared before the second frame. The wait loop
-                    // below ends at once if the first answer is still there.
                     if (Command2 != "")
                     {
+                        FormCommunication.AnswerFrom_9600_Port = "";
                         FormCommunication.Default.OpenAndSendTo_RS232_9600Comport(Command2,false);
 
                         TryCount = 20;

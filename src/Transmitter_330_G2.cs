@@ -144,7 +144,7 @@ namespace MineTra
             MyCommand = My330_G2.BuildReadDeviceCommand_41("00", "00", true);
             if (Module1.ReadHistory)
             {
-                MyCommand = My330_G2.BuildReadDeviceCommand_41("00", "00", true);
+                MyCommand = My330_G2.BuildReadDeviceCommand_41("00", "01", true);
             }
 
             FormCommunication.Default.OpenAndSendTo_RS232_9600Comport(MyCommand, false);

@@ -829,6 +829,174 @@ namespace MineTra._330
 
         #endregion
 
+        /// <summary>
+        /// Parses the 41 answer of the second generation (330 G2, 530, API 01.xx.xx). The identity
+        /// block comes first as in UpDateFromReadUserCommand_41_530; from ConfigDate on, the fields
+        /// follow the order BuilWriteUserConfig_330_G2 writes them, so what is written reads back.
+        /// Spans and correction values are floats (8 hex, low byte first); the integer copies in
+        /// thousandths are filled from them for the callers that read those.
+        /// </summary>
+        public static bool UpDateFromCommand_41_V2_530(string InParameter, SC1504 MyTransmitter)
+        {
+            string InString = InParameter;
+            try
+            {
+                int STXPosition = InString.IndexOf(Convert.ToChar(Checksum.STX));
+                InString = InString.Remove(InString.Length - 4, 4);
+                InString = InString.Remove(STXPosition, 1);
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+            string[] PartialString = InString.Split(Checksum.NewcharSeparators);
+            const int Index = 4;
+            if (PartialString.Length < 10)
+            {
+                MyTransmitter._ErrorInformation = "Please update this transmitters firmware";
+                return false;
+            }
+            try
+            {
+                try { MyTransmitter.ProductID = PartialString[Index + 0]; }
+                catch (Exception) { MyTransmitter._ErrorInformation = "Error / ProductID"; return false; }
+                try { MyTransmitter.HWVersion = PartialString[Index + 1]; }
+                catch (Exception) { MyTransmitter._ErrorInformation = "Error / HWVersion"; return false; }
+                try { MyTransmitter.SNBatch = PartialString[Index + 2]; }
+                catch (Exception) { MyTransmitter._ErrorInformation = "Error / SNBatch"; return false; }
+                try { MyTransmitter.PONumber = PartialString[Index + 3]; }
+                catch (Exception) { MyTransmitter._ErrorInformation = "Error / PONumber"; return false; }
+                try { MyTransmitter.Firmware = PartialString[Index + 4]; }
+                catch (Exception) { MyTransmitter._ErrorInformation = "Error / Firmware"; return false; }
+                try { MyTransmitter.APIVersion = PartialString[Index + 5]; }
+                catch (Exception) { MyTransmitter._ErrorInformation = "Error / APIVersion"; return false; }
+                try { MyTransmitter.RuntimeCounter = Convert.ToUInt32(PartialString[Index + 6], 16); }
+                catch (Exception) { MyTransmitter._ErrorInformation = "Error / RuntimeCounter"; return false; }
+                try { MyTransmitter.AmbientTemperaturMax = Convert.ToUInt32(PartialString[Index + 7], 16); }
+                catch (Exception) { MyTransmitter._ErrorInformation = "Error / AmbientTemperaturMax"; return false; }
+                try { MyTransmitter.AmbientTemperaturMin = Convert.ToUInt32(PartialString[Index + 8], 16); }
+                catch (Exception) { MyTransmitter._ErrorInformation = "Error / AmbientTemperaturMin"; return false; }
+                try { MyTransmitter.MaxVoltageLoop = Convert.ToByte(PartialString[Index + 9], 16); }
+                catch (Exception) { MyTransmitter._ErrorInformation = "Error / MaxVoltageLoop"; return false; }
+                try { MyTransmitter.ConfigurationCounter = Convert.ToUInt32(PartialString[Index + 10], 16); }
+                catch (Exception) { MyTransmitter._ErrorInformation = "Error / ConfigurationCounter"; return false; }
+                try { MyTransmitter.Tag = PartialString[Index + 11]; }
+                catch (Exception) { MyTransmitter._ErrorInformation = "Error / Tag"; return false; }
+                try { MyTransmitter.Message = PartialString[Index + 12]; }
+                catch (Exception) { MyTransmitter._ErrorInformation = "Error / Message"; return false; }
+                try { MyTransmitter.Descriptor = PartialString[Index + 13]; }
+                catch (Exception) { MyTransmitter._ErrorInformation = "Error / Descriptor"; return false; }
+                try { MyTransmitter.ConfigUserSign = PartialString[Index + 14]; }
+                catch (Exception) { MyTransmitter._ErrorInformation = "Error / ConfigUserSign"; return false; }
+                try { MyTransmitter.ConfigDate = PartialString[Index + 15]; }
+                catch (Exception) { MyTransmitter._ErrorInformation = "Error / ConfigDate"; return false; }
+                try { MyTransmitter.Unit = Convert.ToByte(PartialString[Index + 16], 16); }
+                catch (Exception) { MyTransmitter._ErrorInformation = "Error / Unit"; return false; }
+                try { MyTransmitter.LedMode = Convert.ToByte(PartialString[Index + 17], 16); }
+                catch (Exception) { MyTransmitter._ErrorInformation = "Error / LedMode"; return false; }
+                try { MyTransmitter.SensorType = Convert.ToByte(PartialString[Index + 18], 16); }
+                catch (Exception) { MyTransmitter._ErrorInformation = "Error / SensorType"; return false; }
+                try { MyTransmitter.SensorType_ch2 = Convert.ToByte(PartialString[Index + 19], 16); }
+                catch (Exception) { MyTransmitter._ErrorInformation = "Error / SensorType_ch2"; return false; }
+                try { MyTransmitter.RTD_2wireLoopResistance = Convert.ToUInt32(PartialString[Index + 20], 16); }
+                catch (Exception) { MyTransmitter._ErrorInformation = "Error / RTD_2wireLoopResistance"; return false; }
+                try { MyTransmitter.CJCSelectType = Convert.ToByte(PartialString[Index + 21], 16); }
+                catch (Exception) { MyTransmitter._ErrorInformation = "Error / CJCSelectType"; return false; }
+                try { MyTransmitter.CJCFixedValue = Convert.ToUInt32(PartialString[Index + 22], 16); }
+                catch (Exception) { MyTransmitter._ErrorInformation = "Error / CJCFixedValue"; return false; }
+                try { MyTransmitter.CJCUnitCode = Convert.ToByte(PartialString[Index + 23], 16); }
+                catch (Exception) { MyTransmitter._ErrorInformation = "Error / CJCUnitCode"; return false; }
+                try { MyTransmitter.SpanHiFloat = MyStringToSingel(PartialString[Index + 24]); }
+                catch (Exception) { MyTransmitter._ErrorInformation = "Error / SpanHiFloat"; return false; }
+                try { MyTransmitter.SpanLoFloat = MyStringToSingel(PartialString[Index + 25]); }
+                catch (Exception) { MyTransmitter._ErrorInformation = "Error / SpanLoFloat"; return false; }
+                try { MyTransmitter.CLSpanHi = Convert.ToUInt16(PartialString[Index + 26], 16); }
+                catch (Exception) { MyTransmitter._ErrorInformation = "Error / CLSpanHi"; return false; }
+                try { MyTransmitter.CLSpanLo = Convert.ToUInt16(PartialString[Index + 27], 16); }
+                catch (Exception) { MyTransmitter._ErrorInformation = "Error / CLSpanLo"; return false; }
+                try { MyTransmitter.OutputInverted = Convert.ToByte(PartialString[Index + 28], 16); }
+                catch (Exception) { MyTransmitter._ErrorInformation = "Error / OutputInverted"; return false; }
+                try { MyTransmitter.SensorSCSwitch = Convert.ToByte(PartialString[Index + 29], 16); }
+                catch (Exception) { MyTransmitter._ErrorInformation = "Error / SensorSCSwitch"; return false; }
+                try { MyTransmitter.SensorSCValue = Convert.ToUInt16(PartialString[Index + 30], 16); }
+                catch (Exception) { MyTransmitter._ErrorInformation = "Error / SensorSCValue"; return false; }
+                try { MyTransmitter.SensorBreakSwitch = Convert.ToByte(PartialString[Index + 31], 16); }
+                catch (Exception) { MyTransmitter._ErrorInformation = "Error / SensorBreakSwitch"; return false; }
+                try { MyTransmitter.SensorBreakValue = Convert.ToUInt16(PartialString[Index + 32], 16); }
+                catch (Exception) { MyTransmitter._ErrorInformation = "Error / SensorBreakValue"; return false; }
+                try { MyTransmitter.TransmitterErrorSwitch = Convert.ToByte(PartialString[Index + 33], 16); }
+                catch (Exception) { MyTransmitter._ErrorInformation = "Error / TransmitterErrorSwitch"; return false; }
+                try { MyTransmitter.TransmitterErrorValue = Convert.ToUInt16(PartialString[Index + 34], 16); }
+                catch (Exception) { MyTransmitter._ErrorInformation = "Error / TransmitterErrorValue"; return false; }
+                try { MyTransmitter.CustomAlarmSwitch = Convert.ToByte(PartialString[Index + 35], 16); }
+                catch (Exception) { MyTransmitter._ErrorInformation = "Error / CustomAlarmSwitch"; return false; }
+                try { MyTransmitter.CustomAlarmHigh = Convert.ToInt32(PartialString[Index + 36], 16); }
+                catch (Exception) { MyTransmitter._ErrorInformation = "Error / CustomAlarmHigh"; return false; }
+                try { MyTransmitter.CustomAlarmLow = Convert.ToInt32(PartialString[Index + 37], 16); }
+                catch (Exception) { MyTransmitter._ErrorInformation = "Error / CustomAlarmLow"; return false; }
+                try { MyTransmitter.MainFilter = Convert.ToByte(PartialString[Index + 38], 16); }
+                catch (Exception) { MyTransmitter._ErrorInformation = "Error / MainFilter"; return false; }
+                try { MyTransmitter.SpikeFilterSwitch = Convert.ToByte(PartialString[Index + 39], 16); }
+                catch (Exception) { MyTransmitter._ErrorInformation = "Error / SpikeFilterSwitch"; return false; }
+                try { MyTransmitter.SpikeFilterValue = Convert.ToUInt16(PartialString[Index + 40], 16); }
+                catch (Exception) { MyTransmitter._ErrorInformation = "Error / SpikeFilterValue"; return false; }
+                try { MyTransmitter.HighNoiceEnviroment = Convert.ToByte(PartialString[Index + 41], 16); }
+                catch (Exception) { MyTransmitter._ErrorInformation = "Error / HighNoiceEnviroment"; return false; }
+                try { MyTransmitter.SensorCorrectionSwitch = Convert.ToByte(PartialString[Index + 42], 16); }
+                catch (Exception) { MyTransmitter._ErrorInformation = "Error / SensorCorrectionSwitch"; return false; }
+                try { MyTransmitter.SensorCorrectionHiReferenceFloat = MyStringToSingel(PartialString[Index + 43]); }
+                catch (Exception) { MyTransmitter._ErrorInformation = "Error / SensorCorrectionHiReferenceFloat"; return false; }
+                try { MyTransmitter.SensorCorrectionHiMeasuredFloat = MyStringToSingel(PartialString[Index + 44]); }
+                catch (Exception) { MyTransmitter._ErrorInformation = "Error / SensorCorrectionHiMeasuredFloat"; return false; }
+                try { MyTransmitter.SensorCorrectionLoReferenceFloat = MyStringToSingel(PartialString[Index + 45]); }
+                catch (Exception) { MyTransmitter._ErrorInformation = "Error / SensorCorrectionLoReferenceFloat"; return false; }
+                try { MyTransmitter.SensorCorrectionLoMeasuredFloat = MyStringToSingel(PartialString[Index + 46]); }
+                catch (Exception) { MyTransmitter._ErrorInformation = "Error / SensorCorrectionLoMeasuredFloat"; return false; }
+                try { MyTransmitter.CustomTableSwitch = Convert.ToByte(PartialString[Index + 47], 16); }
+                catch (Exception) { MyTransmitter._ErrorInformation = "Error / CustomTableSwitch"; return false; }
+                try { MyTransmitter.PtXSwitch = Convert.ToByte(PartialString[Index + 48], 16); }
+                catch (Exception) { MyTransmitter._ErrorInformation = "Error / PtXSwitch"; return false; }
+                try { MyTransmitter.PtXResistanceZeroDegreeCelsius = Convert.ToUInt32(PartialString[Index + 49], 16); }
+                catch (Exception) { MyTransmitter._ErrorInformation = "Error / PtXResistanceZeroDegreeCelsius"; return false; }
+                try { MyTransmitter.CVD_type = Convert.ToByte(PartialString[Index + 50], 16); }
+                catch (Exception) { MyTransmitter._ErrorInformation = "Error / CVD_type"; return false; }
+                try { MyTransmitter.CVD_A = MyStringToSingel(PartialString[Index + 51]); }
+                catch (Exception) { MyTransmitter._ErrorInformation = "Error / CVD_A"; return false; }
+                try { MyTransmitter.CVD_B = MyStringToSingel(PartialString[Index + 52]); }
+                catch (Exception) { MyTransmitter._ErrorInformation = "Error / CVD_B"; return false; }
+                try { MyTransmitter.CVD_C = MyStringToSingel(PartialString[Index + 53]); }
+                catch (Exception) { MyTransmitter._ErrorInformation = "Error / CVD_C"; return false; }
+                try { MyTransmitter.CVD_R0 = MyStringToSingel(PartialString[Index + 54]); }
+                catch (Exception) { MyTransmitter._ErrorInformation = "Error / CVD_R0"; return false; }
+                try { MyTransmitter.HartFinalAssemblyNumber = Convert.ToUInt32(PartialString[Index + 55], 16); }
+                catch (Exception) { MyTransmitter._ErrorInformation = "Error / HartFinalAssemblyNumber"; return false; }
+                try { MyTransmitter.HartLongTag = PartialString[Index + 56]; }
+                catch (Exception) { MyTransmitter._ErrorInformation = "Error / HartLongTag"; return false; }
+                try { MyTransmitter.HartDate = PartialString[Index + 57]; }
+                catch (Exception) { MyTransmitter._ErrorInformation = "Error / HartDate"; return false; }
+                try { MyTransmitter.HartOutputUnitCode = Convert.ToByte(PartialString[Index + 58], 16); }
+                catch (Exception) { MyTransmitter._ErrorInformation = "Error / HartOutputUnitCode"; return false; }
+                try { MyTransmitter.HartMultiDropMode = Convert.ToByte(PartialString[Index + 59], 16); }
+                catch (Exception) { MyTransmitter._ErrorInformation = "Error / HartMultiDropMode"; return false; }
+                try { MyTransmitter.HartBusAddress = Convert.ToUInt16(PartialString[Index + 60], 16); }
+                catch (Exception) { MyTransmitter._ErrorInformation = "Error / HartBusAddress"; return false; }
+
+                MyTransmitter.SpanHi = (int)Math.Round(MyTransmitter.SpanHiFloat * 1000.0);
+                MyTransmitter.SpanLo = (int)Math.Round(MyTransmitter.SpanLoFloat * 1000.0);
+                MyTransmitter.SensorCorrectionHiReferenceValue = (int)Math.Round(MyTransmitter.SensorCorrectionHiReferenceFloat * 1000.0);
+                MyTransmitter.SensorCorrectionHiMeasuredValue = (int)Math.Round(MyTransmitter.SensorCorrectionHiMeasuredFloat * 1000.0);
+                MyTransmitter.SensorCorrectionLoReferenceValue = (int)Math.Round(MyTransmitter.SensorCorrectionLoReferenceFloat * 1000.0);
+                MyTransmitter.SensorCorrectionLoMeasuredValue = (int)Math.Round(MyTransmitter.SensorCorrectionLoMeasuredFloat * 1000.0);
+            }
+            catch (Exception)
+            {
+                MyTransmitter._ErrorInformation = "Error In UpDateFromCommand_41 ";
+                return false;
+            }
+            MyTransmitter._ErrorInformation = "Ok";
+            return true;
+        }
+
 
 
         #region Smart

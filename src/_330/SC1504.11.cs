@@ -542,8 +542,8 @@ namespace MineTra._330 {
                                 MyTabel.MinSpann = 10000;
                                 Tempr = Tempr / 1000;
                                 // The Fahrenheit conversion uses the raw value in thousandths:
-                                // 273150 * 9 / 5 - 2731.50 = 488938.5, which gives 488.9385.
-                                Tempc = Tempc * 9 / 5 - 2731.50m;
+                                // 373150 * 9 / 5 - 459670 = 212000, which gives 212.000 °F.
+                                Tempc = Tempc * 9 / 5 - 459670m;
                                 Tempc = Tempc / 1000;
                                 break;
                             case 35: // K
@@ -626,7 +626,7 @@ namespace MineTra._330 {
                                 MyTabel.MaxUpper = Convert.ToInt32(Tempc);
                             }
                             Tempr = Tempr / 1000;
-                            Tempc = Tempc * 9 / 5 - 2731.50m;
+                            Tempc = Tempc * 9 / 5 - 459670m;
                             Tempc = Tempc / 1000;
                             break;
                         case 35: // K
@@ -733,7 +733,7 @@ namespace MineTra._330 {
                 // message is shown and the unstripped string is split.
                 InputString = InputString.Substring(1, InputString.Length - 5);
             } catch (Exception) {
-                System.Windows.MessageBox.Show("Error convert answer " + InputString);
+                System.Windows.Forms.MessageBox.Show("Error convert answer " + InputString);
             }
             string ValueString = InputString;
             string[] FieldsArray;

@@ -92,7 +92,7 @@ namespace MineTra._330
             }
             catch (Exception ex)
             {
-                System.Windows.MessageBox.Show("Error convert answer " + preAnswer);
+                System.Windows.Forms.MessageBox.Show("Error convert answer " + preAnswer);
                 return t;
             }
             strNewData = preAnswer.Split(Checksum.NewcharSeparators);
@@ -203,7 +203,7 @@ namespace MineTra._330
             }
             catch (Exception ex)
             {
-                System.Windows.MessageBox.Show("Error convert answer " + preAnswer);
+                System.Windows.Forms.MessageBox.Show("Error convert answer " + preAnswer);
             }
 
 

@@ -37,7 +37,7 @@ namespace MineTra._330
             }
             catch (Exception)
             {
-                System.Windows.MessageBox.Show("Error convert answer " + Answer);
+                System.Windows.Forms.MessageBox.Show("Error convert answer " + Answer);
             }
 
             string[] MyResponse;
@@ -358,7 +358,7 @@ namespace MineTra._330
             }
             catch (Exception)
             {
-                System.Windows.MessageBox.Show("Error convert answer " + Answer);
+                System.Windows.Forms.MessageBox.Show("Error convert answer " + Answer);
             }
 
             string[] MyResponse;
@@ -529,7 +529,7 @@ namespace MineTra._330
             }
             catch (Exception)
             {
-                System.Windows.MessageBox.Show("Error convert answer " + Answer);
+                System.Windows.Forms.MessageBox.Show("Error convert answer " + Answer);
             }
 
             string[] MyResponse;

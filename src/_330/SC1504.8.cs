@@ -307,5 +307,35 @@ namespace MineTra._330
             MyTransmitter._ErrorInformation = "Ok";
             return true;
         }
+
+        /// <summary>
+        /// Parses the answer to command 01 (device status), the same frame as the 41 answer:
+        /// payload field 0 loop voltage in mV, 1 device temperature in K, 2 unlock status
+        /// (0 open, 1 RS232 password, 2 HART), all hex. Used by the 330, 330 G2, 530 and 1601.
+        /// </summary>
+        public static bool UpDateFromReadGeneric_01(string InParameter, SC1504 MyTransmitter)
+        {
+            string function = "";
+            string message = "";
+            if (string.IsNullOrEmpty(InParameter) || !MyTransmitter.CheckAnswer(InParameter, ref function, ref message))
+            {
+                MyTransmitter._ErrorInformation = "Error / Status " + function + " " + message;
+                return false;
+            }
+            string[] fields = InParameter.Substring(1, InParameter.Length - 5).Split(Checksum.NewcharSeparators);
+            const int offset = 4;
+
+            try { MyTransmitter.LoopVoltage = Convert.ToUInt32(fields[offset], 16); }
+            catch (Exception) { MyTransmitter._ErrorInformation = "Error / LoopVoltage"; return false; }
+
+            try { MyTransmitter.DeviceTemperature = Convert.ToInt32(fields[offset + 1], 16); }
+            catch (Exception) { MyTransmitter._ErrorInformation = "Error / DeviceTemperature"; return false; }
+
+            try { MyTransmitter.UnLockStatus = Convert.ToByte(fields[offset + 2], 16); }
+            catch (Exception) { MyTransmitter._ErrorInformation = "Error / UnLockStatus"; return false; }
+
+            MyTransmitter._ErrorInformation = "Ok";
+            return true;
+        }
     }
 }
