@@ -1,0 +1,181 @@
+using System;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using MineTra;
+using MineTra._330;
+using Xunit;
+
+namespace MineTra.Tests
+{
+    /// <summary>
+    /// The SC1504 protocol and the 330 family against the device stand-in (stubs/sim/sc1504.py),
+    /// through Transmitter_330 / Transmitter_330_G2 and FormCommunication as the program joins them.
+    /// </summary>
+    public class SC1504Tests
+    {
+        private static void Play(string family)
+        {
+            File.WriteAllText(Environment.GetEnvironmentVariable("MINETRA_SIM_DEVICE_FILE"), "NEW_TRA " + family + "\n");
+            Module1.ComPortNameText = Environment.GetEnvironmentVariable("MINETRA_SIM_PORT");
+            Module1.ReadHistory = false;
+        }
+
+        private static CommunicationStatus Pump(Func<CommunicationStatus> poll, int seconds = 15)
+        {
+            var watch = Stopwatch.StartNew();
+            CommunicationStatus status;
+            while ((status = poll()) == CommunicationStatus.Wait && watch.Elapsed.TotalSeconds < seconds)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            return status;
+        }
+
+        private static string Exchange(string request)
+        {
+            FormCommunication.AnswerFrom_9600_Port = "";
+            FormCommunication.Default.OpenAndSendTo_RS232_9600Comport(request, false);
+            var watch = Stopwatch.StartNew();
+            while (FormCommunication.AnswerFrom_9600_Port == "" && watch.Elapsed.TotalSeconds < 5)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            return FormCommunication.AnswerFrom_9600_Port;
+        }
+
+        private static string Answer(params string[] fields)
+        {
+            string body = string.Join("\u001E", fields);
+            return "\u0002" + body + "\u0003" + new Checksum(body).AsciiCheckSum + "\r";
+        }
+
+        private static Transmitter_330 Read330()
+        {
+            var transmitter = new Transmitter_330("C/R330");
+            transmitter.InitReadFromTransmitter();
+            Assert.Equal(CommunicationStatus.Done, Pump(transmitter.TryReadFromTransmitter));
+            return transmitter;
+        }
+
+        private static Transmitter_330_G2 Read330G2()
+        {
+            var transmitter = new Transmitter_330_G2("C/R330 G2");
+            transmitter.InitReadFromTransmitter();
+            Assert.Equal(CommunicationStatus.Done, Pump(transmitter.TryReadFromTransmitter));
+            return transmitter;
+        }
+
+        [Fact]
+        public void G1WrittenConfigurationAndTableAreReadBack()
+        {
+            Play("330");
+            var transmitter = Read330();
+            var tabel = new DataTable();
+            tabel.Columns.Add("Resistance(ohm)", typeof(string));
+            tabel.Columns.Add("°C", typeof(string));
+            for (int i = 0; i < 30; i++)
+                tabel.Rows.Add((100 + i).ToString(), (5 * i).ToString());
+            transmitter.My330.SensorType = 203;
+            transmitter.My330.Unit = 32;
+            transmitter.My330.MainCustomTabel = new CustomTabel { MyCustomTabel = tabel, UnitNumber = 32, IsTemperature = true };
+            transmitter.My330.SpanHi = 393150;
+            transmitter.My330.SpanLo = 263150;
+            transmitter.My330.Tag = "TT 330";
+            Assert.Equal(CommunicationStatus.Done, transmitter.InitWriteToTransmitter());
+            Assert.Equal(CommunicationStatus.Done, Pump(transmitter.TryWaitForWriteComplete));
+
+            var read = Read330();
+            Assert.Equal(203, read.SensorNumber);
+            Assert.Equal(393.15m, read.RangeUpper);
+            Assert.Equal(263.15m, read.RangeLower);
+            Assert.Equal("TT 330", read.Tag);
+            DataTable back = read.My330.MainCustomTabel.MyCustomTabel;
+            Assert.Equal(30, back.Rows.Count);
+            Assert.Equal(129m, Convert.ToDecimal(back.Rows[29][0]));
+            Assert.Equal(145m, Convert.ToDecimal(back.Rows[29][1]));
+            Assert.NotEqual(0u, read.My330.LoopVoltage);
+        }
+
+        [Fact]
+        public void G2WrittenConfigurationAndTableAreReadBack()
+        {
+            Play("330G2");
+            var transmitter = Read330G2();
+            var tabel = new DataTable();
+            tabel.Columns.Add("In", typeof(string));
+            tabel.Columns.Add("Out", typeof(string));
+            tabel.Rows.Add("100", "273.15");
+            tabel.Rows.Add("138.5", "373.15");
+            tabel.Rows.Add("175.86", "473.15");
+            transmitter.My330_G2.SensorType = 202;
+            transmitter.My330_G2.CustomTableSwitch = 1;
+            transmitter.My330_G2.HartRawUnitCode = 37;
+            transmitter.My330_G2.HartOutputUnitCode = 35;
+            transmitter.My330_G2.MainCustomTabel.MyCustomTabel = tabel;
+            transmitter.My330_G2.SpanHiFloat = 423.15f;
+            transmitter.My330_G2.SpanLoFloat = 253.15f;
+            transmitter.My330_G2.Tag = "TT 33";
+            Assert.Equal(CommunicationStatus.Done, transmitter.InitWriteToTransmitter());
+
+            var read = Read330G2();
+            Assert.Equal(202, read.SensorNumber);
+            Assert.Equal(423.15f, read.My330_G2.SpanHiFloat);
+            Assert.Equal(253.15f, read.My330_G2.SpanLoFloat);
+            Assert.Equal(423.15m, read.RangeUpper);
+            Assert.Equal("TT 33", read.Tag);
+            DataTable back = read.My330_G2.MainCustomTabel.MyCustomTabel;
+            Assert.Equal(3, back.Rows.Count);
+            Assert.Equal(138.5m, Convert.ToDecimal(back.Rows[1][0]));
+            Assert.Equal(473.15m, Convert.ToDecimal(back.Rows[2][1]));
+            Assert.Equal(35, read.My330_G2.HartOutputUnitCode);
+        }
+
+        [Fact]
+        public void MonitorParsesOneExtendedLogAnswer()
+        {
+            Play("330");
+            var transmitter = Read330();
+            var sc = new SC1504();
+            string answer = Exchange(sc.BuildExtendedLogCommand("00", "0", true));
+            string current = "", temperature = "";
+            var loop = new SC1504.LogDataBlock();
+            var sensor = new SC1504.LogDataBlock();
+            var uncorrected = new SC1504.LogDataBlock();
+            var cjc = new SC1504.LogDataBlock();
+            Assert.True(sc.SortLogAnswer(answer, ref current, ref temperature, ref loop, ref sensor, ref uncorrected, ref cjc));
+            Assert.Equal(transmitter.SensorNumber, sensor.Number);
+            Assert.InRange(sensor.MessuredValue, 200000, 400000);
+            Assert.InRange(loop.MessuredValue, 3800, 20500);
+            Assert.InRange(cjc.MessuredValue, 200000, 400000);
+        }
+
+        [Fact]
+        public void AnswerCheckRejectsAnErrorCodeAndNamesSensorFaults()
+        {
+            var sc = new SC1504();
+            string status = "", device = "";
+            Assert.False(sc.CheckAnswer(Answer("0A", "00", "00", "08"), ref status, ref device));
+            Assert.True(sc.CheckAnswer(Answer("00", "00", "26", "0A"), ref status, ref device));
+            Assert.Equal("Sensor short", device);
+            Assert.True(sc.CheckAnswer(Answer("00", "00", "47", "0A"), ref status, ref device));
+            Assert.Equal("Sensor open", device);
+            Assert.False(SC1504.UpDateFromReadGeneric_01(Answer("09", "00", "00", "01"), sc));
+        }
+
+        [Fact]
+        public void TableInFahrenheitIsConvertedFromKelvin()
+        {
+            var tabel = new CustomTabel();
+            int rows = 0;
+            string answer = Answer("00", "00", "00", "44", "00", "02", "00", "000186A0:00042AFE", "0001ADB0:0005B19E");
+            Assert.True(SC1504.UpDateFromReadTabel_44(answer, ref tabel, ref rows, 33));
+            Assert.Equal(32m, Convert.ToDecimal(tabel.MyCustomTabel.Rows[0][1]));
+            Assert.Equal(212m, Convert.ToDecimal(tabel.MyCustomTabel.Rows[1][1]));
+        }
+    }
+}
