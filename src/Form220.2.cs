@@ -1402,14 +1402,14 @@ namespace MineTra
             resources.ApplyResources(this.TextBoxCh2MinM, "TextBoxCh2MinM");
             this.TextBoxCh2MinM.Name = "TextBoxCh2MinM";
             this.TextBoxCh2MinM.TextChanged += new System.EventHandler(this.TextBoxCh2MinM_TextChanged);
-            this.TextBoxCh2MinM.Validating += new System.ComponentModel.CancelEventHandler(this.TextBoxCh1MaxRall_Validating);
+            this.TextBoxCh2MinM.Validating += new System.ComponentModel.CancelEventHandler(this.TextBoxCh2MinM_Validating);
             // 
             // TextBoxCh2MinR
             // 
             resources.ApplyResources(this.TextBoxCh2MinR, "TextBoxCh2MinR");
             this.TextBoxCh2MinR.Name = "TextBoxCh2MinR";
             this.TextBoxCh2MinR.TextChanged += new System.EventHandler(this.TextBoxCh2MinR_TextChanged);
-            this.TextBoxCh2MinR.Validating += new System.ComponentModel.CancelEventHandler(this.TextBoxCh1MaxRall_Validating);
+            this.TextBoxCh2MinR.Validating += new System.ComponentModel.CancelEventHandler(this.TextBoxCh2MinR_Validating);
             // 
             // Label21
             // 
@@ -1457,14 +1457,14 @@ namespace MineTra
             resources.ApplyResources(this.TextBoxCh2MaxM, "TextBoxCh2MaxM");
             this.TextBoxCh2MaxM.Name = "TextBoxCh2MaxM";
             this.TextBoxCh2MaxM.TextChanged += new System.EventHandler(this.TextBoxCh2MaxM_TextChanged);
-            this.TextBoxCh2MaxM.Validating += new System.ComponentModel.CancelEventHandler(this.TextBoxCh1MaxRall_Validating);
+            this.TextBoxCh2MaxM.Validating += new System.ComponentModel.CancelEventHandler(this.TextBoxCh2MaxM_Validating);
             // 
             // TextBoxCh2MaxR
             // 
             resources.ApplyResources(this.TextBoxCh2MaxR, "TextBoxCh2MaxR");
             this.TextBoxCh2MaxR.Name = "TextBoxCh2MaxR";
             this.TextBoxCh2MaxR.TextChanged += new System.EventHandler(this.TextBoxCh2MaxR_TextChanged);
-            this.TextBoxCh2MaxR.Validating += new System.ComponentModel.CancelEventHandler(this.TextBoxCh1MaxRall_Validating);
+            this.TextBoxCh2MaxR.Validating += new System.ComponentModel.CancelEventHandler(this.TextBoxCh2MaxR_Validating);
             // 
             // Label23
             // 
@@ -1522,6 +1522,7 @@ namespace MineTra
             this.TextBoxCh1MinM.Name = "TextBoxCh1MinM";
             this.TextBoxCh1MinM.TextChanged += new System.EventHandler(this.TextBoxCh1MinM_TextChanged);
             this.TextBoxCh1MinM.Validating += new System.ComponentModel.CancelEventHandler(this.TextBoxCh1MaxRall_Validating);
+            this.TextBoxCh1MinM.Validating += new System.ComponentModel.CancelEventHandler(this.TextBoxCh1MinM_Validating);
             // 
             // TextBoxCh1MinR
             // 
@@ -1529,6 +1530,7 @@ namespace MineTra
             this.TextBoxCh1MinR.Name = "TextBoxCh1MinR";
             this.TextBoxCh1MinR.TextChanged += new System.EventHandler(this.TextBoxCh1MinR_TextChanged);
             this.TextBoxCh1MinR.Validating += new System.ComponentModel.CancelEventHandler(this.TextBoxCh1MaxRall_Validating);
+            this.TextBoxCh1MinR.Validating += new System.ComponentModel.CancelEventHandler(this.TextBoxCh1MinR_Validating);
             // 
             // Label25
             // 
@@ -1577,6 +1579,7 @@ namespace MineTra
             this.TextBoxCh1MaxM.Name = "TextBoxCh1MaxM";
             this.TextBoxCh1MaxM.TextChanged += new System.EventHandler(this.TextBoxCh1MaxM_TextChanged);
             this.TextBoxCh1MaxM.Validating += new System.ComponentModel.CancelEventHandler(this.TextBoxCh1MaxRall_Validating);
+            this.TextBoxCh1MaxM.Validating += new System.ComponentModel.CancelEventHandler(this.TextBoxCh1MaxM_Validating);
             // 
             // TextBoxCh1MaxR
             // 
@@ -1584,6 +1587,7 @@ namespace MineTra
             this.TextBoxCh1MaxR.Name = "TextBoxCh1MaxR";
             this.TextBoxCh1MaxR.TextChanged += new System.EventHandler(this.TextBoxCh1MaxR_TextChanged);
             this.TextBoxCh1MaxR.Validating += new System.ComponentModel.CancelEventHandler(this.TextBoxCh1MaxRall_Validating);
+            this.TextBoxCh1MaxR.Validating += new System.ComponentModel.CancelEventHandler(this.TextBoxCh1MaxR_Validating);
             // 
             // Label27
             // 

@@ -585,7 +585,8 @@ namespace MineTra
                             this.RadioInternal.Checked = true;
                             break;
 
-                        case Transmitter220.CJCType.External:
+                        case Transmitter220.CJCType.Channel1:
+                        case Transmitter220.CJCType.Channel2:
                             this.RadioExternal.Checked = true;
                             break;
                     }

@@ -510,7 +510,7 @@ public partial class Form220 : FormTransmitter
     /// </summary>
     public void TextValue_Validating(object sender, CancelEventArgs e)
     {
-        TemperatureUnit temperatureUnit = null;
+        object temperatureUnit = null;
         var currentTemperatureUnit = new TemperatureUnit(Properties.Settings.Default.CurrentTemperatureUnit);
         var flag = false;
         var flag2 = false;

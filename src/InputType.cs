@@ -6,7 +6,12 @@ namespace MineTra
         /// Temperature is value 0, the default of an unassigned field.
         /// </summary>
         Temperature,
-        Other
+        Other,
+        /// <summary>
+        /// A temperature input measured as a resistance or voltage (RTD/TC): the same value as Temperature.
+        /// </summary>
+        RTD = Temperature,
+        Resistance = Temperature
     }
 
 }

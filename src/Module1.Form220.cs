@@ -596,11 +596,12 @@ public partial class Form220 : FormTransmitter
         }
 
 
-        if (Module1.transmitterName.StartsWith("C520") || Module1.transmitterName.StartsWith("TT 51 C"))
+        string name = Module1.transmitterName ?? "";
+        if (name.StartsWith("C520") || name.StartsWith("TT 51 C"))
         {
             PictureBox2.Image = My.Resources.Resources.SystemErrorC520;
         }
-        else if (Module1.transmitterName.StartsWith("R520") || Module1.transmitterName.StartsWith("TT 51 R"))
+        else if (name.StartsWith("R520") || name.StartsWith("TT 51 R"))
         {
             PictureBox2.Image = My.Resources.Resources.SystemErrorR520;
         }

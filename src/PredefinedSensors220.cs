@@ -48,6 +48,7 @@ namespace MineTra
             oStd1Hi.MaxLimit = new PhysicalQuantity(1000M, "mV");
             oStd1Hi.MinLimit = new PhysicalQuantity(-10M, "mV");
             oStd1Hi.Output = OutputType.Voltage;
+            AllSensors.Add(oStd1Hi);
 
             OtherStandard oStd2 = new OtherStandard();
             oStd2.OtherType = "Resistance (0 - 4000 Ω)";
@@ -87,16 +88,19 @@ namespace MineTra
             oStd4.Number = SensorNumber220.PT200_385_NO;
             oStd4.MaxLimit = new AbsoluteTemperature(1000M, TemperatureUnit.C);
             oStd4.MinLimit = new AbsoluteTemperature(-200M, TemperatureUnit.C);
+            AllSensors.Add(oStd4);
 
             RTDStandard oStd5 = new RTDStandard("Pt", 500M, 0.00385M);
             oStd5.Number = SensorNumber220.PT500_385_NO;
             oStd5.MaxLimit = new AbsoluteTemperature(850M, TemperatureUnit.C);
             oStd5.MinLimit = new AbsoluteTemperature(-200M, TemperatureUnit.C);
+            AllSensors.Add(oStd5);
 
             RTDStandard oStd6 = new RTDStandard("Pt", 1000M, 0.00385M);
             oStd6.Number = SensorNumber220.PT1000_385_NO;
             oStd6.MaxLimit = new AbsoluteTemperature(850M, TemperatureUnit.C);
             oStd6.MinLimit = new AbsoluteTemperature(-200M, TemperatureUnit.C);
+            AllSensors.Add(oStd6);
 
             // Nickel and copper entries use the parameterless constructor and set only Material
             // and RZero, so no coefficient is given here.
@@ -183,6 +187,7 @@ namespace MineTra
             tcStd7.TCType = 'L';
             tcStd7.MaxLimit = new AbsoluteTemperature(900M, TemperatureUnit.C);
             tcStd7.MinLimit = new AbsoluteTemperature(-200M, TemperatureUnit.C);
+            AllSensors.Add(tcStd7);
 
             ThermocoupleStandard tcStd8 = new ThermocoupleStandard();
             tcStd8.Number = SensorNumber220.TC_N_NO;
@@ -217,12 +222,14 @@ namespace MineTra
             tcStd12.TCType = 'U';
             tcStd12.MaxLimit = new AbsoluteTemperature(600M, TemperatureUnit.C);
             tcStd12.MinLimit = new AbsoluteTemperature(-200M, TemperatureUnit.C);
+            AllSensors.Add(tcStd12);
 
             ThermocoupleStandard tcStd13 = new ThermocoupleStandard();
             tcStd13.Number = SensorNumber220.TC_W_NO;
             tcStd13.TCType = 'W';
             tcStd13.MaxLimit = new AbsoluteTemperature(2000M, TemperatureUnit.C);
             tcStd13.MinLimit = new AbsoluteTemperature(0M, TemperatureUnit.C);
+            AllSensors.Add(tcStd13);
         }
 
         public static OtherStandard TheSENSOR_VOLT()

@@ -463,18 +463,18 @@ namespace MineTra
             {
                 switch (sensor.Number)
                 {
-                    case SensorNumber220.Pt100_385_NO:
-                    case SensorNumber220.Pt200_385_NO:
-                    case SensorNumber220.Pt500_385_NO:
-                    case SensorNumber220.Pt1000_385_NO:
+                    case SensorNumber220.PT100_385_NO:
+                    case SensorNumber220.PT200_385_NO:
+                    case SensorNumber220.PT500_385_NO:
+                    case SensorNumber220.PT1000_385_NO:
                     case SensorNumber220.PtX_10_1000_NO:
                     case SensorNumber220.PT100_3916_NO:
                         return new DifferenceTemperature(10.0, TemperatureUnit.C);
                     case SensorNumber220.CU10_NO:
                         return new DifferenceTemperature(83.0, TemperatureUnit.C);
-                    case SensorNumber220.Ni100_NO:
-                    case SensorNumber220.Ni120_NO:
-                    case SensorNumber220.Ni1000_NO:
+                    case SensorNumber220.NI100_NO:
+                    case SensorNumber220.NI120_NO:
+                    case SensorNumber220.NI1000_NO:
                         return new DifferenceTemperature(10.0, TemperatureUnit.C);
                     default:
                         throw new Exception("Unknown min range for sensor.");
@@ -518,18 +518,13 @@ namespace MineTra
             {
                 switch (sensor.Number)
                 {
-                    case SensorNumber220.SensorVoltage_NO:
+                    case SensorNumber220.SENSOR_VOLT_NO:
                         return new PhysicalQuantity(2, "mV");
-                    case SensorNumber220.SensorVoltageCH2_HI_NO:
+                    case SensorNumber220.SENSOR_VOLT_HI_NO:
                         return new PhysicalQuantity(10, "mV");
-                    case SensorNumber220.SensorVoltageCH1_HI_NO:
-                    // High-voltage channel 1 and the select placeholder have no minimum span, and
-                    // callers must handle the null.
-                    case SensorNumber220.SelectSensorType_NO:
-                        return null;
-                    case SensorNumber220.SensorResistance_NO:
+                    case SensorNumber220.SENSOR_RES_NO:
                         return new PhysicalQuantity(10, "Ω");
-                    case SensorNumber220.SensorPotentiometer_NO:
+                    case SensorNumber220.SENSOR_POT_NO:
                         return new PhysicalQuantity(10, "%");
                     default:
                         return null;
@@ -971,12 +966,12 @@ namespace MineTra
                 {
                     e.Graphics.DrawString("No custom sensor channel2", titelFont, Brushes.Black, x + 300, yLogo + 0);
                 }
-                // Setting 10 rather than 0 stops the page-0 block below from also running in this
-                // call, which would draw the configuration page over the custom sensor page.
-                countPage = 10;
+                // Back to 0 for the next print job; the else below keeps the page-0 block from also
+                // running in this call, which would draw the configuration page over this page.
+                countPage = 0;
             }
 
-            if (countPage == 0)
+            else if (countPage == 0)
             {
                 e.Graphics.DrawString(Resources.Configuration, h2Font, Brushes.Black, x + 215, y + 0);
                 printLine = DateTime.Now.ToShortDateString();
