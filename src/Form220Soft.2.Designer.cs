@@ -83,7 +83,7 @@ namespace MineTra
                         break;
                     }
 
-                case "1 x TC whithout CJC":
+                case "1 x TC without CJC":
                     {
                         TextBoxBiasCh1.Enabled = true;
                         LabelBiasCh1.ForeColor = System.Drawing.Color.Black;
@@ -101,7 +101,7 @@ namespace MineTra
                         break;
                     }
 
-                case "1 x TC whith internal CJC":
+                case "1 x TC with internal CJC":
                     {
                         TextBoxBiasCh1.Enabled = true;
                         LabelBiasCh1.ForeColor = System.Drawing.Color.Black;
@@ -119,7 +119,7 @@ namespace MineTra
                         break;
                     }
 
-                case "1 x TC whith external CJC":
+                case "1 x TC with external CJC":
                     {
                         TextBoxBiasCh1.Enabled = true;
                         LabelBiasCh1.ForeColor = System.Drawing.Color.Black;
@@ -137,7 +137,7 @@ namespace MineTra
                         break;
                     }
 
-                case "1 x TC whith remote CJC":
+                case "1 x TC with remote CJC":
                     {
                         TextBoxBiasCh1.Enabled = true;
                         LabelBiasCh1.ForeColor = System.Drawing.Color.Black;
@@ -155,7 +155,7 @@ namespace MineTra
                         break;
                     }
 
-                case "2 x TC whithout CJC":
+                case "2 x TC without CJC":
                     {
                         TextBoxBiasCh1.Enabled = true;
                         LabelBiasCh1.ForeColor = System.Drawing.Color.Black;

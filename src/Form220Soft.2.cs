@@ -416,8 +416,11 @@ namespace MineTra
             MenuStripMicroPAQ = new MenuStrip();
             MicroPAQToolStripMenuItem = new ToolStripMenuItem();
             OpenToolStripMenuItem = new ToolStripMenuItem();
+            OpenToolStripMenuItem.Click += ButtonOpenC220File_Click;
             SaveToolStripMenuItem = new ToolStripMenuItem();
+            SaveToolStripMenuItem.Click += ButtonSaveC220File_Click;
             PrintToolStripMenuItem = new ToolStripMenuItem();
+            PrintToolStripMenuItem.Click += Button1_Click;
             ToolStripSeparator2 = new ToolStripSeparator();
             TransferToTransmitterToolStripMenuItem = new ToolStripMenuItem();
             TransferToTransmitterToolStripMenuItem.Click += TransferToTransmitterToolStripMenuItem_Click;
