@@ -59,8 +59,7 @@ namespace MineTra
 
         /// <summary>
         /// countPage is the print page state: 0 prints the main page, 1 prints the custom sensor
-        /// page, and 10 means printing is done. It is not serialized in any special way and is
-        /// never reset in the shown code.
+        /// page, after which it is back to 0 for the next print job.
         /// </summary>
         private int countPage;
         public Sensor Channel1;
