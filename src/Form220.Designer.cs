@@ -5,7 +5,7 @@ namespace MineTra
 		public void ButtonSensor1Change_Click(object sender, System.EventArgs e)
 		{
 			SensorDialog SensorDialog = new SensorDialog(Sensor1);
-			SensorDialog.AllowNoneChoice = (Sensor1 == null | NoOfSensors == 3);
+			SensorDialog.AllowNoneChoice = (Sensor1 == null | NoOfSensors == 2);
 			if (SensorDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 			{
 				Sensor oldSensor = Sensor1;
