@@ -284,7 +284,7 @@ namespace MineTra
 			decimal value = 0;
 
 			if (!decimal.TryParse(TextBoxLowerRange.Text, out value)) {
-				SetError(TextBox1, My.Resources.Resources.MustBeNumeric);
+				SetError(TextBoxLowerRange, My.Resources.Resources.MustBeNumeric);
 				return;
 			}
 			var kelvin = new AbsoluteTemperature(value, unit)[TemperatureUnit.K];

@@ -362,6 +362,9 @@ namespace MineTra
 				// to the box text, even when the box is empty.
 				WireResistanceText = TextBoxWireResistance.Text;
                     
+				// The resistance has decimals ("1.5" or "2,5"), so it is read as a number once.
+				double wireValue;
+				double.TryParse(TextBoxWireResistance.Text.Replace(',', '.'), System.Globalization.NumberStyles.Float, System.Globalization.NumberFormatInfo.InvariantInfo, out wireValue);
 				// Empty input hides the range warning but still blocks transfer, print and save
 				// until a value is typed.
 				if (string.IsNullOrEmpty(TextBoxWireResistance.Text))
@@ -376,7 +379,7 @@ namespace MineTra
 					ToolStripMenuPrint.Enabled = false;
 					ToolStripMenuSave.Enabled  = false;
 				}
-				else if (int.Parse(TextBoxWireResistance.Text) < 0) //  ---------- Low limit 0 ---------
+				else if ((int)wireValue < 0) //  ---------- Low limit 0 ---------
 				{
 					LabelValidOutsideValidRange3.Visible = true;
 					TextBoxWireResistance.BackColor = System.Drawing.Color.Red;
@@ -388,7 +391,7 @@ namespace MineTra
 					ToolStripMenuPrint.Enabled = false;
 					ToolStripMenuSave.Enabled  = false;
 				}
-				else if (int.Parse(TextBoxWireResistance.Text) >= 2 & System.Double.Parse(TextBoxWireResistance.Text, System.Globalization.NumberFormatInfo.InvariantInfo) <= 2.99)
+				else if ((int)wireValue >= 2 & wireValue <= 2.99)
 				{
 					LabelValidOutsideValidRange3.Visible = false;
 					TextBoxWireResistance.BackColor = System.Drawing.Color.White;
@@ -407,7 +410,7 @@ namespace MineTra
 					}
 
 				}
-				else if (int.Parse(TextBoxWireResistance.Text) >= 3 & System.Double.Parse(TextBoxWireResistance.Text, System.Globalization.NumberFormatInfo.InvariantInfo) <= 3.99)
+				else if ((int)wireValue >= 3 & wireValue <= 3.99)
 				{
 					LabelValidOutsideValidRange3.Visible = false;
 					TextBoxWireResistance.BackColor = System.Drawing.Color.White;
@@ -424,7 +427,7 @@ namespace MineTra
 					}
 
 				}
-				else if (int.Parse(TextBoxWireResistance.Text) >= 4 & System.Double.Parse(TextBoxWireResistance.Text, System.Globalization.NumberFormatInfo.InvariantInfo) <= 4.99)
+				else if ((int)wireValue >= 4 & wireValue <= 4.99)
 				{
 					LabelValidOutsideValidRange3.Visible = false;
 					TextBoxWireResistance.BackColor = System.Drawing.Color.White;
@@ -441,7 +444,7 @@ namespace MineTra
 					}
 
 				}
-				else if (int.Parse(TextBoxWireResistance.Text) >= 5 & System.Double.Parse(TextBoxWireResistance.Text, System.Globalization.NumberFormatInfo.InvariantInfo) <= 5.99)
+				else if ((int)wireValue >= 5 & wireValue <= 5.99)
 				{
 					LabelValidOutsideValidRange3.Visible = false;
 					TextBoxWireResistance.BackColor = System.Drawing.Color.White;
@@ -458,7 +461,7 @@ namespace MineTra
 					}
 
 				}
-				else if (int.Parse(TextBoxWireResistance.Text) >= 6 & System.Double.Parse(TextBoxWireResistance.Text, System.Globalization.NumberFormatInfo.InvariantInfo) <= 6.99)
+				else if ((int)wireValue >= 6 & wireValue <= 6.99)
 				{
 					LabelValidOutsideValidRange3.Visible = false;
 					TextBoxWireResistance.BackColor = System.Drawing.Color.White;
@@ -475,7 +478,7 @@ namespace MineTra
 					}
 
 				}
-				else if (int.Parse(TextBoxWireResistance.Text) >= 7 & System.Double.Parse(TextBoxWireResistance.Text, System.Globalization.NumberFormatInfo.InvariantInfo) <= 7.99)
+				else if ((int)wireValue >= 7 & wireValue <= 7.99)
 				{
 					LabelValidOutsideValidRange3.Visible = false;
 					TextBoxWireResistance.BackColor = System.Drawing.Color.White;
@@ -492,7 +495,7 @@ namespace MineTra
 					}
 
 				}
-				else if (int.Parse(TextBoxWireResistance.Text) >= 8 & System.Double.Parse(TextBoxWireResistance.Text, System.Globalization.NumberFormatInfo.InvariantInfo) <= 8.99)
+				else if ((int)wireValue >= 8 & wireValue <= 8.99)
 				{
 					LabelValidOutsideValidRange3.Visible = false;
 					TextBoxWireResistance.BackColor = System.Drawing.Color.White;
@@ -509,7 +512,7 @@ namespace MineTra
 					}
 
 				}
-				else if (int.Parse(TextBoxWireResistance.Text) >= 9 & System.Double.Parse(TextBoxWireResistance.Text, System.Globalization.NumberFormatInfo.InvariantInfo) <= 9.99)
+				else if ((int)wireValue >= 9 & wireValue <= 9.99)
 				{
 					LabelValidOutsideValidRange3.Visible = false;
 					TextBoxWireResistance.BackColor = System.Drawing.Color.White;
@@ -526,7 +529,7 @@ namespace MineTra
 					}
 
 				}
-				else if (int.Parse(TextBoxWireResistance.Text) >= 0 & int.Parse(TextBoxWireResistance.Text, System.Globalization.NumberFormatInfo.InvariantInfo) <= 15)
+				else if ((int)wireValue >= 0 & wireValue <= 15)
 				{
 					LabelValidOutsideValidRange3.Visible = false;
 					TextBoxWireResistance.BackColor = System.Drawing.Color.White;
@@ -543,7 +546,7 @@ namespace MineTra
 					}
 
 				}
-				else if (int.Parse(TextBoxWireResistance.Text) > 15) //  ---------- Hig limit 15 ---------
+				else if ((int)wireValue > 15) //  ---------- Hig limit 15 ---------
 				{
 					LabelValidOutsideValidRange3.Visible = true;
 					TextBoxWireResistance.BackColor = System.Drawing.Color.Red;

@@ -1133,7 +1133,7 @@ namespace MineTra
         /// answers. The string must already end with ETX, because summing stops there. For example,
         /// a character sum of 0x1A3 is masked to 0xA3 and sent as "A3".
         /// </summary>
-        private static string CalculateChecksum(string InString)
+        internal static string CalculateChecksum(string InString)
         //Calculates the checksum for sending commands
         {
             string CalculateChecksum = "";

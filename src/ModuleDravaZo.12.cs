@@ -33,7 +33,11 @@ namespace MineTra
 
 		public static bool ParameterError = false;
 
-		public static byte FACTORY = 85;
+		/// <summary>
+		/// Factory ID written with product ID 4 and software 6 (ReadRegister): Module1.FACTORY,
+		/// MICROPAQPRODUCT_ID and MICROPAQSOFT_VER; 86/04 is the floating 201 (SetupUnitId_485).
+		/// </summary>
+		public static byte FACTORY = Module1.FACTORY;
 
 		public static string PRODUCT_NAME = "201       ";
 

@@ -204,7 +204,7 @@ namespace MineTra
 					}
 					return;
 				case "RS485":
-					if (!InBufferCheckSumControl(ref InIndex))
+					if (InBufferCheckSumControl(ref InIndex))
 					{
 						if (MicroPAQSerialBuffer[InIndex] == 0x6)
 						{
