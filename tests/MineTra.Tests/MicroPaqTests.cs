@@ -1,0 +1,142 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using MineTra;
+using Xunit;
+
+namespace MineTra.Tests
+{
+    /// <summary>
+    /// The 201 / MicroPAQ jobs against the stand-in stubs/sim/micropaq.py (run inside stubs/with-device).
+    /// </summary>
+    public class MicroPaqTests
+    {
+        static MicroPaqTests()
+        {
+            string file = Environment.GetEnvironmentVariable("MINETRA_SIM_DEVICE_FILE");
+            if (!string.IsNullOrEmpty(file)) File.WriteAllText(file, "MICROPAQ");
+            Module1.ComPortNameText = Environment.GetEnvironmentVariable("MINETRA_SIM_PORT");
+            if (Module1.BaudrateGlobal == 0) Module1.BaudrateGlobal = 9600;
+        }
+
+        /// <summary>Runs the message loop (the WinForms timers) until done or 15 s.</summary>
+        static bool Pump(Func<bool> done)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!done() && watch.ElapsedMilliseconds < 15000)
+            {
+                Application.DoEvents();
+                Thread.Sleep(5);
+            }
+            return done();
+        }
+
+        /// <summary>Answers the next modal box (message box or file dialog) with result.</summary>
+        static void AnswerNextDialog(DialogResult result, params Form[] not)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (f.Modal && !not.Contains(f))
+                    {
+                        timer.Stop();
+                        f.DialogResult = result;
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+        }
+
+        static FormMicroPAQSoft ReadWithForm()
+        {
+            FormMicroPAQSoft form = FormMicroPAQSoft.Default;
+            form.Show();
+            form.ButtonReadFromTransmitter_Click(null, EventArgs.Empty);
+            Assert.True(Pump(() => !form.TimerWaitRead.Enabled), "read did not end");
+            Assert.Equal("DONE", Module1.CommandStatus);
+            return form;
+        }
+
+        [Fact]
+        public void ReadFromTransmitterShowsTheDeviceData()
+        {
+            FormMicroPAQSoft form = ReadWithForm();
+            Assert.Equal("85", form.TextBoxFactoryID.Text);
+            Assert.Equal("001234", form.TextBoxSerialNumber.Text);
+            Assert.Equal("240315", form.TextBoxCalibrationDate.Text);
+            Assert.Equal("Pt100 (α=0.00385)", form.ComboBoxType.Text);
+            Assert.True(form.ButtonTransferToTransmitter.Enabled);
+        }
+
+        [Fact]
+        public void TransferToTransmitterWritesTheCustomSettings()
+        {
+            FormMicroPAQSoft form = ReadWithForm();
+            form.TextBoxTagID.Text = "TT-" + DateTime.Now.Second;
+            string tag = form.TextBoxTagID.Text;
+            AnswerNextDialog(DialogResult.Yes, form);
+            form.ButtonTransferToTransmitter_Click(null, EventArgs.Empty);
+            Assert.True(Pump(() => Module1.WriteSharpAndCustum == "READY" && Module1.CommandStatus == "DONE"), "transfer did not end: " + Module1.WriteSharpAndCustum + " " + Module1.CommandStatus);
+            form.TextBoxTagID.Text = "";
+            ReadWithForm();
+            Assert.Equal(tag, form.TextBoxTagID.Text.Trim());
+        }
+
+        [Fact]
+        public void SavedConfigurationOpensWithTheSameFields()
+        {
+            FormMicroPAQSoft form = ReadWithForm();
+            form.TextBoxTagID.Text = "SAVED-TAG";
+            form.ComboBoxType.Text = "Pt100 (α=0.003916)";
+            // The file dialog is cancelled: what was to be saved is in FormSaveFile.RichTextBoxSave.
+            AnswerNextDialog(DialogResult.Cancel, form);
+            form.ButtonSave_Click(null, EventArgs.Empty);
+            string saved = FormSaveFile.Default.RichTextBoxSave.Text;
+            Assert.StartsWith("201 configuration file;", saved);
+            form.TextBoxTagID.Text = "OTHER";
+            form.ComboBoxType.Text = "Pt100 (α=0.00385)";
+            form.FileString = saved;
+            form.ReadFileString(null, EventArgs.Empty);
+            Assert.Equal("SAVED-TAG", form.TextBoxTagID.Text);
+            Assert.Equal("Pt100 (α=0.003916)", form.ComboBoxType.Text);
+        }
+
+        [Fact]
+        public void RtdFollowsThePlatinumTable()
+        {
+            // IEC 60751 Pt100 table values.
+            Assert.Equal(60.26, ModuleXTR108.Rtd(-100f, 100f), 2);
+            Assert.Equal(100.00, ModuleXTR108.Rtd(0f, 100f), 2);
+            Assert.Equal(138.51, ModuleXTR108.Rtd(100f, 100f), 2);
+            Assert.Equal(280.98, ModuleXTR108.Rtd(500f, 100f), 2);
+        }
+
+        [Fact]
+        public void Transmitter201WritesWhatItReadsBack()
+        {
+            var t = new Transmitter201("201");
+            t.InitReadFromTransmitter();
+            CommunicationStatus status = CommunicationStatus.Wait;
+            Assert.True(Pump(() => (status = t.TryReadFromTransmitter()) != CommunicationStatus.Wait));
+            Assert.Equal(CommunicationStatus.Done, status);
+            t.Tag = "RT-" + DateTime.Now.Second;
+            t.RangeUpper = 423;
+            Assert.Equal(CommunicationStatus.Done, t.InitWriteToTransmitter());
+            Assert.True(Pump(() => (status = t.TryWaitForWriteComplete()) != CommunicationStatus.Wait && Module1.WriteSharpAndCustum == "READY"));
+            Assert.Equal(CommunicationStatus.Done, status);
+
+            var back = new Transmitter201("201");
+            back.InitReadFromTransmitter();
+            Assert.True(Pump(() => (status = back.TryReadFromTransmitter()) != CommunicationStatus.Wait));
+            Assert.Equal(CommunicationStatus.Done, status);
+            Assert.Equal(t.Tag, back.Tag.Trim());
+            Assert.Equal(423, back.RangeUpper);
+        }
+    }
+}
