@@ -650,11 +650,11 @@ namespace MineTra
                         if (int.Parse(SensorBreak) == 0)
                         {
                            
-                            ComboBoxErrorIndication.Text = "Down scale (≤ 3.6 mA)";
+                            ComboBoxErrorIndication.Text = My.Resources.Resources.DownScale;
                         }
                         else if (int.Parse(SensorBreak) == 1)
                         {
-                            ComboBoxErrorIndication.Text = "Up scale (≥ 21 mA)";
+                            ComboBoxErrorIndication.Text = My.Resources.Resources.UpScale;
                            
                         }
 
