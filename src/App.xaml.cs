@@ -25,6 +25,21 @@ namespace MineTra
 
         static readonly ILog Log;
 
+        public App()
+        {
+            ServiceLocator.SetLocatorProvider(GetCurrentServiceLocator);
+            SimpleIoc.Default.Register<IBrandService, Brands.BrandService>();
+            SimpleIoc.Default.Register<ITransmitterService, Transmitters.TransmitterService>();
+            SimpleIoc.Default.Register<IProgressService>(ProgressService);
+            SimpleIoc.Default.Register<ITemperatureService>(TemperatureService);
+
+            // The views bind to their view models through this locator (StaticResource Locator).
+            Resources.Add("Locator", new ViewModels.ViewModelLocator());
+
+            DispatcherUnhandledException += OnDispatcherUnhandledException;
+            AppDomain.CurrentDomain.UnhandledException += OnThreadException;
+        }
+
         private void OpenLogAndExit(string message)
 		{
 			// Uses the first file appender on the root logger; with none, no log path is known.

@@ -57,7 +57,7 @@ namespace MineTra.Transmitters
             {
                 // Definitions live in Configurations\Transmitters next to the executable. If the
                 // folder is missing, the call returns false and keeps the current list.
-                string folderPath = System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "Configurations\\Transmitters");
+                string folderPath = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Configurations", "Transmitters");
 
                 if (!Directory.Exists(folderPath))
                     return false;
