@@ -133,6 +133,37 @@ namespace MineTra.Tests
             Assert.Contains("NACK Error", control.TextBoxCommandError.Text);
         }
 
+        [Fact]
+        public void SystemErrorCorrectionIsCalculatedFromTheMeasuredValues()
+        {
+            // Range 273.15..373.15 K; both measured values read 1 K above the reference.
+            var form = new Form_202(new Transmitter_202("C/R202"));
+            form.TextBoxReferenceLow.Text = "280";
+            form.textBoxMeasuredValueLower.Text = "281";
+            form.TextBoxReferenceHigh.Text = "360";
+            form.textBoxMeasuredValueUpper.Text = "361";
+            form.ButtonCalculate_Click(null, null);
+            var transmitter = (Transmitter_202)form.Transmitter;
+            Assert.Equal(1m, transmitter.ErrorCorrectionLower);
+            Assert.Equal(1m, transmitter.ErrorCorrectionUpper);
+        }
+
+        [Fact]
+        public void FilterLevelAboveTheListShowsTheLastLevel()
+        {
+            var form = new Form_202(new Transmitter_202("C/R202") { FilterLevel = 20 });
+            Assert.Equal(16, ((Transmitter_202)form.Transmitter).FilterLevel);
+        }
+
+        [Fact]
+        public void InvalidConfigurationIsNotHandedOn()
+        {
+            var form = new Form_202(new Transmitter_202("C/R202"));
+            form.TextBoxRangeUpper.Text = "x";
+            Assert.False(form.ValidateChildren());
+            Assert.Throws<Exception>(() => form.Transmitter);
+        }
+
         private static CommunicationStatus Status(Module202.CommunicationStatusDef status)
         {
             return status == Module202.CommunicationStatusDef.ComReady ? CommunicationStatus.Done
