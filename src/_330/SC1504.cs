@@ -1809,7 +1809,7 @@ namespace MineTra._330
             {
                 // On failure Answer still holds its frame. The split below then works on the full
                 // text, and the method still returns true.
-                MessageBox.Show("Error convert answer " + Answer);
+                System.Windows.Forms.MessageBox.Show("Error convert answer " + Answer);
             }
 
             #endregion
