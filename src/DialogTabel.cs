@@ -99,8 +99,10 @@ namespace MineTra
             int tabelNumber = Transmitter.MyCompleteSensor.SensorNumber;
             if (tabelNumber <= 200)
             {
-                // A new table on a built-in sensor becomes the resistance table with the chosen wiring.
-                tabelNumber = 202 + Math.Max(0, "234".IndexOf(ConnectionText.Trim().Length > 0 ? ConnectionText.Trim()[0] : '2'));
+                // A new table on a built-in sensor becomes the resistance table (202-204) with the
+                // wiring of the connection text ("2 wire", "3 wire", "4 wire").
+                string wiring = ConnectionText.Trim();
+                tabelNumber = 202 + Math.Max(0, "234".IndexOf(wiring.Length > 0 ? wiring[0] : '2'));
             }
             var edited = new CustomTabel
             {

@@ -653,7 +653,9 @@ namespace MineTra
         }
 
         /// <summary>
-        /// HART unit codes written for a sensor; the values are the UNIT_ codes above.
+        /// HART unit codes written for a sensor: the UNIT_ codes above, and for the raw value of
+        /// the mV (129), resistance (2-4) and lin-table TC (208) sensors the codes Form_530 writes
+        /// for the same sensors (36, 37, 83).
         /// </summary>
         public enum SensorCode
         {
@@ -668,7 +670,7 @@ namespace MineTra
         }
 
         /// <summary>
-        /// HART unit classes, as UnitClass gives them.
+        /// HART unit classes, as UnitClass gives them (Form_530 writes 83 for mV and V sensors).
         /// </summary>
         public enum SensorClass
         {
