@@ -10,6 +10,8 @@ using CommonServiceLocator;
 using log4net;
 using log4net.Repository.Hierarchy;
 
+[assembly: log4net.Config.XmlConfigurator]
+
 namespace MineTra
 {
     public partial class App : Application
@@ -33,8 +35,9 @@ namespace MineTra
             SimpleIoc.Default.Register<IProgressService>(ProgressService);
             SimpleIoc.Default.Register<ITemperatureService>(TemperatureService);
 
-            // The views bind to their view models through this locator (StaticResource Locator).
+            // The views bind to their view models through this locator, and to the brand's brushes.
             Resources.Add("Locator", new ViewModels.ViewModelLocator());
+            Resources.Add("Brand", ServiceLocator.Current.GetInstance<IBrandService>());
 
             DispatcherUnhandledException += OnDispatcherUnhandledException;
             AppDomain.CurrentDomain.UnhandledException += OnThreadException;
