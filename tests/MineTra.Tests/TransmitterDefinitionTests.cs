@@ -1,6 +1,9 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
 using MineTra.Services;
 using MineTra.Transmitters;
 using Xunit;
@@ -53,6 +56,36 @@ namespace MineTra.Tests
                 Assert.NotNull(type.GetConstructor(new[] { typeof(string) }));
                 Assert.NotNull(controlType.GetConstructor(new[] { type }));
             }
+        }
+
+        [Fact]
+        public void FormMadeFromADefinitionShowsTheTransmitterReadFromTheDevice()
+        {
+            // The 201 stand-in (stubs/sim/micropaq.py) plays a MicroPAQ.
+            string deviceFile = Environment.GetEnvironmentVariable("MINETRA_SIM_DEVICE_FILE");
+            if (!string.IsNullOrEmpty(deviceFile)) File.WriteAllText(deviceFile, "MICROPAQ");
+            Module1.ComPortNameText = Environment.GetEnvironmentVariable("MINETRA_SIM_PORT");
+            if (Module1.BaudrateGlobal == 0) Module1.BaudrateGlobal = 9600;
+
+            // As the main view reads a project: the definition of the id the kit reports, Type
+            // made with the name, read until done, then ControlType made with the transmitter.
+            Transmitter definition = LoadShipped().GetTransmitterByDeviceId("MICROPAQ  ");
+            var mineTra = typeof(TransmitterBase).Assembly;
+            var transmitter = (TransmitterBase)Activator.CreateInstance(mineTra.GetType(definition.Type), definition.Name);
+            transmitter.InitReadFromTransmitter();
+            CommunicationStatus status;
+            var watch = Stopwatch.StartNew();
+            while ((status = transmitter.TryReadFromTransmitter()) == CommunicationStatus.Wait && watch.ElapsedMilliseconds < 15000)
+            {
+                Application.DoEvents();
+                Thread.Sleep(5);
+            }
+            Assert.Equal(CommunicationStatus.Done, status);
+
+            var form = (FormTransmitter)Activator.CreateInstance(mineTra.GetType(definition.ControlType), transmitter);
+            var shown = (Transmitter201)form.Transmitter;
+            Assert.Equal("85", shown.FactoryId);
+            Assert.Equal("TAG-201", shown.Tag.Trim());
         }
     }
 }
