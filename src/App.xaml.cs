@@ -29,6 +29,10 @@ namespace MineTra
 
         public App()
         {
+            // The language chosen in the main window (saved in the settings) applies from the next start.
+            if (!string.IsNullOrEmpty(Properties.Settings.Default.Language))
+                System.Threading.Thread.CurrentThread.CurrentUICulture = System.Globalization.CultureInfo.GetCultureInfo(Properties.Settings.Default.Language);
+
             ServiceLocator.SetLocatorProvider(GetCurrentServiceLocator);
             SimpleIoc.Default.Register<IBrandService, Brands.BrandService>();
             SimpleIoc.Default.Register<ITransmitterService, Transmitters.TransmitterService>();
