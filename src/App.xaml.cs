@@ -30,8 +30,8 @@ namespace MineTra
         public App()
         {
             // The language chosen in the main window (saved in the settings) applies from the next start.
-            if (!string.IsNullOrEmpty(Properties.Settings.Default.Language))
-                System.Threading.Thread.CurrentThread.CurrentUICulture = System.Globalization.CultureInfo.GetCultureInfo(Properties.Settings.Default.Language);
+            if (!string.IsNullOrEmpty(MineTra.Properties.Settings.Default.Language))
+                System.Threading.Thread.CurrentThread.CurrentUICulture = System.Globalization.CultureInfo.GetCultureInfo(MineTra.Properties.Settings.Default.Language);
 
             ServiceLocator.SetLocatorProvider(GetCurrentServiceLocator);
             SimpleIoc.Default.Register<IBrandService, Brands.BrandService>();
