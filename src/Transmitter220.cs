@@ -59,8 +59,7 @@ namespace MineTra
 
         /// <summary>
         /// countPage is the print page state: 0 prints the main page, 1 prints the custom sensor
-        /// page, and 10 means printing is done. It is not serialized in any special way and is
-        /// never reset in the shown code.
+        /// page, after which it is back to 0 for the next print job.
         /// </summary>
         private int countPage;
         public Sensor Channel1;
@@ -463,18 +462,18 @@ namespace MineTra
             {
                 switch (sensor.Number)
                 {
-                    case SensorNumber220.Pt100_385_NO:
-                    case SensorNumber220.Pt200_385_NO:
-                    case SensorNumber220.Pt500_385_NO:
-                    case SensorNumber220.Pt1000_385_NO:
+                    case SensorNumber220.PT100_385_NO:
+                    case SensorNumber220.PT200_385_NO:
+                    case SensorNumber220.PT500_385_NO:
+                    case SensorNumber220.PT1000_385_NO:
                     case SensorNumber220.PtX_10_1000_NO:
                     case SensorNumber220.PT100_3916_NO:
                         return new DifferenceTemperature(10.0, TemperatureUnit.C);
                     case SensorNumber220.CU10_NO:
                         return new DifferenceTemperature(83.0, TemperatureUnit.C);
-                    case SensorNumber220.Ni100_NO:
-                    case SensorNumber220.Ni120_NO:
-                    case SensorNumber220.Ni1000_NO:
+                    case SensorNumber220.NI100_NO:
+                    case SensorNumber220.NI120_NO:
+                    case SensorNumber220.NI1000_NO:
                         return new DifferenceTemperature(10.0, TemperatureUnit.C);
                     default:
                         throw new Exception("Unknown min range for sensor.");
@@ -518,18 +517,13 @@ namespace MineTra
             {
                 switch (sensor.Number)
                 {
-                    case SensorNumber220.SensorVoltage_NO:
+                    case SensorNumber220.SENSOR_VOLT_NO:
                         return new PhysicalQuantity(2, "mV");
-                    case SensorNumber220.SensorVoltageCH2_HI_NO:
+                    case SensorNumber220.SENSOR_VOLT_HI_NO:
                         return new PhysicalQuantity(10, "mV");
-                    case SensorNumber220.SensorVoltageCH1_HI_NO:
-                    // High-voltage channel 1 and the select placeholder have no minimum span, and
-                    // callers must handle the null.
-                    case SensorNumber220.SelectSensorType_NO:
-                        return null;
-                    case SensorNumber220.SensorResistance_NO:
+                    case SensorNumber220.SENSOR_RES_NO:
                         return new PhysicalQuantity(10, "Ω");
-                    case SensorNumber220.SensorPotentiometer_NO:
+                    case SensorNumber220.SENSOR_POT_NO:
                         return new PhysicalQuantity(10, "%");
                     default:
                         return null;
@@ -589,13 +583,13 @@ namespace MineTra
         public override CommunicationStatus InitWriteToTransmitter()
         {
             ModuleC220Globals.UserConfigurationReadWrite = this;
-            _ = Resources.AllFiles;
+            _ = My.Resources.Resources.AllFiles;
             // The PC values are packed for the device before ParameterStatus 1 and the write
             // click, so the write sends the current configuration.
             ModuleFormParameter.PCParametersToTransmitter();
             ModuleC220Globals.ParameterStatus = 1;
             FormMCC.Default.ButtonWriteField_Click(null, null);
-            _ = Resources.AllFiles;
+            _ = My.Resources.Resources.AllFiles;
 
             return CommunicationStatus.Wait;
         }
@@ -606,7 +600,7 @@ namespace MineTra
         /// </summary>
         public override CommunicationStatus TryWaitForWriteComplete()
         {
-            _ = Resources.AllFiles;
+            _ = My.Resources.Resources.AllFiles;
             var parameterStatus = ModuleC220Globals.ParameterStatus;
 
             if (parameterStatus == 3)
@@ -971,19 +965,19 @@ namespace MineTra
                 {
                     e.Graphics.DrawString("No custom sensor channel2", titelFont, Brushes.Black, x + 300, yLogo + 0);
                 }
-                // Setting 10 rather than 0 stops the page-0 block below from also running in this
-                // call, which would draw the configuration page over the custom sensor page.
-                countPage = 10;
+                // Back to 0 for the next print job; the else below keeps the page-0 block from also
+                // running in this call, which would draw the configuration page over this page.
+                countPage = 0;
             }
 
-            if (countPage == 0)
+            else if (countPage == 0)
             {
-                e.Graphics.DrawString(Resources.Configuration, h2Font, Brushes.Black, x + 215, y + 0);
+                e.Graphics.DrawString(My.Resources.Resources.Configuration, h2Font, Brushes.Black, x + 215, y + 0);
                 printLine = DateTime.Now.ToShortDateString();
                 e.Graphics.DrawString(printLine, regularFont, Brushes.Black, x + 275, yLogo + 25);
 
-                e.Graphics.DrawString(Resources.DeviceInformation, titelFont, Brushes.Black, x, yLogo + 65);
-                printLine = Resources.Transmitter + "\n" + Resources.Id + "\n" + Resources.SerialNumber + "\n" + Resources.VONumber + "\n" + Resources.Version + "\n" + "HART serial number";
+                e.Graphics.DrawString(My.Resources.Resources.DeviceInformation, titelFont, Brushes.Black, x, yLogo + 65);
+                printLine = My.Resources.Resources.Transmitter + "\n" + My.Resources.Resources.Id + "\n" + My.Resources.Resources.SerialNumber + "\n" + My.Resources.Resources.VONumber + "\n" + My.Resources.Resources.Version + "\n" + "HART serial number";
                 e.Graphics.DrawString(printLine, regularFont, Brushes.Black, x, yLogo + 85);
                 // An empty JaldetoId falls back to Id on the printed report.
                 if (JaldetoId == "")
@@ -995,18 +989,18 @@ namespace MineTra
                     printLine = Module1.transmitterName + "\n" + JaldetoId + "\n" + SerialNumber + "\n" + VONumber + "\n" + Version + "\n" + HARTSerielNumber;
                 }
                 e.Graphics.DrawString(printLine, regularFont, Brushes.Black, x + 120, yLogo + 85);
-                printLine = Resources.IPMVersion + "\n" + Resources.OPMVersion + "\n" + Resources.Tag + "\n" + Resources.Description + "\n" + Resources.Message;
+                printLine = My.Resources.Resources.IPMVersion + "\n" + My.Resources.Resources.OPMVersion + "\n" + My.Resources.Resources.Tag + "\n" + My.Resources.Resources.Description + "\n" + My.Resources.Resources.Message;
                 e.Graphics.DrawString(printLine, regularFont, Brushes.Black, x + 300, yLogo + 85);
                 printLine = IPMVersion + "\n" + OPMVersion + "\n" + Tag + "\n" + Description + "\n" + Message;
                 e.Graphics.DrawString(printLine, regularFont, Brushes.Black, x + 420, yLogo + 85);
 
-                e.Graphics.DrawString(Resources.Sensors, titelFont, Brushes.Black, x + 0, yLogo + 180);
-                printLine = Resources.Channel1 + "\n" + "Type" + "\n" + Resources.Connection + "\n" + Resources.WireResistance;
+                e.Graphics.DrawString(My.Resources.Resources.Sensors, titelFont, Brushes.Black, x + 0, yLogo + 180);
+                printLine = My.Resources.Resources.Channel1 + "\n" + "Type" + "\n" + My.Resources.Resources.Connection + "\n" + My.Resources.Resources.WireResistance;
                 e.Graphics.DrawString(printLine, regularFont, Brushes.Black, x, yLogo + 200);
                 printLine = "";
                 if (Channel1 == null)
                 {
-                    printLine = printLine + Resources.None + "\n";
+                    printLine = printLine + My.Resources.Resources.None + "\n";
                     printLine = printLine + "\n";
                 }
                 else
@@ -1041,11 +1035,11 @@ namespace MineTra
 
                 if (ConnectionSensor1.Wires == 0)
                 {
-                    printLine = printLine + Resources.None + "\n";
+                    printLine = printLine + My.Resources.Resources.None + "\n";
                 }
                 else
                 {
-                    printLine = printLine + ConnectionSensor1.Wires + " " + Resources.Wire + "\n";
+                    printLine = printLine + ConnectionSensor1.Wires + " " + My.Resources.Resources.Wire + "\n";
                 }
 
                 // Wire resistance is printed only for a 2-wire connection on a sensor that is not
@@ -1071,12 +1065,12 @@ namespace MineTra
                     printLine = printLine + "N/A" + "\n";
                 e.Graphics.DrawString(printLine, regularFont, Brushes.Black, x + 120, yLogo + 200);
 
-                printLine = Resources.Channel2 + "\n" + "Type" + "\n" + Resources.Connection + "\n" + Resources.WireResistance;
+                printLine = My.Resources.Resources.Channel2 + "\n" + "Type" + "\n" + My.Resources.Resources.Connection + "\n" + My.Resources.Resources.WireResistance;
                 e.Graphics.DrawString(printLine, regularFont, Brushes.Black, x + 300, yLogo + 200);
                 printLine = "";
                 if (Channel2 == null)
                 {
-                    printLine = printLine + Resources.None + "\n";
+                    printLine = printLine + My.Resources.Resources.None + "\n";
                     printLine = printLine + "\n";
                 }
                 else
@@ -1112,11 +1106,11 @@ namespace MineTra
 
                 if (ConnectionSensor2.Wires == 0)
                 {
-                    printLine = printLine + Resources.None + "\n";
+                    printLine = printLine + My.Resources.Resources.None + "\n";
                 }
                 else
                 {
-                    printLine = printLine + ConnectionSensor2.Wires + " " + Resources.Wire + "\n";
+                    printLine = printLine + ConnectionSensor2.Wires + " " + My.Resources.Resources.Wire + "\n";
                 }
 
                 if (ConnectionSensor2.Wires == 2)
@@ -1154,19 +1148,19 @@ namespace MineTra
 
                 if (CJC2 == "None")
                 {
-                    printLine = Resources.ColdJunctionTemperature + ": N/A";
+                    printLine = My.Resources.Resources.ColdJunctionTemperature + ": N/A";
                 }
                 else
                 {
-                    printLine = Resources.ColdJunctionTemperature + ": " + CJC2;
+                    printLine = My.Resources.Resources.ColdJunctionTemperature + ": " + CJC2;
                 }
                 if (CJC2 == "Fixed")
                     printLine = printLine + " " + diffrenceTemperature + " " + chosenTemperatureUnit.ToString();
 
                 e.Graphics.DrawString(printLine, regularFont, Brushes.Black, x + 0, yLogo + 260);
 
-                e.Graphics.DrawString(Resources.FunctionText, titelFont, Brushes.Black, x + 0, yLogo + 290);
-                printLine = Resources.MeasuringRange;
+                e.Graphics.DrawString(My.Resources.Resources.FunctionText, titelFont, Brushes.Black, x + 0, yLogo + 290);
+                printLine = My.Resources.Resources.MeasuringRange;
                 e.Graphics.DrawString(printLine, regularFont, Brushes.Black, x + 0, yLogo + 310);
                 string startKust = chosenTemperatureUnit.ToString();
                 string start = "";
@@ -1202,43 +1196,43 @@ namespace MineTra
                 {
                     case OutputFunctionType.Channel1:
                         {
-                            printLine = Resources.Channel1;
+                            printLine = My.Resources.Resources.Channel1;
                             break;
                         }
 
                     case OutputFunctionType.Channel2:
                         {
-                            printLine = Resources.Channel2;
+                            printLine = My.Resources.Resources.Channel2;
                             break;
                         }
 
                     case OutputFunctionType.Channel1MinusChannel2:
                         {
-                            printLine = Resources.Ch1MinusCh2;
+                            printLine = My.Resources.Resources.Ch1MinusCh2;
                             break;
                         }
 
                     case OutputFunctionType.Channel2MinusChannel1:
                         {
-                            printLine = Resources.Ch2MinusCh1;
+                            printLine = My.Resources.Resources.Ch2MinusCh1;
                             break;
                         }
 
                     case OutputFunctionType.Minimum:
                         {
-                            printLine = Resources.Minimum;
+                            printLine = My.Resources.Resources.Minimum;
                             break;
                         }
 
                     case OutputFunctionType.Maximum:
                         {
-                            printLine = Resources.Maximum;
+                            printLine = My.Resources.Resources.Maximum;
                             break;
                         }
 
                     case OutputFunctionType.Average:
                         {
-                            printLine = Resources.Average;
+                            printLine = My.Resources.Resources.Average;
                             break;
                         }
                 }
@@ -1404,9 +1398,9 @@ namespace MineTra
                 e.Graphics.DrawString(printLine, regularFont, Brushes.Black, x + 0, yLogo + 435);
 
                 e.Graphics.DrawString("Error Correction", titelFont, Brushes.Black, x + 0, yLogo + 465);
-                printLine = Resources.Channel1;
+                printLine = My.Resources.Resources.Channel1;
                 e.Graphics.DrawString(printLine, regularFont, Brushes.Black, x + 0, yLogo + 485);
-                printLine = Resources.Channel2;
+                printLine = My.Resources.Resources.Channel2;
                 e.Graphics.DrawString(printLine, regularFont, Brushes.Black, x + 300, yLogo + 485);
                 printLine = "Sensor error upper";
                 e.Graphics.DrawString(printLine, regularFont, Brushes.Black, x + 0, yLogo + 500);
