@@ -10,6 +10,11 @@ namespace MineTra
     /// </summary>
     sealed class ModuleC220Globals
     {
+        /// <summary>
+        /// Wire connection of a channel as the PC side counts it (see PcConnectionToComboName).
+        /// </summary>
+        public enum Connection { off = 0, TwoWire = 2, ThreeWire = 3, FourWire = 4 }
+
         public const int NAMUR_LOW = 3550;
         public const int NAMUR_HIGH = 22000;
 

@@ -5,6 +5,7 @@ using System.IO.Ports;
 using System.Windows.Markup;
 
 using Microsoft.VisualBasic;
+using System.Runtime.InteropServices;
 
 namespace MineTra
 {
@@ -15,7 +16,7 @@ namespace MineTra
         /// 16 bits, recomputes the parity bit and shows the new word in the text box that belongs
         /// to the parameter.
         /// </summary>
-        public static void SetSensorType_32(string SensorType, PM_Int32 Parameter, object sender, EventArgs e)
+        public static void SetSensorType_32(string SensorType, PM_Int32 Parameter, [Optional, DefaultParameterValue(null)] object sender, [Optional, DefaultParameterValue(null)] EventArgs e)
         {
             uint bits;
             uint SensorMask;
@@ -584,7 +585,7 @@ namespace MineTra
         /// Writes the gain selection into the low bits of a 32-bit parameter word, recomputes the
         /// parity bit and shows the result in the text box that belongs to the parameter.
         /// </summary>
-        public static void SetGain_32(string Gain, PM_Int32 Parameter, object sender, EventArgs e)
+        public static void SetGain_32(string Gain, PM_Int32 Parameter, [Optional, DefaultParameterValue(null)] object sender, [Optional, DefaultParameterValue(null)] EventArgs e)
         {
             uint bits;
             uint GainMask;

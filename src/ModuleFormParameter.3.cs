@@ -88,10 +88,10 @@ private static void DoLogCommand(string Answer)
               {
                 switch (ModuleCalibration.StatusCalibration520Manager)
                 {
-                  case ModuleCalibration.Calibration520ManagerStates.IPMWaitMcuVoltage:
+                  case ModuleCalibration.Calibration520ManagerStates.IPMWaitLowVoltage:
                     ModuleCalibration.StatusCalibration520Manager = ModuleCalibration.Calibration520ManagerStates.ErrorIPMLowVoltage;
                     break;
-                  case ModuleCalibration.Calibration520ManagerStates.IPMWaitReferenceVoltage:
+                  case ModuleCalibration.Calibration520ManagerStates.IPMWaitHighVoltage:
                     ModuleCalibration.StatusCalibration520Manager = ModuleCalibration.Calibration520ManagerStates.ErrorIPMHighVoltage;
                     break;
                   case ModuleCalibration.Calibration520ManagerStates.IPMWaitResistance:
@@ -139,10 +139,10 @@ private static void DoLogCommand(string Answer)
               {
                 switch (ModuleCalibration.StatusCalibration520Manager)
                 {
-                  case ModuleCalibration.Calibration520ManagerStates.IPMWaitMcuVoltage:
+                  case ModuleCalibration.Calibration520ManagerStates.IPMWaitLowVoltage:
                     ModuleCalibration.StatusCalibration520Manager = ModuleCalibration.Calibration520ManagerStates.ErrorIPMLowVoltage;
                     break;
-                  case ModuleCalibration.Calibration520ManagerStates.IPMWaitReferenceVoltage:
+                  case ModuleCalibration.Calibration520ManagerStates.IPMWaitHighVoltage:
                     ModuleCalibration.StatusCalibration520Manager = ModuleCalibration.Calibration520ManagerStates.ErrorIPMHighVoltage;
                     break;
                   case ModuleCalibration.Calibration520ManagerStates.IPMWaitResistance:
@@ -996,18 +996,18 @@ private static void DoLogCommand(string Answer)
                 case "2":
                     FormParameter.Default.TextBoxStatusChannel1.Text = GetRecoverableSensorErrorDescription(content, "CH1 ");
                     // A P2002 value of 0 or 0xffffff marks channel 2 as switched off.
-                    if (ModuleUser.PC_P2002.Value == 0 | ModuleUser.PC_P2002.Value == 0xffffff)
+                    if (Convert.ToUInt32(ModuleUser.PC_P2002.Value) == 0 | Convert.ToUInt32(ModuleUser.PC_P2002.Value) == 0xffffff)
                         FormParameter.Default.TextBoxStatusChannel2.Text = "Off";
-                    else if (ModuleUser.PC_P0505.Value == 0)
+                    else if (Convert.ToUInt32(ModuleUser.PC_P0505.Value) == 0)
                         FormParameter.Default.TextBoxStatusChannel2.Text = "Channel is not active";
                     FormParameter.Default.TextBoxOPMStatus.Text = "Ok";
                     FormParameter.Default.TextBoxIPMStatus.Text = "Ok";
                     break;
                 case "3":
                     FormParameter.Default.TextBoxStatusChannel1.Text = GetUnRecoverableSensorErrorDescription(content, "CH1 ");
-                    if (ModuleUser.PC_P2002.Value == 0 | ModuleUser.PC_P2002.Value == 0xffffff)
+                    if (Convert.ToUInt32(ModuleUser.PC_P2002.Value) == 0 | Convert.ToUInt32(ModuleUser.PC_P2002.Value) == 0xffffff)
                         FormParameter.Default.TextBoxStatusChannel2.Text = "Off";
-                    else if (ModuleUser.PC_P0505.Value == 0)
+                    else if (Convert.ToUInt32(ModuleUser.PC_P0505.Value) == 0)
                         FormParameter.Default.TextBoxStatusChannel2.Text = "Channel is not active";
                     FormParameter.Default.TextBoxOPMStatus.Text = "Ok";
                     FormParameter.Default.TextBoxIPMStatus.Text = "Ok";
@@ -1015,18 +1015,18 @@ private static void DoLogCommand(string Answer)
                 case "4":
                     FormParameter.Default.TextBoxStatusChannel2.Text = GetRecoverableSensorErrorDescription(content, "CH2 ");
                     // A P1002 value of 0 or 0xffffff marks channel 1 as switched off.
-                    if (ModuleUser.PC_P1002.Value == 0 | ModuleUser.PC_P1002.Value == 0xffffff)
+                    if (Convert.ToUInt32(ModuleUser.PC_P1002.Value) == 0 | Convert.ToUInt32(ModuleUser.PC_P1002.Value) == 0xffffff)
                         FormParameter.Default.TextBoxStatusChannel1.Text = "Off";
-                    else if (ModuleUser.PC_P0505.Value == 1)
+                    else if (Convert.ToUInt32(ModuleUser.PC_P0505.Value) == 1)
                         FormParameter.Default.TextBoxStatusChannel1.Text = "Channel is not active";
                     FormParameter.Default.TextBoxOPMStatus.Text = "Ok";
                     FormParameter.Default.TextBoxIPMStatus.Text = "Ok";
                     break;
                 case "5":
                     FormParameter.Default.TextBoxStatusChannel2.Text = GetUnRecoverableSensorErrorDescription(content, "CH2 ");
-                    if (ModuleUser.PC_P1002.Value == 0 | ModuleUser.PC_P1002.Value == 0xffffff)
+                    if (Convert.ToUInt32(ModuleUser.PC_P1002.Value) == 0 | Convert.ToUInt32(ModuleUser.PC_P1002.Value) == 0xffffff)
                         FormParameter.Default.TextBoxStatusChannel1.Text = "Off";
-                    else if (ModuleUser.PC_P0505.Value == 1)
+                    else if (Convert.ToUInt32(ModuleUser.PC_P0505.Value) == 1)
                         FormParameter.Default.TextBoxStatusChannel1.Text = "Channel is not active";
                     FormParameter.Default.TextBoxOPMStatus.Text = "Ok";
                     FormParameter.Default.TextBoxIPMStatus.Text = "Ok";
@@ -1064,17 +1064,17 @@ private static void DoLogCommand(string Answer)
             // both.
             if (Convert.ToUInt32(ModuleUser.PC_P1002.Value) != 0 & Convert.ToUInt32(ModuleUser.PC_P1002.Value) != 0xffffff & Convert.ToUInt32(ModuleUser.PC_P2002.Value) != 0 & Convert.ToUInt32(ModuleUser.PC_P2002.Value) != 0xffffff)
             {
-                if (ModuleUser.PC_P0505.Value == 0)
+                if (Convert.ToUInt32(ModuleUser.PC_P0505.Value) == 0)
                 {
                     FormParameter.Default.TextBoxStatusChannel1.Text = "Sensor Ok";
                     FormParameter.Default.TextBoxStatusChannel2.Text = "Channel is not active";
                 }
-                if (ModuleUser.PC_P0505.Value == 1)
+                if (Convert.ToUInt32(ModuleUser.PC_P0505.Value) == 1)
                 {
                     FormParameter.Default.TextBoxStatusChannel2.Text = "Sensor Ok";
                     FormParameter.Default.TextBoxStatusChannel1.Text = "Channel is not active";
                 }
-                if (ModuleUser.PC_P0505.Value > 1)
+                if (Convert.ToUInt32(ModuleUser.PC_P0505.Value) > 1)
                 {
                     FormParameter.Default.TextBoxStatusChannel1.Text = "Sensor Ok";
                     FormParameter.Default.TextBoxStatusChannel2.Text = "Sensor Ok";

@@ -521,7 +521,7 @@ namespace MineTra
                     }
                     else
                     {
-                        if (ModuleCalibration.StatusDeviceManager != ModuleCalibration.DeviceManagerStates.None)
+                        if (ModuleCalibration.StatusDeviceManager != ModuleCalibration.StatusDeviceManagerStates.WaitForStart)
                         {
                             ModuleCalibration.NextStateInCircuitTest(ModuleCalibration.StatusDeviceManager);
                         }

@@ -100,9 +100,9 @@ namespace MineTra
 		public static FactoryParameters FactoryPCParameters = new FactoryParameters();
 		public static FactoryParameters FactoryDeviceParameters = new FactoryParameters();
 		/// <summary>
-		/// The command queue holds at most MAX_NUMBER_OF_COMMAND (300) entries.
+		/// The command queue uses slots 1 to MAX_NUMBER_OF_COMMAND (300); slot 0 is not used.
 		/// </summary>
-		public static string[] CommandArray = new string[ModuleFormParameter.MAX_NUMBER_OF_COMMAND];
+		public static string[] CommandArray = new string[ModuleFormParameter.MAX_NUMBER_OF_COMMAND + 1];
 		public static int CommandPointer;
 		private static int UserLogTimeout;
 		public const int NORMAL_MODE = 1;

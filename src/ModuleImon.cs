@@ -2463,9 +2463,9 @@ namespace MineTra
                 return CompareMonitorSourceRet;
             }
 
-            // Skips the separator and the character after it, then takes two characters. Needs at
-            // least Index + 3 characters, or Substring throws.
-            AnswerId = Answer.Substring(Index + 1, 2);
+            // Index is one-based, so this takes the two characters right after the separator. Needs
+            // at least Index + 2 characters, or Substring throws.
+            AnswerId = Answer.Substring(Index, 2);
 
             if (Command != AnswerId)
             {

@@ -1,0 +1,391 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Globalization;
+using System.IO;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using Microsoft.VisualBasic;
+
+namespace MineTra
+{
+	/// <summary>
+	/// C220/C520 parameter service window. It runs the command queue of ModuleFormParameter: each
+	/// tick of TimerCommandArray sends the next CommandArray entry, the answer (FormCommunication sets
+	/// TimerC220Answer) is checked and stored by ModuleFormParameter.C220Command, which restarts the
+	/// queue. It also holds the parameter table, the system commands, the user log and the 520
+	/// calibration controls.
+	/// </summary>
+	public partial class FormParameter
+	{
+		private static FormParameter defaultInstance;
+		/// <summary>Error code of the last answer (the 'Z' field), shared by all callers.</summary>
+		public static _220.ErrorCodeInAnswer LastErrorCode = new _220.ErrorCodeInAnswer();
+		public int AutoTestCounter;
+		public bool ReadFactoryParameters;
+		public bool UseHartFileNumber { get; set; }
+		/// <summary>Number of tries of one command before the queue is given up.</summary>
+		private const int MAX_TRY = 3;
+		private readonly Dictionary<TextBox, PM_Base> parameterOfBox = new Dictionary<TextBox, PM_Base>();
+
+		public FormParameter()
+		{
+			InitializeComponent();
+			if (defaultInstance == null) defaultInstance = this;
+			ModuleFormParameter.MeanValueCh1 = new decimal[50];
+			ModuleFormParameter.MeanValueCh2 = new decimal[50];
+		}
+
+		public static FormParameter Default
+		{
+			get
+			{
+				if (defaultInstance == null || defaultInstance.IsDisposed)
+				{
+					defaultInstance = new FormParameter();
+				}
+				return defaultInstance;
+			}
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && components != null)
+				components.Dispose();
+			base.Dispose(disposing);
+		}
+
+		/// <summary>
+		/// Labels every numbered parameter box with its parameter (ModuleFormParameter.SetLabel) and
+		/// lays the boxes out in the order the parameters are declared in ModuleFactory and ModuleUser.
+		/// </summary>
+		public void FormParameter_Load(object sender, EventArgs e)
+		{
+			if (PanelParameters.Controls.Count > 0) return;
+			int row = 0;
+			TextBox keep = ModuleFormParameter.AnswerText;
+			foreach (Type module in new[] { typeof(ModuleFactory), typeof(ModuleUser) })
+			{
+				foreach (FieldInfo field in module.GetFields(BindingFlags.Static | BindingFlags.Public))
+				{
+					PM_Base parameter = field.GetValue(null) as PM_Base;
+					if (parameter == null || !(ModuleFormParameter.GetParameter(parameter.ParameterName) is PM_Base))
+						continue;
+					TextBox box = ModuleFormParameter.AnswerText;
+					if (box.Parent != null || !Regex.IsMatch(box.Name, "^TextBox[0-9]+$"))
+						continue;
+					parameterOfBox[box] = parameter;
+					Label label = new Label { Location = new Point(320 * (row % 3), 24 * (row / 3) + 3), Width = 190 };
+					box.Location = new Point(320 * (row % 3) + 192, 24 * (row / 3));
+					PanelParameters.Controls.Add(label);
+					PanelParameters.Controls.Add(box);
+					ModuleFormParameter.SetLabel(parameter, label, box);
+					box.Modified = false;
+					row++;
+				}
+			}
+			ModuleFormParameter.AnswerText = keep;
+		}
+
+		private void TextBox_Command_TextChanged(object sender, EventArgs e)
+		{
+			ModuleFormParameter.ReCalculateNewCommandChecksum();
+		}
+
+		/// <summary>Sends the next queued command; the answer check restarts the timer.</summary>
+		public void TimerCommandArray_Tick(object sender, EventArgs e)
+		{
+			TimerCommandArray.Enabled = false;
+			int sent = ModuleFormParameter.MessageCounter;
+			ModuleFormParameter.DoCommandInCommandArray();
+			if (sent == ModuleFormParameter.MessageCounter && Array.Exists(ModuleFormParameter.CommandArray, c => !string.IsNullOrEmpty(c)))
+				TimerCommandArray.Enabled = true;
+		}
+
+		/// <summary>
+		/// Checks the answer FormCommunication has received. A good answer is stored and the queue goes
+		/// on; a plain ACK goes on too. NAK, a wrong checksum or a fatal code repeats the command up to
+		/// MAX_TRY times, then the queue is cleared (ParameterStatus 4).
+		/// </summary>
+		public void TimerC220Answer_Tick(object sender, EventArgs e)
+		{
+			TimerC220Answer.Enabled = false;
+			if (ModuleFormParameter.C220Command())
+				return;
+			if (ModuleFormParameter.Acknowledge)
+			{
+				ModuleFormParameter.DoC220Command(false);
+				return;
+			}
+			TimerCommandArray.Enabled = false;
+			if (!string.IsNullOrEmpty(ModuleFormParameter.ErrorCode))
+			{
+				TextBoxAnswerError.BackColor = Color.Red;
+				TextBoxAnswerError.Text = ModuleFormParameter.ErrorCode;
+			}
+			ModuleFormParameter.ShowError();
+			ModuleFormParameter.NumberOfTry++;
+			if (ModuleFormParameter.NumberOfTry < MAX_TRY)
+			{
+				ModuleFormParameter.RepeatCommandToC220();
+			}
+			else
+			{
+				ModuleFormParameter.ClearCommandArray();
+				ModuleFormParameter.GlobalCommandStatus = "ERROR";
+				ModuleFormParameter.DoC220Command(false);
+			}
+		}
+
+		public void TimerError_Tick(object sender, EventArgs e)
+		{
+			TimerError.Enabled = false;
+			PictureBoxError.Visible = false;
+		}
+
+		private void StartQueue()
+		{
+			ModuleC220Globals.ParameterStatus = 1;
+			TimerCommandArray.Enabled = true;
+		}
+
+		public void ButtonReadUserPM_Click(object sender, EventArgs e)
+		{
+			ModuleFormParameter.ReadOrWriteMode = "Read";
+			ModuleFormParameter.UpdateUserParameters("Read");
+			StartQueue();
+		}
+
+		public void ButtonWriteUserPM_Click(object sender, EventArgs e)
+		{
+			ModuleFormParameter.ReadOrWriteMode = "Write";
+			ModuleFormParameter.UpdateUserParameters("Write");
+			StartQueue();
+		}
+
+		public void ButtonReadFactoryPM_Click(object sender, EventArgs e)
+		{
+			ReadFactoryParameters = true;
+			ModuleFormParameter.ReadOrWriteMode = "Read";
+			ModuleFormParameter.UpdateFactoryParameters("Read");
+			StartQueue();
+		}
+
+		/// <summary>Takes a text box value into its parameter (hex for numbers, plain for strings).</summary>
+		public void UpdateParameter(PM_Base parameter, string text)
+		{
+			ModuleFormParameter.SetParameter(parameter, text);
+		}
+
+		/// <summary>Writes every parameter whose box was edited by hand.</summary>
+		public void ButtonSetParameter_Click(object sender, EventArgs e)
+		{
+			int i = 0;
+			foreach (KeyValuePair<TextBox, PM_Base> entry in parameterOfBox)
+			{
+				if (!entry.Key.Modified) continue;
+				UpdateParameter(entry.Value, entry.Key.Text);
+				entry.Key.Modified = false;
+				i++;
+				ModuleFormParameter.CommandArray[i] = entry.Value.ParameterUser + "\\" + entry.Value.ParameterName + "\\Write";
+			}
+			if (i > 0)
+			{
+				ModuleFormParameter.CommandArray[i + 1] = "";
+				ButtonSetParameter.Enabled = false;
+				StartQueue();
+			}
+		}
+
+		public void ButtonSaveIPM_Click(object sender, EventArgs e)
+		{
+			ModuleFormParameter.SendCommandToC220(ModuleFormParameter.Command_System_Save_IPM());
+		}
+
+		public void ButtonSaveIPMFactory_Click(object sender, EventArgs e)
+		{
+			ModuleFormParameter.SendCommandToC220(ModuleFormParameter.Command_System_Save_Factory_IPM());
+		}
+
+		public void ButtonSaveOPM_Click(object sender, EventArgs e)
+		{
+			ModuleFormParameter.SendCommandToC220(ModuleFormParameter.Command_System_Save_OPM());
+		}
+
+		public void ButtonSaveAllOPM_Click(object sender, EventArgs e)
+		{
+			ModuleFormParameter.SendCommandToC220(ModuleFormParameter.Command_System_Save_All_OPM());
+		}
+
+		public void ButtonRestartIPM_Click(object sender, EventArgs e)
+		{
+			ModuleFormParameter.SendCommandToC220(ModuleFormParameter.Command_System_Restart_IPM());
+		}
+
+		public void ButtonRestartOPM_Click(object sender, EventArgs e)
+		{
+			ModuleFormParameter.SendCommandToC220(ModuleFormParameter.Command_System_Restart_OPM());
+		}
+
+		public void ButtonRestoreIPM_Click(object sender, EventArgs e)
+		{
+			ModuleFormParameter.SendCommandToC220(ModuleFormParameter.Command_System_Restore_IPM());
+		}
+
+		public void ButtonRestoreOPM_Click(object sender, EventArgs e)
+		{
+			ModuleFormParameter.SendCommandToC220(ModuleFormParameter.Command_System_Restore_OPM());
+		}
+
+		/// <summary>
+		/// Starts the user log (P0519 on, then one USER_LOG read per TimerUserLog tick) or, on the
+		/// next click, asks UserLogStateMachin to switch it off.
+		/// </summary>
+		public void ButtonUserLog_Click(object sender, EventArgs e)
+		{
+			if (!ModuleFormParameter.LogMode)
+			{
+				ButtonUserLog.Text = "Stop User Log";
+				ModuleFormParameter.LogMode = true;
+				ModuleFormParameter.TimeOutCounter = 0;
+				ModuleFormParameter.TimerUserLogState = ModuleFormParameter.UserLogState.InitLog;
+				TimerUserLog.Enabled = true;
+			}
+			else
+			{
+				ButtonUserLog.Text = "Start User Log";
+				ModuleFormParameter.LogMode = false;
+				if (ModuleFormParameter.TimerUserLogState == ModuleFormParameter.UserLogState.StopDirect)
+					ModuleFormParameter.TimerUserLogState = ModuleFormParameter.UserLogState.ReadyToStop;
+			}
+		}
+
+		public void TimerUserLog_Tick(object sender, EventArgs e)
+		{
+			ModuleFormParameter.UserLogStateMachin();
+		}
+
+		public void CheckBoxLogToFile_CheckedChanged(object sender, EventArgs e)
+		{
+			if (CheckBoxLogToFile.Checked)
+			{
+				string file = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "C220UserLog.txt");
+				ModuleFormParameter.LogWriter = new StreamWriter(file, true) { AutoFlush = true };
+				CheckBoxLogToFile.Text = "File open";
+			}
+			else if (ModuleFormParameter.LogWriter != null)
+			{
+				CheckBoxLogToFile.Text = "Log to file";
+				ModuleFormParameter.LogWriter.Close();
+				ModuleFormParameter.LogWriter = null;
+			}
+		}
+
+		public void ButtonAutoTestOFF_Click(object sender, EventArgs e)
+		{
+			AutoTestCounter = 0;
+		}
+
+		/// <summary>
+		/// Starts one IPM input measurement: the channel setup is queued and ButtonSetParameter stays
+		/// disabled until the queue is empty, where DoCommandInCommandArray moves the IPM state on.
+		/// </summary>
+		private void StartIPMCalibration(ModuleCalibration.IPMCalibrationState state)
+		{
+			ModuleCalibration.RunningIPMCalibration = true;
+			ModuleCalibration.IPMCalibrationMode = state;
+			LabelCalibrationStatus.Text = "WAIT";
+			ButtonSetParameter.Enabled = false;
+			StartQueue();
+		}
+
+		public void ButtonStart100mV_Click(object sender, EventArgs e)
+		{
+			ModuleFormParameter.SetLowVoltage();
+			StartIPMCalibration(ModuleCalibration.IPMCalibrationState.Start100mV);
+		}
+
+		public void ButtonStart1000mV_Click(object sender, EventArgs e)
+		{
+			ModuleFormParameter.SetHighVoltage();
+			StartIPMCalibration(ModuleCalibration.IPMCalibrationState.Start1000mV);
+		}
+
+		public void ButtonStartResistance_Click(object sender, EventArgs e)
+		{
+			ModuleFormParameter.SetResistance();
+			StartIPMCalibration(ModuleCalibration.IPMCalibrationState.StartResistance);
+		}
+
+		public void ButtonStopCalibration_Click(object sender, EventArgs e)
+		{
+			ModuleCalibration.IPMCalibrationMode = ModuleCalibration.IPMCalibrationState.CalibrationStop;
+			ModuleCalibration.OPMCalibrationMode = ModuleCalibration.OPMCalibrationState.CalibrationStop;
+			ModuleCalibration.RunningIPMCalibration = false;
+			ModuleCalibration.RunningOPMCalibration = false;
+			TimerOPMCalibrationStateManager.Enabled = false;
+			ButtonAutoCalibration.Enabled = true;
+			ButtonSetParameter.Enabled = true;
+			LabelCalibrationStatus.Text = "STOP";
+		}
+
+		/// <summary>
+		/// Starts the OPM current calibration: the start words P0416/P0417 are written, and while
+		/// ButtonAutoCalibration is disabled each empty queue moves the OPM state on (NextStateOPM).
+		/// </summary>
+		public void ButtonAutoCalibration_Click(object sender, EventArgs e)
+		{
+			ButtonAutoCalibration.Enabled = false;
+			ModuleCalibration.RunningOPMCalibration = true;
+			ModuleCalibration.OPMCalibrationMode = ModuleCalibration.OPMCalibrationState.InitCalibration;
+			TimerOPMCalibrationStateManager.Enabled = true;
+		}
+
+		public void TimerOPMCalibrationStateManager_Tick(object sender, EventArgs e)
+		{
+			switch (ModuleCalibration.OPMCalibrationMode)
+			{
+				case ModuleCalibration.OPMCalibrationState.InitCalibration:
+					ModuleCalibration.OPMInitCalibrationParameters();
+					TextBoxCalibration20mA.Text = ModuleFactory.PC_P0416.StringValue;
+					TextBoxCalibration4mA.Text = ModuleFactory.PC_P0417.StringValue;
+					ModuleCalibration.OPMCalibrationMode = ModuleCalibration.OPMCalibrationState.WaitInitCalibration;
+					ModuleCalibration.UpdateOPMCalibrationParameters();
+					break;
+				case ModuleCalibration.OPMCalibrationState.CalibrationReady:
+				case ModuleCalibration.OPMCalibrationState.CalibrationStop:
+				case ModuleCalibration.OPMCalibrationState.CalibrationError:
+				case ModuleCalibration.OPMCalibrationState.CalibrationCurrentError:
+					ModuleCalibration.RunningOPMCalibration = false;
+					TimerOPMCalibrationStateManager.Enabled = false;
+					ButtonAutoCalibration.Enabled = true;
+					LabelCalibrationStatus.Text = ModuleCalibration.OPMCalibrationMode.ToString();
+					break;
+			}
+		}
+
+		/// <summary>
+		/// Steps the OPM current word of the range chosen by RadioButton4mA/20mA (P0417 / P0416) by 1
+		/// (ButtonInc1) or 1000 and writes both words to the device.
+		/// </summary>
+		public void ButtonInc1000_Click(object sender, EventArgs e)
+		{
+			StepCurrent(sender == ButtonInc1 || sender == ButtonDec1 ? 1 : 1000);
+		}
+
+		public void ButtonDec1000_Click(object sender, EventArgs e)
+		{
+			StepCurrent(sender == ButtonInc1 || sender == ButtonDec1 ? -1 : -1000);
+		}
+
+		private void StepCurrent(int step)
+		{
+			if (TextBoxCalibration20mA.Text == "") TextBoxCalibration20mA.Text = ModuleFactory.PC_P0416.StringValue;
+			if (TextBoxCalibration4mA.Text == "") TextBoxCalibration4mA.Text = ModuleFactory.PC_P0417.StringValue;
+			TextBox box = RadioButton4mA.Checked ? TextBoxCalibration4mA : TextBoxCalibration20mA;
+			box.Text = Conversion.Hex(uint.Parse(box.Text, NumberStyles.HexNumber) + step);
+			ModuleCalibration.UpdateOPMCalibrationParameters();
+		}
+	}
+}
