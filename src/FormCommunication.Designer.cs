@@ -1928,8 +1928,8 @@ namespace MineTra
 
 		public void ButtonLoadMcc_Click(object sender, EventArgs e)
 		{
-			FormParameter Form11 = FormParameter.Default;
-			Form11.Show();
+			ModuleFactory.ShowParameterForm();
+			FormMCC.Default.Show();
 		}
 
 		public void ButtonShowDravaZo_Click(object sender, EventArgs e)
