@@ -434,9 +434,48 @@ namespace MineTra
 			C220Port.DataReceived += new SerialDataReceivedEventHandler(Serialport_DataReceived_C220);
 			RS232_9600Port.DataReceived += new SerialDataReceivedEventHandler(Serialport_DataReceived_RS232_9600);
 			RS485_Port.DataReceived += new SerialDataReceivedEventHandler(Serialport_DataReceived_RS485);
+			if (Type.GetType("Mono.Runtime") != null)
+			{
+				new System.Threading.Thread(PollDataReceived) { IsBackground = true }.Start();
+			}
 			if (defaultInstance == null)
 			{
 				defaultInstance = this;
+			}
+		}
+
+		// Mono never raises DataReceived (and its ReadExisting waits for a byte when none is there,
+		// hence the BytesToRead tests before it): this poll raises the handlers as .NET does, when new
+		// bytes have come and the bytes waiting reach the ReceivedBytesThreshold the Open methods set
+		// (repeated here: Mono does not keep it).
+		private void PollDataReceived()
+		{
+			int[] waiting = new int[4];
+			while (true)
+			{
+				System.Threading.Thread.Sleep(10);
+				PollPort(Serialport, 12, ref waiting[0], Serialport_DataReceived);
+				PollPort(C220Port, 1, ref waiting[1], Serialport_DataReceived_C220);
+				PollPort(RS232_9600Port, 1, ref waiting[2], Serialport_DataReceived_RS232_9600);
+				PollPort(RS485_Port, 1, ref waiting[3], Serialport_DataReceived_RS485);
+			}
+		}
+
+		private static void PollPort(SerialPort port, int threshold, ref int waiting, SerialDataReceivedEventHandler handler)
+		{
+			try
+			{
+				int count = port != null && port.IsOpen ? port.BytesToRead : 0;
+				if (count > waiting && count >= threshold)
+				{
+					handler(port, null);
+					count = port.IsOpen ? port.BytesToRead : 0;
+				}
+				waiting = count;
+			}
+			catch (Exception)
+			{
+				waiting = 0;
 			}
 		}
 
@@ -597,7 +636,7 @@ namespace MineTra
 				Registry.SetValue(REG_KEY + REG_READ6001, "Comport", ComPortName);
 				Registry.SetValue(REG_KEY + REG_READ6001, "BaudRate", "38400");
 				Registry.SetValue(REG_KEY + REG_READ6001, "MiniSoftBaudRate", "2400");
-				Registry.SetValue(REG_KEY + REG_READ6001, "ProfISOFTBaudRate", "4800");
+				Registry.SetValue(REG_KEY + REG_READ6001, "ProfiSoftBaudRate", "4800");
 				Baudrate = 38400;
 				Module1.BaudrateGlobal = Baudrate;
 				MiniSoftBaudrate = 2400;
@@ -688,7 +727,7 @@ namespace MineTra
 				{
 					try
 					{
-						Serialport.ReadExisting();
+						if (Serialport.BytesToRead != 0) Serialport.ReadExisting();
 						try
 						{
 							if (! object.ReferenceEquals(Serialport, null))
@@ -745,7 +784,7 @@ namespace MineTra
 					if (CheckIfPortStillIsOnLine())
 					{
 						Serialport.Open();
-						Serialport.ReadExisting();
+						if (Serialport.BytesToRead != 0) Serialport.ReadExisting();
 						Serialport.WriteLine("\r" + Instring + "\n");
 						USBConnected = true;
 						TimerConnect.Enabled = false;
@@ -853,7 +892,7 @@ namespace MineTra
 					if (CheckIfPortStillIsOnLine())
 					{
 						Serialport.Open();
-						Serialport.ReadExisting();
+						if (Serialport.BytesToRead != 0) Serialport.ReadExisting();
 						Serialport.WriteLine("\r" + Instring + "\n");
 						USBConnected = true;
 						TimerConnect.Enabled = false;
@@ -899,7 +938,7 @@ namespace MineTra
 					if (CheckIfPortStillIsOnLine())
 					{
 						Serialport.Open();
-						Serialport.ReadExisting();
+						if (Serialport.BytesToRead != 0) Serialport.ReadExisting();
 						Serialport.WriteLine("\r" + Instring + "\n");
 						USBConnected = true;
 						TimerConnect.Enabled = false;
@@ -945,7 +984,7 @@ namespace MineTra
 					if (CheckIfPortStillIsOnLine())
 					{
 						Serialport.Open();
-						Serialport.ReadExisting();
+						if (Serialport.BytesToRead != 0) Serialport.ReadExisting();
 						Serialport.WriteLine("\r" + Instring + "\n");
 						USBConnected = true;
 						TimerConnect.Enabled = false;
@@ -1091,6 +1130,7 @@ namespace MineTra
 
 					case "C220X     ":
 						{
+							Module1.ConnectedDeviceText = temp;
 							TimerC220Start.Enabled = true;
 							break;
 						}
@@ -1287,7 +1327,7 @@ namespace MineTra
 						MicroPaqPort.Open();
 					}
 
-					MicroPaqPort.ReadExisting();
+					if (MicroPaqPort.BytesToRead != 0) MicroPaqPort.ReadExisting();
 					switch (ModuleDravaZo.TypeOf201)
 					{
 						case "SPI":
@@ -1315,7 +1355,7 @@ namespace MineTra
 						{
 							CRtimeout++;
 							MicroPaqPort.Open();
-							MicroPaqPort.ReadExisting();
+							if (MicroPaqPort.BytesToRead != 0) MicroPaqPort.ReadExisting();
 							switch (ModuleDravaZo.TypeOf201)
 							{
 								case "SPI":
@@ -1708,12 +1748,12 @@ namespace MineTra
 			}
 			catch (Exception ex)
 			{
-				TimerMicroPAQStart.Enabled = false;
+				TimerC220Start.Enabled = false;
 				MessageBox.Show(ex.ToString());
 				Microsoft.VisualBasic.CompilerServices.ProjectData.EndApp();
 			}
 
-			TimerMicroPAQStart.Enabled = false;
+			TimerC220Start.Enabled = false;
 		}
 
 		public void ButtonVersionConfigurationKit_Click(object sender, EventArgs e)

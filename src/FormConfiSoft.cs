@@ -169,7 +169,7 @@ namespace MineTra
 				TreeNode2.ImageIndex = 2;
 				TreeNode2.SelectedImageIndex = 2;
 
-				// Both "MICROPAQ  " and "C201      " mean the 201 family and show the same "C201"
+				// Both "MICROPAQ  " and the kit's "201     01" mean the 201 family and show the same "C201"
 				// node.
 				if (ConnectedDeviceTextMap == "MICROPAQ  ")
 				{
@@ -177,7 +177,7 @@ namespace MineTra
 					TreeNode2.NodeFont = new Font("Tahoma", 8.25f, FontStyle.Bold, GraphicsUnit.Point, Convert.ToByte(0));
 					TreeNode3.NodeFont = new Font("Tahoma", 8.25f, FontStyle.Bold, GraphicsUnit.Point, Convert.ToByte(0));
 				}
-				else if (ConnectedDeviceTextMap == "C201      ")
+				else if (ConnectedDeviceTextMap == "201     01")
 				{
 					TreeNode TreeNode3 = TreeNode2.Nodes.Add("C201");
 					TreeNode2.NodeFont = new Font("Tahoma", 8.25f, FontStyle.Bold, GraphicsUnit.Point, Convert.ToByte(0));
@@ -220,7 +220,7 @@ namespace MineTra
 				LabelStartProgram.Text = "Start 201 Soft";
 				StartProgramToolStripMenuItem.Text = "&Start 201 Soft";
 			}
-			else if (ConnectedDeviceTextAll == "C201      ")
+			else if (ConnectedDeviceTextAll == "201     01")
 			{ // C201
 				LabelStartProgram.Text = "Start 201 Soft";
 				StartProgramToolStripMenuItem.Text = "&Start 201 Soft";
@@ -376,7 +376,7 @@ namespace MineTra
 				FormCalibration.Default.Hide();
 				MyFormMicroPAQSoftStatus = false;
 			}
-			if (Module1.ConnectedDeviceText == "C201      " & MyFormMicroPAQSoftStatus)
+			if (Module1.ConnectedDeviceText == "201     01" & MyFormMicroPAQSoftStatus)
 			{
 				MyFormMicroPAQSoft.Hide();
 				FormCalibration.Default.Hide();
@@ -462,6 +462,13 @@ namespace MineTra
 			ButtonDisconnect_Click(sender, e);
 		}
 
+		// FormCommunication runs hidden; this shows it with its service buttons.
+		public void CommunicationToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			FormCommunication.Default.WindowState = FormWindowState.Normal;
+			FormCommunication.Default.Show();
+		}
+
 		public void StartProgramToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			LabelStartProgram_Click(sender, e);
@@ -514,6 +521,8 @@ namespace MineTra
 			ConnectDeviceToolStripMenuItem.Click += ConnectDeviceToolStripMenuItem_Click;
 			DisconnectDeviceToolStripMenuItem = new ToolStripMenuItem();
 			DisconnectDeviceToolStripMenuItem.Click += DisconnectDeviceToolStripMenuItem_Click;
+			CommunicationToolStripMenuItem = new ToolStripMenuItem();
+			CommunicationToolStripMenuItem.Click += CommunicationToolStripMenuItem_Click;
 			ToolStripSeparator2 = new ToolStripSeparator();
 			StartProgramToolStripMenuItem = new ToolStripMenuItem();
 			StartProgramToolStripMenuItem.Click += StartProgramToolStripMenuItem_Click;
@@ -571,6 +580,7 @@ namespace MineTra
 			this.FileToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] {
 			this.ConnectDeviceToolStripMenuItem,
 			this.DisconnectDeviceToolStripMenuItem,
+			this.CommunicationToolStripMenuItem,
 			this.ToolStripSeparator2,
 			this.StartProgramToolStripMenuItem,
 			this.ToolStripSeparator1,
@@ -591,6 +601,12 @@ namespace MineTra
 			DisconnectDeviceToolStripMenuItem.Name = "DisconnectDeviceToolStripMenuItem";
 			DisconnectDeviceToolStripMenuItem.Size = new Size(170, 22);
 			DisconnectDeviceToolStripMenuItem.Text = "&Disconnect device";
+			//
+			//CommunicationToolStripMenuItem
+			//
+			CommunicationToolStripMenuItem.Name = "CommunicationToolStripMenuItem";
+			CommunicationToolStripMenuItem.Size = new Size(170, 22);
+			CommunicationToolStripMenuItem.Text = "C&ommunication";
 			//
 			//ToolStripSeparator2
 			//
@@ -806,6 +822,7 @@ namespace MineTra
 		internal ToolStripMenuItem DisconnectDeviceToolStripMenuItem;
 		internal ToolStripMenuItem StartProgramToolStripMenuItem;
 		internal ToolStripSeparator ToolStripSeparator2;
+		internal ToolStripMenuItem CommunicationToolStripMenuItem;
 		internal ToolStripMenuItem HelpToolStripMenuItem;
 		internal ToolStripMenuItem OptionsToolStripMenuItem;
 		internal HelpProvider HelpProvider1;

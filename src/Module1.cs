@@ -118,7 +118,11 @@ namespace MineTra
         public static bool USBConnectedTrue = false;
         public static int BaudrateGlobal;
         public static string transmitterName;
-        public static string StartMapMiniSoft;
+        /// <summary>
+        /// Folder of the outside program MINIPAQ.exe: the folder the program starts in, where it
+        /// also looks for its help files.
+        /// </summary>
+        public static string StartMapMiniSoft = new Microsoft.VisualBasic.Devices.ServerComputer().FileSystem.CurrentDirectory;
         public static bool MiniSoft = false;
         public static string StartMapMicroSoft;
         public static bool C220XSoft = false;
