@@ -49,13 +49,13 @@ namespace MineTra
 			LabelVersion.Location = new Point(12, 45);
 			LabelVersionConfigurationKit.AutoSize = true;
 			LabelVersionConfigurationKit.Location = new Point(12, 68);
-			ButtonOK.Location = new Point(197, 100);
+			ButtonOK.Location = new Point(273, 100);
 			ButtonOK.Size = new Size(75, 23);
 			ButtonOK.Text = "OK";
 			ButtonOK.Click += (sender, e) => Close();
 			AcceptButton = ButtonOK;
 			CancelButton = ButtonOK;
-			ClientSize = new Size(284, 135);
+			ClientSize = new Size(360, 135);
 			Controls.Add(LabelProductName);
 			Controls.Add(LabelVersion);
 			Controls.Add(LabelVersionConfigurationKit);

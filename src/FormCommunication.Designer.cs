@@ -447,7 +447,7 @@ namespace MineTra
 		// Mono never raises DataReceived (and its ReadExisting waits for a byte when none is there,
 		// hence the BytesToRead tests before it): this poll raises the handlers as .NET does, when new
 		// bytes have come and the bytes waiting reach the ReceivedBytesThreshold the Open methods set
-		// (repeated here: Mono does not keep it).
+		// (repeated here).
 		private void PollDataReceived()
 		{
 			int[] waiting = new int[4];
@@ -458,6 +458,15 @@ namespace MineTra
 				PollPort(C220Port, 1, ref waiting[1], Serialport_DataReceived_C220);
 				PollPort(RS232_9600Port, 1, ref waiting[2], Serialport_DataReceived_RS232_9600);
 				PollPort(RS485_Port, 1, ref waiting[3], Serialport_DataReceived_RS485);
+			}
+		}
+
+		// Mono does not implement ReceivedBytesThreshold (the poll above applies it there).
+		private static void SetReceivedBytesThreshold(SerialPort port, int value)
+		{
+			if (Type.GetType("Mono.Runtime") == null)
+			{
+				port.ReceivedBytesThreshold = value;
 			}
 		}
 
@@ -767,11 +776,11 @@ namespace MineTra
 					Serialport.Parity = Parity.None;
 					if (! MonitorRequest)
 					{
-						Serialport.ReceivedBytesThreshold = 12;
+						SetReceivedBytesThreshold(Serialport, 12);
 					}
 					else
 					{
-						Serialport.ReceivedBytesThreshold = 20;
+						SetReceivedBytesThreshold(Serialport, 20);
 					}
 				}
 				catch (Exception e)
@@ -886,7 +895,7 @@ namespace MineTra
 				Serialport.DataBits = 8;
 				Serialport.StopBits = StopBits.Two;
 				Serialport.Parity = Parity.None;
-				Serialport.ReceivedBytesThreshold = 12;
+				SetReceivedBytesThreshold(Serialport, 12);
 				try
 				{
 					if (CheckIfPortStillIsOnLine())
@@ -926,7 +935,7 @@ namespace MineTra
 					Serialport.DataBits = 8;
 					Serialport.StopBits = StopBits.Two;
 					Serialport.Parity = Parity.None;
-					Serialport.ReceivedBytesThreshold = 12;
+					SetReceivedBytesThreshold(Serialport, 12);
 				}
 				catch (Exception e)
 				{
@@ -972,7 +981,7 @@ namespace MineTra
 					Serialport.DataBits = 8;
 					Serialport.StopBits = StopBits.Two;
 					Serialport.Parity = Parity.None;
-					Serialport.ReceivedBytesThreshold = 12;
+					SetReceivedBytesThreshold(Serialport, 12);
 				}
 				catch (Exception e)
 				{
@@ -1603,7 +1612,7 @@ namespace MineTra
 					C220Port.StopBits = StopBits.One;
 					C220Port.Parity = Parity.None;
 					C220Port.Handshake = Handshake.None;
-					C220Port.ReceivedBytesThreshold = 1;
+					SetReceivedBytesThreshold(C220Port, 1);
 				}
 				catch (Exception e)
 				{
@@ -2025,7 +2034,7 @@ namespace MineTra
 					RS232_9600Port.StopBits = StopBits.Two;
 					RS232_9600Port.Parity = Parity.None;
 					RS232_9600Port.Handshake = Handshake.None;
-					RS232_9600Port.ReceivedBytesThreshold = 1;
+					SetReceivedBytesThreshold(RS232_9600Port, 1);
 					RS232_9600Port.ReadTimeout = 500;
 					RS232_9600Port.WriteTimeout = 500;
 				}
@@ -2156,7 +2165,7 @@ namespace MineTra
 					RS485_Port.StopBits = StopBits.Two;
 					RS485_Port.Parity = Parity.None;
 					RS485_Port.Handshake = Handshake.None;
-					RS485_Port.ReceivedBytesThreshold = 1;
+					SetReceivedBytesThreshold(RS485_Port, 1);
 					RS485_Port.ReadTimeout = 500;
 					RS485_Port.WriteTimeout = 500;
 				}

@@ -7,7 +7,8 @@ the kit part below, then to each protocol module stubs/sim/<name>.py, which has
     def handle(buf: bytearray, sim) -> bytes | None
 If the front of buf holds a complete request of its protocol, handle deletes those bytes and
 returns the reply (b"" for none); otherwise it returns None and leaves buf alone. Bytes nobody
-takes are dropped one by one once the line has been quiet for half a second.
+takes are dropped one by one once the line has been quiet for half a second (at once when
+stopped: the last commands are still logged).
 
 sim (the Sim object) offers, re-read from the file named by MINETRA_SIM_DEVICE_FILE before each
 request: sim.device, the file's first line (e.g. "C220X", "MICROPAQ", "201", "PT1003W",
@@ -29,6 +30,7 @@ import importlib.util
 import os
 import re
 import select
+import signal
 import sys
 import termios
 import time
@@ -52,6 +54,7 @@ class Sim:
         self.device = self.name = self.family = ""
         self.kit_version = KIT_VERSION
         self.baud = 0
+        self.dropped = bytearray()
 
     def refresh(self):
         try:
@@ -70,7 +73,11 @@ class Sim:
             self.baud = 0
 
     def log(self, text):
-        print("sim: " + text, file=sys.stderr, flush=True)
+        if self.dropped:
+            print("sim: dropped %r" % bytes(self.dropped), file=sys.stderr, flush=True)
+            self.dropped.clear()
+        if text:
+            print("sim: " + text, file=sys.stderr, flush=True)
 
 
 def kit_answer(text):
@@ -122,6 +129,8 @@ def main():
     os.rename(ready + ".tmp", ready)
     buf = bytearray()
     last_rx = time.monotonic()
+    closing = []
+    signal.signal(signal.SIGTERM, lambda *a: closing.append(1))
     while True:
         if select.select([master], [], [], 0.05)[0]:
             try:
@@ -141,12 +150,16 @@ def main():
                 if reply is not None:
                     break
             if reply is None:
-                if time.monotonic() - last_rx < 0.5:
+                if time.monotonic() - last_rx < 0.5 and not closing:
                     break
-                sim.log("dropped %r" % bytes(buf[:1]))
+                sim.dropped += buf[:1]
                 del buf[:1]
             elif reply:
                 os.write(master, reply)
+        if sim.dropped and not buf:
+            sim.log("")
+        if closing:
+            return
 
 
 if __name__ == "__main__":
