@@ -1977,8 +1977,8 @@ namespace MineTra
 
 		public void ButtonLoadMcc_Click(object sender, EventArgs e)
 		{
-			FormParameter Form11 = FormParameter.Default;
-			Form11.Show();
+			ModuleFactory.ShowParameterForm();
+			FormMCC.Default.Show();
 		}
 
 		public void ButtonShowDravaZo_Click(object sender, EventArgs e)

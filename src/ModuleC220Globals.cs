@@ -10,6 +10,11 @@ namespace MineTra
     /// </summary>
     sealed class ModuleC220Globals
     {
+        /// <summary>
+        /// Wire connection of a channel as the PC side counts it (see PcConnectionToComboName).
+        /// </summary>
+        public enum Connection { off = 0, TwoWire = 2, ThreeWire = 3, FourWire = 4 }
+
         public const int NAMUR_LOW = 3550;
         public const int NAMUR_HIGH = 22000;
 
@@ -653,7 +658,9 @@ namespace MineTra
         }
 
         /// <summary>
-        /// HART unit codes written for a sensor; the values are the UNIT_ codes above.
+        /// HART unit codes written for a sensor: the UNIT_ codes above, and for the raw value of
+        /// the mV (129), resistance (2-4) and lin-table TC (208) sensors the codes Form_530 writes
+        /// for the same sensors (36, 37, 83).
         /// </summary>
         public enum SensorCode
         {
@@ -668,7 +675,7 @@ namespace MineTra
         }
 
         /// <summary>
-        /// HART unit classes, as UnitClass gives them.
+        /// HART unit classes, as UnitClass gives them (Form_530 writes 83 for mV and V sensors).
         /// </summary>
         public enum SensorClass
         {
