@@ -21,7 +21,7 @@ namespace MineTra
             }
             if (MyOperator == true)
             {
-                switch (Module220Global.CalibrationStation)
+                switch ((Module220Global.Calibration520Stations)Module220Global.CalibrationStation)
                 {
                     case Module220Global.Calibration520Stations.Station_520_Com1:
                         FormMainScorpion.Default.RichTextLog.AppendText(NewLine);

@@ -610,7 +610,7 @@ namespace MineTra
             FormParameter.Default.ComboBoxGain_CH1_32.Text = "G1";
             FormParameter.Default.ComboBoxConnection_CH1_32.Text = "Four Wire";
             FormParameter.Default.ComboBoxSensor_CH1_32.Text = "Pt100_385";
-            _ = ModuleFormParameter.SetUserLinBit_32(false, ModuleUser.PC_P1002);
+            ModuleFormParameter.SetUserLinBit_32(false, ModuleUser.PC_P1002);
             // Setting chanell 1 offset to 0 degrees
             ModuleUser.PC_P0511.Value = 27315;
             _ = ModuleFormParameter.GetParameter("P0511");
@@ -623,7 +623,7 @@ namespace MineTra
             FormParameter.Default.ComboBoxConnection_CH2_32.Text = "Off";
             FormParameter.Default.ComboBoxGain_CH2_32.Text = "Off";
             FormParameter.Default.ComboBoxSensor_CH2_32.Text = "Off";
-            _ = ModuleFormParameter.SetUserLinBit_32(false, ModuleUser.PC_P2002);
+            ModuleFormParameter.SetUserLinBit_32(false, ModuleUser.PC_P2002);
             ModuleUser.PC_P0505.Value = 0;
             _ = ModuleFormParameter.GetParameter("P0505");
             ModuleFormParameter.AnswerText.Text = ModuleUser.PC_P0505.StringValue;

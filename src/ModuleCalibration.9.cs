@@ -122,6 +122,8 @@ namespace MineTra
             Stopped,
             Ready,
             Finish,
+            WaitAck,
+            WaitAckIPM,
         }
 
         public static bool IsReferensConnectedTest=false;

@@ -62,13 +62,13 @@ namespace MineTra
 		public static int ReferensRestistance = 0; //[AD]
 		public static string PlintTempResistance = "25C"; //-25, 0 eller 25
 
-		public static StatusDeviceManagerStates StatusDeviceManager = StatusDeviceManagerStates.Idle;
+		public static StatusDeviceManagerStates StatusDeviceManager = StatusDeviceManagerStates.WaitForStart;
 		/// <summary>
 		/// Both calibration file paths are built once at type initialization from
 		/// SingleInstance.TemProIIPath, so that path must be set before this class is first used.
 		/// </summary>
 		public static string UserFileName = System.IO.Path.Combine(SingleInstance.TemProIIPath, "ICT.CAL");
 		public static string FactoryFileName = Convert.ToString(System.IO.Path.Combine(SingleInstance.TemProIIPath, "FACTORY.CAL"));
-		public static Calibration520ManagerStates StatusCalibration520Manager = Calibration520ManagerStates.Idle;
+		public static Calibration520ManagerStates StatusCalibration520Manager = Calibration520ManagerStates.WaitForStart;
 	}
 }
