@@ -14,7 +14,7 @@ _SRC = os.path.join(os.path.dirname(os.path.abspath(__file__)), "..", "..", "src
 _PM = re.compile(r'new PM_(Byte|Int16|Int32|String)\s*\(\s*"(P\d{4})"\s*,\s*"[^"]*"\s*,\s*"\w+"\s*,\s*"(IPM|OPM)"\s*,'
                  r'\s*"\w+"\s*,\s*(?:\(\w+\))?\s*("[^"]*"|[0-9A-Fa-fx]+)')
 WIDTH = {"Byte": 2, "Int16": 4, "Int32": 8}
-START = {"P0002": "70C52001", "P0003": "01.02.00", "P0004": "SIM0000001", "P9655": "01.02.00", "P9755": "01.02.00",
+START = {"P0003": "01.02.00", "P0004": "SIM0000001", "P9655": "01.02.00", "P9755": "01.02.00",
          "P1002": 0x2030043, "P2002": 0, "P0519": 0}   # P1002: Pt100_385, G1, four wire, parity
 
 
@@ -109,6 +109,8 @@ def handle(buf, sim):
     del buf[:end + 3]
     if not str(sim.device).startswith("C220"):
         return b""
+    if _device.start["P0002"][2].strip() == "":                    # Device Id: the name the kit reports
+        _device.start["P0002"][2] = _device.work["P0002"] = _device.saved["P0002"] = str(sim.device).ljust(10)
     m = re.fullmatch(r"\x02(.)<(..)>(.*)\x03([0-9A-F]{2})", frame, re.S)
     if not m or int(m.group(4), 16) != sum(map(ord, frame[:-2])) & 0xFF:
         return _device.nak()
