@@ -147,7 +147,7 @@ namespace MineTra
 			ComboBoxGain_CH2_32 = Place(page, new ComboBox(), 614, 60, 60);
 			ComboBoxConnection_CH2_32 = Place(page, new ComboBox(), 678, 60, 100);
 			CheckBoxUserLinCh2 = Place(page, new CheckBox(), 782, 60, 120, "User lin Ch2");
-			PanelParameters = Place(page, new Panel { AutoScroll = true, Height = 470, Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right }, 4, 88, 966);
+			PanelParameters = Place(page, new Panel { AutoScroll = true, Height = 470 }, 4, 88, 966);
 			foreach (FieldInfo field in GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
 			{
 				if (Regex.IsMatch(field.Name, "^TextBox[0-9]+$"))
