@@ -82,7 +82,7 @@ private static void DoLogCommand(string Answer)
               // matches the step it was waiting on.
               if (!Module220Global.AutoProductionCalibration)
               {
-                  System.Windows.MessageBox.Show("Check the input signal. Connect correct voltage and restart calibration");
+                  System.Windows.Forms.MessageBox.Show("Check the input signal. Connect correct voltage and restart calibration");
               }
               else
               {
@@ -133,7 +133,7 @@ private static void DoLogCommand(string Answer)
               FormParameter.Default.ButtonStopCalibration_Click(null, null);
               if (!Module220Global.AutoProductionCalibration)
               {
-                  System.Windows.MessageBox.Show("Check the input signal. Connect correct resistor and restart calibration");
+                  System.Windows.Forms.MessageBox.Show("Check the input signal. Connect correct resistor and restart calibration");
               }
               else
               {
@@ -940,7 +940,7 @@ private static void DoLogCommand(string Answer)
             }
             break;
           default:
-            MessageBoxResult merr = System.Windows.MessageBox.Show("OutputFunction not defined in DoLogCommand");
+            System.Windows.Forms.MessageBox.Show("OutputFunction not defined in DoLogCommand");
             break;
         }
         FormParameter.Default.TextBoxLogFiled_5.Text = dectemp.ToString() + "  (" + Strings.Format((dectemp - 27315) / 100, "#0.00") + " °C)";
