@@ -42,7 +42,7 @@ class Device:
     def __init__(self, family):
         self.family = family
         self.g2 = family != "330"
-        self.password = ""
+        self.password = "0000"  # the factory password; any other one locks the device
         self.lock = 0           # UnLockStatus: 0 open, 1 RS232 password
         self.unlocked = False
         self.simulating = None  # loop current in uA while simulating
@@ -185,7 +185,7 @@ class Device:
             if fields[2].strip() != self.password.strip():
                 return reply("07", status="0A")
             self.password = fields[3]
-            self.lock = 1 if fields[3].strip() else 0
+            self.lock = 0 if fields[3] == "0000" else 1
             return reply("07")
         if cmd == "40":
             return self.write_40(fields)
