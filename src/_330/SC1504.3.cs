@@ -78,9 +78,8 @@ namespace MineTra._330
                            //handle temperature scale conversion
                            if (MyTabel.IsTemperature)
                            {
-                               // Celsius, Kelvin and Fahrenheit all take the same path: the value
-                               // is scaled to thousandths and 273150 is added. For example, 25.000
-                               // becomes 25000 + 273150 = 298150, which is "48CA6" in hex.
+                               // The device keeps temperatures in thousandths of a kelvin. For
+                               // example, 25.000 °C becomes 25000 + 273150 = 298150, "48CA6" in hex.
                                switch (MyTabel.UnitNumber)
                                {
                                    case ((int)ConvertInfo.Units.Celsius):
@@ -90,16 +89,12 @@ namespace MineTra._330
                                        Convfactor = Convfactor + 273150;
                                        break;
                                    case ((int)ConvertInfo.Units.Kelvin):
-                                       //C ==> 1/1000 K
-                                       Convfactor = Convert.ToDecimal(MyRow.ItemArray[1]) * 1000;
                                        //K ==> 1/1000 K
-                                       Convfactor = Convfactor + 273150;
+                                       Convfactor = Convert.ToDecimal(MyRow.ItemArray[1]) * 1000;
                                        break;
                                    case ((int)ConvertInfo.Units.Fahrenheit):
-                                       //C ==> 1/1000 K
-                                       Convfactor = Convert.ToDecimal(MyRow.ItemArray[1]) * 1000;
-                                       //K ==> 1/1000 K
-                                       Convfactor = Convfactor + 273150;
+                                       //F ==> 1/1000 K
+                                       Convfactor = (Convert.ToDecimal(MyRow.ItemArray[1]) + 459.67m) * 5 / 9 * 1000;
                                        break;
                                    default:
                                        {

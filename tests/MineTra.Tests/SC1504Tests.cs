@@ -168,7 +168,7 @@ namespace MineTra.Tests
         }
 
         [Fact]
-        public void TableInFahrenheitIsConvertedFromKelvin()
+        public void TableTemperaturesTravelInMillikelvin()
         {
             var tabel = new CustomTabel();
             int rows = 0;
@@ -176,6 +176,18 @@ namespace MineTra.Tests
             Assert.True(SC1504.UpDateFromReadTabel_44(answer, ref tabel, ref rows, 33));
             Assert.Equal(32m, Convert.ToDecimal(tabel.MyCustomTabel.Rows[0][1]));
             Assert.Equal(212m, Convert.ToDecimal(tabel.MyCustomTabel.Rows[1][1]));
+
+            foreach (var unit in new[] { ConvertInfo.Units.Kelvin, ConvertInfo.Units.Fahrenheit })
+            {
+                var points = new DataTable();
+                points.Columns.Add("In", typeof(string));
+                points.Columns.Add("Out", typeof(string));
+                points.Rows.Add("138.5", unit == ConvertInfo.Units.Kelvin ? "373.15" : "212");
+                string frame1 = "", frame2 = "";
+                new SC1504().BuilNewWriteUserTabel(new CustomTabel { MyCustomTabel = points, UnitNumber = (int)unit, IsTemperature = true },
+                                                   ref frame1, ref frame2, false);
+                Assert.EndsWith("00021D04:0005B19E", frame1);
+            }
         }
     }
 }
