@@ -10,6 +10,8 @@ using CommonServiceLocator;
 using log4net;
 using log4net.Repository.Hierarchy;
 
+[assembly: log4net.Config.XmlConfigurator]
+
 namespace MineTra
 {
     public partial class App : Application
@@ -27,14 +29,19 @@ namespace MineTra
 
         public App()
         {
+            // The language chosen in the main window (saved in the settings) applies from the next start.
+            if (!string.IsNullOrEmpty(MineTra.Properties.Settings.Default.Language))
+                System.Threading.Thread.CurrentThread.CurrentUICulture = System.Globalization.CultureInfo.GetCultureInfo(MineTra.Properties.Settings.Default.Language);
+
             ServiceLocator.SetLocatorProvider(GetCurrentServiceLocator);
             SimpleIoc.Default.Register<IBrandService, Brands.BrandService>();
             SimpleIoc.Default.Register<ITransmitterService, Transmitters.TransmitterService>();
             SimpleIoc.Default.Register<IProgressService>(ProgressService);
             SimpleIoc.Default.Register<ITemperatureService>(TemperatureService);
 
-            // The views bind to their view models through this locator (StaticResource Locator).
+            // The views bind to their view models through this locator, and to the brand's brushes.
             Resources.Add("Locator", new ViewModels.ViewModelLocator());
+            Resources.Add("Brand", ServiceLocator.Current.GetInstance<IBrandService>());
 
             DispatcherUnhandledException += OnDispatcherUnhandledException;
             AppDomain.CurrentDomain.UnhandledException += OnThreadException;

@@ -434,9 +434,57 @@ namespace MineTra
 			C220Port.DataReceived += new SerialDataReceivedEventHandler(Serialport_DataReceived_C220);
 			RS232_9600Port.DataReceived += new SerialDataReceivedEventHandler(Serialport_DataReceived_RS232_9600);
 			RS485_Port.DataReceived += new SerialDataReceivedEventHandler(Serialport_DataReceived_RS485);
+			if (Type.GetType("Mono.Runtime") != null)
+			{
+				new System.Threading.Thread(PollDataReceived) { IsBackground = true }.Start();
+			}
 			if (defaultInstance == null)
 			{
 				defaultInstance = this;
+			}
+		}
+
+		// Mono never raises DataReceived (and its ReadExisting waits for a byte when none is there,
+		// hence the BytesToRead tests before it): this poll raises the handlers as .NET does, when new
+		// bytes have come and the bytes waiting reach the ReceivedBytesThreshold the Open methods set
+		// (repeated here).
+		private void PollDataReceived()
+		{
+			int[] waiting = new int[4];
+			while (true)
+			{
+				System.Threading.Thread.Sleep(10);
+				PollPort(Serialport, 12, ref waiting[0], Serialport_DataReceived);
+				PollPort(C220Port, 1, ref waiting[1], Serialport_DataReceived_C220);
+				PollPort(RS232_9600Port, 1, ref waiting[2], Serialport_DataReceived_RS232_9600);
+				PollPort(RS485_Port, 1, ref waiting[3], Serialport_DataReceived_RS485);
+			}
+		}
+
+		// Mono does not implement ReceivedBytesThreshold (the poll above applies it there).
+		private static void SetReceivedBytesThreshold(SerialPort port, int value)
+		{
+			if (Type.GetType("Mono.Runtime") == null)
+			{
+				port.ReceivedBytesThreshold = value;
+			}
+		}
+
+		private static void PollPort(SerialPort port, int threshold, ref int waiting, SerialDataReceivedEventHandler handler)
+		{
+			try
+			{
+				int count = port != null && port.IsOpen ? port.BytesToRead : 0;
+				if (count > waiting && count >= threshold)
+				{
+					handler(port, null);
+					count = port.IsOpen ? port.BytesToRead : 0;
+				}
+				waiting = count;
+			}
+			catch (Exception)
+			{
+				waiting = 0;
 			}
 		}
 
@@ -597,7 +645,7 @@ namespace MineTra
 				Registry.SetValue(REG_KEY + REG_READ6001, "Comport", ComPortName);
 				Registry.SetValue(REG_KEY + REG_READ6001, "BaudRate", "38400");
 				Registry.SetValue(REG_KEY + REG_READ6001, "MiniSoftBaudRate", "2400");
-				Registry.SetValue(REG_KEY + REG_READ6001, "ProfISOFTBaudRate", "4800");
+				Registry.SetValue(REG_KEY + REG_READ6001, "ProfiSoftBaudRate", "4800");
 				Baudrate = 38400;
 				Module1.BaudrateGlobal = Baudrate;
 				MiniSoftBaudrate = 2400;
@@ -688,7 +736,7 @@ namespace MineTra
 				{
 					try
 					{
-						Serialport.ReadExisting();
+						if (Serialport.BytesToRead != 0) Serialport.ReadExisting();
 						try
 						{
 							if (! object.ReferenceEquals(Serialport, null))
@@ -728,11 +776,11 @@ namespace MineTra
 					Serialport.Parity = Parity.None;
 					if (! MonitorRequest)
 					{
-						Serialport.ReceivedBytesThreshold = 12;
+						SetReceivedBytesThreshold(Serialport, 12);
 					}
 					else
 					{
-						Serialport.ReceivedBytesThreshold = 20;
+						SetReceivedBytesThreshold(Serialport, 20);
 					}
 				}
 				catch (Exception e)
@@ -745,7 +793,7 @@ namespace MineTra
 					if (CheckIfPortStillIsOnLine())
 					{
 						Serialport.Open();
-						Serialport.ReadExisting();
+						if (Serialport.BytesToRead != 0) Serialport.ReadExisting();
 						Serialport.WriteLine("\r" + Instring + "\n");
 						USBConnected = true;
 						TimerConnect.Enabled = false;
@@ -847,13 +895,13 @@ namespace MineTra
 				Serialport.DataBits = 8;
 				Serialport.StopBits = StopBits.Two;
 				Serialport.Parity = Parity.None;
-				Serialport.ReceivedBytesThreshold = 12;
+				SetReceivedBytesThreshold(Serialport, 12);
 				try
 				{
 					if (CheckIfPortStillIsOnLine())
 					{
 						Serialport.Open();
-						Serialport.ReadExisting();
+						if (Serialport.BytesToRead != 0) Serialport.ReadExisting();
 						Serialport.WriteLine("\r" + Instring + "\n");
 						USBConnected = true;
 						TimerConnect.Enabled = false;
@@ -887,7 +935,7 @@ namespace MineTra
 					Serialport.DataBits = 8;
 					Serialport.StopBits = StopBits.Two;
 					Serialport.Parity = Parity.None;
-					Serialport.ReceivedBytesThreshold = 12;
+					SetReceivedBytesThreshold(Serialport, 12);
 				}
 				catch (Exception e)
 				{
@@ -899,7 +947,7 @@ namespace MineTra
 					if (CheckIfPortStillIsOnLine())
 					{
 						Serialport.Open();
-						Serialport.ReadExisting();
+						if (Serialport.BytesToRead != 0) Serialport.ReadExisting();
 						Serialport.WriteLine("\r" + Instring + "\n");
 						USBConnected = true;
 						TimerConnect.Enabled = false;
@@ -933,7 +981,7 @@ namespace MineTra
 					Serialport.DataBits = 8;
 					Serialport.StopBits = StopBits.Two;
 					Serialport.Parity = Parity.None;
-					Serialport.ReceivedBytesThreshold = 12;
+					SetReceivedBytesThreshold(Serialport, 12);
 				}
 				catch (Exception e)
 				{
@@ -945,7 +993,7 @@ namespace MineTra
 					if (CheckIfPortStillIsOnLine())
 					{
 						Serialport.Open();
-						Serialport.ReadExisting();
+						if (Serialport.BytesToRead != 0) Serialport.ReadExisting();
 						Serialport.WriteLine("\r" + Instring + "\n");
 						USBConnected = true;
 						TimerConnect.Enabled = false;
@@ -1091,6 +1139,7 @@ namespace MineTra
 
 					case "C220X     ":
 						{
+							Module1.ConnectedDeviceText = temp;
 							TimerC220Start.Enabled = true;
 							break;
 						}
@@ -1287,7 +1336,7 @@ namespace MineTra
 						MicroPaqPort.Open();
 					}
 
-					MicroPaqPort.ReadExisting();
+					if (MicroPaqPort.BytesToRead != 0) MicroPaqPort.ReadExisting();
 					switch (ModuleDravaZo.TypeOf201)
 					{
 						case "SPI":
@@ -1315,7 +1364,7 @@ namespace MineTra
 						{
 							CRtimeout++;
 							MicroPaqPort.Open();
-							MicroPaqPort.ReadExisting();
+							if (MicroPaqPort.BytesToRead != 0) MicroPaqPort.ReadExisting();
 							switch (ModuleDravaZo.TypeOf201)
 							{
 								case "SPI":
@@ -1563,7 +1612,7 @@ namespace MineTra
 					C220Port.StopBits = StopBits.One;
 					C220Port.Parity = Parity.None;
 					C220Port.Handshake = Handshake.None;
-					C220Port.ReceivedBytesThreshold = 1;
+					SetReceivedBytesThreshold(C220Port, 1);
 				}
 				catch (Exception e)
 				{
@@ -1708,12 +1757,12 @@ namespace MineTra
 			}
 			catch (Exception ex)
 			{
-				TimerMicroPAQStart.Enabled = false;
+				TimerC220Start.Enabled = false;
 				MessageBox.Show(ex.ToString());
 				Microsoft.VisualBasic.CompilerServices.ProjectData.EndApp();
 			}
 
-			TimerMicroPAQStart.Enabled = false;
+			TimerC220Start.Enabled = false;
 		}
 
 		public void ButtonVersionConfigurationKit_Click(object sender, EventArgs e)
@@ -1928,8 +1977,8 @@ namespace MineTra
 
 		public void ButtonLoadMcc_Click(object sender, EventArgs e)
 		{
-			FormParameter Form11 = FormParameter.Default;
-			Form11.Show();
+			ModuleFactory.ShowParameterForm();
+			FormMCC.Default.Show();
 		}
 
 		public void ButtonShowDravaZo_Click(object sender, EventArgs e)
@@ -1985,7 +2034,7 @@ namespace MineTra
 					RS232_9600Port.StopBits = StopBits.Two;
 					RS232_9600Port.Parity = Parity.None;
 					RS232_9600Port.Handshake = Handshake.None;
-					RS232_9600Port.ReceivedBytesThreshold = 1;
+					SetReceivedBytesThreshold(RS232_9600Port, 1);
 					RS232_9600Port.ReadTimeout = 500;
 					RS232_9600Port.WriteTimeout = 500;
 				}
@@ -2116,7 +2165,7 @@ namespace MineTra
 					RS485_Port.StopBits = StopBits.Two;
 					RS485_Port.Parity = Parity.None;
 					RS485_Port.Handshake = Handshake.None;
-					RS485_Port.ReceivedBytesThreshold = 1;
+					SetReceivedBytesThreshold(RS485_Port, 1);
 					RS485_Port.ReadTimeout = 500;
 					RS485_Port.WriteTimeout = 500;
 				}
