@@ -197,12 +197,12 @@ namespace MineTra
                                     // First we have to check what sensor is selected
                                     switch (TempTransmit.Number)
                                     {
-                                        case (int)SensorType.TwoTermRtd:
-                                        case (int)SensorType.ThreeTermRtd:
-                                        case (int)SensorType.FourTermRtd:
-                                        case (int)SensorType.Thermocouple:
-                                        case (int)SensorType.ThermocoupleInternalCjc:
-                                        case (int)SensorType.ThermocoupleExternalCjc:
+                                        case (int)MineTra.SensorType.TwoTermRtd:
+                                        case (int)MineTra.SensorType.ThreeTermRtd:
+                                        case (int)MineTra.SensorType.FourTermRtd:
+                                        case (int)MineTra.SensorType.Thermocouple:
+                                        case (int)MineTra.SensorType.ThermocoupleInternalCjc:
+                                        case (int)MineTra.SensorType.ThermocoupleExternalCjc:
                                             // For these sensor types the value is shown as
                                             // received, in thousandths with three decimals, with
                                             // no unit conversion.
@@ -230,11 +230,11 @@ namespace MineTra
                                                 }
                                             textBoxMonitorTemperature.Text = tMeasureValue.ToString();
                                             break;
-                                        case (int)SensorType.Resistance:
-                                        case (int)SensorType.Potentiometer:
-                                        case (int)SensorType.Voltage:
-                                        case (int)SensorType.Current:
-                                        case (int)SensorType.CustomTable:
+                                        case (int)MineTra.SensorType.Resistance:
+                                        case (int)MineTra.SensorType.Potentiometer:
+                                        case (int)MineTra.SensorType.Voltage:
+                                        case (int)MineTra.SensorType.Current:
+                                        case (int)MineTra.SensorType.CustomTable:
                                             TemperatureUnit TempUnitResis = new TemperatureUnit(Properties.Settings.Default.CurrentTemperatureUnit);
                                             if (StrSensStatus == "Ok")
                                             {
@@ -501,21 +501,21 @@ namespace MineTra
 
                                     switch (TempTransmit.Number)
                                     {
-                                        case (int)SensorType.TwoTermRtd:
-                                        case (int)SensorType.ThreeTermRtd:
-                                        case (int)SensorType.FourTermRtd:
-                                        case (int)SensorType.Thermocouple:
-                                        case (int)SensorType.ThermocoupleInternalCjc:
-                                        case (int)SensorType.ThermocoupleExternalCjc:
+                                        case (int)MineTra.SensorType.TwoTermRtd:
+                                        case (int)MineTra.SensorType.ThreeTermRtd:
+                                        case (int)MineTra.SensorType.FourTermRtd:
+                                        case (int)MineTra.SensorType.Thermocouple:
+                                        case (int)MineTra.SensorType.ThermocoupleInternalCjc:
+                                        case (int)MineTra.SensorType.ThermocoupleExternalCjc:
                                         // For these types the reading is only displayed and the
                                         // state stays WaitingAnswer. No calibration value is
                                         // stored and the measurement does not finish on this
                                         // answer.
-                                        case (int)SensorType.Resistance:
-                                        case (int)SensorType.Potentiometer:
-                                        case (int)SensorType.Voltage:
-                                        case (int)SensorType.Current:
-                                        case (int)SensorType.CustomTable:
+                                        case (int)MineTra.SensorType.Resistance:
+                                        case (int)MineTra.SensorType.Potentiometer:
+                                        case (int)MineTra.SensorType.Voltage:
+                                        case (int)MineTra.SensorType.Current:
+                                        case (int)MineTra.SensorType.CustomTable:
                                             tMeasureValue = (Convert.ToDecimal(TempTransmit.MessuredValue) / 1000m);
                                             tMeasureValue = Decimal.Round(tMeasureValue, 3);
                                             textBoxMonitorTemperature.Text = tMeasureValue.ToString();

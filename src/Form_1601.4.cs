@@ -7,6 +7,25 @@ using Microsoft.VisualBasic.CompilerServices;
 
 namespace MineTra
 {
+	/// <summary>
+	/// Sensor numbers the monitor compares with LogDataBlock.Number: the first six are shown as
+	/// received, the last five follow the custom table (the 330 form's groups 2-130 and 200-204).
+	/// </summary>
+	public enum SensorType : int
+	{
+		TwoTermRtd = 2,
+		ThreeTermRtd = 3,
+		FourTermRtd = 4,
+		Thermocouple = 83,
+		ThermocoupleInternalCjc = 129,
+		ThermocoupleExternalCjc = 130,
+		Resistance = 200,
+		Potentiometer = 201,
+		Voltage = 202,
+		Current = 203,
+		CustomTable = 204
+	}
+
 	public partial class Form_1601 : FormTransmitter
 	{
 		/// <summary>
@@ -15,6 +34,7 @@ namespace MineTra
 		/// </summary>
 		private enum LogModeDEf : int
 		{
+            Idle = -10,
             LogInit = 0,
             LogConnect = 10,
             LogWaitConnect = 15,

@@ -51,6 +51,7 @@ namespace MineTra
 
         //errorCorrection
         private bool TTxSet;
+        private bool PeltaDorVersion;
 
 		/// <summary>
 		/// The error-correction fields come in lower/upper pairs, one for each end of the
@@ -86,7 +87,7 @@ namespace MineTra
 		private string MyDate = "";
 		private string MyTime = "";
 		//VARIABLE               #################################################
-		private Sensor FormSensor = new Sensor(63);
+		private _330.Sensor FormSensor = new _330.Sensor(63);
 		/// <summary>
 		/// FormTransmitter holds the configuration shown and edited in the form. LogTransmitter is
 		/// a separate instance, so logging samples does not overwrite the values being edited.

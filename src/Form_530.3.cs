@@ -263,13 +263,13 @@ namespace MineTra
                                                     {
                                                         case "Sensor short":
                                                         {
-                                                            ConvertValue = MyCompleteSensor.MaxLower / 1000m;
+                                                            ConvertValue = FormTransmitter.MyCompleteSensor.MaxLower / 1000m;
                                                             break;
                                                         }
 
                                                         case "Sensor open":
                                                         {
-                                                            ConvertValue = MyCompleteSensor.MaxUpper / 1000m;
+                                                            ConvertValue = FormTransmitter.MyCompleteSensor.MaxUpper / 1000m;
                                                             break;
                                                         }
 
@@ -334,7 +334,7 @@ namespace MineTra
                                                 {
                                                     // Custom-table values that are not temperatures keep
                                                     // 3 decimals. Temperatures keep 2.
-                                                    if (MainCustomTabel.IsTemperature)
+                                                    if (FormTransmitter.MainCustomTabel.IsTemperature)
                                                     {
                                                         ConvertValue = Decimal.Round((decimal)(double)S1.MessuredValueFloat, 2);
                                                         textBoxMonitorTemperature.Text = ConvertValue.ToString();
@@ -352,19 +352,19 @@ namespace MineTra
                                                 {
                                                     case "Sensor short":
                                                         {
-                                                            ConvertValue = MainCustomTabel.MaxLower / 1000m;
+                                                            ConvertValue = FormTransmitter.MainCustomTabel.MaxLower / 1000m;
                                                             textBoxMonitorTemperature.Text = ConvertValue.ToString();
                                                             break;
                                                         }
                                                     case "Sensor open":
                                                         {
-                                                            ConvertValue = ((decimal)(MainCustomTabel.MaxUpper)) / 1000m;
+                                                            ConvertValue = ((decimal)(FormTransmitter.MainCustomTabel.MaxUpper)) / 1000m;
                                                             textBoxMonitorTemperature.Text = ConvertValue.ToString();
                                                             break;
                                                         }
                                                     default:
                                                         {
-                                                            if (MainCustomTabel.IsTemperature)
+                                                            if (FormTransmitter.MainCustomTabel.IsTemperature)
                                                             {
                                                                 ConvertValue = Decimal.Round((decimal)(double)S1.MessuredValueFloat, 2);
                                                                 // A temperature from the custom table arrives in
@@ -399,13 +399,13 @@ namespace MineTra
                                                     {
                                                         case "Sensor short":
                                                         {
-                                                            ConvertValue = MyCompleteSensor.MaxLower / 1000m;
+                                                            ConvertValue = FormTransmitter.MyCompleteSensor.MaxLower / 1000m;
                                                             break;
                                                         }
 
                                                         case "Sensor open":
                                                         {
-                                                            ConvertValue = MyCompleteSensor.MaxUpper / 1000m;
+                                                            ConvertValue = FormTransmitter.MyCompleteSensor.MaxUpper / 1000m;
                                                             break;
                                                         }
 

@@ -346,7 +346,7 @@ namespace MineTra
             ComboBox = comboBoxConnection;
             string Connection = ComboBox.Text;
 
-            Sensor Sensor = new Sensor();
+            _330.Sensor Sensor = new _330.Sensor();
             // The sensor number depends on both the sensor entry and the wiring index, so changing
             // either one must run this code again.
             SensorType = Sensor.SensorNumberFromCombobox_530(Selection, comboBoxConnection.SelectedIndex);
@@ -356,7 +356,7 @@ namespace MineTra
             HartSensorClass = (byte)(ModuleC220Globals.UnitClass(HartSensorCode));
             FormTransmitter.SensorType = SensorType;
 
-            Sensor = new Sensor(SensorType, true);
+            Sensor = new _330.Sensor(SensorType, true);
 
             // Sensor limits are stored in thousandths. For example, a MaxUpper of 850000 gives
             // 850.
@@ -569,7 +569,7 @@ namespace MineTra
 				// If the table belongs to a different sensor number, the sensor list is switched
 				// to that sensor's name.
 				if (FormTransmitter.MyCompleteSensor.SensorNumber != TabelObject.TabelNumber) {
-					Sensor LocalSensor = new Sensor((byte)TabelObject.TabelNumber, true);
+					_330.Sensor LocalSensor = new _330.Sensor((byte)TabelObject.TabelNumber, true);
 					comboBoxSensors.Text = LocalSensor.ComboBoxName;
 				}
 				UpdateTemperatureValues();

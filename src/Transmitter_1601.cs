@@ -39,7 +39,7 @@ namespace MineTra
         /// read back.
         /// </summary>
         public CustomTabel MyCustomTabel = new CustomTabel();
-        public Sensor MyCompleteSensor = new Sensor(14); // init class with a new value
+        public _330.Sensor MyCompleteSensor = new _330.Sensor(14); // init class with a new value
 
         #endregion Fields
 
@@ -223,7 +223,7 @@ namespace MineTra
                     SensorNumber = My330.SensorType;
                     // The sensor object is rebuilt from the reported type so the names and the
                     // connection type match the device, not the previous selection.
-                    var mySensor = new Sensor(SensorNumber);
+                    var mySensor = new _330.Sensor(SensorNumber);
                     My330.MyCompleteSensor = mySensor;
                     ComboBoxTransmitterName = My330.MyCompleteSensor.ComboBoxName;
                     ComboBoxTransmitterConnection = My330.MyCompleteSensor.ConnectionName;

@@ -58,7 +58,7 @@ namespace MineTra
         public string ComboBoxTransmitterConnection;
 
         public CustomTabel MyCustomTabel = new CustomTabel();
-        public Sensor MyCompleteSensor = new Sensor(13);
+        public _330.Sensor MyCompleteSensor = new _330.Sensor(13);
         public SC1504 My530 = new SC1504();
 
         /// <summary>
@@ -174,7 +174,7 @@ namespace MineTra
             // The sensor descriptor is rebuilt from the reported type so that names, connection
             // and physical unit match the device and not the last local choice.
             SensorNumber = My530.SensorType;
-            Sensor S330 = new Sensor(SensorNumber);
+            _330.Sensor S330 = new _330.Sensor(SensorNumber);
             My530.MyCompleteSensor = S330;
             ComboBoxTransmitterName = My530.MyCompleteSensor.ComboBoxName;
             ComboBoxTransmitterConnection = My530.MyCompleteSensor.ConnectionName;
@@ -212,20 +212,20 @@ namespace MineTra
                 case 0:
                     SensorBreak = ErrorIndication.UpScale;
                     My530.SensorBreakSwitch = 2;
-                    My530.SensorBreakValue = (UInt32)(22.000 * 1000.0);
+                    My530.SensorBreakValue = (UInt16)(22.000 * 1000.0);
                     break;
                 case 1:
                     SensorBreak = ErrorIndication.DownScale;
-                    My530.SensorBreakValue = (UInt32)(3.550 * 1000.0);
+                    My530.SensorBreakValue = (UInt16)(3.550 * 1000.0);
                     break;
                 case 2:
                     SensorBreak = ErrorIndication.UpScale;
-                    My530.SensorBreakValue = (UInt32)(22.000 * 1000.0);
+                    My530.SensorBreakValue = (UInt16)(22.000 * 1000.0);
                     break;
                 default:
                     SensorBreak = ErrorIndication.UpScale;
                     My530.SensorBreakSwitch = 2;
-                    My530.SensorBreakValue = (UInt32)(22.000 * 1000.0);
+                    My530.SensorBreakValue = (UInt16)(22.000 * 1000.0);
                     break;
             }
             // The short-circuit switch gets the same normalisation: 0 and unknown values become 2
@@ -235,20 +235,20 @@ namespace MineTra
                 case 0:
                     SensorShort = ErrorIndication.UpScale;
                     My530.SensorSCSwitch = 2;
-                    My530.SensorSCValue = (UInt32)(22.000 * 1000.0);
+                    My530.SensorSCValue = (UInt16)(22.000 * 1000.0);
                     break;
                 case 1:
                     SensorShort = ErrorIndication.DownScale;
-                    My530.SensorSCValue = (UInt32)(3.550 * 1000.0);
+                    My530.SensorSCValue = (UInt16)(3.550 * 1000.0);
                     break;
                 case 2:
                     SensorShort = ErrorIndication.UpScale;
-                    My530.SensorSCValue = (UInt32)(22.000 * 1000.0);
+                    My530.SensorSCValue = (UInt16)(22.000 * 1000.0);
                     break;
                 default:
                     SensorShort = ErrorIndication.UpScale;
                     My530.SensorSCSwitch = 2;
-                    My530.SensorSCValue = (UInt32)(22.000 * 1000.0);
+                    My530.SensorSCValue = (UInt16)(22.000 * 1000.0);
                     break;
             }
 
