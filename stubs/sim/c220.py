@@ -5,7 +5,7 @@
 # as two hex digits. The P-parameters (type, IPM/OPM placement, start values) are those of
 # src/ModuleUser.cs and src/ModuleFactory.cs; save (19/39), restart (96/97: back to the saved values),
 # restore (98/99: back to the start values); the IPM system commands get no answer, as the PC expects.
-# Type 00 answers a USER_LOG line while P0519 is on.
+# Type 00 answers a USER_LOG line while P0519 is on. A refused request is answered STX mode 'Z' ee NAK ETX checksum.
 import math, os, re, time
 
 STX, ETX = 0x02, 0x03
@@ -43,8 +43,9 @@ class C220:
         body = chr(STX) + mode + "Z00<" + typ + ">" + data + chr(ETX)
         return (body + "%02X" % (sum(map(ord, body)) & 0xFF) + "\r").encode("latin-1")
 
-    def nak(self):
-        return b"\x15\r"
+    def nak(self, mode="2"):
+        body = chr(STX) + mode + "Z00\x15" + chr(ETX)
+        return (body + "%02X" % (sum(map(ord, body)) & 0xFF) + "\r").encode("latin-1")
 
     def reset(self, home, source):
         for pid, (typ, h, _) in self.start.items():
@@ -65,10 +66,10 @@ class C220:
             self.reset("IPM" if typ == "98" else "OPM", {k: v[2] for k, v in self.start.items()})
             return b"" if typ == "98" else self.answer(mode, typ, "")
         if typ == "00":
-            return self.log(mode) if self.work.get("P0519") else self.nak()
+            return self.log(mode) if self.work.get("P0519") else self.nak(mode)
         pid, _, value = data.partition(" ")
         if pid not in self.start or not re.fullmatch(r"[1-4][1-58]", typ):
-            return self.nak()
+            return self.nak(mode)
         if typ[0] in "13":                                          # write
             if self.start[pid][0] == "String":
                 self.work[pid] = value
@@ -76,7 +77,7 @@ class C220:
                 try:
                     self.work[pid] = int(value, 16) & ((1 << 4 * WIDTH[self.start[pid][0]]) - 1)
                 except ValueError:
-                    return self.nak()
+                    return self.nak(mode)
         return self.answer(mode, typ, pid + " " + self.fmt(pid))
 
     def log(self, mode):
@@ -113,5 +114,5 @@ def handle(buf, sim):
         _device.start["P0002"][2] = _device.work["P0002"] = _device.saved["P0002"] = str(sim.device).ljust(10)
     m = re.fullmatch(r"\x02(.)<(..)>(.*)\x03([0-9A-F]{2})", frame, re.S)
     if not m or int(m.group(4), 16) != sum(map(ord, frame[:-2])) & 0xFF:
-        return _device.nak()
+        return _device.nak(frame[1:2] or "2")
     return _device.request(m.group(1), m.group(2), m.group(3))
