@@ -151,7 +151,7 @@ namespace MineTra
 			foreach (FieldInfo field in GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
 			{
 				if (Regex.IsMatch(field.Name, "^TextBox[0-9]+$"))
-					field.SetValue(this, new TextBox { Name = field.Name, Width = 120 });
+					field.SetValue(this, new TextBox { Name = field.Name, Width = 110 });
 			}
 
 			// User log: the log fields, channel and module status, min/max and the mean in mV.

@@ -76,8 +76,8 @@ namespace MineTra
 					if (box.Parent != null || !Regex.IsMatch(box.Name, "^TextBox[0-9]+$"))
 						continue;
 					parameterOfBox[box] = parameter;
-					Label label = new Label { Location = new Point(320 * (row % 3), 24 * (row / 3) + 3), Width = 190 };
-					box.Location = new Point(320 * (row % 3) + 192, 24 * (row / 3));
+					Label label = new Label { Location = new Point(310 * (row % 3), 24 * (row / 3) + 3), Width = 190 };
+					box.Location = new Point(310 * (row % 3) + 192, 24 * (row / 3));
 					PanelParameters.Controls.Add(label);
 					PanelParameters.Controls.Add(box);
 					ModuleFormParameter.SetLabel(parameter, label, box);
@@ -104,13 +104,14 @@ namespace MineTra
 		}
 
 		/// <summary>
-		/// Checks the answer FormCommunication has received. A good answer is stored and the queue goes
-		/// on; a plain ACK goes on too. NAK, a wrong checksum or a fatal code repeats the command up to
+		/// Checks the answer FormCommunication has received (and gives FormMCC its send buttons back).
+		/// A good answer is stored and the queue goes on; a plain ACK goes on too. NAK, a wrong checksum or a fatal code repeats the command up to
 		/// MAX_TRY times, then the queue is cleared (ParameterStatus 4).
 		/// </summary>
 		public void TimerC220Answer_Tick(object sender, EventArgs e)
 		{
 			TimerC220Answer.Enabled = false;
+			FormMCC.Default.Disable_Buttons();
 			if (ModuleFormParameter.C220Command())
 				return;
 			if (ModuleFormParameter.Acknowledge)
