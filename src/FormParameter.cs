@@ -385,7 +385,7 @@ namespace MineTra
 			if (TextBoxCalibration20mA.Text == "") TextBoxCalibration20mA.Text = ModuleFactory.PC_P0416.StringValue;
 			if (TextBoxCalibration4mA.Text == "") TextBoxCalibration4mA.Text = ModuleFactory.PC_P0417.StringValue;
 			TextBox box = RadioButton4mA.Checked ? TextBoxCalibration4mA : TextBoxCalibration20mA;
-			box.Text = Conversion.Hex(uint.Parse(box.Text, NumberStyles.HexNumber) + step);
+			box.Text = Conversion.Hex(unchecked((uint)(uint.Parse(box.Text, NumberStyles.HexNumber) + step)));
 			ModuleCalibration.UpdateOPMCalibrationParameters();
 		}
 	}
