@@ -286,7 +286,7 @@ namespace MineTra
                     // read tabel first part mandatory for sensortype > 200)
                     if (My330.SensorType > 200)
                     {
-                        FormCommunication.AnswerFrom_9600_Port = "";
+                        FormCommunication.AnswerFrom_RS485_Port = "";
                         tempSendCommand = "";
                         var aTempString = My330.BuildReadTabelCommand("00", "00", true);
                         tempSendCommand = aTempString;
@@ -296,7 +296,7 @@ namespace MineTra
                         {
                             // The port is left open because a second table part may have to be
                             // read right after this one.
-                            FormCommunication.Default.OpenAndSendTo_RS232_9600Comport(tempSendCommand, false); // false - do not close
+                            FormCommunication.Default.OpenAndSendTo_485_Comport(tempSendCommand);
                         }
                         else
                         {
@@ -304,7 +304,7 @@ namespace MineTra
                         }
                         readTimeOut = 20;
 
-                        while ((FormCommunication.AnswerFrom_9600_Port == "") && (readTimeOut != 0))
+                        while ((FormCommunication.AnswerFrom_RS485_Port == "") && (readTimeOut != 0))
                         {
                             // DoEvents lets the UI thread handle the serial receive that fills the
                             // answer field. Without it the loop could never see a reply and would
@@ -325,7 +325,7 @@ namespace MineTra
                             int TabelLength1 = 0;
                             // The parser fills the table and reports how many points the first
                             // part carried.
-                            if (SC1504.UpDateFromReadTabel_44(FormCommunication.AnswerFrom_9600_Port, ref TabelTemp1, ref TabelLength1, My330.Unit) == false)
+                            if (SC1504.UpDateFromReadTabel_44(FormCommunication.AnswerFrom_RS485_Port, ref TabelTemp1, ref TabelLength1, My330.Unit) == false)
                             {
                                 MessageBox.Show(my330Temp.ErrorInformation);
                                 return CommunicationStatus.ErrorState;
@@ -336,13 +336,13 @@ namespace MineTra
                                 // which is requested with index "01" into the same table object.
                                 if (TabelLength1 > 25)
                                 {
-                                    FormCommunication.AnswerFrom_9600_Port = "";
+                                    FormCommunication.AnswerFrom_RS485_Port = "";
                                     tempSendCommand = "";
                                     var aTempString5 = My330.BuildReadTabelCommand("00", "01", true);
                                     tempSendCommand = aTempString5;
                                     if (aTempString5 != "false")
                                     {
-                                        FormCommunication.Default.OpenAndSendTo_RS232_9600Comport(tempSendCommand, false); // not close at this point
+                                        FormCommunication.Default.OpenAndSendTo_485_Comport(tempSendCommand);
                                     }
                                     else
                                     {
@@ -350,7 +350,7 @@ namespace MineTra
                                     }
                                     readTimeOut = 20;
 
-                                    while ((FormCommunication.AnswerFrom_9600_Port == "") && (readTimeOut != 0))
+                                    while ((FormCommunication.AnswerFrom_RS485_Port == "") && (readTimeOut != 0))
                                     {
                                         Application.DoEvents();
                                         Thread.Sleep(100); // 0,1 seconds
@@ -364,7 +364,7 @@ namespace MineTra
                                     {
                                         // The length is reset so it reflects the second part only.
                                         TabelLength1 = 0;
-                                        if (SC1504.UpDateFromReadTabel_44(FormCommunication.AnswerFrom_9600_Port, ref TabelTemp1, ref TabelLength1, My330.Unit) == false)
+                                        if (SC1504.UpDateFromReadTabel_44(FormCommunication.AnswerFrom_RS485_Port, ref TabelTemp1, ref TabelLength1, My330.Unit) == false)
                                         {
                                             MessageBox.Show(my330Temp.ErrorInformation);
                                             return CommunicationStatus.ErrorState;

@@ -137,9 +137,7 @@ namespace MineTra
             string aaUseThisOne = My530.BuildReadDeviceCommand_41("00", "00", true);
             if (Module1.ReadHistory)
             {
-                // This branch builds the same command as above, so the history setting currently
-                // does not change what is sent.
-                aaUseThisOne = My530.BuildReadDeviceCommand_41("00", "00", true);
+                aaUseThisOne = My530.BuildReadDeviceCommand_41("00", "01", true);
             }
             FormCommunication.Default.OpenAndSendTo_RS232_9600Comport(aaUseThisOne, false);
         }
