@@ -1,5 +1,4 @@
-"""Stand-in for the SC1504-protocol transmitters (330, 330 G2; the 530 and 1601 memories can be
-added in FAMILIES) on the USB configuration kit's 9600 baud, 8N2 line. Loaded by stubs/sim/kit.py.
+"""Stand-in for the SC1504-protocol transmitters (330, 330 G2, 530, 1601) on the USB configuration kit's 9600 baud, 8N2 line. Loaded by stubs/sim/kit.py.
 
 Request: STX, fields joined by RS (0x1E), ETX, 2 hex checksum digits, TAB (WriteLine adds "\\n").
 Checksum: (5 + sum of the body's character codes) & 0xFF, upper-case hex.
@@ -233,6 +232,8 @@ def handle(buf, sim):
         return None
     if buf[end:end + 1] == b"\n":
         end += 1
+    if start == len(WRAP) and buf[end:end + 1] == b"\n":
+        end += 1  # the RS485 wrap ends in "\n" before WriteLine's own
     body = bytes(buf[start + 1:etx]).decode("latin-1")
     del buf[:end]
     device = devices.get(sim.family)
@@ -241,3 +242,33 @@ def handle(buf, sim):
     answer = device.request(body.split(RS))
     sim.log("sc1504 %s %r -> %r" % (sim.family, body[:40], answer[:60]))
     return answer
+
+
+# --- 530 and 1601 ---
+class Device530(Device):
+    """The 530 (HART): the G2 memory, 41/40 layout and table commands 50-54; its own identity,
+    API 01.01.00."""
+
+    def __init__(self, family):
+        Device.__init__(self, "330G2")
+        self.family = family
+        self.ident = ["70C5300010", "01", "123457", "PO4712", "01.01.00", "01.01.00", "2A", "13B", "F5", "24"]
+
+
+class Device1601(Device):
+    """The 1601, reached through the kit's RS485 wrap: the G1 memory, 40 layout and tables (43/44);
+    its 41 reply adds sensor lock, span limits, a spare and the private label code after the
+    identity block."""
+
+    def __init__(self, family):
+        Device.__init__(self, "330")
+        self.family = family
+        self.ident = ["70C1601010", "01", "123458", "PO4713", "01.00.00", "1.2.0", "2A", "13B", "F5", "24"]
+        self.features = ["00", "000927C0", "00000000", "00", "005B"]
+
+    def read_41(self):
+        self.unlocked = False
+        return reply("41", ["%X" % self.counter] + self.identity + self.config + self.ident + self.features)
+
+
+FAMILIES.update({"530": Device530, "1601": Device1601})

@@ -1,0 +1,184 @@
+using System;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using MineTra;
+using MineTra._330;
+using Xunit;
+
+namespace MineTra.Tests
+{
+    /// <summary>
+    /// The 530 (9600 baud port) and 1601 (RS485 wrap) families against the device stand-in
+    /// (stubs/sim/sc1504.py), through Transmitter_530 / Transmitter_1601 and FormCommunication.
+    /// </summary>
+    public class P530Tests
+    {
+        private static void Play(string family)
+        {
+            File.WriteAllText(Environment.GetEnvironmentVariable("MINETRA_SIM_DEVICE_FILE"), "NEW_TRA " + family + "\n");
+            Module1.ComPortNameText = Environment.GetEnvironmentVariable("MINETRA_SIM_PORT");
+            Module1.ReadHistory = false;
+        }
+
+        private static CommunicationStatus Pump(Func<CommunicationStatus> poll, int seconds = 15)
+        {
+            var watch = Stopwatch.StartNew();
+            CommunicationStatus status;
+            while ((status = poll()) == CommunicationStatus.Wait && watch.Elapsed.TotalSeconds < seconds)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            return status;
+        }
+
+        private static string Wait(Func<string> answer)
+        {
+            var watch = Stopwatch.StartNew();
+            while (answer() == "" && watch.Elapsed.TotalSeconds < 5)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            return answer();
+        }
+
+        private static string Exchange9600(string request)
+        {
+            FormCommunication.AnswerFrom_9600_Port = "";
+            FormCommunication.Default.OpenAndSendTo_RS232_9600Comport(request, false);
+            return Wait(() => FormCommunication.AnswerFrom_9600_Port);
+        }
+
+        private static string Exchange485(string request)
+        {
+            FormCommunication.AnswerFrom_RS485_Port = "";
+            FormCommunication.Default.OpenAndSendTo_485_Comport(request);
+            return Wait(() => FormCommunication.AnswerFrom_RS485_Port);
+        }
+
+        private static Transmitter_530 Read530()
+        {
+            var transmitter = new Transmitter_530("530");
+            transmitter.InitReadFromTransmitter();
+            Assert.Equal(CommunicationStatus.Done, Pump(transmitter.TryReadFromTransmitter));
+            return transmitter;
+        }
+
+        private static Transmitter_1601 Read1601()
+        {
+            var transmitter = new Transmitter_1601("1601");
+            transmitter.InitReadFromTransmitter();
+            Assert.Equal(CommunicationStatus.Done, Pump(transmitter.TryReadFromTransmitter));
+            return transmitter;
+        }
+
+        [Fact]
+        public void Written530ConfigurationAndTableAreReadBack()
+        {
+            Play("530");
+            var transmitter = Read530();
+            var tabel = new DataTable();
+            tabel.Columns.Add("In", typeof(string));
+            tabel.Columns.Add("Out", typeof(string));
+            for (int i = 0; i < 30; i++)
+                tabel.Rows.Add((100 + i).ToString(), (273 + 5 * i).ToString());
+            transmitter.My530.SensorType = 3;
+            transmitter.My530.CustomTableSwitch = 1;
+            transmitter.My530.HartRawUnitCode = 37;
+            transmitter.My530.HartOutputUnitCode = 35;
+            transmitter.My530.MainCustomTabel.MyCustomTabel = tabel;
+            transmitter.My530.SpanHiFloat = 413.15f;
+            transmitter.My530.SpanLoFloat = 263.15f;
+            transmitter.My530.Tag = "TT 53";
+            Assert.Equal(CommunicationStatus.Done, transmitter.InitWriteToTransmitter());
+
+            var read = Read530();
+            Assert.Equal("01.01.00", read.My530.APIVersion);
+            Assert.Equal(3, read.SensorNumber);
+            Assert.Equal(413.15m, read.RangeUpper);
+            Assert.Equal(263.15m, read.RangeLower);
+            Assert.Equal("TT 53", read.Tag);
+            DataTable back = read.My530.MainCustomTabel.MyCustomTabel;
+            Assert.Equal(30, back.Rows.Count);
+            Assert.Equal(129m, Convert.ToDecimal(back.Rows[29][0]));
+            Assert.Equal(418m, Convert.ToDecimal(back.Rows[29][1]));
+            Assert.Equal(35, read.My530.HartOutputUnitCode);
+            Assert.NotEqual(0u, read.My530.LoopVoltage);
+        }
+
+        [Fact]
+        public void Written1601ConfigurationAndDeviceTableAreReadBackOverRs485()
+        {
+            Play("1601");
+            var transmitter = Read1601();
+            var tabel = new DataTable();
+            tabel.Columns.Add("Resistance(ohm)", typeof(string));
+            tabel.Columns.Add("°C", typeof(string));
+            for (int i = 0; i < 28; i++)
+                tabel.Rows.Add((100 + i).ToString(), (5 * i).ToString());
+            var custom = new CustomTabel { MyCustomTabel = tabel, UnitNumber = 32, IsTemperature = true };
+            string part1 = "", part2 = "";
+            Assert.True(new SC1504().BuilNewWriteUserTabel(custom, ref part1, ref part2, true));
+            Assert.StartsWith("\u000200", Exchange485(part1));
+            Assert.StartsWith("\u000200", Exchange485(part2));
+
+            transmitter.My330.SensorType = 203;
+            transmitter.My330.Unit = 32;
+            transmitter.My330.SpanHi = 393150;
+            transmitter.My330.SpanLo = 263150;
+            transmitter.My330.Tag = "TT 1601";
+            Assert.Equal(CommunicationStatus.Done, transmitter.InitWriteToTransmitter());
+
+            var read = Read1601();
+            Assert.Equal(203, read.SensorNumber);
+            Assert.Equal(393150, read.RangeUpper);
+            Assert.Equal(263150, read.RangeLower);
+            Assert.Equal("TT 1601", read.Tag);
+            Assert.Equal("005B", read.My330.Private_label_distribute_code);
+            DataTable back = read.My330.MainCustomTabel.MyCustomTabel;
+            Assert.Equal(28, back.Rows.Count);
+            Assert.Equal(127m, Convert.ToDecimal(back.Rows[27][0]));
+            Assert.Equal(135m, Convert.ToDecimal(back.Rows[27][1]));
+        }
+
+        [Fact]
+        public void MonitorParsesOne530LogAnswer()
+        {
+            Play("530");
+            var transmitter = Read530();
+            var sc = new SC1504();
+            string answer = Exchange9600(sc.BuildExtendedLogCommand("00", "0", true));
+            string current = "", temperature = "";
+            var loop = new SC1504.LogDataBlockFloat();
+            var sensor = new SC1504.LogDataBlockFloat();
+            var uncorrected = new SC1504.LogDataBlockFloat();
+            var cjc = new SC1504.LogDataBlockFloat();
+            Assert.True(sc.SortLogAnswer_530(answer, ref current, ref temperature, ref loop, ref sensor, ref uncorrected, ref cjc));
+            Assert.Equal(transmitter.SensorNumber, sensor.Number);
+            Assert.InRange(sensor.MessuredValueFloat, 200f, 400f);
+            Assert.InRange(loop.MessuredValue, 3800, 20500);
+        }
+
+        [Fact]
+        public void MonitorParsesOne1601LogAnswerOverRs485()
+        {
+            Play("1601");
+            var transmitter = Read1601();
+            var sc = new SC1504();
+            string answer = Exchange485(sc.BuildExtendedLogCommand("00", "0", true));
+            string current = "", temperature = "";
+            var loop = new SC1504.LogDataBlock();
+            var sensor = new SC1504.LogDataBlock();
+            var uncorrected = new SC1504.LogDataBlock();
+            var cjc = new SC1504.LogDataBlock();
+            Assert.True(sc.SortLogAnswer(answer, ref current, ref temperature, ref loop, ref sensor, ref uncorrected, ref cjc));
+            Assert.Equal(transmitter.SensorNumber, sensor.Number);
+            Assert.InRange(sensor.MessuredValue, 200000, 400000);
+            Assert.InRange(loop.MessuredValue, 3800, 20500);
+        }
+    }
+}
