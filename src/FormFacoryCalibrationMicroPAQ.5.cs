@@ -345,9 +345,7 @@ namespace MineTra
 						if (CalibrationTimer == 0)
 						{
 							DoOneMeasureMode = 18;
-							// The measuring label must read "READY" here, while earlier stages
-							// expect "RUN".
-							if (LabelMeasuringStatus.Text != "READY")
+							if (LabelMeasuringStatus.Text != "RUN")
 							{
 								DoOneMeasureErrorCounter = 0;
 								TimerCalibration.Enabled = false;

@@ -369,6 +369,242 @@ namespace MineTra
 			return FormatTo4DecimalRet;
 		}
 
+		/// <summary>
+		/// The automatic calibration, one state per tick: initial 201 (ButtonInitialMicroPAQ),
+		/// warming up (TimerWarmingUp), one measurement (DoOneMeasure, TimerOneMeasure) for each
+		/// gain 1..6, span Min/Max and range 1..5 (CalibrationStep_g_r_min/max, result index 1..60)
+		/// and for DEFAULT (61), then the measured table into the EEPROM, the factory data read
+		/// back, and stop. The helpers hand control back by enabling TimerCalibration again.
+		/// </summary>
+		public void TimerCalibration_Tick(object sender, EventArgs e)
+		{
+			int Block = TimerCalibrationMode / 1000;
+			int RangeStep = TimerCalibrationMode % 1000;
+			if (Block >= 1 & Block <= 12 & RangeStep <= 4)
+			{
+				// A measurement step: store the previous one, then start this one.
+				StoreMeasure();
+				ModuleDravaZo.GainIndex = (Block + 1) / 2;
+				ModuleDravaZo.SpannIndex = Block % 2 == 1 ? 2 : 1;
+				ModuleDravaZo.RangeIndex = RangeStep + 1;
+				LastTimerCalibrationMode = TimerCalibrationMode;
+				TimerCalibrationMode = RangeStep < 4 ? TimerCalibrationMode + 1 : (Block < 12 ? (Block + 1) * 1000 : CalibrationStep_DEFAULT);
+				StartMeasure((Block - 1) * 5 + RangeStep + 1, ConvertRangeIndexToText(ModuleDravaZo.RangeIndex), ConvertGainIndexToString(ModuleDravaZo.GainIndex), ConvertSpannIndexToText(ModuleDravaZo.SpannIndex), sender, e);
+				return;
+			}
+			switch (TimerCalibrationMode)
+			{
+				case CalibrationInit:
+					LabelMeasuringStatus.Text = "RUN";
+					TextBoxErrorCode.Text = "";
+					CalibrationError = 0;
+					TryAgainCounter = 0;
+					ErrorCounterWritingEEprom = 0;
+					MeasuredIndex = 0;
+					MyMaxLimit = ModuleDravaZo.MaxLimit;
+					MyMinLimit = ModuleDravaZo.MinLimit;
+					TimerCalibrationMode = CalibrationStart;
+					break;
+
+				case CalibrationWaitForStart:
+					break;
+
+				case CalibrationStart:
+					ModuleDravaZo.FactoryCalibrationIsActive = true;
+					ModuleDravaZo.CalibrationStatusLineChanged(FormCalibrationControl.Default.Calibration_201_Run_Init);
+					TimerCalibrationMode = CalibrationInitObject;
+					break;
+
+				case CalibrationInitObject:
+					LastTimerCalibrationMode = CalibrationInitObject;
+					ButtonInitialMicroPAQ_Click(sender, e);
+					TimerCalibrationMode = CalibrationInitObjectReady;
+					break;
+
+				case CalibrationInitObjectReady:
+					if (TextBoxStatus.Text == "READY 4")
+					{
+						TimerCalibrationMode = CalibrationWarmingUp;
+					}
+					else if (TextBoxStatus.Text == "ERROR")
+					{
+						CalibrationError = ERROR_COMMUNICATION;
+						TimerCalibrationMode = CalibrationErrorHandler;
+					}
+					break;
+
+				case CalibrationWarmingUp:
+					ModuleDravaZo.CalibrationStatusLineChanged(FormCalibrationControl.Default.Calibration_201_Run_WarmUp);
+					TimerCalibration.Enabled = false;
+					TimerCalibrationMode = CalibrationWarmingUp_Wait;
+					WarmingUpStateTimeoutCounter = 0;
+					WarmingUpStateMode = WarmingUpStateDef.Init;
+					TimerWarmingUp.Enabled = true;
+					break;
+
+				case CalibrationWarmingUp_Wait:
+					break;
+
+				case CalibrationStep_DEFAULT:
+					StoreMeasure();
+					LastTimerCalibrationMode = CalibrationStep_DEFAULT;
+					TimerCalibrationMode = CalibrationStep_Eeprom;
+					StartMeasure(61, "DEFAULT", "1", "Max", sender, e);
+					break;
+
+				case CalibrationStep_Eeprom:
+					StoreMeasure();
+					LastTimerCalibrationMode = CalibrationStep_Eeprom;
+					ModuleDravaZo.CalibrationStatusLineChanged(FormCalibrationControl.Default.Calibration_201_Run_Program_EEprom);
+					FormCalibrationControl.Default.WritEEProm();
+					FormCalibrationControl.Default.TimerEEProm.Enabled = true;
+					ButtonFinal_Click(sender, e);
+					if (ModuleDravaZo.ParameterError)
+					{
+						CalibrationError = ERROR_WRITING_EE_PROM;
+						TimerCalibrationMode = CalibrationErrorHandler;
+						break;
+					}
+					CalibrationTimer = CalibrationTimerSetupDevice;
+					TimerCalibrationMode = CalibrationStep_Eeprom_Wait;
+					break;
+
+				case CalibrationStep_Eeprom_Wait:
+					if (TextBoxStatus.Text == "READY")
+					{
+						TimerCalibrationMode = CalibrationStep_Eeprom_Ready;
+					}
+					else if (TextBoxStatus.Text == "ERROR" | (CalibrationTimer = TestCalibrationTime(CalibrationTimer)) == 0)
+					{
+						ErrorCounterWritingEEprom += 1;
+						TimerCalibrationMode = ErrorCounterWritingEEprom > 3 ? CalibrationErrorHandler : CalibrationStep_Eeprom;
+						CalibrationError = ERROR_WRITING_EE_PROM;
+					}
+					break;
+
+				case CalibrationStep_Eeprom_Ready:
+					FormCalibrationControl.Default.ReadyEEProm();
+					TimerCalibrationMode = CalibrationStep_ReadFactoryData;
+					break;
+
+				case CalibrationStep_ReadFactoryData:
+					LastTimerCalibrationMode = CalibrationStep_ReadFactoryData;
+					ModuleDravaZo.CalibrationStatusLineChanged(FormCalibrationControl.Default.Calibration_201_Run_Control_EEprom);
+					TextBoxStatus.Text = "WAIT";
+					FormCalibration.Default.ButtonReadInitialData_Click(sender, e);
+					CalibrationTimer = CalibrationTimerSetupDevice;
+					TimerCalibrationMode = CalibrationStep_ReadFactoryData_Wait;
+					break;
+
+				case CalibrationStep_ReadFactoryData_Wait:
+					if (TextBoxStatus.Text == "READY")
+					{
+						TimerCalibrationMode = CalibrationStep_FactoryData_Ok;
+					}
+					else if (TextBoxStatus.Text == "ERROR" | (CalibrationTimer = TestCalibrationTime(CalibrationTimer)) == 0)
+					{
+						CalibrationError = ERROR_READING_FACTORY_DATA;
+						TimerCalibrationMode = CalibrationErrorHandler;
+					}
+					break;
+
+				case CalibrationStep_FactoryData_Ok:
+					if (FormCalibration.Default.TextBoxSerialNumber.Text == "FFFFFF" | string.IsNullOrEmpty(FormCalibration.Default.TextBoxSerialNumber.Text))
+					{
+						CalibrationError = ERROR_READING_SERIAL_NUMBER;
+						TimerCalibrationMode = CalibrationErrorHandler;
+						break;
+					}
+					TimerCalibrationMode = CalibrationStop;
+					break;
+
+				case CalibrationStop:
+					TimerCalibration.Enabled = false;
+					ModuleDravaZo.FactoryCalibrationIsActive = false;
+					CalibrationError = READY_OK;
+					LabelMeasuringStatus.Text = "READY";
+					FormCalibrationControl.Default.CalibrationOK(sender, e);
+					break;
+
+				case CalibrationErrorHandler:
+					TimerCalibration.Enabled = false;
+					TimerOneMeasure.Enabled = false;
+					TimerWarmingUp.Enabled = false;
+					ModuleDravaZo.FactoryCalibrationIsActive = false;
+					TextBoxErrorCode.Text = CalibrationError.ToString();
+					LabelMeasuringStatus.Text = "STOP";
+					FormCalibrationControl.Default.TimerEEProm.Enabled = false;
+					ModuleDravaZo.CalibrationStatusLineChanged(FormCalibrationControl.Default.Calibration_201_Error);
+					FormCalibrationControl.Default.RichTextBoxInfo.AppendText("Calibration error " + CalibrationError.ToString() + " in step " + LabelNumber.Text + "\r\n");
+					FormCalibrationError.Default.Show();
+					break;
+
+				default:
+					CalibrationError = ERROR_STATE;
+					TimerCalibrationMode = CalibrationErrorHandler;
+					break;
+			}
+		}
+
+		/// <summary>Result index of the measurement whose currents StoreMeasure takes next (0: none).</summary>
+		private int MeasuredIndex;
+		private int MeasuredRange, MeasuredGain, MeasuredSpann;
+
+		/// <summary>
+		/// Starts one measurement (DoOneMeasure on TimerOneMeasure) with the range, gain and span
+		/// shown in the combo boxes; DoOneMeasure enables TimerCalibration again when it is done.
+		/// </summary>
+		private void StartMeasure(int Index, string Range, string Gain, string Spann, object sender, EventArgs e)
+		{
+			TimerCalibration.Enabled = false;
+			ModuleDravaZo.CalibrationStatusLineChanged(FormCalibrationControl.Default.Calibration_201_Run);
+			ResultIndex = Index;
+			LabelNumber.Text = Index.ToString();
+			ComboBoxRange.Text = Range;
+			ComboBoxGain.Text = Gain;
+			ComboBoxSpann.Text = Spann;
+			UpDateRtd();
+			UpDateCombobox();
+			MeasuredIndex = Index;
+			MeasuredRange = ModuleDravaZo.RangeIndex;
+			MeasuredGain = ModuleDravaZo.GainIndex;
+			MeasuredSpann = ModuleDravaZo.SpannIndex;
+			DoOneMeasureMode = 0;
+			DoOneMeasure(sender, e);
+		}
+
+		/// <summary>
+		/// Keeps the currents (µA) of the measurement just done in the table the EEPROM write
+		/// sends: at the low point, at the high point, and at the high point after the zero/span
+		/// correction. DEFAULT goes to [6,1,1].
+		/// </summary>
+		private void StoreMeasure()
+		{
+			if (MeasuredIndex == 0)
+			{
+				return;
+			}
+			int r = MeasuredIndex == 61 ? 6 : MeasuredRange;
+			int g = MeasuredIndex == 61 ? 1 : MeasuredGain;
+			int s = MeasuredIndex == 61 ? 1 : MeasuredSpann;
+			ModuleDravaZo.MeasureArray[r, g, s].LowCurrent = (int)Math.Round(Conversion.Val(TextBoxLowerRange.Text) * 1000.0);
+			ModuleDravaZo.MeasureArray[r, g, s].HighCurrent = (int)Math.Round(Conversion.Val(TextBoxUpperRange.Text) * 1000.0);
+			ModuleDravaZo.MeasureArray[r, g, s].HighCurrent_2 = (int)Math.Round(Conversion.Val(TextBoxUpperRangeLin.Text) * 1000.0);
+			MeasuredIndex = 0;
+		}
+
+		/// <summary>
+		/// The device's answer to the last command (ModuleDravaZo.MicroPaqTimer), shown in the status
+		/// box the calibration steps wait on: "READY" or "ERROR".
+		/// </summary>
+		internal static void ShowDeviceAnswer(bool Ok)
+		{
+			if (defaultInstance != null && !defaultInstance.IsDisposed)
+			{
+				defaultInstance.TextBoxStatus.Text = Ok ? "READY" : "ERROR";
+			}
+		}
+
 		public void ButtonStartCalibration_Click(object sender, EventArgs e)
 		{
 			TimerCalibrationMode = 0;

@@ -268,6 +268,7 @@ namespace MineTra
 				ComboBoxSerialPort.Items.Add(new Microsoft.VisualBasic.Devices.Computer().Ports.SerialPortNames[i]);
 			}
 
+			Fluke525APort.PortName = ModuleDravaZo.MyComPort;
 			Fluke525APort.Open();
 		}
 
@@ -379,7 +380,10 @@ namespace MineTra
 				catch (Exception)
 				{
 				}
-				Fluke525APort.ReadExisting();
+				if (Fluke525APort.BytesToRead != 0)
+				{
+					Fluke525APort.ReadExisting();
+				}
 				Fluke525APort.WriteLine(Instring);
 			}
 			catch (Exception)

@@ -555,7 +555,10 @@ namespace MineTra
                 try
                 {
                     // Discards unread input so that the next reply parsed belongs to this command.
-                    this.Martel_3001ComPort.ReadExisting();
+                    if (this.Martel_3001ComPort.BytesToRead != 0)
+                    {
+                        this.Martel_3001ComPort.ReadExisting();
+                    }
                     this.Martel_3001ComPort.WriteLine(Instring);
                     // Clears the answer box, because updateLabel appends to it until the carriage
                     // return.

@@ -82,6 +82,7 @@ namespace MineTra
 			if (Module1.CommandStatus != "START")
 			{
 				Module1.WriteSharpAndCustum = "";
+				FormFacoryCalibrationMicroPAQ.ShowDeviceAnswer(false);
 				return;
 			}
 			switch (Module1.WriteSharpAndCustum)
@@ -99,6 +100,7 @@ namespace MineTra
 					break;
 			}
 			Module1.CommandStatus = "DONE";
+			FormFacoryCalibrationMicroPAQ.ShowDeviceAnswer(true);
 		}
 
 		/// <summary>

@@ -386,14 +386,14 @@ namespace MineTra
 
             MyStartCalibrationRegisterString = Microsoft.Win32.Registry.CurrentUser.Name + "\\Software\\Symeza\\520_CalibrationParameters";
 
-		    string MyString = Microsoft.Win32.Registry.GetValue(MyStartCalibrationRegisterString, "34410A", "On").ToString();
+		    string MyString = (Microsoft.Win32.Registry.GetValue(MyStartCalibrationRegisterString, "34410A", "On") ?? "On").ToString();
 		    if (MyString == "On")
 		    {
 		        RadioButtonAgilent33410.Checked = true;
 		    }
 		    else
 		    {
-                MyString = Microsoft.Win32.Registry.GetValue(MyStartCalibrationRegisterString, "34405A", "On").ToString();
+                MyString = (Microsoft.Win32.Registry.GetValue(MyStartCalibrationRegisterString, "34405A", "On") ?? "On").ToString();
                 if (MyString == "On")
                 {
                     RadioButtonAgilent33405.Checked = true;
