@@ -1,4 +1,4 @@
-// Stand-in for the Agilent (Keysight) 34405A / 34410A digital multimeters and their IVI-COM
+// Stand-in (built into MineTra from src/MineTra.csproj) for the Agilent (Keysight) 34405A / 34410A digital multimeters and their IVI-COM
 // drivers (Agilent.Agilent34405.Interop, Agilent.Agilent34410.Interop), holding only the members
 // FormAgilent calls. The meter measures the DC voltage over the 100 ohm shunt of the transmitter
 // loop; the simulator (stubs/sim/calibrators.py) writes that voltage, in volts, to the file "dmm"
