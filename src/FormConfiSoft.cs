@@ -80,6 +80,8 @@ namespace MineTra
 				Module1.myUnit = "°C";
 				Registry.SetValue(Conversions.ToString(Module1.MyMineTraString), Conversions.ToString("myUnit"), Module1.myUnit);
 			}
+			// The unit the program's windows read (the options' "setup file").
+			Properties.Settings.Default.CurrentTemperatureUnit = Module1.myUnit;
 			// ShowAllProgram
 			Module1.ShowAllProgram = (string)Registry.GetValue(Conversions.ToString(Module1.MyMineTraString), Conversions.ToString("ShowAllProgram"), Conversions.ToString("ShowAllProgram"));
 			if (string.IsNullOrEmpty(Module1.ShowAllProgram))

@@ -230,6 +230,7 @@ namespace MineTra
 		{
 			// SET THE NEW UNIT AND SAVE AS DEFAULT VALUE IN THE SETUP FILE
 			Module1.myUnit = ComboBoxUnit.Text;
+			Properties.Settings.Default.CurrentTemperatureUnit = Module1.myUnit;
 			
 			// SET UNIT IN REGISTRY AND IN MODULE1.myUnit
 			Registry.SetValue(Module1.MyMineTraString, "myUnit", Module1.myUnit);

@@ -224,10 +224,9 @@ namespace MineTra
 			string text2 = text + "\\201";
 			string value = name + text2;
 			ModuleDravaZo.RegisterPath = value;
-			// Registry.GetValue returns null only when the key itself is missing. If the key
-			// exists but has no FirstTime value, it returns "Never", so the defaults branch runs
-			// only when the key is absent.
-			if (Registry.GetValue(name + text2, "FirstTime", "Never") == null)
+			// The defaults branch runs while FirstTime is missing: the key alone may already exist
+			// (other forms store values in it) without the values the else branch reads.
+			if (Registry.GetValue(name + text2, "FirstTime", null) == null)
 			{
 				Registry.CurrentUser.CreateSubKey(name + text2);
 				name = name + text2;

@@ -153,7 +153,9 @@ def handle(buf, sim):
     if not _ours(sim):
         return b""
     if spi:
-        return _spi_answer(_spi(frame.split("\t")[1:], _image("SPI")))
+        reply = _spi_answer(_spi(frame.split("\t")[1:], _image("SPI")))
+        sim.log("micropaq %r -> %r" % (frame[:60], reply[:12]))
+        return reply
     # RS485: STX payload ETX cs2 TAB; a frame whose checksum does not add up gets a NAK.
     inner = frame[len("C220X"):]
     etx = inner.find(chr(ETX))
