@@ -20,13 +20,18 @@ namespace MineTra.Tests
             if (!string.IsNullOrEmpty(file)) File.WriteAllText(file, "MICROPAQ");
             Module1.ComPortNameText = Environment.GetEnvironmentVariable("MINETRA_SIM_PORT");
             if (Module1.BaudrateGlobal == 0) Module1.BaudrateGlobal = 9600;
+            // What FormConfiSoft hands over from the program's unit option.
+            MineTra.Properties.Settings.Default.CurrentTemperatureUnit = "°C";
+            // The program's start: the main window finds the kit (FormCommunication) before 201 Soft opens.
+            FormConfiSoft.Default.Show();
+            Pump(() => false, 3000);
         }
 
         /// <summary>Runs the message loop (the WinForms timers) until done or 15 s.</summary>
-        static bool Pump(Func<bool> done)
+        static bool Pump(Func<bool> done, int ms = 15000)
         {
             var watch = Stopwatch.StartNew();
-            while (!done() && watch.ElapsedMilliseconds < 15000)
+            while (!done() && watch.ElapsedMilliseconds < ms)
             {
                 Application.DoEvents();
                 Thread.Sleep(5);
@@ -80,6 +85,7 @@ namespace MineTra.Tests
             FormMicroPAQSoft form = ReadWithForm();
             form.TextBoxTagID.Text = "TT-" + DateTime.Now.Second;
             string tag = form.TextBoxTagID.Text;
+            Module1.WriteSharpAndCustum = "";
             AnswerNextDialog(DialogResult.Yes, form);
             form.ButtonTransferToTransmitter_Click(null, EventArgs.Empty);
             Assert.True(Pump(() => Module1.WriteSharpAndCustum == "READY" && Module1.CommandStatus == "DONE"), "transfer did not end: " + Module1.WriteSharpAndCustum + " " + Module1.CommandStatus);
@@ -127,6 +133,7 @@ namespace MineTra.Tests
             Assert.Equal(CommunicationStatus.Done, status);
             t.Tag = "RT-" + DateTime.Now.Second;
             t.RangeUpper = 423;
+            Module1.WriteSharpAndCustum = "";
             Assert.Equal(CommunicationStatus.Done, t.InitWriteToTransmitter());
             Assert.True(Pump(() => (status = t.TryWaitForWriteComplete()) != CommunicationStatus.Wait && Module1.WriteSharpAndCustum == "READY"));
             Assert.Equal(CommunicationStatus.Done, status);
