@@ -14,14 +14,18 @@ namespace MineTra.Tests
     /// </summary>
     public class MicroPaqTests
     {
-        static MicroPaqTests()
+        public MicroPaqTests()
         {
             string file = Environment.GetEnvironmentVariable("MINETRA_SIM_DEVICE_FILE");
             if (!string.IsNullOrEmpty(file)) File.WriteAllText(file, "MICROPAQ");
-            Module1.ComPortNameText = Environment.GetEnvironmentVariable("MINETRA_SIM_PORT");
-            if (Module1.BaudrateGlobal == 0) Module1.BaudrateGlobal = 9600;
             // What FormConfiSoft hands over from the program's unit option.
             MineTra.Properties.Settings.Default.CurrentTemperatureUnit = "°C";
+        }
+
+        static MicroPaqTests()
+        {
+            Module1.ComPortNameText = Environment.GetEnvironmentVariable("MINETRA_SIM_PORT");
+            if (Module1.BaudrateGlobal == 0) Module1.BaudrateGlobal = 9600;
             // The program's start: the main window finds the kit (FormCommunication) before 201 Soft opens.
             FormConfiSoft.Default.Show();
             Pump(() => false, 3000);
@@ -82,16 +86,24 @@ namespace MineTra.Tests
         [Fact]
         public void TransferToTransmitterWritesTheCustomSettings()
         {
-            FormMicroPAQSoft form = ReadWithForm();
-            form.TextBoxTagID.Text = "TT-" + DateTime.Now.Second;
-            string tag = form.TextBoxTagID.Text;
-            Module1.WriteSharpAndCustum = "";
-            AnswerNextDialog(DialogResult.Yes, form);
-            form.ButtonTransferToTransmitter_Click(null, EventArgs.Empty);
-            Assert.True(Pump(() => Module1.WriteSharpAndCustum == "READY" && Module1.CommandStatus == "DONE"), "transfer did not end: " + Module1.WriteSharpAndCustum + " " + Module1.CommandStatus);
-            form.TextBoxTagID.Text = "";
-            ReadWithForm();
-            Assert.Equal(tag, form.TextBoxTagID.Text.Trim());
+            Transmitter201 before = Read201();
+            try
+            {
+                FormMicroPAQSoft form = ReadWithForm();
+                form.TextBoxTagID.Text = "TT-" + DateTime.Now.Second;
+                string tag = form.TextBoxTagID.Text;
+                Module1.WriteSharpAndCustum = "";
+                AnswerNextDialog(DialogResult.Yes, form);
+                form.ButtonTransferToTransmitter_Click(null, EventArgs.Empty);
+                Assert.True(Pump(() => Module1.WriteSharpAndCustum == "READY" && Module1.CommandStatus == "DONE"), "transfer did not end: " + Module1.WriteSharpAndCustum + " " + Module1.CommandStatus);
+                form.TextBoxTagID.Text = "";
+                ReadWithForm();
+                Assert.Equal(tag, form.TextBoxTagID.Text.Trim());
+            }
+            finally
+            {
+                Write201(before);
+            }
         }
 
         [Fact]
@@ -123,27 +135,47 @@ namespace MineTra.Tests
             Assert.Equal(280.98, ModuleXTR108.Rtd(500f, 100f), 2);
         }
 
-        [Fact]
-        public void Transmitter201WritesWhatItReadsBack()
+        static Transmitter201 Read201()
         {
             var t = new Transmitter201("201");
             t.InitReadFromTransmitter();
             CommunicationStatus status = CommunicationStatus.Wait;
             Assert.True(Pump(() => (status = t.TryReadFromTransmitter()) != CommunicationStatus.Wait));
             Assert.Equal(CommunicationStatus.Done, status);
-            t.Tag = "RT-" + DateTime.Now.Second;
-            t.RangeUpper = 423;
+            return t;
+        }
+
+        static void Write201(Transmitter201 t)
+        {
+            CommunicationStatus status = CommunicationStatus.Wait;
             Module1.WriteSharpAndCustum = "";
             Assert.Equal(CommunicationStatus.Done, t.InitWriteToTransmitter());
             Assert.True(Pump(() => (status = t.TryWaitForWriteComplete()) != CommunicationStatus.Wait && Module1.WriteSharpAndCustum == "READY"));
             Assert.Equal(CommunicationStatus.Done, status);
+        }
 
-            var back = new Transmitter201("201");
-            back.InitReadFromTransmitter();
-            Assert.True(Pump(() => (status = back.TryReadFromTransmitter()) != CommunicationStatus.Wait));
-            Assert.Equal(CommunicationStatus.Done, status);
-            Assert.Equal(t.Tag, back.Tag.Trim());
-            Assert.Equal(423, back.RangeUpper);
+        [Fact]
+        public void Transmitter201WritesWhatItReadsBack()
+        {
+            Transmitter201 t = Read201();
+            string tag = t.Tag;
+            int upper = t.RangeUpper;
+            try
+            {
+                t.Tag = "RT-" + DateTime.Now.Second;
+                t.RangeUpper = 423;
+                Write201(t);
+                Transmitter201 back = Read201();
+                Assert.Equal(t.Tag, back.Tag.Trim());
+                Assert.Equal(423, back.RangeUpper);
+            }
+            finally
+            {
+                // The stand-in keeps what was written for the tests after this one.
+                t.Tag = tag.Trim();
+                t.RangeUpper = upper;
+                Write201(t);
+            }
         }
     }
 }
