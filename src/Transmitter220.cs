@@ -209,19 +209,19 @@ namespace MineTra
                 case 266:
                     Channel1 = PredefinedSensors220.TheTC_N();
                     break;
-                case 268:
+                case 267:
                     Channel1 = PredefinedSensors220.TheTC_R();
                     break;
-                case 269:
+                case 268:
                     Channel1 = PredefinedSensors220.TheTC_S();
                     break;
-                case 270:
+                case 269:
                     Channel1 = PredefinedSensors220.TheTC_T();
                     break;
-                case 271:
+                case 270:
                     Channel1 = PredefinedSensors220.TheTC_U();
                     break;
-                case 272:
+                case 271:
                     Channel1 = PredefinedSensors220.TheTC_W();
                     break;
                 case 512:
@@ -309,19 +309,19 @@ namespace MineTra
                 case 266:
                     Channel2 = PredefinedSensors220.TheTC_N();
                     break;
-                case 268:
+                case 267:
                     Channel2 = PredefinedSensors220.TheTC_R();
                     break;
-                case 269:
+                case 268:
                     Channel2 = PredefinedSensors220.TheTC_S();
                     break;
-                case 270:
+                case 269:
                     Channel2 = PredefinedSensors220.TheTC_T();
                     break;
-                case 271:
+                case 270:
                     Channel2 = PredefinedSensors220.TheTC_U();
                     break;
-                case 272:
+                case 271:
                     Channel2 = PredefinedSensors220.TheTC_W();
                     break;
                 case 512:
