@@ -136,6 +136,17 @@ namespace MineTra.Tests
         }
 
         [Fact]
+        public void ReadMoreGivesTheFactoryIdentity()
+        {
+            Play("330");
+            var transmitter = new Transmitter_330("C/R330");
+            transmitter.InitReadMoreFromTransmitter();
+            Assert.Equal(CommunicationStatus.Done, Pump(transmitter.TryReadMoreFromTransmitter));
+            Assert.False(string.IsNullOrWhiteSpace(transmitter.SerialNumber));
+            Assert.False(string.IsNullOrWhiteSpace(transmitter.SoftwareVer));
+        }
+
+        [Fact]
         public void MonitorParsesOneExtendedLogAnswer()
         {
             Play("330");
