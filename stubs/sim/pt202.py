@@ -70,9 +70,9 @@ def log_sample(mem):
         flag, value = user[5 if ohm <= 10 else 6].split()
         current = int(value, 16) if flag == "1" else current
     elif mk < lo:
-        status, current = "24", max(current, 3800)
+        status, current = "24", 3800
     elif mk > hi:
-        status, current = "25", min(current, 20500)
+        status, current = "25", 20500
     if mem["simulation"] is not None:
         current = mem["simulation"]
     mem["loops"] += 1
