@@ -72,10 +72,10 @@ namespace MineTra
             ButtonStatus = false;
             Module1.ConnectedDeviceText = "";
 
-            // Connecting here only clears the device text and calls the communication form's
-            // disconnect handler. The label turns to "Connected" later, when the update timer sees
+            // Connecting clears the device text and has the communication form ask the kit which
+            // device is connected. The label turns to "Connected" later, when the update timer sees
             // the device text.
-            FormCommunication.Default.ButtonDisConnect_Click(null, null);
+            FormCommunication.Default.ButtonConnect_Click(null, null);
             ButtonDisConnect.Enabled = true;
             ButtonStatus = true;
         }
