@@ -41,7 +41,7 @@ namespace MineTra.Tests
             }
         }
 
-        [Fact(Skip = "enable when the transmitter families and their forms are in the build")]
+        [Fact]
         public void EveryDefinitionNamesATransmitterAndItsFormOfMineTra()
         {
             var mineTra = typeof(TransmitterBase).Assembly;
