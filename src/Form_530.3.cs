@@ -138,11 +138,11 @@ namespace MineTra
                                         try
                                         {
                                             CurrentTemperatureUnit = new TemperatureUnit(MineTra.Properties.Settings.Default.CurrentTemperatureUnit); // Present temperatureunit
-                                            // S3.MessuredValue is in thousandths of a kelvin. For
+                                            // S3.MessuredValueFloat is in thousandths of a kelvin. For
                                             // example, 296150 becomes 296.15 K, which is then
                                             // shown in the chosen unit. Any failure leaves the box
                                             // unchanged.
-                                            ConvertValue = Decimal.Round((decimal)(S3.MessuredValue / 1000.0), 2);
+                                            ConvertValue = Decimal.Round((decimal)(S3.MessuredValueFloat / 1000.0), 2);
                                             textBoxPlintTemp.Text = System.Convert.ToString(new AbsoluteTemperature(ConvertValue, TemperatureUnit.K)[CurrentTemperatureUnit]);
                                         }
                                         catch (Exception)
