@@ -1,6 +1,9 @@
 using System;
 using System.Data;
 using System.Diagnostics;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.Reflection;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
@@ -179,6 +182,30 @@ namespace MineTra.Tests
             Assert.Equal(transmitter.SensorNumber, sensor.Number);
             Assert.InRange(sensor.MessuredValue, 200000, 400000);
             Assert.InRange(loop.MessuredValue, 3800, 20500);
+        }
+    
+        [Fact]
+        public void ProtocolOfReadDevicesPrintsOnePage()
+        {
+            // As the main window sets them when it opens a project.
+            MineTra.Properties.Settings.Default.CurrentTemperatureUnit = "°C";
+            Module1.transmitterName = "C/R530";
+            Play("530");
+            TransmitterBase t530 = Read530();
+            Play("1601");
+            TransmitterBase t1601 = Read1601();
+            foreach (var transmitter in new[] { t530, t1601 })
+            {
+                // No printer here: the page handler the PrintDocument calls draws on a bitmap.
+                using (var page = new Bitmap(850, 1100))
+                using (Graphics g = Graphics.FromImage(page))
+                {
+                    var args = new PrintPageEventArgs(g, new Rectangle(50, 50, 750, 1000), new Rectangle(0, 0, 850, 1100), null);
+                    transmitter.GetType().GetMethod("OnPrintProtocolPage", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(transmitter, new object[] { transmitter.PrintDocument, args });
+                    Assert.False(args.HasMorePages);
+                }
+            }
         }
     }
 }
