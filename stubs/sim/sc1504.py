@@ -245,7 +245,27 @@ def handle(buf, sim):
 
 
 # --- 530 and 1601 ---
-class Device530(Device):
+class History:
+    """41 with history "01" returns the configuration as it was before the last write."""
+
+    def write_40(self, fields):
+        before = list(self.config)
+        answer = Device.write_40(self, fields)
+        if answer == reply("40"):
+            self.previous = before
+        return answer
+
+    def request(self, fields):
+        if fields[0] != "41" or fields[2:3] != ["01"]:
+            return Device.request(self, fields)
+        current, self.config = self.config, getattr(self, "previous", self.config)
+        try:
+            return self.read_41()
+        finally:
+            self.config = current
+
+
+class Device530(History, Device):
     """The 530 (HART): the G2 memory, 41/40 layout and table commands 50-54; its own identity,
     API 01.01.00."""
 
@@ -255,7 +275,7 @@ class Device530(Device):
         self.ident = ["70C5300010", "01", "123457", "PO4712", "01.01.00", "01.01.00", "2A", "13B", "F5", "24"]
 
 
-class Device1601(Device):
+class Device1601(History, Device):
     """The 1601, reached through the kit's RS485 wrap: the G1 memory, 40 layout and tables (43/44);
     its 41 reply adds sensor lock, span limits, a spare and the private label code after the
     identity block."""

@@ -149,6 +149,27 @@ namespace MineTra.Tests
         }
 
         [Fact]
+        public void ReadHistoryOf530ReturnsTheConfigurationBeforeTheLastWrite()
+        {
+            Play("530");
+            foreach (float upper in new[] { 400f, 410f })
+            {
+                var transmitter = Read530();
+                transmitter.My530.SpanHiFloat = upper;
+                Assert.Equal(CommunicationStatus.Done, transmitter.InitWriteToTransmitter());
+            }
+            Module1.ReadHistory = true;
+            try
+            {
+                Assert.Equal(400m, Read530().RangeUpper);
+            }
+            finally
+            {
+                Module1.ReadHistory = false;
+            }
+        }
+
+        [Fact]
         public void MonitorParsesOne530LogAnswer()
         {
             Play("530");
