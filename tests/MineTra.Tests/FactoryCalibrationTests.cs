@@ -1,0 +1,139 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using MineTra;
+using Microsoft.Win32;
+using Xunit;
+
+namespace MineTra.Tests
+{
+    /// <summary>
+    /// The 201 factory calibration (FormFacoryCalibrationMicroPAQ's automatic run) against the
+    /// stand-ins: the 201 (stubs/sim/micropaq.py), the Fluke calibrator and the multimeter
+    /// (stubs/sim/calibrators.py, stubs/Agilent). Run inside stubs/with-device.
+    /// </summary>
+    public class FactoryCalibrationTests
+    {
+        private static readonly string DeviceFile = Environment.GetEnvironmentVariable("MINETRA_SIM_DEVICE_FILE");
+
+        /// <summary>What StartCalibration201 leaves set up: kit port, calibrator port, 34410 meter.</summary>
+        private static FormFacoryCalibrationMicroPAQ Prepare()
+        {
+            File.WriteAllText(DeviceFile, "MICROPAQ");
+            string port = Environment.GetEnvironmentVariable("MINETRA_SIM_PORT");
+            Module1.ComPortNameText = port;
+            if (Module1.BaudrateGlobal == 0) Module1.BaudrateGlobal = 9600;
+            Registry.SetValue(FormCalibration520.Default.RegisterParameters, "CurrentUSBName", "UsbDevice1");
+            // The station's last serial number (ModuleDravaZo.ReadRegister reads it from here).
+            Registry.SetValue(Registry.CurrentUser.Name + "\\Software\\Symeza\\201_CalibrationParameters\\201", "MicroPaqLastSerialNumber", "1");
+            ModuleDravaZo.ReadRegister();
+            Registry.SetValue(ModuleDravaZo.RegisterPath, "MyComPort", port);
+            StartCalibration201.Default.RadioButtonAgilent33410.Checked = true;
+            FormFacoryCalibrationMicroPAQ form = FormFacoryCalibrationMicroPAQ.Default;
+            form.Show();
+            FormAgilent.Default.SelfTest();
+            FormAgilent.Default.GetDCVStart(null, EventArgs.Empty);
+            return form;
+        }
+
+        /// <summary>
+        /// Runs the calibration's timers (their Tick handlers, one step each, a millisecond apart
+        /// instead of their intervals) and the message loop until the run stops or time is up.
+        /// </summary>
+        private static void Run(FormFacoryCalibrationMicroPAQ form, int seconds)
+        {
+            var watch = Stopwatch.StartNew();
+            while (watch.Elapsed.TotalSeconds < seconds && form.TimerCalibrationMode != FormFacoryCalibrationMicroPAQ.CalibrationStop
+                   && form.TimerCalibrationMode != FormFacoryCalibrationMicroPAQ.CalibrationErrorHandler)
+            {
+                Application.DoEvents();
+                if (form.TimerDelay.Enabled) form.TimerDelay_Tick(null, EventArgs.Empty);
+                if (form.TimerWarmingUp.Enabled) form.TimerWarmingUp_Tick(null, EventArgs.Empty);
+                if (form.TimerOneMeasure.Enabled) form.TimerOneMeasure_Tick(null, EventArgs.Empty);
+                if (form.TimerCalibration.Enabled) form.TimerCalibration_Tick(null, EventArgs.Empty);
+                Thread.Sleep(1);
+            }
+            for (int i = 0; i < 20; i++)
+            {
+                if (form.TimerCalibration.Enabled) form.TimerCalibration_Tick(null, EventArgs.Empty);
+                Application.DoEvents();
+            }
+        }
+
+        [Fact]
+        public void AutomaticCalibrationWritesTheMeasuredTableToTheDevice()
+        {
+            FormFacoryCalibrationMicroPAQ form = Prepare();
+            form.ButtonStartCalibration_Click(null, EventArgs.Empty);
+            Run(form, 600);
+            Assert.True(form.LabelMeasuringStatus.Text == "READY", "stopped in " + form.TimerCalibrationMode + " error " + form.TextBoxErrorCode.Text + " at " + form.LabelNumber.Text);
+            Assert.False(FormCalibrationError.Default.Visible);
+
+            // Read the device memory back: the table there is the one measured.
+            ModuleDravaZo.PcMeasureArray[1, 1, 2].LowCurrent = 0;
+            FormCalibration.Default.ButtonRead_Click(null, EventArgs.Empty);
+            var watch = Stopwatch.StartNew();
+            while (Module1.CommandStatus != "DONE" && Module1.CommandStatus != "ERROR" && watch.ElapsedMilliseconds < 15000)
+            {
+                Application.DoEvents();
+                Thread.Sleep(5);
+            }
+            Assert.Equal("DONE", Module1.CommandStatus);
+            for (int r = 1; r <= 5; r++)
+            {
+                ModuleDravaZo.CalibrationDataDef measured = ModuleDravaZo.MeasureArray[r, 1, 2];
+                Assert.InRange(measured.LowCurrent, 3900, 4200);
+                Assert.InRange(measured.HighCurrent, 19800, 20200);
+                Assert.Equal(measured.LowCurrent, ModuleDravaZo.PcMeasureArray[r, 1, 2].LowCurrent);
+                Assert.Equal(measured.HighCurrent, ModuleDravaZo.PcMeasureArray[r, 1, 2].HighCurrent);
+            }
+            Assert.Equal(ModuleDravaZo.MeasureArray[6, 1, 1].HighCurrent, ModuleDravaZo.PcMeasureArray[6, 1, 1].HighCurrent);
+        }
+
+        [Fact]
+        public void MeterNotAnsweringStopsTheCalibrationWithTheErrorForm()
+        {
+            string off = Path.Combine(Path.GetDirectoryName(DeviceFile), "dmm.off");
+            FormFacoryCalibrationMicroPAQ form = Prepare();
+            System.Windows.Forms.Timer answer = AnswerMessageBoxes();
+            try
+            {
+                // The meter stops answering once the run has started.
+                File.WriteAllText(off, "");
+                Thread.Sleep(200);
+                form.ButtonStartCalibration_Click(null, EventArgs.Empty);
+                Run(form, 120);
+                Assert.Equal(FormFacoryCalibrationMicroPAQ.CalibrationErrorHandler, form.TimerCalibrationMode);
+                Assert.True(FormCalibrationError.Default.Visible);
+                Assert.Equal("STOP", form.LabelMeasuringStatus.Text);
+            }
+            finally
+            {
+                answer.Stop();
+                File.Delete(off);
+                FormCalibrationError.Default.Close();
+            }
+        }
+
+        /// <summary>Closes the message boxes FormAgilent shows when no meter answers.</summary>
+        private static System.Windows.Forms.Timer AnswerMessageBoxes()
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (f.Modal)
+                    {
+                        f.DialogResult = DialogResult.OK;
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+    }
+}
