@@ -11,10 +11,12 @@
   kept in the file "dmm" beside MINETRA_SIM_DEVICE_FILE, read by the driver stand-in
   stubs/Agilent/Instrument.cs. A file "dmm.off" there switches the meter off (no file "dmm").
 """
+import gc
 import os
 import sys
 import threading
 import time
+import types
 
 # The calibrator's output and the 201's own error (mA).
 state = {"ohm": 100.0}
@@ -37,8 +39,16 @@ STATIC_LOWS, FLOATING_LOWS = [223, 248, 273, 298, 323], [233, 253, 273, 293, 313
 PREFIXES = (b"*CLS", b"OUT ", b"REMOTE", b"ISO_MEAS", b"LOOP_POWER", b"*IDN?", b"VAL?", b"F0\r", b"RTD_TYPE")
 
 
+_found = []
+
+
 def _micropaq():
-    return sys.modules.get("sim_micropaq")
+    """The 201's memory as kit.py loaded stubs/sim/micropaq.py (its globals; not in sys.modules)."""
+    if not _found:
+        _found.extend(o.__globals__ for o in gc.get_objects()
+                      if isinstance(o, types.FunctionType) and o.__name__ == "handle"
+                      and o.__globals__.get("__name__") == "sim_micropaq")
+    return _found[0] if _found else None
 
 
 def _temperature(ohm):
@@ -60,17 +70,17 @@ def _dac(low, high):
 def loop_current():
     """The 201's output (mA) for the present calibrator output and XTR108 registers."""
     mp = _micropaq()
-    if mp is None or not mp.registers:
+    if mp is None or not mp["registers"]:
         return 4.0 + ZERO_ERROR
-    form = "SPI" if "SPI" in mp.registers else "RS485"
+    form = "SPI" if "SPI" in mp["registers"] else "RS485"
     try:
-        regs = bytes.fromhex(mp.registers[form][:22])
+        regs = bytes.fromhex(mp["registers"][form][:22])
     except ValueError:
         return 4.0 + ZERO_ERROR
     gain, rng = min(max(regs[2], 1), 6) - 1, min(max(regs[4], 1), 5) - 1
     iref, zero, lin = _dac(regs[6], regs[7]), _dac(regs[8], regs[9]), regs[10]
-    image = mp._image(form)
-    factory = "".join(image[mp.FACTORY_SPI:mp.FACTORY_SPI + 2]) if form == "SPI" else "86"
+    image, at = mp["_image"](form), mp["FACTORY_SPI"]
+    factory = "".join(image[at:at + 2]) if form == "SPI" else "86"
     bands, lows = (STATIC, STATIC_LOWS) if factory in ("85", "FF") else (FLOATING, FLOATING_LOWS)
     key = (form, gain, rng)
     if zero == 0 and lin == 0x80 or key not in _nominal_iref:

@@ -31,6 +31,7 @@ namespace MineTra.Tests
             ModuleDravaZo.ReadRegister();
             Registry.SetValue(ModuleDravaZo.RegisterPath, "MyComPort", port);
             StartCalibration201.Default.RadioButtonAgilent33410.Checked = true;
+            ReadDevice();
             FormFacoryCalibrationMicroPAQ form = FormFacoryCalibrationMicroPAQ.Default;
             form.Show();
             FormAgilent.Default.SelfTest();
@@ -38,27 +39,40 @@ namespace MineTra.Tests
             return form;
         }
 
+        /// <summary>Reads the whole 201 (its type and its memory) through FormCalibration.</summary>
+        private static void ReadDevice()
+        {
+            FormCalibration.Default.ButtonRead_Click(null, EventArgs.Empty);
+            var watch = Stopwatch.StartNew();
+            while (Module1.CommandStatus != "DONE" && Module1.CommandStatus != "ERROR" && watch.ElapsedMilliseconds < 15000)
+            {
+                Application.DoEvents();
+                Thread.Sleep(5);
+            }
+            Assert.Equal("DONE", Module1.CommandStatus);
+        }
+
         /// <summary>
-        /// Runs the calibration's timers (their Tick handlers, one step each, a millisecond apart
-        /// instead of their intervals) and the message loop until the run stops or time is up.
+        /// Runs the message loop (the calibration's timers) until the run stops or time is up. The
+        /// warming up samples every 5 ms instead of every 10 s; while the 201 is not busy, the
+        /// measurement's settling ticks come every millisecond.
         /// </summary>
         private static void Run(FormFacoryCalibrationMicroPAQ form, int seconds)
         {
             var watch = Stopwatch.StartNew();
-            while (watch.Elapsed.TotalSeconds < seconds && form.TimerCalibrationMode != FormFacoryCalibrationMicroPAQ.CalibrationStop
-                   && form.TimerCalibrationMode != FormFacoryCalibrationMicroPAQ.CalibrationErrorHandler)
+            for (int i = 0; watch.Elapsed.TotalSeconds < seconds && form.TimerCalibrationMode != FormFacoryCalibrationMicroPAQ.CalibrationStop
+                   && form.TimerCalibrationMode != FormFacoryCalibrationMicroPAQ.CalibrationErrorHandler; i++)
             {
                 Application.DoEvents();
-                if (form.TimerDelay.Enabled) form.TimerDelay_Tick(null, EventArgs.Empty);
-                if (form.TimerWarmingUp.Enabled) form.TimerWarmingUp_Tick(null, EventArgs.Empty);
-                if (form.TimerOneMeasure.Enabled) form.TimerOneMeasure_Tick(null, EventArgs.Empty);
-                if (form.TimerCalibration.Enabled) form.TimerCalibration_Tick(null, EventArgs.Empty);
+                if (form.TimerWarmingUp.Enabled && i % 5 == 0) form.TimerWarmingUp_Tick(null, EventArgs.Empty);
+                if (form.TimerOneMeasure.Enabled && form.TextBoxStatus.Text == "READY") form.TimerOneMeasure_Tick(null, EventArgs.Empty);
                 Thread.Sleep(1);
             }
-            for (int i = 0; i < 20; i++)
+            watch.Restart();
+            while (form.TimerCalibration.Enabled && watch.ElapsedMilliseconds < 1000)
             {
-                if (form.TimerCalibration.Enabled) form.TimerCalibration_Tick(null, EventArgs.Empty);
                 Application.DoEvents();
+                Thread.Sleep(5);
             }
         }
 
@@ -68,19 +82,13 @@ namespace MineTra.Tests
             FormFacoryCalibrationMicroPAQ form = Prepare();
             form.ButtonStartCalibration_Click(null, EventArgs.Empty);
             Run(form, 600);
-            Assert.True(form.LabelMeasuringStatus.Text == "READY", "stopped in " + form.TimerCalibrationMode + " error " + form.TextBoxErrorCode.Text + " at " + form.LabelNumber.Text);
+            Assert.True(form.LabelMeasuringStatus.Text == "READY", "stopped in " + form.TimerCalibrationMode + " error " + form.TextBoxErrorCode.Text + " at " + form.LabelNumber.Text
+                + ": " + form.TextBoxLowerRange.Text + " " + form.TextBoxUpperRange.Text + " " + form.TextBoxUpperRangeLin.Text + " " + form.LabelFinallyResult.Text + " " + form.TextBoxRTDLow.Text + " " + form.TextBoxRTDHigh.Text + " " + FormCalibrationControl.Default.RichTextBoxInfo.Text);
             Assert.False(FormCalibrationError.Default.Visible);
 
             // Read the device memory back: the table there is the one measured.
             ModuleDravaZo.PcMeasureArray[1, 1, 2].LowCurrent = 0;
-            FormCalibration.Default.ButtonRead_Click(null, EventArgs.Empty);
-            var watch = Stopwatch.StartNew();
-            while (Module1.CommandStatus != "DONE" && Module1.CommandStatus != "ERROR" && watch.ElapsedMilliseconds < 15000)
-            {
-                Application.DoEvents();
-                Thread.Sleep(5);
-            }
-            Assert.Equal("DONE", Module1.CommandStatus);
+            ReadDevice();
             for (int r = 1; r <= 5; r++)
             {
                 ModuleDravaZo.CalibrationDataDef measured = ModuleDravaZo.MeasureArray[r, 1, 2];
