@@ -224,10 +224,9 @@ namespace MineTra
 			string text2 = text + "\\201";
 			string value = name + text2;
 			ModuleDravaZo.RegisterPath = value;
-			// Registry.GetValue returns null only when the key itself is missing. If the key
-			// exists but has no FirstTime value, it returns "Never", so the defaults branch runs
-			// only when the key is absent.
-			if (Registry.GetValue(name + text2, "FirstTime", "Never") == null)
+			// The defaults branch runs while no FirstTime value is stored (Mono's registry gives
+			// the default value, not null, for a missing key).
+			if (Registry.GetValue(name + text2, "FirstTime", null) == null)
 			{
 				Registry.CurrentUser.CreateSubKey(name + text2);
 				name = name + text2;

@@ -26,8 +26,6 @@ namespace MineTra.Tests
             Module1.ComPortNameText = port;
             if (Module1.BaudrateGlobal == 0) Module1.BaudrateGlobal = 9600;
             Registry.SetValue(FormCalibration520.Default.RegisterParameters, "CurrentUSBName", "UsbDevice1");
-            // The station's last serial number (ModuleDravaZo.ReadRegister reads it from here).
-            Registry.SetValue(Registry.CurrentUser.Name + "\\Software\\Symeza\\201_CalibrationParameters\\201", "MicroPaqLastSerialNumber", "1");
             ModuleDravaZo.ReadRegister();
             Registry.SetValue(ModuleDravaZo.RegisterPath, "MyComPort", port);
             StartCalibration201.Default.RadioButtonAgilent33410.Checked = true;
