@@ -54,6 +54,7 @@ namespace MineTra
 			this.ToolTipFile = new System.Windows.Forms.ToolTip(this.components);
 			this.ButtonCorrectionByte = new System.Windows.Forms.Button();
 			this.ButtonTempLogFile = new System.Windows.Forms.Button();
+			this.ButtonLabelSerialNumber = new System.Windows.Forms.Button();
 			this.TextBoxOCPHigh = new System.Windows.Forms.TextBox();
 			this.TextBoxOPCLow = new System.Windows.Forms.TextBox();
 			this.LabelOCPHigh = new System.Windows.Forms.Label();
@@ -261,6 +262,15 @@ namespace MineTra
 			this.ButtonTempLogFile.UseVisualStyleBackColor = true;
 			this.ButtonTempLogFile.Click += new System.EventHandler(this.ButtonTempLogFile_Click);
 			this.ButtonTempLogFile.MouseHover += new System.EventHandler(this.ButtonTempLogFile_MouseHover);
+			//
+			// ButtonLabelSerialNumber
+			//
+			this.ButtonLabelSerialNumber.Location = new System.Drawing.Point(287, 124);
+			this.ButtonLabelSerialNumber.Name = "ButtonLabelSerialNumber";
+			this.ButtonLabelSerialNumber.Size = new System.Drawing.Size(130, 22);
+			this.ButtonLabelSerialNumber.Text = "Label serial number";
+			this.ButtonLabelSerialNumber.UseVisualStyleBackColor = true;
+			this.ButtonLabelSerialNumber.Click += new System.EventHandler(this.ButtonLabelSerialNumber_Click);
 			// 
 			// TextBoxOCPHigh
 			// 
@@ -308,6 +318,7 @@ namespace MineTra
 			this.Controls.Add(this.LabelOCPHigh);
 			this.Controls.Add(this.LabelOCPLow);
 			this.Controls.Add(this.ButtonTempLogFile);
+			this.Controls.Add(this.ButtonLabelSerialNumber);
 			this.Controls.Add(this.ButtonCorrectionByte);
 			this.Controls.Add(this.ButtonSerialFileNumber);
 			this.Controls.Add(this.CheckBoxMessage);
@@ -357,6 +368,7 @@ namespace MineTra
 		internal System.Windows.Forms.ToolTip ToolTipFile;
 		internal System.Windows.Forms.Button ButtonCorrectionByte;
 		internal System.Windows.Forms.Button ButtonTempLogFile;
+		internal System.Windows.Forms.Button ButtonLabelSerialNumber;
 		public System.Windows.Forms.TextBox TextBoxOCPHigh;
 		public System.Windows.Forms.TextBox TextBoxOPCLow;
 		internal System.Windows.Forms.Label LabelOCPHigh;
@@ -1121,6 +1133,15 @@ namespace MineTra
 			return returnData;
 		}
 		
+		/// <summary>
+		/// The label tool of the station: reads the serial number and calibration date of the
+		/// connected 201 and writes the label line to the printer file (FormItalCopySerialNumber).
+		/// </summary>
+		public void ButtonLabelSerialNumber_Click(System.Object sender, System.EventArgs e)
+		{
+			new FormItalCopySerialNumber().Show();
+		}
+
 		public void ButtonTempLogFile_MouseHover(System.Object sender, System.EventArgs e)
 		{
 			if (!string.IsNullOrEmpty(TempLogFileName_201)) {
