@@ -383,6 +383,8 @@ namespace MineTra
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.ClientSize = new System.Drawing.Size(476, 388);
 			this.Controls.Add(this.button1);
+			this.Controls.Add(ServiceButton("Update USB kit", 179, (s, e) => FormUpdateUSB.Default.Show()));
+			this.Controls.Add(ServiceButton("Update OPM / IPM", 320, (s, e) => FormUpdateDevice.Default.Show()));
 			this.Controls.Add(this.ButtonStartCalibration);
 			this.Controls.Add(this.Label2);
 			this.Controls.Add(this.Label1);
@@ -2275,6 +2277,13 @@ namespace MineTra
 		private void RS485_ErrorReceived(object sender, SerialErrorReceivedEventArgs e)
 		{
 			Module202.SendErrorMessage("Error in RS485_Port_ErrorReceived");
+		}
+
+		private static Button ServiceButton(string text, int x, EventHandler click)
+		{
+			var button = new Button { Text = text, Location = new System.Drawing.Point(x, 200), Size = new System.Drawing.Size(117, 45), UseVisualStyleBackColor = true };
+			button.Click += click;
+			return button;
 		}
 
 		private void button1_Click_1(object sender, EventArgs e)

@@ -1646,7 +1646,7 @@ namespace MineTra
 
         public void ButtonTestIPMCommunication_Click(object sender, EventArgs e)
         {
-            this.ButtonTestOPMCommunication.Enabled = false;
+            this.ButtonTestIPMCommunication.Enabled = false;
             ModuleFormParameter.SetUpParameterCommand("User\\P9655\\Read");
             ModuleFormParameter.SendCommandToC220(FormParameter.Default.LabelCommandString.Text);
         }

@@ -10,6 +10,16 @@ namespace MineTra
 		/// verify timeout.
 		/// </summary>
 		private string VerifyStatus = "";
+		private static FormUpdateDevice defaultInstance;
+		public static FormUpdateDevice Default
+		{
+			get
+			{
+				if (defaultInstance == null || defaultInstance.IsDisposed)
+					defaultInstance = new FormUpdateDevice();
+				return defaultInstance;
+			}
+		}
 
 		public FormUpdateDevice()
 		{

@@ -132,6 +132,16 @@ namespace MineTra
 			this.PerformLayout();
 		}
 		private string VerifyStatus = "";
+		private static FormUpdateUSB defaultInstance;
+		public static FormUpdateUSB Default
+		{
+			get
+			{
+				if (defaultInstance == null || defaultInstance.IsDisposed)
+					defaultInstance = new FormUpdateUSB();
+				return defaultInstance;
+			}
+		}
 		public FormUpdateUSB()
 		{
 
@@ -191,7 +201,7 @@ namespace MineTra
 			}
 			else
 			{
-				LabelFile.Text = My.Resources.Resources.UpdateUSBFileOK;
+				LabelFile.Text = My.Resources.Resources.UpdateUSBFileError;
 			}
 
 			TimerLoad.Enabled = false;

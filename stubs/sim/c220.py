@@ -101,8 +101,8 @@ def handle(buf, sim):
         return None
     if len(buf) < len(PREFIX) + 2:
         return None
-    if buf[len(PREFIX) + 1] != ord("<"):
-        return None
+    if buf[len(PREFIX) + 1] != ord("<") or buf[len(PREFIX) + 2:len(PREFIX) + 4] in (b"91", b"92", b"93"):
+        return None                                                  # the monitors: monitor.py
     end = buf.find(b"\t\n\n")
     if end < 0:
         return None

@@ -55,6 +55,7 @@ class Sim:
         self.kit_version = KIT_VERSION
         self.baud = 0
         self.dropped = bytearray()
+        self.link_off = False
 
     def refresh(self):
         try:
@@ -86,18 +87,21 @@ def kit_answer(text):
 
 def handle(buf, sim):
     """The kit's own commands: "\\r" + command + "\\n\\n"."""
-    if not buf.startswith(b"\r"):
+    if not buf.startswith(b"\r") or getattr(sim, "kit_monitor", False):   # in its monitor: monitor.py
         return None
     end = buf.find(b"\n\n")
     if end < 0:
         return None
     cmd = bytes(buf[1:end])
     if cmd in (b"Symeza USB On", b"Device connected ?\t"):
-        reply = kit_answer(KIT_NAMES.get(sim.name, sim.name))
+        name = KIT_NAMES.get(sim.name, sim.name)
+        reply = kit_answer("NONE" if name == "USB" and getattr(sim, "link_off", False) else name)
+        sim.link_off = False
     elif cmd == b"VER.CONF  ":
         reply = kit_answer(sim.kit_version)
     elif cmd in (b"\x1b", b"OFF USB") or MONITOR_START.match(cmd):
         reply = b""
+        sim.link_off = sim.link_off or cmd == b"OFF USB"   # asked next, the kit alone says NONE
     else:
         return None
     del buf[:end + 2]
