@@ -381,7 +381,7 @@ namespace MineTra
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-			this.ClientSize = new System.Drawing.Size(476, 388);
+			this.ClientSize = new System.Drawing.Size(476, 420);
 			this.Controls.Add(this.button1);
 			this.Controls.Add(ServiceButton("Update USB kit", 179, (s, e) => FormUpdateUSB.Default.Show()));
 			this.Controls.Add(ServiceButton("Update OPM / IPM", 320, (s, e) => FormUpdateDevice.Default.Show()));
@@ -2281,7 +2281,7 @@ namespace MineTra
 
 		private static Button ServiceButton(string text, int x, EventHandler click)
 		{
-			var button = new Button { Text = text, Location = new System.Drawing.Point(x, 200), Size = new System.Drawing.Size(117, 45), UseVisualStyleBackColor = true };
+			var button = new Button { Text = text, Location = new System.Drawing.Point(x, 356), Size = new System.Drawing.Size(117, 30), UseVisualStyleBackColor = true };
 			button.Click += click;
 			return button;
 		}
