@@ -87,6 +87,7 @@ def handle(buf, sim):
     if start == 6 and body == "EXIT":
         del buf[:end + 3]
         sim.kit_monitor = _units["93"].monitor = True
+        sim.log("monitor EXIT: the kit is in its monitor")
         return answer("F", "93", PROMPT["93"])
     m = FRAME.fullmatch(body)
     if not m:
