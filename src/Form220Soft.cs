@@ -10,12 +10,13 @@ namespace MineTra
 	{
 		
 		/// <summary>
-		/// These range strings stay null until assigned, so readers must handle null.
+		/// The range values stay null until assigned; the Kelvin ones start at Load's 0 - 100 °C,
+		/// because Load's first sensor selection checks the range before Load sets them.
 		/// </summary>
 		public String LowerRangeValue;
 		public String UpperRangeValue;
-		public String LowerRangeValueK;
-		public String UpperRangeValueK;
+		public String LowerRangeValueK = "273.15";
+		public String UpperRangeValueK = "373.15";
 		
 		/// <summary>
 		/// Held as object, so convert before use.

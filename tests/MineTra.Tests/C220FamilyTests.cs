@@ -2,13 +2,121 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.Diagnostics;
+using System.IO;
 using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
 using Xunit;
 
 namespace MineTra.Tests
 {
+    /// <summary>
+    /// The 220 family: Transmitter220 and 220 Soft against the C220X of stubs/with-device, reached
+    /// through FormCommunication and FormParameter on one UI thread with a message loop.
+    /// </summary>
     public class C220FamilyTests
     {
+        private static readonly Control Ui = StartUiThread();
+
+        private static Control StartUiThread()
+        {
+            var ready = new ManualResetEventSlim();
+            Control invoker = null;
+            var thread = new Thread(() =>
+            {
+                invoker = new Control();
+                invoker.CreateControl();
+                ready.Set();
+                Application.Run();
+            });
+            thread.IsBackground = true;
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            ready.Wait();
+            return invoker;
+        }
+
+        private static T OnUi<T>(Func<T> f) => (T)Ui.Invoke(f);
+
+        private static void Do(Action a) => OnUi(() => { a(); return true; });
+
+        private static bool WaitFor(Func<bool> condition, int seconds = 90)
+        {
+            var watch = Stopwatch.StartNew();
+            while (watch.Elapsed.TotalSeconds < seconds)
+            {
+                if (OnUi(condition))
+                    return true;
+                Thread.Sleep(50);
+            }
+            return false;
+        }
+
+        /// <summary>The kit is started and connected as FormConfiSoft does, with a C220X on it.</summary>
+        private static void Connect()
+        {
+            File.WriteAllText(Environment.GetEnvironmentVariable("MINETRA_SIM_DEVICE_FILE"), "C220X\n");
+            Do(() =>
+            {
+                FormParameter.Default.LabelAnswerString.Text = "";
+                FormCommunication.Default.Show();
+                FormCommunication.Default.Hide();
+                FormCommunication.Default.ButtonConnect_Click(null, EventArgs.Empty);
+            });
+            Assert.True(WaitFor(() => FormParameter.Default.LabelAnswerString.Text.Contains(">P0002 C220X"), 30), "no Device Id");
+        }
+
+        [Fact]
+        public void Transmitter220WrittenToTheDeviceIsReadBack()
+        {
+            Connect();
+            var written = new Transmitter220("C520");
+            written.SetSensorType_ch1((int)SensorNumber220.PT1000_385_NO);
+            written.ConnectionSensor1.Wires = 3;
+            written.RangeLowerCK = 27315;
+            written.RangeUpperCK = 47315;
+            written.LowPassFilterLevel = 6;
+            written.Tag = "TT220";
+            Do(() => written.InitWriteToTransmitter());
+            Assert.True(WaitFor(() => written.TryWaitForWriteComplete() == CommunicationStatus.Done), "write");
+
+            var read = new Transmitter220("C520");
+            Do(() => read.InitReadFromTransmitter());
+            Assert.True(WaitFor(() => read.TryReadFromTransmitter() == CommunicationStatus.Done), "read");
+            Assert.Equal(SensorNumber220.PT1000_385_NO, read.Channel1.Number);
+            Assert.Equal(3, read.ConnectionSensor1.Wires);
+            Assert.Equal(27315, read.RangeLowerCK);
+            Assert.Equal(47315, read.RangeUpperCK);
+            Assert.Equal(6, read.LowPassFilterLevel);
+            Assert.Equal("TT220", read.Tag.Trim());
+        }
+
+        [Fact]
+        public void Form220SoftOpensWithItsControlsAndReadsTheDevice()
+        {
+            Connect();
+            Form220Soft form = OnUi(() => { var f = new Form220Soft(); f.Show(); return f; });
+            try
+            {
+                Assert.Same(form, OnUi(() => Form220Soft.Default));
+                Assert.True(OnUi(() => form.ComboBoxType.Items.Count > 0 && form.ComboBoxSensorConnection.Items.Count > 0 && form.TabControl1.TabPages.Count > 0));
+                Do(() =>
+                {
+                    ModuleUser.PC_P1002.Value = 0u;
+                    ModuleC220Globals.ParameterStatus = 0;
+                    form.ButtonReadFromTransmitter_Click(null, EventArgs.Empty);
+                });
+                Assert.True(WaitFor(() => form.Enabled && ModuleC220Globals.ParameterStatus == 3), "read");
+                Assert.NotEqual(0u, OnUi(() => Convert.ToUInt32(ModuleUser.PC_P1002.Value)));
+                Assert.Equal("C220", OnUi(() => form.TextBoxProductID.Text));
+            }
+            finally
+            {
+                Do(() => form.Close());
+            }
+        }
+
         [Fact]
         public void EveryPredefinedSensorIsFoundByItsDeviceCode()
         {
