@@ -206,9 +206,11 @@ namespace MineTra
 
 		public void ComboBoxType_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			// SelectedIndex is -1 when nothing is selected, which would index NoList out of range.
-			// The order matters: connections, then unit labels, then the enable state, then range
-			// validation against the new sensor's limits.
+			// SelectedIndex is -1 when nothing is selected (a read before any transfer puts back an
+			// empty type), which has no NoList entry. The order matters: connections, then unit
+			// labels, then the enable state, then range validation against the new sensor's limits.
+			if (ComboBoxType.SelectedIndex < 0)
+				return;
 			Module220Global.ActivePcSensor = Module220Global.SensorArray[Conversions.ToInteger(NoList[ComboBoxType.SelectedIndex])];
 			InitComboConnections(this);
 			ChangeUnitInput();
