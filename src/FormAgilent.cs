@@ -607,17 +607,16 @@ public static FormAgilent Default {
 				// Wait to time to update TextboxDCV with new XTR measurement values
 				
 				ModulusTime = System.DateTime.Now.Ticks;
-				// DateTime ticks count 100 ns units, so 250 ticks is 25 microseconds. The loop
-				// ends when that time has passed or when the box holds ResultDCV.
-				if (Math.Abs(ModulusTime - Start_ModulusTime) > 250)
-				{
-					Waitloop = 0;
-					TextBoxDCV.Text = "";
-				}
-				
+				// The loop ends when the box holds ResultDCV or, failing that, when 250 ticks
+				// (100 ns units, so 25 microseconds) have passed.
 				if (TextBoxDCV.Text == ResultDCV)
 				{
 					Waitloop = 0;
+				}
+				else if (Math.Abs(ModulusTime - Start_ModulusTime) > 250)
+				{
+					Waitloop = 0;
+					TextBoxDCV.Text = "";
 				}
 				
 			} // While Waitloop

@@ -532,7 +532,6 @@ namespace MineTra
 					TimerWarmingUp.Enabled = false;
 					ModuleDravaZo.FactoryCalibrationIsActive = false;
 					TextBoxErrorCode.Text = CalibrationError.ToString();
-					LabelMeasuringStatus.Text = "STOP";
 					FormCalibrationControl.Default.TimerEEProm.Enabled = false;
 					ModuleDravaZo.CalibrationStatusLineChanged(FormCalibrationControl.Default.Calibration_201_Error);
 					FormCalibrationControl.Default.RichTextBoxInfo.AppendText("Calibration error " + CalibrationError.ToString() + " in step " + LabelNumber.Text + "\r\n");

@@ -113,7 +113,7 @@ namespace MineTra.Tests
                 Run(form, 120);
                 Assert.Equal(FormFacoryCalibrationMicroPAQ.CalibrationErrorHandler, form.TimerCalibrationMode);
                 Assert.True(FormCalibrationError.Default.Visible);
-                Assert.Equal("STOP", form.LabelMeasuringStatus.Text);
+                Assert.Equal(FormFacoryCalibrationMicroPAQ.ZERO_RESULT.ToString(), form.TextBoxErrorCode.Text);
             }
             finally
             {
