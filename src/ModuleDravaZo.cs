@@ -224,8 +224,8 @@ namespace MineTra
 			string text2 = text + "\\201";
 			string value = name + text2;
 			ModuleDravaZo.RegisterPath = value;
-			// The defaults branch runs while no FirstTime value is stored (Mono's registry gives
-			// the default value, not null, for a missing key).
+			// The defaults branch runs while FirstTime is missing: the key alone may already exist
+			// (other forms store values in it) without the values the else branch reads.
 			if (Registry.GetValue(name + text2, "FirstTime", null) == null)
 			{
 				Registry.CurrentUser.CreateSubKey(name + text2);
