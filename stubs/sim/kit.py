@@ -116,7 +116,7 @@ def load_modules():
         if name == "kit":
             continue
         spec = importlib.util.spec_from_file_location("sim_" + name, path)
-        module = importlib.util.module_from_spec(spec)
+        module = sys.modules[spec.name] = importlib.util.module_from_spec(spec)
         spec.loader.exec_module(module)
         handlers.append(module.handle)
     return handlers
