@@ -19,9 +19,11 @@ stderr. Modules keep their own device memory.
 
 Kit part: the program writes "\\r" + command + "\\n" with WriteLine, so each kit command ends in
 "\\n\\n". "Symeza USB On" and "Device connected ?" are answered with the 10-character name of the
-device played ("USB       " for the kit alone), "VER.CONF  " with the kit version; the USB
-monitor start, ESC and "OFF USB" get no answer. An answer is followed by "\\n\\n", 12 bytes in
-all, the receive threshold the program sets.
+device played ("USB       " for the kit alone; "NONE      " when first asked after "OFF USB"),
+"VER.CONF  " with the kit version; the USB monitor start, ESC and "OFF USB" get no answer. An
+answer is followed by "\\n\\n", 12 bytes in all, the receive threshold the program sets. While
+the kit is in its firmware monitor (sim.kit_monitor) stubs/sim/monitor.py answers instead.
+Modules are registered in sys.modules as sim_<name>.
 
 Usage: kit.py READY_FILE  (writes the pty's slave path into READY_FILE once it is open)
 """
