@@ -23,7 +23,6 @@ device played ("USB       " for the kit alone; "NONE      " when first asked aft
 "VER.CONF  " with the kit version; the USB monitor start, ESC and "OFF USB" get no answer. An
 answer is followed by "\\n\\n", 12 bytes in all, the receive threshold the program sets. While
 the kit is in its firmware monitor (sim.kit_monitor) stubs/sim/monitor.py answers instead.
-Modules are registered in sys.modules as sim_<name>.
 
 Usage: kit.py READY_FILE  (writes the pty's slave path into READY_FILE once it is open)
 """
@@ -118,7 +117,7 @@ def load_modules():
         if name == "kit":
             continue
         spec = importlib.util.spec_from_file_location("sim_" + name, path)
-        module = sys.modules[spec.name] = importlib.util.module_from_spec(spec)
+        module = importlib.util.module_from_spec(spec)
         spec.loader.exec_module(module)
         handlers.append(module.handle)
     return handlers
