@@ -859,7 +859,7 @@ namespace MineTra
         /// Ports are created with these settings, and TextBox1_TextChanged closes them whenever the
         /// port name in the text box changes.
         /// </summary>
-        public SerialPort HARTPort = new SerialPort("COM1", 0x9, Parity.Odd, 8);
+        public SerialPort HARTPort = new SerialPort("COM1", 1200, Parity.Odd, 8);
         public string HARTPortName;
         /// <summary>
         /// Registry.CurrentUser.Name yields "HKEY_CURRENT_USER", which gives the full key path
@@ -1009,6 +1009,7 @@ namespace MineTra
                         {
                             case "On":
                                 Label1Current.Text = "Agilent 34405A Name = " + ModuleCalibration.CurrentUSBName;
+                                StartCalibration201.Default.RadioButtonAgilent33405.Checked = true; // the model FormAgilent reads
                                 // FormAgilent is shown for both Agilent models. Only the label
                                 // text differs between them.
                                 FormAgilent.Default.Show();
@@ -1016,6 +1017,7 @@ namespace MineTra
 
                             case "Off":
                                 Label1Current.Text = "Agilent 34410A Name = " + ModuleCalibration.CurrentUSBName;
+                                StartCalibration201.Default.RadioButtonAgilent33410.Checked = true;
                                 FormAgilent.Default.Show();
                                 break;
 
@@ -1057,7 +1059,8 @@ namespace MineTra
 
         public void ButtonUpDate_Click(object sender, EventArgs e)
         {
-            DialogPasswordSetup.Default.ShowDialog();
+            if (DialogPasswordSetup.Default.ShowDialog() == DialogResult.OK)
+                DialogCalibration.Default.ShowDialog();
         }
 
         public void ButtonStart_Click(object sender, EventArgs e)
@@ -1199,9 +1202,7 @@ namespace MineTra
 
         public void ButtonSaveHart_Click(object sender, EventArgs e)
         {
-            // Writes to the value "HARTPort", but Load reads "HartPort". Registry value names are
-            // not case-sensitive, so both refer to the same value.
-            Registry.SetValue(RegisterParameters, "HARTPort", HARTPortName);
+            Registry.SetValue(RegisterParameters, "HartPort", HARTPortName);
         }
 
         #endregion

@@ -2017,6 +2017,7 @@ namespace MineTra
 		public void Button1_Click(object sender, EventArgs e)
 		{
 			StartCalibration201.Default.Show();
+			FormCalibration520.Default.Show();
 		}
 
 		public bool OpenAndSendTo_RS232_9600Comport(string Instring, bool Use202)

@@ -364,10 +364,10 @@ namespace MineTra
                     UInt32 Current = 0;
                     try
                     {
-                        // The reading is parsed as a whole number. Text with a decimal point or
-                        // empty text throws and goes to the catch. A negative value cast to UInt32
+                        // The reading ("##0.0000", 4 mA gives 4.0000) is taken in 1/10000 units,
+                        // so 4 mA is 40000. Empty text throws and goes to the catch. A negative value cast to UInt32
                         // becomes a very large number and so falls into the too-high error branch.
-                        Current = ((UInt32)(int.Parse(FormAgilent.Default.TextBoxDCV.Text)));
+                        Current = ((UInt32)((int)Math.Round(double.Parse(FormAgilent.Default.TextBoxDCV.Text, System.Globalization.CultureInfo.InvariantCulture) * 10000)));
                         if (FirstCurrent == true)
                         {
                             FirstCurrent = false;
@@ -569,7 +569,7 @@ namespace MineTra
                         // a running sum and control goes back to CurrentControlLow, so each
                         // reading needs two calls.
                         UInt32 MV = 0;
-                        MV = ((UInt32)(int.Parse(FormAgilent.Default.TextBoxDCV.Text)));
+                        MV = ((UInt32)((int)Math.Round(double.Parse(FormAgilent.Default.TextBoxDCV.Text, System.Globalization.CultureInfo.InvariantCulture) * 10000)));
                         MVCurrent += MV;
                         StatusCalibration520Manager = Calibration520ManagerStates.CurrentControlLow;
                         MVCounter += 1;
@@ -679,7 +679,7 @@ namespace MineTra
                     {
                         UInt32 MV = 0;
 
-                        MV = ((UInt32)(int.Parse(FormAgilent.Default.TextBoxDCV.Text)));
+                        MV = ((UInt32)((int)Math.Round(double.Parse(FormAgilent.Default.TextBoxDCV.Text, System.Globalization.CultureInfo.InvariantCulture) * 10000)));
                         MVCurrent += MV;
                         StatusCalibration520Manager = Calibration520ManagerStates.CurrentControlHigh;
                         MVCounter += 1;

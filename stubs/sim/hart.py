@@ -5,7 +5,7 @@
 # MINETRA_HART_PORT. Command 0 (Read Unique Identifier) to short address 0,
 # FF FF FF FF FF 02 00 00 00 02, is answered with preambles, delimiter 06 and the identifier:
 # FE, then the device type code, two bytes (P0602 of the C520 in stubs/sim/c220.py, e.g. 5B EB),
-# then revisions and the 24-bit device id (P0605). Other frames get no answer. The kit's own
+# then revisions, the 24-bit device id (P0605) and the HART 7 fields. Other frames get no answer. The kit's own
 # pty is left alone (handle takes nothing).
 import os
 import sys
@@ -25,8 +25,9 @@ def _value(pid, default):
 
 def answer():
     code, hart_id = _value("P0602", 0x5BEB), _value("P0605", 0)
-    data = [0xFE, code >> 8 & 0xFF, code & 0xFF, 5, 5, 1, 1, 0, 0,
-            hart_id >> 16 & 0xFF, hart_id >> 8 & 0xFF, hart_id & 0xFF]
+    data = [0xFE, code >> 8 & 0xFF, code & 0xFF, 5, 7, 1, 1, 0x08, 0,
+            hart_id >> 16 & 0xFF, hart_id >> 8 & 0xFF, hart_id & 0xFF,
+            5, 4, 0, 0, 0, 0, code >> 8 & 0xFF, 0, code >> 8 & 0xFF, 1]      # HART 7: 22 bytes
     frame = [0x06, 0x80, 0x00, len(data) + 2, 0x00, 0x00] + data
     chk = 0
     for b in frame:

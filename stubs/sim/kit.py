@@ -117,6 +117,7 @@ def load_modules():
             continue
         spec = importlib.util.spec_from_file_location("sim_" + name, path)
         module = importlib.util.module_from_spec(spec)
+        sys.modules[spec.name] = module                  # modules may read each other's memory
         spec.loader.exec_module(module)
         handlers.append(module.handle)
     return handlers
