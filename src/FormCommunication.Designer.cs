@@ -438,7 +438,10 @@ namespace MineTra
 			RS485_Port.DataReceived += new SerialDataReceivedEventHandler(Serialport_DataReceived_RS485);
 			if (Type.GetType("Mono.Runtime") != null)
 			{
-				new System.Threading.Thread(PollDataReceived) { IsBackground = true }.Start();
+				Timer poll = new Timer { Interval = 10 };
+				int[] waiting = new int[4];
+				poll.Tick += (sender, e) => PollDataReceived(waiting);
+				poll.Start();
 			}
 			if (defaultInstance == null)
 			{
@@ -449,18 +452,14 @@ namespace MineTra
 		// Mono never raises DataReceived (and its ReadExisting waits for a byte when none is there,
 		// hence the BytesToRead tests before it): this poll raises the handlers as .NET does, when new
 		// bytes have come and the bytes waiting reach the ReceivedBytesThreshold the Open methods set
-		// (repeated here).
-		private void PollDataReceived()
+		// (repeated here). It runs on this form's thread: Mono's timers, which the handlers start and
+		// stop, may not be touched from another thread.
+		private void PollDataReceived(int[] waiting)
 		{
-			int[] waiting = new int[4];
-			while (true)
-			{
-				System.Threading.Thread.Sleep(10);
-				PollPort(Serialport, 12, ref waiting[0], Serialport_DataReceived);
-				PollPort(C220Port, 1, ref waiting[1], Serialport_DataReceived_C220);
-				PollPort(RS232_9600Port, 1, ref waiting[2], Serialport_DataReceived_RS232_9600);
-				PollPort(RS485_Port, 1, ref waiting[3], Serialport_DataReceived_RS485);
-			}
+			PollPort(Serialport, 12, ref waiting[0], Serialport_DataReceived);
+			PollPort(C220Port, 1, ref waiting[1], Serialport_DataReceived_C220);
+			PollPort(RS232_9600Port, 1, ref waiting[2], Serialport_DataReceived_RS232_9600);
+			PollPort(RS485_Port, 1, ref waiting[3], Serialport_DataReceived_RS485);
 		}
 
 		// Mono does not implement ReceivedBytesThreshold (the poll above applies it there).
