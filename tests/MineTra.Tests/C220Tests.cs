@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -36,7 +37,13 @@ namespace MineTra.Tests
 			return invoker;
 		}
 
-		private static T OnUi<T>(Func<T> f) => (T)Ui.Invoke(f);
+		// The kit worker may already live on another test class's UI thread: its forms and timers are
+		// then used on that thread.
+		private static T OnUi<T>(Func<T> f)
+		{
+			Control owner = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x is FormCommunication) ?? Ui;
+			return (T)owner.Invoke(f);
+		}
 
 		private static void Do(Action a) => OnUi(() => { a(); return true; });
 
