@@ -17,7 +17,7 @@ namespace MineTra.Tests
 	/// </summary>
 	public class C220Tests
 	{
-		private static readonly Control Ui = StartUiThread();
+		private static readonly Lazy<Control> Ui = new Lazy<Control>(StartUiThread);
 
 		private static Control StartUiThread()
 		{
@@ -38,10 +38,10 @@ namespace MineTra.Tests
 		}
 
 		// The kit worker may already live on another test class's UI thread: its forms and timers are
-		// then used on that thread.
+		// then used on that thread, and no second UI thread is started.
 		private static T OnUi<T>(Func<T> f)
 		{
-			Control owner = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x is FormCommunication) ?? Ui;
+			Control owner = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x is FormCommunication) ?? Ui.Value;
 			return (T)owner.Invoke(f);
 		}
 
