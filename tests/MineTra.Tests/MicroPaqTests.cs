@@ -12,7 +12,7 @@ namespace MineTra.Tests
     /// <summary>
     /// The 201 / MicroPAQ jobs against the stand-in stubs/sim/micropaq.py (run inside stubs/with-device).
     /// </summary>
-    public class MicroPaqTests
+    public class MicroPaqTests : IClassFixture<MicroPaqTests.Closing>
     {
         public MicroPaqTests()
         {
@@ -26,9 +26,21 @@ namespace MineTra.Tests
         {
             Module1.ComPortNameText = Environment.GetEnvironmentVariable("MINETRA_SIM_PORT");
             if (Module1.BaudrateGlobal == 0) Module1.BaudrateGlobal = 9600;
-            // The program's start: the main window finds the kit (FormCommunication) before 201 Soft opens.
-            FormConfiSoft.Default.Show();
+            // The program's start: the main window starts the kit worker, which finds the kit
+            // before 201 Soft opens.
+            FormCommunication.Default.Show();
+            FormCommunication.Default.Hide();
             Pump(() => false, 3000);
+        }
+
+        /// <summary>201 Soft is closed after the tests, as the user leaves it.</summary>
+        public sealed class Closing : IDisposable
+        {
+            public void Dispose()
+            {
+                FormMicroPAQSoft.Default.Close();
+                Application.DoEvents();
+            }
         }
 
         /// <summary>Runs the message loop (the WinForms timers) until done or 15 s.</summary>
