@@ -16,14 +16,20 @@ namespace MineTra.Tests
     {
         public MicroPaqTests()
         {
-            string file = Environment.GetEnvironmentVariable("MINETRA_SIM_DEVICE_FILE");
-            if (!string.IsNullOrEmpty(file)) File.WriteAllText(file, "MICROPAQ");
+            PlugMicroPaq();
             // What FormConfiSoft hands over from the program's unit option.
             MineTra.Properties.Settings.Default.CurrentTemperatureUnit = "°C";
         }
 
+        static void PlugMicroPaq()
+        {
+            string file = Environment.GetEnvironmentVariable("MINETRA_SIM_DEVICE_FILE");
+            if (!string.IsNullOrEmpty(file)) File.WriteAllText(file, "MICROPAQ");
+        }
+
         static MicroPaqTests()
         {
+            PlugMicroPaq();
             Module1.ComPortNameText = Environment.GetEnvironmentVariable("MINETRA_SIM_PORT");
             if (Module1.BaudrateGlobal == 0) Module1.BaudrateGlobal = 9600;
             // The program's start: the main window starts the kit worker, which finds the kit
