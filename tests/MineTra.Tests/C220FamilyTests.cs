@@ -149,6 +149,24 @@ namespace MineTra.Tests
             }
         }
 
+        [Fact]
+        public void Monitoring220ShowsTheLiveValuesOfTheUserLog()
+        {
+            Connect();
+            var transmitter = new Transmitter220("C520");
+            FormMonitoring220 form = OnUi(() => { var f = new FormMonitoring220(transmitter); f.Show(); return f; });
+            try
+            {
+                Assert.True(WaitFor(() => form.TextBoxInputSignalsCh1.Text != "" && form.TextBoxCurrentLoop.Text != "", 20),
+                    "ch1 [" + OnUi(() => form.TextBoxInputSignalsCh1.Text) + "] log [" + OnUi(() => FormParameter.Default.TextBoxLogFiled_2.Text) + "]");
+                Assert.True(decimal.Parse(OnUi(() => form.TextBoxCurrentLoop.Text)) >= 3.5m);
+            }
+            finally
+            {
+                Do(() => form.Close());
+            }
+        }
+
         static List<Bitmap> Print(TransmitterBase transmitter)
         {
             MethodInfo onPage = typeof(Transmitter220).GetMethod("OnPrintProtocolPage", BindingFlags.NonPublic | BindingFlags.Instance);
