@@ -1,0 +1,145 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using MineTra;
+using Microsoft.Win32;
+using Xunit;
+
+namespace MineTra.Tests
+{
+    /// <summary>
+    /// The 201 factory calibration (FormFacoryCalibrationMicroPAQ's automatic run) against the
+    /// stand-ins: the 201 (stubs/sim/micropaq.py), the Fluke calibrator and the multimeter
+    /// (stubs/sim/calibrators.py, stubs/Agilent). Run inside stubs/with-device.
+    /// </summary>
+    public class FactoryCalibrationTests
+    {
+        private static readonly string DeviceFile = Environment.GetEnvironmentVariable("MINETRA_SIM_DEVICE_FILE");
+
+        /// <summary>What StartCalibration201 leaves set up: kit port, calibrator port, 34410 meter.</summary>
+        private static FormFacoryCalibrationMicroPAQ Prepare()
+        {
+            File.WriteAllText(DeviceFile, "MICROPAQ");
+            string port = Environment.GetEnvironmentVariable("MINETRA_SIM_PORT");
+            Module1.ComPortNameText = port;
+            if (Module1.BaudrateGlobal == 0) Module1.BaudrateGlobal = 9600;
+            Registry.SetValue(FormCalibration520.Default.RegisterParameters, "CurrentUSBName", "UsbDevice1");
+            ModuleDravaZo.ReadRegister();
+            Registry.SetValue(ModuleDravaZo.RegisterPath, "MyComPort", port);
+            StartCalibration201.Default.RadioButtonAgilent33410.Checked = true;
+            ReadDevice();
+            FormFacoryCalibrationMicroPAQ form = FormFacoryCalibrationMicroPAQ.Default;
+            form.Show();
+            FormAgilent.Default.SelfTest();
+            FormAgilent.Default.GetDCVStart(null, EventArgs.Empty);
+            return form;
+        }
+
+        /// <summary>Reads the whole 201 (its type and its memory) through FormCalibration.</summary>
+        private static void ReadDevice()
+        {
+            FormCalibration.Default.ButtonRead_Click(null, EventArgs.Empty);
+            var watch = Stopwatch.StartNew();
+            while (Module1.CommandStatus != "DONE" && Module1.CommandStatus != "ERROR" && watch.ElapsedMilliseconds < 15000)
+            {
+                Application.DoEvents();
+                Thread.Sleep(5);
+            }
+            Assert.Equal("DONE", Module1.CommandStatus);
+        }
+
+        /// <summary>
+        /// Runs the message loop (the calibration's timers) until the run stops or time is up. The
+        /// warming up samples every 5 ms instead of every 10 s; while the 201 is not busy, the
+        /// measurement's settling ticks come every millisecond.
+        /// </summary>
+        private static void Run(FormFacoryCalibrationMicroPAQ form, int seconds)
+        {
+            var watch = Stopwatch.StartNew();
+            for (int i = 0; watch.Elapsed.TotalSeconds < seconds && form.TimerCalibrationMode != FormFacoryCalibrationMicroPAQ.CalibrationStop
+                   && form.TimerCalibrationMode != FormFacoryCalibrationMicroPAQ.CalibrationErrorHandler; i++)
+            {
+                Application.DoEvents();
+                if (form.TimerWarmingUp.Enabled && i % 5 == 0) form.TimerWarmingUp_Tick(null, EventArgs.Empty);
+                if (form.TimerOneMeasure.Enabled && form.TextBoxStatus.Text == "READY") form.TimerOneMeasure_Tick(null, EventArgs.Empty);
+                Thread.Sleep(1);
+            }
+            watch.Restart();
+            while (form.TimerCalibration.Enabled && watch.ElapsedMilliseconds < 1000)
+            {
+                Application.DoEvents();
+                Thread.Sleep(5);
+            }
+        }
+
+        [Fact]
+        public void AutomaticCalibrationWritesTheMeasuredTableToTheDevice()
+        {
+            FormFacoryCalibrationMicroPAQ form = Prepare();
+            form.ButtonStartCalibration_Click(null, EventArgs.Empty);
+            Run(form, 600);
+            Assert.True(form.LabelMeasuringStatus.Text == "READY", "stopped in " + form.TimerCalibrationMode + " error " + form.TextBoxErrorCode.Text + " at " + form.LabelNumber.Text
+                + ": " + form.TextBoxLowerRange.Text + " " + form.TextBoxUpperRange.Text + " " + form.TextBoxUpperRangeLin.Text + " " + form.LabelFinallyResult.Text + " " + form.TextBoxRTDLow.Text + " " + form.TextBoxRTDHigh.Text + " " + FormCalibrationControl.Default.RichTextBoxInfo.Text);
+            Assert.False(FormCalibrationError.Default.Visible);
+
+            // Read the device memory back: the table there is the one measured.
+            ModuleDravaZo.PcMeasureArray[1, 1, 2].LowCurrent = 0;
+            ReadDevice();
+            for (int r = 1; r <= 5; r++)
+            {
+                ModuleDravaZo.CalibrationDataDef measured = ModuleDravaZo.MeasureArray[r, 1, 2];
+                Assert.InRange(measured.LowCurrent, 3900, 4200);
+                Assert.InRange(measured.HighCurrent, 19800, 20200);
+                Assert.Equal(measured.LowCurrent, ModuleDravaZo.PcMeasureArray[r, 1, 2].LowCurrent);
+                Assert.Equal(measured.HighCurrent, ModuleDravaZo.PcMeasureArray[r, 1, 2].HighCurrent);
+            }
+            Assert.Equal(ModuleDravaZo.MeasureArray[6, 1, 1].HighCurrent, ModuleDravaZo.PcMeasureArray[6, 1, 1].HighCurrent);
+        }
+
+        [Fact]
+        public void MeterNotAnsweringStopsTheCalibrationWithTheErrorForm()
+        {
+            string off = Path.Combine(Path.GetDirectoryName(DeviceFile), "dmm.off");
+            FormFacoryCalibrationMicroPAQ form = Prepare();
+            System.Windows.Forms.Timer answer = AnswerMessageBoxes();
+            try
+            {
+                // The meter stops answering once the run has started.
+                File.WriteAllText(off, "");
+                Thread.Sleep(200);
+                form.ButtonStartCalibration_Click(null, EventArgs.Empty);
+                Run(form, 120);
+                Assert.Equal(FormFacoryCalibrationMicroPAQ.CalibrationErrorHandler, form.TimerCalibrationMode);
+                Assert.True(FormCalibrationError.Default.Visible);
+                Assert.Equal(FormFacoryCalibrationMicroPAQ.ZERO_RESULT.ToString(), form.TextBoxErrorCode.Text);
+            }
+            finally
+            {
+                answer.Stop();
+                File.Delete(off);
+                FormCalibrationError.Default.Close();
+            }
+        }
+
+        /// <summary>Closes the message boxes FormAgilent shows when no meter answers.</summary>
+        private static System.Windows.Forms.Timer AnswerMessageBoxes()
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (f.Modal)
+                    {
+                        f.DialogResult = DialogResult.OK;
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+    }
+}
