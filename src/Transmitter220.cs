@@ -1009,9 +1009,9 @@ namespace MineTra
                     printLine = printLine + ModuleC220Globals.UserConfigurationReadWrite.Channel1.Output + "\n";
                 }
 
-                // Unlike channel 2 below, this has no null check, so printing with Channel1 null
-                // throws here. The same holds for the later Channel1.Input reads.
-                test = ModuleC220Globals.UserConfigurationReadWrite.Channel1.Name.ToString();
+                // As for channel 2 below, an empty channel 1 prints as no sensor, and the range
+                // is then printed as a temperature.
+                test = Channel1 == null ? "" : ModuleC220Globals.UserConfigurationReadWrite.Channel1.Name.ToString();
                 if (test.StartsWith("T/C"))
                 {
                     // Thermocouple, voltage and voltage-output custom sensors are forced to 2
@@ -1169,7 +1169,7 @@ namespace MineTra
                 // Range values are printed raw in the sensor's own unit when channel 1 is an Other
                 // input, and otherwise converted from kelvin. Only channel 1 decides which, even
                 // when the output function uses channel 2.
-                if (ModuleC220Globals.UserConfigurationReadWrite.Channel1.Input == InputType.Other)
+                if (ModuleC220Globals.UserConfigurationReadWrite.Channel1?.Input == InputType.Other)
                 {
                     start = ModuleC220Globals.UserConfigurationReadWrite.RangeLower.ToString();
                     end = ModuleC220Globals.UserConfigurationReadWrite.RangeUpper.ToString();
@@ -1488,7 +1488,7 @@ namespace MineTra
                 e.Graphics.DrawString(printLine, regularFont, Brushes.Black, x + 120, yLogo + 580);
                 e.Graphics.DrawString("Calibration protocol", titelFont, Brushes.Black, x + 0, yLogo + 620);
 
-                if (ModuleC220Globals.UserConfigurationReadWrite.Channel1.Input == InputType.Other)
+                if (ModuleC220Globals.UserConfigurationReadWrite.Channel1?.Input == InputType.Other)
                 {
                     e.Graphics.DrawString("Input (" + ModuleC220Globals.UserConfigurationReadWrite.Channel1.MaxLimit.Unit.ToString() + ")", regularFont,
                     Brushes.Black, new RectangleF(x, yLogo + 640, 100, 200), right);
@@ -1520,7 +1520,7 @@ namespace MineTra
                     // With RangeLower 223.15 K and a span of 400, row 3 is 223.15 + 400 * 3 / 8 =
                     // 373.15 K.
                     decimal calculateValueIn = RangeLower + (hopTryck * (decimal)countUt / 8);
-                    if (ModuleC220Globals.UserConfigurationReadWrite.Channel1.Input == InputType.Other)
+                    if (ModuleC220Globals.UserConfigurationReadWrite.Channel1?.Input == InputType.Other)
                     {
                         printLine = calculateValueIn.ToString(formatTest, chosenTemperatureUnit);
                     }

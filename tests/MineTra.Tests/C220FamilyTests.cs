@@ -167,6 +167,15 @@ namespace MineTra.Tests
             }
         }
 
+        [Fact]
+        public void PrintsAProtocolWithNoSensorOnChannel1()
+        {
+            var transmitter = new Transmitter220("C520");
+            transmitter.Channel1 = null;
+            transmitter.SetSensorType_ch2((int)SensorNumber220.PT100_385_NO);
+            Assert.Single(Print(transmitter));
+        }
+
         static List<Bitmap> Print(TransmitterBase transmitter)
         {
             MethodInfo onPage = typeof(Transmitter220).GetMethod("OnPrintProtocolPage", BindingFlags.NonPublic | BindingFlags.Instance);
