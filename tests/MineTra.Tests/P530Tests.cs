@@ -209,7 +209,8 @@ namespace MineTra.Tests
         public void ProtocolOfReadDevicesPrintsOnePage()
         {
             // As the main window sets them when it opens a project.
-            MineTra.Properties.Settings.Default.CurrentTemperatureUnit = "°C";
+            if (string.IsNullOrEmpty(MineTra.Properties.Settings.Default.CurrentTemperatureUnit))
+                MineTra.Properties.Settings.Default.CurrentTemperatureUnit = "°C";
             Module1.transmitterName = "C/R530";
             Play("530");
             TransmitterBase t530 = Read530();
