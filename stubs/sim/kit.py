@@ -19,9 +19,10 @@ stderr. Modules keep their own device memory.
 
 Kit part: the program writes "\\r" + command + "\\n" with WriteLine, so each kit command ends in
 "\\n\\n". "Symeza USB On" and "Device connected ?" are answered with the 10-character name of the
-device played ("USB       " for the kit alone), "VER.CONF  " with the kit version; the USB
-monitor start, ESC and "OFF USB" get no answer. An answer is followed by "\\n\\n", 12 bytes in
-all, the receive threshold the program sets.
+device played ("USB       " for the kit alone; "NONE      " when first asked after "OFF USB"),
+"VER.CONF  " with the kit version; the USB monitor start, ESC and "OFF USB" get no answer. An
+answer is followed by "\\n\\n", 12 bytes in all, the receive threshold the program sets. While
+the kit is in its firmware monitor (sim.kit_monitor) stubs/sim/monitor.py answers instead.
 
 Usage: kit.py READY_FILE  (writes the pty's slave path into READY_FILE once it is open)
 """
@@ -55,6 +56,7 @@ class Sim:
         self.kit_version = KIT_VERSION
         self.baud = 0
         self.dropped = bytearray()
+        self.link_off = False
 
     def refresh(self):
         try:
@@ -86,18 +88,21 @@ def kit_answer(text):
 
 def handle(buf, sim):
     """The kit's own commands: "\\r" + command + "\\n\\n"."""
-    if not buf.startswith(b"\r"):
+    if not buf.startswith(b"\r") or getattr(sim, "kit_monitor", False):   # in its monitor: monitor.py
         return None
     end = buf.find(b"\n\n")
     if end < 0:
         return None
     cmd = bytes(buf[1:end])
     if cmd in (b"Symeza USB On", b"Device connected ?\t"):
-        reply = kit_answer(KIT_NAMES.get(sim.name, sim.name))
+        name = KIT_NAMES.get(sim.name, sim.name)
+        reply = kit_answer("NONE" if name == "USB" and getattr(sim, "link_off", False) else name)
+        sim.link_off = False
     elif cmd == b"VER.CONF  ":
         reply = kit_answer(sim.kit_version)
     elif cmd in (b"\x1b", b"OFF USB") or MONITOR_START.match(cmd):
         reply = b""
+        sim.link_off = sim.link_off or cmd == b"OFF USB"   # asked next, the kit alone says NONE
     else:
         return None
     del buf[:end + 2]
@@ -113,6 +118,7 @@ def load_modules():
             continue
         spec = importlib.util.spec_from_file_location("sim_" + name, path)
         module = importlib.util.module_from_spec(spec)
+        sys.modules[spec.name] = module                  # modules may read each other's memory
         spec.loader.exec_module(module)
         handlers.append(module.handle)
     return handlers
