@@ -148,6 +148,42 @@ namespace MineTra.Tests
             Assert.Equal(135m, Convert.ToDecimal(back.Rows[27][1]));
         }
 
+        private static T Control<T>(Form form, string name) where T : Control
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+        }
+
+        [Fact]
+        public void TableEnteredInThe530FormGoesOutWithItsConfiguration()
+        {
+            if (string.IsNullOrEmpty(MineTra.Properties.Settings.Default.CurrentTemperatureUnit))
+                MineTra.Properties.Settings.Default.CurrentTemperatureUnit = "°C";
+            using (var form = new Form_530(new Transmitter_530("C/R530")))
+            {
+                form.Show();
+                Control<ComboBox>(form, "comboBoxSensors").SelectedIndex = 20; // Lin table; Resistance
+                Control<CheckBox>(form, "checkBoxLinearize").Checked = true;
+                Control<TabControl>(form, "TabControl").SelectedTab = Control<TabPage>(form, "TabLinearization");
+                Application.DoEvents();
+                var grid = (DataTable)Control<DataGridView>(form, "DataGridViewCustomTab").DataSource;
+                grid.Rows.Add("100", "0");
+                grid.Rows.Add("138.5", "100");
+                grid.Rows.Add("175.86", "200");
+                form.GetType().GetMethod("buttonSaveTabel_Click", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(form, new object[] { null, EventArgs.Empty });
+                Control<TextBox>(form, "TextBoxLowerRange").Text = "10";
+                Control<TextBox>(form, "TextBoxRangeUpper").Text = "150";
+                form.ValidateChildren(); // each limit is taken in on its own pass; the next one sees both
+                Assert.True(form.ValidateChildren());
+
+                var transmitter = (Transmitter_530)form.Transmitter;
+                Assert.Equal(1, transmitter.My530.CustomTableSwitch);
+                Assert.Equal(203, transmitter.My530.SensorType);
+                Assert.Equal(3, transmitter.My530.MainCustomTabel.MyCustomTabel.Rows.Count);
+                Assert.Equal(423.15f, transmitter.My530.SpanHiFloat, 2);
+            }
+        }
+
         [Fact]
         public void ReadHistoryOf530ReturnsTheConfigurationBeforeTheLastWrite()
         {
