@@ -40,6 +40,7 @@ PREFIXES = (b"*CLS", b"OUT ", b"REMOTE", b"ISO_MEAS", b"LOOP_POWER", b"*IDN?", b
 
 
 _found = []
+_seen = {}
 
 
 def _micropaq():
@@ -72,7 +73,11 @@ def loop_current():
     mp = _micropaq()
     if mp is None or not mp["registers"]:
         return 4.0 + ZERO_ERROR
-    form = "SPI" if "SPI" in mp["registers"] else "RS485"
+    for name, value in mp["registers"].items():   # the form written last is the live one
+        if _seen.get(name) != value:
+            _seen[name] = value
+            _seen["live"] = name
+    form = _seen.get("live", "SPI")
     try:
         regs = bytes.fromhex(mp["registers"][form][:22])
     except ValueError:

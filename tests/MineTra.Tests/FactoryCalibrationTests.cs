@@ -123,6 +123,32 @@ namespace MineTra.Tests
             }
         }
 
+        [Fact]
+        public void AutoCheckFindsTheOutputFollowingTheCalibrator()
+        {
+            Prepare();
+            Registry.SetValue(FormCalibration520.Default.RegisterParameters, "RtdSimulatorPort", Environment.GetEnvironmentVariable("MINETRA_SIM_PORT"));
+            FormAutoCheck check = FormAutoCheck.Default;
+            check.Show();
+            check.ButtonStart_Click(check.ButtonStart, EventArgs.Empty);
+            var watch = Stopwatch.StartNew();
+            while (!check.RichTextBox1.Text.Contains("End ") && watch.Elapsed.TotalSeconds < 120)
+            {
+                Application.DoEvents();
+                Thread.Sleep(5);
+            }
+            // One deviation (°C) per point 0, 25, 50, 75, 100 °C on the "Up" line.
+            string up = Array.Find(check.RichTextBox1.Lines, l => l.StartsWith("Up"));
+            Assert.True(up != null, check.RichTextBox1.Text);
+            string[] values = up.Substring(2).Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
+            Assert.Equal(5, values.Length);
+            foreach (string v in values)
+            {
+                Assert.InRange(double.Parse(v, System.Globalization.CultureInfo.InvariantCulture), -0.1, 0.1);
+            }
+            check.Close();
+        }
+
         /// <summary>Closes the message boxes FormAgilent shows when no meter answers.</summary>
         private static System.Windows.Forms.Timer AnswerMessageBoxes()
         {
