@@ -26,9 +26,12 @@ namespace MineTra.Tests
             Module1.ComPortNameText = port;
             if (Module1.BaudrateGlobal == 0) Module1.BaudrateGlobal = 9600;
             Registry.SetValue(FormCalibration520.Default.RegisterParameters, "CurrentUSBName", "UsbDevice1");
+            Registry.SetValue(FormCalibration520.Default.RegisterParameters, "RtdSimulatorPort", port);
             ModuleDravaZo.ReadRegister();
             Registry.SetValue(ModuleDravaZo.RegisterPath, "MyComPort", port);
             StartCalibration201.Default.RadioButtonAgilent33410.Checked = true;
+            FormFluke525A.Default.Show();
+            FormFluke525A.Default.Hide();
             ReadDevice();
             FormFacoryCalibrationMicroPAQ form = FormFacoryCalibrationMicroPAQ.Default;
             form.Show();
@@ -127,7 +130,6 @@ namespace MineTra.Tests
         public void AutoCheckFindsTheOutputFollowingTheCalibrator()
         {
             Prepare();
-            Registry.SetValue(FormCalibration520.Default.RegisterParameters, "RtdSimulatorPort", Environment.GetEnvironmentVariable("MINETRA_SIM_PORT"));
             FormAutoCheck check = FormAutoCheck.Default;
             check.Show();
             check.ButtonStart_Click(check.ButtonStart, EventArgs.Empty);
@@ -146,7 +148,7 @@ namespace MineTra.Tests
             {
                 Assert.InRange(double.Parse(v, System.Globalization.CultureInfo.InvariantCulture), -0.1, 0.1);
             }
-            check.Close();
+            check.Hide();
         }
 
         /// <summary>Closes the message boxes FormAgilent shows when no meter answers.</summary>
