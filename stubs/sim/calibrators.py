@@ -121,7 +121,7 @@ def _meter():
                     last = text
         except Exception as e:  # keep the meter running; the kit logs nothing for it
             print("sim: dmm %r" % e, file=sys.stderr, flush=True)
-        time.sleep(0.05)
+        time.sleep(0.02)
 
 
 threading.Thread(target=_meter, daemon=True).start()

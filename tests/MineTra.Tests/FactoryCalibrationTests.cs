@@ -55,8 +55,8 @@ namespace MineTra.Tests
 
         /// <summary>
         /// Runs the message loop (the calibration's timers) until the run stops or time is up. The
-        /// warming up samples every 5 ms instead of every 10 s; while the 201 is not busy, the
-        /// measurement's settling ticks come every millisecond.
+        /// warming up samples every 15 ms instead of every 10 s; while the 201 is not busy, the
+        /// measurement's settling ticks come every 3 ms instead of 10 ms.
         /// </summary>
         private static void Run(FormFacoryCalibrationMicroPAQ form, int seconds)
         {
@@ -67,7 +67,7 @@ namespace MineTra.Tests
                 Application.DoEvents();
                 if (form.TimerWarmingUp.Enabled && i % 5 == 0) form.TimerWarmingUp_Tick(null, EventArgs.Empty);
                 if (form.TimerOneMeasure.Enabled && form.TextBoxStatus.Text == "READY") form.TimerOneMeasure_Tick(null, EventArgs.Empty);
-                Thread.Sleep(1);
+                Thread.Sleep(3);
             }
             watch.Restart();
             while (form.TimerCalibration.Enabled && watch.ElapsedMilliseconds < 1000)
