@@ -26,9 +26,12 @@ namespace MineTra.Tests
             Module1.ComPortNameText = port;
             if (Module1.BaudrateGlobal == 0) Module1.BaudrateGlobal = 9600;
             Registry.SetValue(FormCalibration520.Default.RegisterParameters, "CurrentUSBName", "UsbDevice1");
+            Registry.SetValue(FormCalibration520.Default.RegisterParameters, "RtdSimulatorPort", port);
             ModuleDravaZo.ReadRegister();
             Registry.SetValue(ModuleDravaZo.RegisterPath, "MyComPort", port);
             StartCalibration201.Default.RadioButtonAgilent33410.Checked = true;
+            FormFluke525A.Default.Show();
+            FormFluke525A.Default.Hide();
             ReadDevice();
             FormFacoryCalibrationMicroPAQ form = FormFacoryCalibrationMicroPAQ.Default;
             form.Show();
@@ -52,8 +55,8 @@ namespace MineTra.Tests
 
         /// <summary>
         /// Runs the message loop (the calibration's timers) until the run stops or time is up. The
-        /// warming up samples every 5 ms instead of every 10 s; while the 201 is not busy, the
-        /// measurement's settling ticks come every millisecond.
+        /// warming up samples every 15 ms instead of every 10 s; while the 201 is not busy, the
+        /// measurement's settling ticks come every 3 ms instead of 10 ms.
         /// </summary>
         private static void Run(FormFacoryCalibrationMicroPAQ form, int seconds)
         {
@@ -64,7 +67,7 @@ namespace MineTra.Tests
                 Application.DoEvents();
                 if (form.TimerWarmingUp.Enabled && i % 5 == 0) form.TimerWarmingUp_Tick(null, EventArgs.Empty);
                 if (form.TimerOneMeasure.Enabled && form.TextBoxStatus.Text == "READY") form.TimerOneMeasure_Tick(null, EventArgs.Empty);
-                Thread.Sleep(1);
+                Thread.Sleep(3);
             }
             watch.Restart();
             while (form.TimerCalibration.Enabled && watch.ElapsedMilliseconds < 1000)
@@ -121,6 +124,31 @@ namespace MineTra.Tests
                 File.Delete(off);
                 FormCalibrationError.Default.Close();
             }
+        }
+
+        [Fact]
+        public void AutoCheckFindsTheOutputFollowingTheCalibrator()
+        {
+            Prepare();
+            FormAutoCheck check = FormAutoCheck.Default;
+            check.Show();
+            check.ButtonStart_Click(check.ButtonStart, EventArgs.Empty);
+            var watch = Stopwatch.StartNew();
+            while (!check.RichTextBox1.Text.Contains("End ") && watch.Elapsed.TotalSeconds < 120)
+            {
+                Application.DoEvents();
+                Thread.Sleep(5);
+            }
+            // One deviation (°C) per point 0, 25, 50, 75, 100 °C on the "Up" line.
+            string up = Array.Find(check.RichTextBox1.Lines, l => l.StartsWith("Up"));
+            Assert.True(up != null, check.RichTextBox1.Text);
+            string[] values = up.Substring(2).Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
+            Assert.Equal(5, values.Length);
+            foreach (string v in values)
+            {
+                Assert.InRange(double.Parse(v, System.Globalization.CultureInfo.InvariantCulture), -0.1, 0.1);
+            }
+            check.Hide();
         }
 
         /// <summary>Closes the message boxes FormAgilent shows when no meter answers.</summary>
