@@ -9,8 +9,8 @@
 # when empty, else CHECKSUM_ERR), 'G' start the application (no answer; an OPM/IPM then reports
 # the version text of the record at @F7A0 as its program version P9755/P9655).
 # Answer: STX mode 'Z' "00" '<' unit '>' text ETX checksum CR, checksum = sum STX..ETX & 0xFF in hex.
-import gc
 import re
+import sys
 
 STX, ETX = 0x02, 0x03
 PROMPT = {"93": "IMON_1.01.05 USB-CK", "92": "IMON_02.01.05 C220-OPM", "91": "IMON_02.01.05 C220-IPM"}
@@ -41,11 +41,10 @@ def request(u, mode, payload, sim):
     if not u.monitor:
         return b""
     if payload == "G":
-        # The OPM/IPM now run the new version: the C220 memory of stubs/sim/c220.py learns it.
-        c220 = next((o for o in gc.get_objects() if type(o).__name__ == "C220"), None)
+        c220 = sys.modules.get("sim_c220")                  # the OPM/IPM now run the new version
         if u.complete and u.unit != "93" and c220:
             version = bytes(u.flash.get(a, 0) for a in range(VERSION, VERSION + 16)).strip(b"\0")
-            for memory in (c220.work, c220.saved):
+            for memory in (c220._device.work, c220._device.saved):
                 memory["P9755" if u.unit == "92" else "P9655"] = version.decode("latin-1")
         u.monitor = u.address = None
         sim.kit_monitor = sim.kit_monitor and u.unit != "93"
