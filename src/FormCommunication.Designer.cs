@@ -2016,8 +2016,10 @@ namespace MineTra
 
 		public void Button1_Click(object sender, EventArgs e)
 		{
-			StartCalibration201.Default.Show();
-			FormCalibration520.Default.Show();
+			if (Module1.ConnectedDeviceText == "C220X     ") // a C520 on the kit: the 520 station
+				FormCalibration520.Default.Show();
+			else
+				StartCalibration201.Default.Show();
 		}
 
 		public bool OpenAndSendTo_RS232_9600Comport(string Instring, bool Use202)
