@@ -7,7 +7,8 @@ namespace MineTra
 {
     /// <summary>
     /// Setup of the 520 calibration station: which instruments it uses and on which ports, kept
-    /// under FormCalibration520.RegisterParameters, and the file the next HART number is drawn from.
+    /// under FormCalibration520.RegisterParameters, the user and factory files of the product chosen
+    /// on the station (under its own key), and the file the next HART number is drawn from.
     /// </summary>
     public class DialogPasswordSetup : Form
     {
@@ -18,7 +19,9 @@ namespace MineTra
             { "CurrentUSBName", "UsbDevice1" }, { "Fluke_525A", "On" }, { "MeaTest_M612", "Off" },
             { "RtdSimulatorPort", "COM2" }, { "HART_Use_SerialFile", "false" }, { "HART_SerialFile", "" },
         };
-        private readonly TextBox[] values = new TextBox[Settings.GetLength(0)];
+        // The files of the product chosen on the station, kept under its own key (ReadDefaultFiles).
+        private static readonly string[,] ProductFiles = { { "UserFile", null }, { "FactoryFile", null } };
+        private readonly TextBox[] values = new TextBox[Settings.GetLength(0) + ProductFiles.GetLength(0)];
         internal Button ButtonOK;
         internal Button ButtonCancel;
 
@@ -27,8 +30,8 @@ namespace MineTra
             SuspendLayout();
             for (int i = 0; i < values.Length; i++)
             {
-                Controls.Add(new Label { Text = Settings[i, 0], Location = new System.Drawing.Point(12, 15 + 26 * i), Size = new System.Drawing.Size(130, 20) });
-                values[i] = new TextBox { Name = "TextBox_" + Settings[i, 0], Location = new System.Drawing.Point(150, 12 + 26 * i), Size = new System.Drawing.Size(220, 20) };
+                Controls.Add(new Label { Text = SettingName(i), Location = new System.Drawing.Point(12, 15 + 26 * i), Size = new System.Drawing.Size(130, 20) });
+                values[i] = new TextBox { Name = "TextBox_" + SettingName(i), Location = new System.Drawing.Point(150, 12 + 26 * i), Size = new System.Drawing.Size(220, 20) };
                 Controls.Add(values[i]);
             }
             ButtonOK = new Button { Text = "OK", Location = new System.Drawing.Point(214, 20 + 26 * values.Length), Size = new System.Drawing.Size(75, 23) };
@@ -62,17 +65,45 @@ namespace MineTra
             get { return FormCalibration520.Default.RegisterParameters; }
         }
 
+        private static string Product
+        {
+            get { return FormCalibration520.Default.ComboBoxProductSelect.SelectedIndex < 0 ? null : FormCalibration520.Default.ComboBoxProductSelect.Text; }
+        }
+
+        private static bool IsProductFile(int i)
+        {
+            return i >= Settings.GetLength(0);
+        }
+
+        private static string SettingName(int i)
+        {
+            return IsProductFile(i) ? ProductFiles[i - Settings.GetLength(0), 0] : Settings[i, 0];
+        }
+
+        // A setting's key: the station's, or for the files the chosen product's (null: none chosen).
+        private static string KeyOf(int i)
+        {
+            return !IsProductFile(i) ? RegisterPath : Product == null ? null : RegisterPath + Product;
+        }
+
         public void DialogPasswordSetup_Load(object sender, EventArgs e)
         {
             for (int i = 0; i < values.Length; i++)
-                values[i].Text = (string)Registry.GetValue(RegisterPath, Settings[i, 0], null) ?? Settings[i, 1];
+            {
+                string first = !IsProductFile(i) ? Settings[i, 1] : Path.Combine(SingleInstance.TemProIIPath, SettingName(i) == "UserFile" ? "ICT.CAL" : "FACTORY.CAL");
+                values[i].Enabled = KeyOf(i) != null;
+                values[i].Text = KeyOf(i) == null ? "" : (string)Registry.GetValue(KeyOf(i), SettingName(i), null) ?? first;
+            }
         }
 
         public void ButtonOK_Click(object sender, EventArgs e)
         {
             for (int i = 0; i < values.Length; i++)
-                Registry.SetValue(RegisterPath, Settings[i, 0], values[i].Text);
+                if (KeyOf(i) != null)
+                    Registry.SetValue(KeyOf(i), SettingName(i), values[i].Text);
             Registry.SetValue(RegisterPath, "Init", "true");
+            if (Product != null)
+                FormCalibration520.Default.ComboBoxProductSelect_SelectedIndexChanged(FormCalibration520.Default.ComboBoxProductSelect, EventArgs.Empty);
             DialogResult = DialogResult.OK;
         }
 
