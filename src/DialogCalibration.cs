@@ -792,7 +792,7 @@ namespace MineTra
                 // HART number counts as already assigned only when it is nonzero and its low 24
                 // bits are not all ones; 0 or 0xFFFFFF in the low 24 bits means unassigned, so the
                 // number file is used only then.
-                if ((double)(int)ModuleFactory.PC_P0605.Value != 0 && (Convert.ToInt32(ModuleFactory.PC_P0605.Value) & 0xFFFFFF) != 0xFFFFFF)
+                if (Convert.ToInt64(ModuleFactory.PC_P0605.Value) != 0 && (Convert.ToInt64(ModuleFactory.PC_P0605.Value) & 0xFFFFFF) != 0xFFFFFF)
                 {
                     FormParameter.Default.UseHartFileNumber = false;
                 }
@@ -827,7 +827,7 @@ namespace MineTra
                         // Same unassigned test as in the file check above: a device value of 0 or
                         // with low 24 bits 0xFFFFFF gets the stored number, any other value is
                         // kept and locked.
-                        if ((double)(int)ModuleFactory.PC_P0605.Value == 0 || (Convert.ToInt32(ModuleFactory.PC_P0605.Value) & 0xFFFFFF) == 0xFFFFFF)
+                        if (Convert.ToInt64(ModuleFactory.PC_P0605.Value) == 0 || (Convert.ToInt64(ModuleFactory.PC_P0605.Value) & 0xFFFFFF) == 0xFFFFFF)
                         {
                             // check if zero
                             UpdateHARTSerialNumber = true;
@@ -875,7 +875,7 @@ namespace MineTra
                     }
                 }
             }
-            else if ((double)(int)ModuleFactory.PC_P0605.Value == 0 || (Convert.ToInt32(ModuleFactory.PC_P0605.Value) & 0xFFFFFF) == 0xFFFFFF)
+            else if (Convert.ToInt64(ModuleFactory.PC_P0605.Value) == 0 || (Convert.ToInt64(ModuleFactory.PC_P0605.Value) & 0xFFFFFF) == 0xFFFFFF)
             {
                 UpdateHARTSerialNumber = true;
                 TextBox_PC_0605.Enabled = false;
@@ -1061,7 +1061,7 @@ namespace MineTra
                 TextBox_0005.Text = TextBox_PC_0005.Text;
                 // "<- All" copies the HART number only while the device value is unassigned (0 or
                 // low 24 bits 0xFFFFFF), so an assigned number is never overwritten.
-                if ((int)ModuleFactory.PC_P0605.Value == 0 || (Convert.ToInt32(ModuleFactory.PC_P0605.Value) & 0xFFFFFF) == 0xFFFFFF)
+                if (Convert.ToInt64(ModuleFactory.PC_P0605.Value) == 0 || (Convert.ToInt64(ModuleFactory.PC_P0605.Value) & 0xFFFFFF) == 0xFFFFFF)
                 {
                     MyHart.Value = uint.Parse(TextBox_PC_0605.Text);
                     TextBox_0605.Text = MyHart.StringValue;
