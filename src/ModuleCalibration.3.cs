@@ -35,8 +35,8 @@ namespace MineTra
         }
 
         /// <summary>
-        /// Moves the calibration manager one step on from a waiting state. CurrentReadyOPM maps to
-        /// itself, and the ack-wait and Finish states stay unchanged. Any state not listed is
+        /// Moves the calibration manager one step on from a waiting state. The ack-wait and Finish
+        /// states stay unchanged. Any state not listed is
         /// treated as a call at the wrong time and goes to ErrorNextState, so a new state must be
         /// added here before this method is called in it.
         /// </summary>
@@ -50,7 +50,7 @@ namespace MineTra
                 case Calibration520ManagerStates.CurrentWaitReadyOPM:
                     StatusCalibration520Manager = Calibration520ManagerStates.IPMStartCalibration;
                     break;
-                case Calibration520ManagerStates.CurrentReadyOPM:
+                case Calibration520ManagerStates.CurrentWaitResetCurrentRegister:
                     StatusCalibration520Manager = Calibration520ManagerStates.CurrentReadyOPM;
                     break;
                 case Calibration520ManagerStates.CurrentWaitStartCheckLow:
@@ -59,7 +59,7 @@ namespace MineTra
                 case Calibration520ManagerStates.CurrentWaitStartCheckHigh:
                     StatusCalibration520Manager = Calibration520ManagerStates.CurrentControlHigh;
                     break;
-                case Calibration520ManagerStates.CurrentControlHigh:
+                case Calibration520ManagerStates.IPMWaitLowVoltageConnect:
                     StatusCalibration520Manager = Calibration520ManagerStates.IPMLowVoltageStart;
                     break;
                 // Clears the read-all flag before the update step, so that step does not see the

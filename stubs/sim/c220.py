@@ -116,3 +116,36 @@ def handle(buf, sim):
     if not m or int(m.group(4), 16) != sum(map(ord, frame[:-2])) & 0xFF:
         return _device.nak(frame[1:2] or "2")
     return _device.request(m.group(1), m.group(2), m.group(3))
+
+
+# --- 520 station: the OPM's loop current (station helper's block) ---------------------------------
+# The loop current follows the OPM's DAC word: P0418 when it holds one, else (P0418 = FFFFFFFF)
+# the calibration word last changed, P0417 (4 mA) or P0416 (20 mA). One DAC step is 4 mA / 2736,
+# with a gain and zero error of this OPM's own that the calibration has to take out. The multimeter
+# over the station's 100 ohm shunt reads it: its volts go to the file "dmm" beside
+# MINETRA_SIM_DEVICE_FILE (see stubs/sim/calibrators.py, stubs/Agilent/Instrument.cs).
+_loop = {"word": "P0417", "P0416": None, "P0417": None}
+
+
+def _loop_current(sim):
+    for pid in ("P0416", "P0417"):
+        if _loop[pid] is not None and _device.work[pid] != _loop[pid]:
+            _loop["word"] = pid
+        _loop[pid] = _device.work[pid]
+    word = _device.work["P0418"]
+    if word == 0xFFFFFFFF:
+        word = _device.work[_loop["word"]]
+    ma = word * 4.0 / 2736 * 0.9985 + 0.012
+    if sim.device_file:
+        with open(os.path.join(os.path.dirname(sim.device_file), "dmm"), "w") as f:
+            f.write("%.6f\n" % (ma * 0.1))
+
+
+_c220_handle = handle
+
+
+def handle(buf, sim):
+    reply = _c220_handle(buf, sim)
+    if reply and str(sim.device).startswith("C220"):
+        _loop_current(sim)
+    return reply
