@@ -55,14 +55,21 @@ namespace MineTra.Tests
 
 		/// <summary>
 		/// The kit finds the C520, then the kit window's Calibration button opens the station (set up
-		/// before: the multimeter is not used, the HART port is the stand-in's).
+		/// before: the 34410A multimeter, the HART port of the stand-in, an empty user file).
 		/// </summary>
 		private static void OpenStation()
 		{
 			File.WriteAllText(Environment.GetEnvironmentVariable("MINETRA_SIM_DEVICE_FILE"), "C220X\n");
 			string key = Station.RegisterParameters;
 			Registry.SetValue(key, "Init", "true");
-			Registry.SetValue(key, "Martel", "On");
+			Registry.SetValue(key, "Martel", "Off");
+			Registry.SetValue(key, "34405A", "Off");
+			Registry.SetValue(key, "CurrentUSBName", "UsbDevice1");
+			Registry.SetValue(key, "Fluke_525A", "On");
+			Registry.SetValue(key, "PC_P0605", "5");
+			string userFile = Path.Combine(Path.GetDirectoryName(Environment.GetEnvironmentVariable("MINETRA_SIM_DEVICE_FILE")), "ICT.CAL");
+			File.WriteAllText(userFile, "");
+			Registry.SetValue(key + "70C5200010", "UserFile", userFile);
 			Registry.SetValue(key, "HartPort", Environment.GetEnvironmentVariable("MINETRA_HART_PORT"));
 			Do(() =>
 			{
@@ -116,6 +123,28 @@ namespace MineTra.Tests
 			Assert.True(WaitFor(() => ModuleC220Globals.ParameterStatus == 3));
 			Assert.Equal(100000u, OnUi(() => Convert.ToUInt32(ModuleUser.PC_P0510.Value)));
 			Assert.True(OnUi(() => Station.ButtonStart.Enabled && Station.ButtonHartTest.Enabled));
+		}
+
+		[Fact]
+		public void AutomaticCalibrationTrimsTheLoopCurrentAndAsksForTheVoltage()
+		{
+			OpenStation();
+			Do(() =>
+			{
+				Station.ComboBoxProductSelect.SelectedIndex = 0;
+				Station.TextBoxDeviceVersion.Text = "01.02.00";
+				Station.TextBoxDeviceSerialNumber.Text = "SN0001";
+				Station.TextBoxDeviceVONumber.Text = "VO1";
+				Station.ButtonStart_Click(null, EventArgs.Empty);
+			});
+			Assert.True(WaitFor(() => Station.TextBoxStatusCalibration.Text == "CONNECT VOLTAGE", 180), OnUi(() => Station.RichTextBoxAutoCalibration_520.Text));
+			string log = OnUi(() => Station.RichTextBoxAutoCalibration_520.Text);
+			Assert.Contains("Checked 4mA current = 4000", log);
+			Assert.Contains("Checked 20mA current = 200", log);
+			Assert.Equal("70C5200010", OnUi(() => ModuleFactory.PC_P0002.StringValue.Trim()));
+			// Nobody connects the voltage: the manager's watchdog ends the run.
+			Assert.True(WaitFor(() => !Station.TimerCalibrationManager.Enabled, 90));
+			Assert.Equal("ERROR: TIMEOUT MANAGER", OnUi(() => Station.TextBoxStatusCalibration.Text));
 		}
 
 		[Fact]
