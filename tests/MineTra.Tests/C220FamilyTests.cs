@@ -149,6 +149,33 @@ namespace MineTra.Tests
             }
         }
 
+        [Fact]
+        public void Monitoring220ShowsTheLiveValuesOfTheUserLog()
+        {
+            Connect();
+            var transmitter = new Transmitter220("C520");
+            FormMonitoring220 form = OnUi(() => { var f = new FormMonitoring220(transmitter); f.Show(); return f; });
+            try
+            {
+                Assert.True(WaitFor(() => form.TextBoxInputSignalsCh1.Text != "" && form.TextBoxCurrentLoop.Text != "", 20),
+                    "ch1 [" + OnUi(() => form.TextBoxInputSignalsCh1.Text) + "] log [" + OnUi(() => FormParameter.Default.TextBoxLogFiled_2.Text) + "]");
+                Assert.True(decimal.Parse(OnUi(() => form.TextBoxCurrentLoop.Text)) >= 3.5m);
+            }
+            finally
+            {
+                Do(() => form.Close());
+            }
+        }
+
+        [Fact]
+        public void PrintsAProtocolWithNoSensorOnChannel1()
+        {
+            var transmitter = new Transmitter220("C520");
+            transmitter.Channel1 = null;
+            transmitter.SetSensorType_ch2((int)SensorNumber220.PT100_385_NO);
+            Assert.Single(Print(transmitter));
+        }
+
         static List<Bitmap> Print(TransmitterBase transmitter)
         {
             MethodInfo onPage = typeof(Transmitter220).GetMethod("OnPrintProtocolPage", BindingFlags.NonPublic | BindingFlags.Instance);
