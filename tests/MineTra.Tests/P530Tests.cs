@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using MineTra;
 using MineTra._330;
 using Xunit;
+using static MineTra.Tests.SC1504Device;
 
 namespace MineTra.Tests
 {
@@ -19,43 +20,6 @@ namespace MineTra.Tests
     /// </summary>
     public class P530Tests
     {
-        private static void Play(string family)
-        {
-            File.WriteAllText(Environment.GetEnvironmentVariable("MINETRA_SIM_DEVICE_FILE"), "NEW_TRA " + family + "\n");
-            Module1.ComPortNameText = Environment.GetEnvironmentVariable("MINETRA_SIM_PORT");
-            Module1.ReadHistory = false;
-        }
-
-        private static CommunicationStatus Pump(Func<CommunicationStatus> poll, int seconds = 15)
-        {
-            var watch = Stopwatch.StartNew();
-            CommunicationStatus status;
-            while ((status = poll()) == CommunicationStatus.Wait && watch.Elapsed.TotalSeconds < seconds)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-            return status;
-        }
-
-        private static string Wait(Func<string> answer)
-        {
-            var watch = Stopwatch.StartNew();
-            while (answer() == "" && watch.Elapsed.TotalSeconds < 5)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-            return answer();
-        }
-
-        private static string Exchange9600(string request)
-        {
-            FormCommunication.AnswerFrom_9600_Port = "";
-            FormCommunication.Default.OpenAndSendTo_RS232_9600Comport(request, false);
-            return Wait(() => FormCommunication.AnswerFrom_9600_Port);
-        }
-
         private static string Exchange485(string request)
         {
             FormCommunication.AnswerFrom_RS485_Port = "";

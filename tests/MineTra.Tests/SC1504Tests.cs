@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using MineTra;
 using MineTra._330;
 using Xunit;
+using static MineTra.Tests.SC1504Device;
 
 namespace MineTra.Tests
 {
@@ -16,38 +17,6 @@ namespace MineTra.Tests
     /// </summary>
     public class SC1504Tests
     {
-        private static void Play(string family)
-        {
-            File.WriteAllText(Environment.GetEnvironmentVariable("MINETRA_SIM_DEVICE_FILE"), "NEW_TRA " + family + "\n");
-            Module1.ComPortNameText = Environment.GetEnvironmentVariable("MINETRA_SIM_PORT");
-            Module1.ReadHistory = false;
-        }
-
-        private static CommunicationStatus Pump(Func<CommunicationStatus> poll, int seconds = 15)
-        {
-            var watch = Stopwatch.StartNew();
-            CommunicationStatus status;
-            while ((status = poll()) == CommunicationStatus.Wait && watch.Elapsed.TotalSeconds < seconds)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-            return status;
-        }
-
-        private static string Exchange(string request)
-        {
-            FormCommunication.AnswerFrom_9600_Port = "";
-            FormCommunication.Default.OpenAndSendTo_RS232_9600Comport(request, false);
-            var watch = Stopwatch.StartNew();
-            while (FormCommunication.AnswerFrom_9600_Port == "" && watch.Elapsed.TotalSeconds < 5)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-            return FormCommunication.AnswerFrom_9600_Port;
-        }
-
         private static string Answer(params string[] fields)
         {
             string body = string.Join("\u001E", fields);
@@ -152,7 +121,7 @@ namespace MineTra.Tests
             Play("330");
             var transmitter = Read330();
             var sc = new SC1504();
-            string answer = Exchange(sc.BuildExtendedLogCommand("00", "0", true));
+            string answer = Exchange9600(sc.BuildExtendedLogCommand("00", "0", true));
             string current = "", temperature = "";
             var loop = new SC1504.LogDataBlock();
             var sensor = new SC1504.LogDataBlock();
