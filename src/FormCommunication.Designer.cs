@@ -471,7 +471,7 @@ namespace MineTra
 			}
 		}
 
-		private static void PollPort(SerialPort port, int threshold, ref int waiting, SerialDataReceivedEventHandler handler)
+		internal static void PollPort(SerialPort port, int threshold, ref int waiting, SerialDataReceivedEventHandler handler)
 		{
 			try
 			{

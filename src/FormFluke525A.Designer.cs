@@ -268,8 +268,15 @@ namespace MineTra
 				ComboBoxSerialPort.Items.Add(new Microsoft.VisualBasic.Devices.Computer().Ports.SerialPortNames[i]);
 			}
 
-			Fluke525APort.PortName = ModuleDravaZo.MyComPort;
-			Fluke525APort.Open();
+			// A fresh machine has no port stored yet: each send opens the port again (OpenAndSendTo_Fluke525APortComport).
+			try
+			{
+				Fluke525APort.PortName = ModuleDravaZo.MyComPort;
+				Fluke525APort.Open();
+			}
+			catch (Exception)
+			{
+			}
 		}
 
 		public void ComboBoxSerialPort_SelectedIndexChanged(object sender, EventArgs e)

@@ -62,6 +62,14 @@ namespace MineTra
             {
                 defaultInstance = this;
             }
+            // Mono never raises DataReceived: the same poll as FormCommunication's kit ports.
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                int[] waiting = new int[1];
+                System.Windows.Forms.Timer poll = new System.Windows.Forms.Timer { Interval = 10 };
+                poll.Tick += (s, e) => FormCommunication.PollPort(this.Martel_3001ComPort, 1, ref waiting[0], this.Serialport_DataReceived_Martel_3001_Comport);
+                poll.Start();
+            }
         }
 
         public static FormMartel3001 Default
@@ -499,6 +507,7 @@ namespace MineTra
                 index++;
             }
             this.ComboBoxSerialPort.Text = ModuleDravaZo.MyComPort;
+            this.Martel_3001ComPort.PortName = ModuleDravaZo.MyComPort;
             // Preset commands. Picking one copies it into the direct command box.
             this.ComboBoxCommand_3001.Items.Clear();
             this.ComboBoxCommand_3001.Items.Add("REMOTE");
@@ -739,10 +748,11 @@ namespace MineTra
                     // " Ready" is the end-of-reply marker that the WAIT_ID state checks for.
                     this.TextBoxMartelAnswer.Text = this.TextBoxMartelAnswer.Text + " Ready";
                     index = this.TextBoxMartelAnswer.Text.IndexOf(",");
-                    // Only the text before the first comma is parsed. The part before "E" is taken
-                    // as an integer mantissa, and the characters after it select the scale.
+                    // Only the text before the first comma is parsed. The digits before "E" (point
+                    // dropped) are taken as an integer mantissa, and the exponent selects the scale.
+                    // A reply without a value there (the "*IDN?" answer "MARTEL,...") gives no code.
                     inputString = this.TextBoxMartelAnswer.Text.Substring(0, index);
-                    str3 = inputString.Substring(inputString.IndexOf("E") + 3 - 1, 3);
+                    str3 = Strings.Mid(inputString, inputString.IndexOf("E") + 3, 3);
                     inputString = inputString.Substring(0, inputString.IndexOf("E"));
                     this.mACurrent = new decimal(0);
                     if (string.IsNullOrEmpty(str3))
@@ -752,17 +762,17 @@ namespace MineTra
                     switch (str3)
                     {
                         case "02":
-                            // Integer scaling into the units shown by the "µA x 10" label. For
-                            // example, a mantissa of 12345 gives 12345 * 10 / 100 = 1234 here, and
-                            // 12345 / 100 = 123 in the "03" case.
-                            num = (uint)(int.Parse(inputString) * 10 / 100);
-                            this.mACurrent = (decimal)(num / 10000u);
+                            // Integer scaling into 0.1 µA, and mA in mACurrent. For example,
+                            // 1.200000E-02 gives 1200000 * 10 / 100 = 120000 (12 mA) here, and
+                            // 4.000000E-03 gives 4000000 / 100 = 40000 (4 mA) in the "03" case.
+                            num = (uint)(int.Parse(inputString.Replace(".", "")) * 10 / 100);
+                            this.mACurrent = num / 10000m;
                             this.TextBoxMartelCurrentmicroA.Text = num.ToString();
                             continue;
 
                         case "03":
-                            num = (uint)(int.Parse(inputString) / 100);
-                            this.mACurrent = (decimal)(num / 10000u);
+                            num = (uint)(int.Parse(inputString.Replace(".", "")) / 100);
+                            this.mACurrent = num / 10000m;
                             this.TextBoxMartelCurrentmicroA.Text = num.ToString();
                             continue;
 

@@ -1,9 +1,13 @@
 """Stand-in for the laboratory instruments of the 201 factory calibration:
 - the RTD calibrators FLUKE 525A (or MeaTest M612) and MARTEL 3001, which the program drives over
-  a serial port (FormFluke525A, FormMartel3001; point their port at the kit's link): lines such as
+  a serial port (FormFluke525A, FormMartel3001; point their port at the kit's link or at the
+  calibrator's own port, below): lines such as
   "*CLS;OUT 80.31 OHM;OPER;", "*CLS;RTD_TYPE OHMS_LOW;OUT 100OHM;OPER;", "F0\\r" + "A80.31\\r",
   "REMOTE", "ISO_MEAS DCI", "LOOP_POWER_ON", "*IDN?" and "VAL?" (the Martel's reading of the loop
-  current, answered as "<amps>,DCI\\r");
+  current, answered as "<amps>,DCI\\r", e.g. "1.200000E-02,DCI"). The calibrator also has a serial
+  port of its own (the Martel reads its answers there): a pseudo-terminal whose slave path goes into
+  the file "calibrator" beside MINETRA_SIM_DEVICE_FILE; stubs/with-device links it as a
+  /dev/ttyUSB<N> and exports it as MINETRA_CALIBRATOR_PORT;
 - the loop the 201 under calibration drives: its output current follows the calibrator's
   resistance (Pt100) and the XTR108 registers last written to the 201 (stubs/sim/micropaq.py),
   with a zero error of its own that the calibration has to take out;
@@ -16,6 +20,7 @@ import os
 import sys
 import threading
 import time
+import tty
 import types
 
 # The calibrator's output and the 201's own error (mA).
@@ -127,6 +132,37 @@ def _meter():
 threading.Thread(target=_meter, daemon=True).start()
 
 
+def _serve(master):
+    """The calibrator's own port: the same commands, one line at a time."""
+    buf, log = bytearray(), types.SimpleNamespace(log=lambda t: print("sim: " + t, file=sys.stderr, flush=True))
+    while True:
+        try:
+            buf += os.read(master, 256)
+        except OSError:
+            return
+        while b"\n" in buf:
+            reply = handle(buf, log)
+            if reply is None:
+                del buf[:buf.find(b"\n") + 1]
+            elif reply:
+                os.write(master, reply)
+
+
+def _start():
+    device_file = os.environ.get("MINETRA_SIM_DEVICE_FILE")
+    if device_file:
+        master, slave = os.openpty()
+        tty.setraw(slave)
+        path = os.path.join(os.path.dirname(device_file), "calibrator")
+        with open(path + ".tmp", "w") as f:
+            f.write(os.ttyname(slave))
+        os.rename(path + ".tmp", path)
+        threading.Thread(target=_serve, args=(master,), daemon=True).start()
+
+
+_start()
+
+
 def handle(buf, sim):
     head = bytes(buf[:12])
     ours = any(p.startswith(head) or head.startswith(p) for p in PREFIXES) or (
@@ -153,6 +189,6 @@ def handle(buf, sim):
         if cmd == "*IDN?":
             reply = b"MARTEL,3001,0,1.0\r"
         elif cmd == "VAL?":
-            reply = ("%.4EA,DCI\r" % (loop_current() / 1000.0)).encode()
+            reply = ("%.6E,DCI\r" % (loop_current() / 1000.0)).encode()
     sim.log("instrument %r -> %r (%.2f ohm)" % (line, reply, state["ohm"]))
     return reply
