@@ -1016,9 +1016,9 @@ namespace MineTra
 			SetupInitParameterStringRet = SetupInitParameterStringRet + ValueTemp;
 			ValueTemp = FactorySettings.CalibrationDate;
 
-			// A date shorter than six characters counts as missing, and the form's date is used
-			// instead.
-			if (ValueTemp.Length < 6)
+			// A date shorter than six characters counts as missing (nothing sets it: null), and the
+			// form's date is used instead.
+			if (Strings.Len(ValueTemp) < 6)
 			{
 				//if no Microcontroller calibration data then calibration date from form calibration 
 				ValueTemp = FormCalibration.Default.TextBoxCalibrationDate.Text;
