@@ -169,5 +169,30 @@ namespace MineTra.Tests
             timer.Start();
             return timer;
         }
+
+        #region Laboratory instruments
+        /// <summary>
+        /// The Martel 3001 on its own port (registry ComPort): its answer to "VAL?" arrives under
+        /// Mono through the poll and is read as the loop current the multimeter sees.
+        /// </summary>
+        [Fact]
+        public void MartelReadsTheLoopCurrent()
+        {
+            Registry.SetValue(Registry.CurrentUser.Name + @"\Software\Symeza\\CalibParameter", "ComPort", Environment.GetEnvironmentVariable("MINETRA_CALIBRATOR_PORT"));
+            FormMartel3001 martel = FormMartel3001.Default;
+            martel.Show();
+            martel.ButtonReadMartel_Click(null, EventArgs.Empty);
+            var watch = Stopwatch.StartNew();
+            while (!martel.TextBoxMartelAnswer.Text.Contains("Ready") && watch.ElapsedMilliseconds < 5000)
+            {
+                Application.DoEvents();
+                Thread.Sleep(5);
+            }
+            decimal meter = decimal.Parse(File.ReadAllText(Path.Combine(Path.GetDirectoryName(DeviceFile), "dmm")), System.Globalization.CultureInfo.InvariantCulture) * 10;
+            Assert.InRange(martel.mACurrent, meter - 0.01m, meter + 0.01m);
+            Assert.Equal((martel.mACurrent * 10000).ToString("0"), martel.TextBoxMartelCurrentmicroA.Text);
+            martel.Hide();
+        }
+        #endregion
     }
 }
