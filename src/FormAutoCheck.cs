@@ -444,13 +444,13 @@ namespace MineTra
                 case MyState.AUTO_READY_READ_CURRENT:
                     try {
                         if (RadioButtonMartel.Checked) {
-                            // The meter text is divided by 10000 before averaging. The same scale
-                            // is used for all three meter choices.
+                            // The Martel's text is in 0.1 µA, divided by 10000 into mA. FormAgilent
+                            // shows mA already.
                             MeanValue = decimal.Parse(FormMartel3001.Default.TextBoxMartelCurrentmicroA.Text) / 10000;
                         } else if (RadioButtonAgilent34405A.Checked) {
-                            MeanValue = decimal.Parse(FormAgilent.Default.TextBoxDCV.Text) / 10000;
+                            MeanValue = decimal.Parse(FormAgilent.Default.TextBoxDCV.Text);
                         } else if (RadioButton34410A.Checked) {
-                            MeanValue = decimal.Parse(FormAgilent.Default.TextBoxDCV.Text) / 10000;
+                            MeanValue = decimal.Parse(FormAgilent.Default.TextBoxDCV.Text);
                         }
 
                         // Averaging: every sample but the last is added to MeanValueTotal. The

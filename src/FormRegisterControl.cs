@@ -430,11 +430,11 @@ namespace MineTra
                         }
                         else if (FormAutoCheck.Default.RadioButtonAgilent34405A.Checked == true)
                         {
-                            MyCurrent = int.Parse(FormAgilent.Default.TextBoxDCV.Text) / 10000;
+                            MyCurrent = decimal.Parse(FormAgilent.Default.TextBoxDCV.Text);
                         }
                         else if (FormAutoCheck.Default.RadioButton34410A.Checked == true)
                         {
-                            MyCurrent = int.Parse(FormAgilent.Default.TextBoxDCV.Text) / 10000;
+                            MyCurrent = decimal.Parse(FormAgilent.Default.TextBoxDCV.Text);
                         }
                         // Current holds the reading as text with three decimals. The adjust states
                         // parse it back, so the parse follows the current culture's decimal

@@ -139,14 +139,14 @@ namespace MineTra.Tests
                 Application.DoEvents();
                 Thread.Sleep(5);
             }
-            // One deviation (°C) per point 0, 25, 50, 75, 100 °C on the "Up" line.
+            // The output (mA) at the points 0, 25, 50, 75, 100 °C of the 0 - 100 °C range on the "Up" line.
             string up = Array.Find(check.RichTextBox1.Lines, l => l.StartsWith("Up"));
             Assert.True(up != null, check.RichTextBox1.Text);
             string[] values = up.Substring(2).Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
             Assert.Equal(5, values.Length);
-            foreach (string v in values)
+            for (int i = 0; i < 5; i++)
             {
-                Assert.InRange(double.Parse(v, System.Globalization.CultureInfo.InvariantCulture), -0.1, 0.1);
+                Assert.InRange(double.Parse(values[i], System.Globalization.CultureInfo.InvariantCulture), 3.9 + 4 * i, 4.1 + 4 * i);
             }
             check.Hide();
         }
