@@ -131,7 +131,7 @@ namespace MineTra
                     DoCorrectionByteMode = DoCorrectionByteModeDef.StartUpDateDevice;
                     MyCurrentString = FormatTo4Decimal(ReadCurrent(sender, e));
                     FormCalibrationControl.Default.RichTextBoxInfo.AppendText("Current = " + MyCurrentString.ToString() + "\r\n");
-                    MeasureCurrent = System.Convert.ToInt32(MyCurrentString) / 10;
+                    MeasureCurrent = System.Convert.ToInt32(MyCurrentString.Replace(".", "")) / 10;
                     DiffCurrent = CalibrationStep_2_1_max - MeasureCurrent;
                     FormCalibrationControl.Default.RichTextBoxInfo.AppendText("Diff = " + DiffCurrent.ToString() + "\r\n");
                     switch (DiffCurrent)
@@ -286,7 +286,7 @@ namespace MineTra
                     MeasureCurrent = 0;
                     DiffCurrent = 0;
                     MyCurrentString = FormatTo4Decimal(ReadCurrent(sender, e));
-                    MeasureCurrent = System.Convert.ToInt32(MyCurrentString) / 10;
+                    MeasureCurrent = System.Convert.ToInt32(MyCurrentString.Replace(".", "")) / 10;
                     DiffCurrent = CalibrationStep_2_1_max - MeasureCurrent;
                     if (DiffCurrent >= 10 | DiffCurrent <= -10)
                     {
@@ -318,7 +318,7 @@ namespace MineTra
                     MyNewFineCoarceInt = 0;
                     DoCorrectionByteMode = DoCorrectionByteModeDef.StartFineUpDateDevice;
                     MyCurrentString = FormatTo4Decimal(ReadCurrent(sender, e));
-                    MeasureCurrent = System.Convert.ToInt32(MyCurrentString) / 10;
+                    MeasureCurrent = System.Convert.ToInt32(MyCurrentString.Replace(".", "")) / 10;
                     DiffCurrent = CalibrationStep_2_1_max - MeasureCurrent;
                     switch (DiffCurrent)
                     {
@@ -455,7 +455,7 @@ namespace MineTra
                     MeasureCurrent = 0;
                     DiffCurrent = 0;
                     MyCurrentString = FormatTo4Decimal(ReadCurrent(sender, e));
-                    MeasureCurrent = System.Convert.ToInt32(MyCurrentString) / 10;
+                    MeasureCurrent = System.Convert.ToInt32(MyCurrentString.Replace(".", "")) / 10;
                     DiffCurrent = CalibrationStep_2_1_max - MeasureCurrent;
                     if (DiffCurrent >= 5 | DiffCurrent <= -5)
                     {

@@ -139,7 +139,7 @@ namespace MineTra
 
 					// StartCurrent uses the same scaling as the readings in Measuring, so the
 					// drift differences compare like with like.
-					StartCurrent = (int)(double.Parse(FormatTo4Decimal(ReadCurrent(sender, e))) / 10d);
+					StartCurrent = (int)(double.Parse(FormatTo4Decimal(ReadCurrent(sender, e)).Replace(".", "")) / 10d);
 					// The first sample slot is always 0, because there is no earlier reading yet.
 					DiffCurrent[TimeCounter] = StartCurrent - StartCurrent;
 					PresentCurrent = StartCurrent;
@@ -164,9 +164,9 @@ namespace MineTra
 				case WarmingUpStateDef.Measuring:
 					LastCurrent = PresentCurrent;
 
-					// The reading is padded to four decimals, parsed, divided by 10 and truncated
-					// to int. For example, "12.5" becomes "12.5000", then 1.25, then 1.
-					PresentCurrent = (int)(double.Parse(FormatTo4Decimal(ReadCurrent(sender, e))) / 10d);
+					// The reading (mA) is padded to four decimals, read as its digits, divided by 10
+					// and truncated to int (µA). For example, "12.5" becomes "12.5000", then 12500.
+					PresentCurrent = (int)(double.Parse(FormatTo4Decimal(ReadCurrent(sender, e)).Replace(".", "")) / 10d);
 					FinalCurrent = (int)PresentCurrent;
 					DiffCurrent[TimeCounter] = LastCurrent - PresentCurrent;
 
@@ -374,10 +374,18 @@ namespace MineTra
 		/// warming up (TimerWarmingUp), one measurement (DoOneMeasure, TimerOneMeasure) for each
 		/// gain 1..6, span Min/Max and range 1..5 (CalibrationStep_g_r_min/max, result index 1..60)
 		/// and for DEFAULT (61), then the measured table into the EEPROM, the factory data read
-		/// back, and stop. The helpers hand control back by enabling TimerCalibration again.
+		/// back, the correction byte (RS485) and stop. A floating 201 (TYPE 2) measures its zero
+		/// before the table; a TYPE 4 201 measures only its fixed range and writes those registers
+		/// (OPC). The helpers hand control back by enabling TimerCalibration again.
 		/// </summary>
 		public void TimerCalibration_Tick(object sender, EventArgs e)
 		{
+			if (TimerCalibrationMode == CalibrationStep_1_1_min & ModuleXTR108.TYPE == 2 & TimerCalibrationModeFloatingZero == 0)
+			{
+				// A floating 201 measures its zero first (CalibrationFloating), once per run.
+				TimerCalibrationModeFloatingZero = CalibrationStep_1_1_min;
+				TimerCalibrationMode = CalibrationFloatingZero;
+			}
 			int Block = TimerCalibrationMode / 1000;
 			int RangeStep = TimerCalibrationMode % 1000;
 			if (Block >= 1 & Block <= 12 & RangeStep <= 4)
@@ -401,6 +409,7 @@ namespace MineTra
 					TryAgainCounter = 0;
 					ErrorCounterWritingEEprom = 0;
 					MeasuredIndex = 0;
+					TimerCalibrationModeFloatingZero = 0;
 					MyMaxLimit = ModuleDravaZo.MaxLimit;
 					MyMinLimit = ModuleDravaZo.MinLimit;
 					TimerCalibrationMode = CalibrationStart;
@@ -443,6 +452,68 @@ namespace MineTra
 					break;
 
 				case CalibrationWarmingUp_Wait:
+				case CalibrationCorrectionByte_Wait:
+					break;
+
+				case CalibrationFloatingZero:
+					// CalibrationFloating starts the zero measurement (its mode 1000 -> 1001) and the
+					// measurement hands back here: then the table.
+					if (!CalibrationFloating(sender, e))
+					{
+						CalibrationError = CALIBRATION_FLOATING_ZERO;
+						TimerCalibrationMode = TimerCalibrationModeFloatingZero == CalibrationStep_1_2_min ? CalibrationStep_1_1_min : CalibrationErrorHandler;
+					}
+					break;
+
+				case CalibrationStep_OPC_1:
+					// One point calibration (TYPE 4, the OEM 201 with a fixed range): the range's
+					// points in Kelvin, for the Flex product from the OCP boxes (°C).
+					if (FormCalibrationControl.Default.ComboBoxTypeOf201.Text == "OEM 201 - Fixed Flex")
+					{
+						LowCalibrationPoint = string.IsNullOrEmpty(FormCalibrationControl.Default.TextBoxOPCLow.Text.Trim()) ? 0 : Conversion.Val(FormCalibrationControl.Default.TextBoxOPCLow.Text) + 273.15;
+						HighCalibrationPoint = string.IsNullOrEmpty(FormCalibrationControl.Default.TextBoxOCPHigh.Text.Trim()) ? 0 : Conversion.Val(FormCalibrationControl.Default.TextBoxOCPHigh.Text) + 273.15;
+					}
+					if (LowCalibrationPoint <= 0 | HighCalibrationPoint <= LowCalibrationPoint)
+					{
+						CalibrationError = ERROR_OCP_NO_VALUE;
+						TimerCalibrationMode = CalibrationErrorHandler;
+						break;
+					}
+					ModuleXTR108.LowCalibrationPoint = (float)LowCalibrationPoint;
+					ModuleXTR108.HighCalibrationPoint = (float)HighCalibrationPoint;
+					TimerCalibrationMode = CalibrationStep_OPC_2;
+					break;
+
+				case CalibrationStep_OPC_2:
+					// The DEFAULT range of the OEM types is the calibration points.
+					LastTimerCalibrationMode = CalibrationStep_OPC_2;
+					TimerCalibrationMode = CalibrationStep_OPC_3;
+					StartMeasure(61, "DEFAULT", "1", "Max", sender, e);
+					break;
+
+				case CalibrationStep_OPC_3:
+					// The registers the measurement has corrected go into the EEPROM as they are.
+					LastTimerCalibrationMode = CalibrationStep_OPC_3;
+					ModuleDravaZo.CalibrationStatusLineChanged(FormCalibrationControl.Default.Calibration_201_Run_Program_EEprom);
+					FormCalibrationControl.Default.WritEEProm();
+					FormCalibrationControl.Default.TimerEEProm.Enabled = true;
+					TextBoxStatus.Text = "WAIT";
+					ModuleDravaZo.WriteOnePointRegToEEprom();
+					CalibrationTimer = CalibrationTimerSetupDevice;
+					TimerCalibrationMode = CalibrationStep_OPC_4;
+					break;
+
+				case CalibrationStep_OPC_4:
+					if (TextBoxStatus.Text == "READY")
+					{
+						TimerCalibrationMode = CalibrationStep_Eeprom_Ready;
+					}
+					else if (TextBoxStatus.Text == "ERROR" | (CalibrationTimer = TestCalibrationTime(CalibrationTimer)) == 0)
+					{
+						ErrorCounterWritingEEprom += 1;
+						TimerCalibrationMode = ErrorCounterWritingEEprom > 3 ? CalibrationErrorHandler : CalibrationStep_OPC_3;
+						CalibrationError = ERROR_WRITING_EE_PROM;
+					}
 					break;
 
 				case CalibrationStep_DEFAULT:
@@ -515,6 +586,18 @@ namespace MineTra
 						TimerCalibrationMode = CalibrationErrorHandler;
 						break;
 					}
+					// An RS485 201 other than the one point type gets its correction byte.
+					TimerCalibrationMode = ModuleDravaZo.TypeOf201 == "RS485" & ModuleXTR108.TYPE != 4 ? CalibrationCorrectionByte : CalibrationStop;
+					break;
+
+				case CalibrationCorrectionByte:
+					// TimerCorrectionByte hands back with CalibrationCorrectionByte_OK or the error handler.
+					TimerCalibration.Enabled = false;
+					TimerCalibrationMode = CalibrationCorrectionByte_Wait;
+					FormCalibration.Default.ButtonDoCorrectionByte_Click(sender, e);
+					break;
+
+				case CalibrationCorrectionByte_OK:
 					TimerCalibrationMode = CalibrationStop;
 					break;
 

@@ -16,8 +16,9 @@ namespace MineTra
 	[StandardModule]
 	internal sealed class ModuleXTR108
 	{
-		/// <summary>1 static, 2 floating, 3 cryo, 4 static OPC (set from the factory/product IDs).</summary>
-		public static int TYPE;
+		/// <summary>1 static, 2 floating, 3 cryo, 4 static OPC (set from the factory/product IDs);
+		/// static until a 201 or a product is chosen, as for an erased ID.</summary>
+		public static int TYPE = 1;
 
 		public static int ZeroOffset;
 
@@ -104,8 +105,8 @@ namespace MineTra
 		}
 
 		/// <summary>
-		/// Loads the PGA band table for the connected TYPE. False when the TYPE has no table (no
-		/// transmitter read yet or an unknown one): then no register can be worked out.
+		/// Loads the PGA band table for the connected TYPE. False when the TYPE has no table (an
+		/// unknown one): then no register can be worked out.
 		/// </summary>
 		public static bool Set_resistors()
 		{

@@ -18,8 +18,8 @@ namespace MineTra.Tests
     {
         private static readonly string DeviceFile = Environment.GetEnvironmentVariable("MINETRA_SIM_DEVICE_FILE");
 
-        /// <summary>What StartCalibration201 leaves set up: kit port, calibrator port, 34410 meter.</summary>
-        private static FormFacoryCalibrationMicroPAQ Prepare()
+        /// <summary>What StartCalibration201 leaves set up: kit port, calibrator port, 34410 meter, the product.</summary>
+        private static FormFacoryCalibrationMicroPAQ Prepare(string product = "Static 201")
         {
             File.WriteAllText(DeviceFile, "MICROPAQ");
             string port = Environment.GetEnvironmentVariable("MINETRA_SIM_PORT");
@@ -32,6 +32,7 @@ namespace MineTra.Tests
             StartCalibration201.Default.RadioButtonAgilent33410.Checked = true;
             FormFluke525A.Default.Show();
             FormFluke525A.Default.Hide();
+            ModuleDravaZo.SetupProductParameters(FormCalibrationControl.Default.ComboBoxTypeOf201.Text = product);
             ReadDevice();
             FormFacoryCalibrationMicroPAQ form = FormFacoryCalibrationMicroPAQ.Default;
             form.Show();
@@ -99,6 +100,33 @@ namespace MineTra.Tests
                 Assert.Equal(measured.HighCurrent, ModuleDravaZo.PcMeasureArray[r, 1, 2].HighCurrent);
             }
             Assert.Equal(ModuleDravaZo.MeasureArray[6, 1, 1].HighCurrent, ModuleDravaZo.PcMeasureArray[6, 1, 1].HighCurrent);
+        }
+
+        [Fact]
+        public void FloatingRs485CalibrationMeasuresItsZeroAndEndsWithTheCorrectionByte()
+        {
+            FormFacoryCalibrationMicroPAQ form = Prepare("PeltaDor");
+            form.ButtonStartCalibration_Click(null, EventArgs.Empty);
+            Run(form, 600);
+            Assert.True(form.LabelMeasuringStatus.Text == "READY", "stopped in " + form.TimerCalibrationMode + " error " + form.TextBoxErrorCode.Text + ": " + FormCalibrationControl.Default.RichTextBoxInfo.Text);
+            Assert.Equal(FormFacoryCalibrationMicroPAQ.CalibrationStep_1_1_min + 1, form.TimerCalibrationModeFloatingZero);
+            Assert.Contains("Correction byte I = ", FormCalibrationControl.Default.RichTextBoxInfo.Text);
+        }
+
+        [Fact]
+        public void OnePointCalibrationWritesTheCorrectedRegistersToTheDevice()
+        {
+            FormFacoryCalibrationMicroPAQ form = Prepare("OEM 201 - Fixed 0 - 100");
+            form.ButtonStartCalibration_Click(null, EventArgs.Empty);
+            Run(form, 120);
+            Assert.True(form.LabelMeasuringStatus.Text == "READY", "stopped in " + form.TimerCalibrationMode + " error " + form.TextBoxErrorCode.Text);
+            Assert.Equal("61", form.LabelNumber.Text);
+            FormCalibration f = FormCalibration.Default;
+            Func<string> registers = () => f.TextRegister_10.Text + f.TextRegister_11.Text + f.TextRegister_12.Text + f.TextRegister_13.Text + f.TextRegister_14.Text;
+            string written = registers();
+            f.TextRegister_10.Text = "";
+            ReadDevice();
+            Assert.Equal(written, registers());
         }
 
         [Fact]
