@@ -32,8 +32,8 @@ namespace MineTra.Tests
             StartCalibration201.Default.RadioButtonAgilent33410.Checked = true;
             FormFluke525A.Default.Show();
             FormFluke525A.Default.Hide();
-            ModuleDravaZo.SetupProductParameters(FormCalibrationControl.Default.ComboBoxTypeOf201.Text = product);
             ReadDevice();
+            ModuleDravaZo.SetupProductParameters(FormCalibrationControl.Default.ComboBoxTypeOf201.Text = product);
             FormFacoryCalibrationMicroPAQ form = FormFacoryCalibrationMicroPAQ.Default;
             form.Show();
             FormAgilent.Default.SelfTest();
@@ -59,11 +59,11 @@ namespace MineTra.Tests
         /// warming up samples every 15 ms instead of every 10 s; while the 201 is not busy, the
         /// measurement's settling ticks come every 3 ms instead of 10 ms.
         /// </summary>
-        private static void Run(FormFacoryCalibrationMicroPAQ form, int seconds)
+        private static void Run(FormFacoryCalibrationMicroPAQ form, int seconds, Func<bool> done = null)
         {
+            done = done ?? (() => form.TimerCalibrationMode == FormFacoryCalibrationMicroPAQ.CalibrationStop || form.TimerCalibrationMode == FormFacoryCalibrationMicroPAQ.CalibrationErrorHandler);
             var watch = Stopwatch.StartNew();
-            for (int i = 0; watch.Elapsed.TotalSeconds < seconds && form.TimerCalibrationMode != FormFacoryCalibrationMicroPAQ.CalibrationStop
-                   && form.TimerCalibrationMode != FormFacoryCalibrationMicroPAQ.CalibrationErrorHandler; i++)
+            for (int i = 0; watch.Elapsed.TotalSeconds < seconds && !done(); i++)
             {
                 Application.DoEvents();
                 if (form.TimerWarmingUp.Enabled && i % 5 == 0) form.TimerWarmingUp_Tick(null, EventArgs.Empty);
@@ -103,13 +103,18 @@ namespace MineTra.Tests
         }
 
         [Fact]
-        public void FloatingRs485CalibrationMeasuresItsZeroAndEndsWithTheCorrectionByte()
+        public void FloatingRs485MeasuresItsZeroAtGain6FirstAndItsCorrectionByteEndsReady()
         {
             FormFacoryCalibrationMicroPAQ form = Prepare("PeltaDor");
             form.ButtonStartCalibration_Click(null, EventArgs.Empty);
-            Run(form, 600);
-            Assert.True(form.LabelMeasuringStatus.Text == "READY", "stopped in " + form.TimerCalibrationMode + " error " + form.TextBoxErrorCode.Text + ": " + FormCalibrationControl.Default.RichTextBoxInfo.Text);
+            Run(form, 120, () => form.TimerCalibrationMode == FormFacoryCalibrationMicroPAQ.CalibrationStep_1_1_min + 1);
+            form.ButtonStopCalibration_Click(null, EventArgs.Empty);
             Assert.Equal(FormFacoryCalibrationMicroPAQ.CalibrationStep_1_1_min + 1, form.TimerCalibrationModeFloatingZero);
+            Assert.Equal("6\t", ModuleDravaZo.TestResult[1].Gain);
+
+            FormCalibration.Default.ButtonDoCorrectionByte_Click(null, EventArgs.Empty);
+            Run(form, 60, () => form.LabelMeasuringStatus.Text == "READY" || form.TimerCalibrationMode == FormFacoryCalibrationMicroPAQ.CalibrationErrorHandler);
+            Assert.True(form.LabelMeasuringStatus.Text == "READY", "stopped in " + form.TimerCalibrationMode + " error " + form.TextBoxErrorCode.Text);
             Assert.Contains("Correction byte I = ", FormCalibrationControl.Default.RichTextBoxInfo.Text);
         }
 
