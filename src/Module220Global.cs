@@ -242,7 +242,7 @@ namespace MineTra
 		public static SensorType Inp_Current;
 		public static Boolean AutoProductionCalibration = false;
 		public static int CalibrationStation;
-		public enum Calibration520Stations { Station_520_Com1 = 6, Station_520_SNS = 7 }
+		public enum Calibration520Stations { Station_520_Com1 = 6, Station_520_SNS = 5 }
 		public static string StationErrString = "";
 		
 		/// <summary>

@@ -582,7 +582,7 @@ namespace MineTra
 			ModuleFormParameter.GetParameter("P0405");
 			ModuleFormParameter.AnswerText.Text = ModuleFactory.PC_P0405.StringValue;
 
-			if ((int)ModuleFactory.PC_P0604.Value != uint.MaxValue)
+			if (Convert.ToInt32(ModuleFactory.PC_P0604.Value) != uint.MaxValue)
 			{
 			}
 		}

@@ -157,5 +157,57 @@ namespace MineTra.Tests
 			WriteToDevice(ModuleFactory.PC_P0602, (short)0x45D3);
 			Assert.Equal("ERROR: HART ID", Run(Station.ButtonHartTest_Click));
 		}
+
+		#region INIT OPM and Write Serial Number
+
+		/// <summary>Reads a string parameter back from the device (the PC copy is blanked first).</summary>
+		private static string ReadBack(PM_Base parameter)
+		{
+			Do(() =>
+			{
+				parameter.Value = "";
+				ModuleFormParameter.CommandArray[1] = parameter.ParameterUser + "\\" + parameter.ParameterName + "\\Read";
+				ModuleFormParameter.CommandArray[2] = "";
+				ModuleC220Globals.ParameterStatus = 1;
+				FormParameter.Default.TimerCommandArray.Enabled = true;
+			});
+			Assert.True(WaitFor(() => ModuleC220Globals.ParameterStatus == 3), "read " + parameter.ParameterName);
+			return OnUi(() => parameter.StringValue.Trim());
+		}
+
+		[Fact]
+		public void InitOpmWritesTheStationsNumbersToTheDevice()
+		{
+			OpenStation();
+			Do(() =>
+			{
+				Station.TextBoxArticleNumber.Text = "ART123";
+				Station.TextBoxHWVersion.Text = "1A";
+				Station.TextBoxSerialNumber.Text = "SN0042";
+				Station.TextBoxVOnumber.Text = "VO77";
+				Station.Button_INIT_OPM_1CH_Click(null, EventArgs.Empty);
+			});
+			Assert.True(WaitFor(() => !Station.TimerInitDevice.Enabled), ModuleCalibration.StatusDeviceManager.ToString());
+			Assert.Equal("READY", OnUi(() => Station.TextBoxStatus.Text));
+			Assert.Equal("ART123", ReadBack(ModuleFactory.PC_P0404));
+			Assert.Equal("SN0042", ReadBack(ModuleFactory.PC_P0406));
+			Assert.Equal("VO77", ReadBack(ModuleFactory.PC_P0420));
+		}
+
+		[Fact]
+		public void WriteSerialNumberWritesItToTheDevice()
+		{
+			OpenStation();
+			Do(() =>
+			{
+				Station.TextBoxDeviceSerialNumber.Text = "SN4711";
+				Station.ButtonWriteSerialNumber_Click(null, EventArgs.Empty);
+			});
+			Assert.True(WaitFor(() => Station.ButtonWriteSerialNumber.Enabled));
+			Assert.Equal("READY", OnUi(() => Station.TextBoxStatusCalibration.Text));
+			Assert.Equal("SN4711", ReadBack(ModuleFactory.PC_P0004));
+		}
+
+		#endregion
 	}
 }
