@@ -18,8 +18,8 @@ namespace MineTra.Tests
     {
         private static readonly string DeviceFile = Environment.GetEnvironmentVariable("MINETRA_SIM_DEVICE_FILE");
 
-        /// <summary>What StartCalibration201 leaves set up: kit port, calibrator port, 34410 meter.</summary>
-        private static FormFacoryCalibrationMicroPAQ Prepare()
+        /// <summary>What StartCalibration201 leaves set up: kit port, calibrator port, 34410 meter, the product.</summary>
+        private static FormFacoryCalibrationMicroPAQ Prepare(string product = "Static 201")
         {
             File.WriteAllText(DeviceFile, "MICROPAQ");
             string port = Environment.GetEnvironmentVariable("MINETRA_SIM_PORT");
@@ -33,6 +33,7 @@ namespace MineTra.Tests
             FormFluke525A.Default.Show();
             FormFluke525A.Default.Hide();
             ReadDevice();
+            ModuleDravaZo.SetupProductParameters(FormCalibrationControl.Default.ComboBoxTypeOf201.Text = product);
             FormFacoryCalibrationMicroPAQ form = FormFacoryCalibrationMicroPAQ.Default;
             form.Show();
             FormAgilent.Default.SelfTest();
@@ -58,11 +59,11 @@ namespace MineTra.Tests
         /// warming up samples every 15 ms instead of every 10 s; while the 201 is not busy, the
         /// measurement's settling ticks come every 3 ms instead of 10 ms.
         /// </summary>
-        private static void Run(FormFacoryCalibrationMicroPAQ form, int seconds)
+        private static void Run(FormFacoryCalibrationMicroPAQ form, int seconds, Func<bool> done = null)
         {
+            done = done ?? (() => form.TimerCalibrationMode == FormFacoryCalibrationMicroPAQ.CalibrationStop || form.TimerCalibrationMode == FormFacoryCalibrationMicroPAQ.CalibrationErrorHandler);
             var watch = Stopwatch.StartNew();
-            for (int i = 0; watch.Elapsed.TotalSeconds < seconds && form.TimerCalibrationMode != FormFacoryCalibrationMicroPAQ.CalibrationStop
-                   && form.TimerCalibrationMode != FormFacoryCalibrationMicroPAQ.CalibrationErrorHandler; i++)
+            for (int i = 0; watch.Elapsed.TotalSeconds < seconds && !done(); i++)
             {
                 Application.DoEvents();
                 if (form.TimerWarmingUp.Enabled && i % 5 == 0) form.TimerWarmingUp_Tick(null, EventArgs.Empty);
@@ -99,6 +100,38 @@ namespace MineTra.Tests
                 Assert.Equal(measured.HighCurrent, ModuleDravaZo.PcMeasureArray[r, 1, 2].HighCurrent);
             }
             Assert.Equal(ModuleDravaZo.MeasureArray[6, 1, 1].HighCurrent, ModuleDravaZo.PcMeasureArray[6, 1, 1].HighCurrent);
+        }
+
+        [Fact]
+        public void FloatingRs485MeasuresItsZeroAtGain6FirstAndItsCorrectionByteEndsReady()
+        {
+            FormFacoryCalibrationMicroPAQ form = Prepare("PeltaDor");
+            form.ButtonStartCalibration_Click(null, EventArgs.Empty);
+            Run(form, 120, () => form.TimerCalibrationMode == FormFacoryCalibrationMicroPAQ.CalibrationStep_1_1_min + 1);
+            form.ButtonStopCalibration_Click(null, EventArgs.Empty);
+            Assert.Equal(FormFacoryCalibrationMicroPAQ.CalibrationStep_1_1_min + 1, form.TimerCalibrationModeFloatingZero);
+            Assert.Equal("6\t", ModuleDravaZo.TestResult[1].Gain);
+
+            FormCalibration.Default.ButtonDoCorrectionByte_Click(null, EventArgs.Empty);
+            Run(form, 60, () => form.LabelMeasuringStatus.Text == "READY" || form.TimerCalibrationMode == FormFacoryCalibrationMicroPAQ.CalibrationErrorHandler);
+            Assert.True(form.LabelMeasuringStatus.Text == "READY", "stopped in " + form.TimerCalibrationMode + " error " + form.TextBoxErrorCode.Text);
+            Assert.Contains("Correction byte I = ", FormCalibrationControl.Default.RichTextBoxInfo.Text);
+        }
+
+        [Fact]
+        public void OnePointCalibrationWritesTheCorrectedRegistersToTheDevice()
+        {
+            FormFacoryCalibrationMicroPAQ form = Prepare("OEM 201 - Fixed 0 - 100");
+            form.ButtonStartCalibration_Click(null, EventArgs.Empty);
+            Run(form, 120);
+            Assert.True(form.LabelMeasuringStatus.Text == "READY", "stopped in " + form.TimerCalibrationMode + " error " + form.TextBoxErrorCode.Text);
+            Assert.Equal("61", form.LabelNumber.Text);
+            FormCalibration f = FormCalibration.Default;
+            Func<string> registers = () => f.TextRegister_10.Text + f.TextRegister_11.Text + f.TextRegister_12.Text + f.TextRegister_13.Text + f.TextRegister_14.Text;
+            string written = registers();
+            f.TextRegister_10.Text = "";
+            ReadDevice();
+            Assert.Equal(written, registers());
         }
 
         [Fact]
