@@ -15,7 +15,7 @@ namespace MineTra
 	{
 		private IContainer components;
 		internal ToolTip ToolTip1;
-		internal Timer TimerCommandArray, TimerC220Answer, TimerUserLog, TimerError, TimerOPMCalibrationStateManager;
+		internal Timer TimerCommandArray, TimerC220Answer, TimerUserLog, TimerError, TimerOPMCalibrationStateManager, TimerIPMCalibrationStateManager;
 		internal SaveFileDialog SaveFileCalib;
 		internal Label LabelCommandString, LabelAnswerString, LabelUserLog, LabelCalibrationStatus;
 		internal Label LabelChkSum_1, LabelChkSum_2, LabelPcCheckSun_1, LabelPcCheckSun_2;
@@ -98,6 +98,7 @@ namespace MineTra
 			TimerUserLog = new Timer(components) { Interval = 300 };
 			TimerError = new Timer(components) { Interval = 2000 };
 			TimerOPMCalibrationStateManager = new Timer(components) { Interval = 500 };
+			TimerIPMCalibrationStateManager = new Timer(components) { Interval = 100 };
 			SaveFileCalib = new SaveFileDialog { Filter = "Text|*.txt" };
 			Text = "C220 Parameter";
 			ClientSize = new Size(1000, 700);
@@ -244,6 +245,7 @@ namespace MineTra
 			TimerUserLog.Tick += TimerUserLog_Tick;
 			TimerError.Tick += TimerError_Tick;
 			TimerOPMCalibrationStateManager.Tick += TimerOPMCalibrationStateManager_Tick;
+			TimerIPMCalibrationStateManager.Tick += TimerIPMCalibrationStateManager_Tick;
 			ButtonReadUserPM.Click += ButtonReadUserPM_Click;
 			ButtonWriteUserPM.Click += ButtonWriteUserPM_Click;
 			ButtonReadFactoryPM.Click += ButtonReadFactoryPM_Click;

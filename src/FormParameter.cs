@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
@@ -99,6 +100,8 @@ namespace MineTra
 			TimerCommandArray.Enabled = false;
 			int sent = ModuleFormParameter.MessageCounter;
 			ModuleFormParameter.DoCommandInCommandArray();
+			if (sent != ModuleFormParameter.MessageCounter)
+				Trace("TX", "");
 			if (sent == ModuleFormParameter.MessageCounter && Array.Exists(ModuleFormParameter.CommandArray, c => !string.IsNullOrEmpty(c)))
 				TimerCommandArray.Enabled = true;
 		}
@@ -112,7 +115,10 @@ namespace MineTra
 		{
 			TimerC220Answer.Enabled = false;
 			FormMCC.Default.Disable_Buttons();
-			if (ModuleFormParameter.C220Command())
+			string answer = ModuleFormParameter.C220X_Answer.TrimEnd('\r', '\n');
+			bool good = ModuleFormParameter.C220Command();
+			Trace(good || ModuleFormParameter.ErrorCode == "ACK" ? "ACK" : "NAK", " " + answer + " Nr " + ModuleFormParameter.MessageCounter + " Try " + ModuleFormParameter.NumberOfTry);
+			if (good)
 				return;
 			if (ModuleFormParameter.Acknowledge)
 			{
@@ -137,6 +143,17 @@ namespace MineTra
 				ModuleFormParameter.GlobalCommandStatus = "ERROR";
 				ModuleFormParameter.DoC220Command(false);
 			}
+		}
+
+		/// <summary>
+		/// One line of the debug trace (FormDebugView): date, time, device, TX for a command sent or
+		/// ACK/NAK for an answer, the command's length and frame, then the answer, its message
+		/// number and try. ModuleCalibration.ReadLogfile reads the IPM's log lines back from it.
+		/// </summary>
+		private static void Trace(string status, string answer)
+		{
+			string command = ModuleFormParameter.LastCommand ?? "";
+			FormDebugView.Default.RichTextBoxAnswer.AppendText(DateTime.Now.ToString("#yyyy-MM-dd HH:mm:ss.fff") + " C220X " + status + " " + command.Length + " " + command + answer + "\n");
 		}
 
 		public void TimerError_Tick(object sender, EventArgs e)
@@ -299,6 +316,103 @@ namespace MineTra
 			LabelCalibrationStatus.Text = "WAIT";
 			ButtonSetParameter.Enabled = false;
 			StartQueue();
+			TimerIPMCalibrationStateManager.Enabled = true;
+		}
+
+		/// <summary>
+		/// Does the work of the IPM state NextStateIPM has moved to once the queue of the state
+		/// before is empty: the channel and calibrator setup (Setup_*), the IPM's raw sample log
+		/// (one "LogMode" command per sample, traced in FormDebugView) and its medians and
+		/// reference parameters (ReadLogfile, CalculateMedian*, Calculate*ReferansParameter). It
+		/// stops at the Ready state of the measurement, where a running station goes on, or at an
+		/// error or stop.
+		/// </summary>
+		public void TimerIPMCalibrationStateManager_Tick(object sender, EventArgs e)
+		{
+			ModuleCalibration.IPMCalibrationState state = ModuleCalibration.IPMCalibrationMode;
+			switch (state)
+			{
+				case ModuleCalibration.IPMCalibrationState.Ready100mV:
+				case ModuleCalibration.IPMCalibrationState.Ready1000mV:
+				case ModuleCalibration.IPMCalibrationState.Ready50mV:
+				case ModuleCalibration.IPMCalibrationState.ReadyResistance:
+					if (ModuleCalibration.AutoCalibrationRunning)
+						ModuleCalibration.NextStateAutoCalibration();
+					goto case ModuleCalibration.IPMCalibrationState.CalibrationStop;
+				case ModuleCalibration.IPMCalibrationState.CalibrationReady:
+				case ModuleCalibration.IPMCalibrationState.CalibrationError:
+				case ModuleCalibration.IPMCalibrationState.Done:
+				case ModuleCalibration.IPMCalibrationState.CalibrationStop:
+					TimerIPMCalibrationStateManager.Enabled = false;
+					ModuleCalibration.RunningIPMCalibration = false;
+					ButtonSetParameter.Enabled = true;
+					LabelCalibrationStatus.Text = state.ToString();
+					return;
+			}
+			if (!ButtonSetParameter.Enabled)
+				return;
+			switch (state)
+			{
+				case ModuleCalibration.IPMCalibrationState.WaitStart100mV:
+					QueueIPM(ModuleCalibration.Setup_100mV);
+					break;
+				case ModuleCalibration.IPMCalibrationState.WaitStart1000mV:
+					QueueIPM(ModuleCalibration.Setup_1000mV);
+					break;
+				case ModuleCalibration.IPMCalibrationState.WaitStart50mV:
+					QueueIPM(ModuleCalibration.Setup_Low_100mV);
+					break;
+				case ModuleCalibration.IPMCalibrationState.WaitStartResistance:
+					QueueIPM(ModuleCalibration.Setup_Resistance);
+					break;
+				case ModuleCalibration.IPMCalibrationState.StartLog100mV:
+				case ModuleCalibration.IPMCalibrationState.StartLog1000mV:
+				case ModuleCalibration.IPMCalibrationState.StartLog50mV:
+				case ModuleCalibration.IPMCalibrationState.StartLogResistance:
+					QueueIPM(() =>
+					{
+						ModuleCalibration.ClearAllValue();
+						for (int i = 1; i <= ModuleCalibration.TIMEOUT_ICT_MANAGER; i++)
+							ModuleFormParameter.CommandArray[i] = "LogMode";
+						ModuleFormParameter.CommandArray[ModuleCalibration.TIMEOUT_ICT_MANAGER + 1] = "";
+					});
+					break;
+				case ModuleCalibration.IPMCalibrationState.WaitLog100mV:
+				case ModuleCalibration.IPMCalibrationState.WaitLog1000mV:
+				case ModuleCalibration.IPMCalibrationState.WaitLog50mV:
+				case ModuleCalibration.IPMCalibrationState.WaitLogResistance:
+					ModuleCalibration.NextStateIPM(state);
+					break;
+				case ModuleCalibration.IPMCalibrationState.Calculate100mV:
+					Calculate(state, ModuleCalibration.CalculateMedian100mVParameter, ModuleCalibration.Calculate100mVReferansParameter);
+					break;
+				case ModuleCalibration.IPMCalibrationState.Calculate1000mV:
+					Calculate(state, ModuleCalibration.CalculateMedian1000mVParameter, ModuleCalibration.Calculate1000mVReferansParameter);
+					break;
+				case ModuleCalibration.IPMCalibrationState.Calculate50mV:
+					Calculate(state, ModuleCalibration.CalculateMedian50mVParameter, ModuleCalibration.Calculate50mVReferansParameter);
+					break;
+				case ModuleCalibration.IPMCalibrationState.CalculateResistance:
+					Calculate(state, ModuleCalibration.CalculateMedianResistanceParameter, ModuleCalibration.CalculateResictanceReferansParameter);
+					break;
+			}
+		}
+
+		private void QueueIPM(Action setup)
+		{
+			setup();
+			ButtonSetParameter.Enabled = false;
+			StartQueue();
+		}
+
+		/// <summary>Each step runs only while no error or stop has left the state.</summary>
+		private static void Calculate(ModuleCalibration.IPMCalibrationState state, params Action[] steps)
+		{
+			foreach (Action step in new Action[] { ModuleCalibration.ReadLogfile }.Concat(steps))
+				if (ModuleCalibration.IPMCalibrationMode == state)
+					step();
+			if (ModuleCalibration.IPMCalibrationMode == state)
+				ModuleCalibration.NextStateIPM(state);
 		}
 
 		public void ButtonStart100mV_Click(object sender, EventArgs e)

@@ -71,11 +71,25 @@ namespace MineTra
                 case Calibration520ManagerStates.IPMLowVoltageStart:
                     StatusCalibration520Manager = Calibration520ManagerStates.IPMWaitLowVoltage;
                     break;
+                // The measurements end at their Ready state (FormParameter's IPM state manager);
+                // an empty command queue before that leaves the manager waiting.
                 case Calibration520ManagerStates.IPMWaitLowVoltage:
-                    StatusCalibration520Manager = Calibration520ManagerStates.IPMWaitHighVoltage;
+                    if (IPMCalibrationMode == IPMCalibrationState.Ready100mV)
+                        StatusCalibration520Manager = Calibration520ManagerStates.IPMHighVoltageStart;
                     break;
                 case Calibration520ManagerStates.IPMWaitHighVoltage:
+                    if (IPMCalibrationMode == IPMCalibrationState.Ready1000mV)
+                        StatusCalibration520Manager = Calibration520ManagerStates.IPMWaitResistanceStartConnect;
+                    break;
+                case Calibration520ManagerStates.IPMWaitResistanceConnect:
                     StatusCalibration520Manager = Calibration520ManagerStates.IPMResistanceStart;
+                    break;
+                case Calibration520ManagerStates.IPMWaitResistance:
+                    if (IPMCalibrationMode == IPMCalibrationState.ReadyResistance)
+                        StatusCalibration520Manager = Calibration520ManagerStates.IPMReadyCalibration;
+                    break;
+                case Calibration520ManagerStates.WaitDisConnectInSignal:
+                    StatusCalibration520Manager = Calibration520ManagerStates.TransferParameters;
                     break;
                 case Calibration520ManagerStates.IPMResistanceStart:
                     StatusCalibration520Manager = Calibration520ManagerStates.IPMWaitResistance;

@@ -324,7 +324,8 @@ namespace MineTra
             }
             set
             {
-                MyValue = Convert.ToUInt32(value);
+                // A negative Int32 (the IPM's temperature factors P0245-P0247) is kept as its two's complement.
+                MyValue = value is int signed ? unchecked((uint)signed) : Convert.ToUInt32(value);
                 PMChecksum = MyValue & 255;
                 PMChecksum = PMChecksum + (MyValue & 65280) / (256);
                 PMChecksum = PMChecksum + (MyValue & 16711680) / (65536);

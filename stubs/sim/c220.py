@@ -5,8 +5,8 @@
 # as two hex digits. The P-parameters (type, IPM/OPM placement, start values) are those of
 # src/ModuleUser.cs and src/ModuleFactory.cs; save (19/39), restart (96/97: back to the saved values),
 # restore (98/99: back to the start values); the IPM system commands get no answer, as the PC expects.
-# Type 00 answers a USER_LOG line while P0519 is on. A refused request is answered STX mode 'Z' ee NAK ETX checksum.
-import math, os, re, time
+# Type 00 answers a USER_LOG line while P0519 is on, in mode E (log mode) one raw sample line of the IPM. A refused request is answered STX mode 'Z' ee NAK ETX checksum.
+import math, os, random, re, sys, time
 
 STX, ETX = 0x02, 0x03
 PREFIX = b"\rC220X\x02"
@@ -65,6 +65,8 @@ class C220:
         if typ in ("98", "99"):                                     # restore: start values come back
             self.reset("IPM" if typ == "98" else "OPM", {k: v[2] for k, v in self.start.items()})
             return b"" if typ == "98" else self.answer(mode, typ, "")
+        if typ == "00" and mode == "E":                             # the IPM's raw samples: see below
+            return self.answer(mode, typ, _raw_sample(self))
         if typ == "00":
             return self.log(mode) if self.work.get("P0519") else self.nak(mode)
         pid, _, value = data.partition(" ")
@@ -149,3 +151,22 @@ def handle(buf, sim):
     if reply and str(sim.device).startswith("C220"):
         _loop_current(sim)
     return reply
+
+
+# --- 520 station: the IPM's raw samples (IPM calibration) ------------------------------------------
+# Mode E ("LogMode") type 00 answers one sample of the IPM's A/D channels, as ReadLogfile cuts it:
+# "V09" + channel 1 (uV; "R09" + mOhm when P0510, the range, is above 1 V), "C2" + the EMF count,
+# "C3" + the resistance count, "@" + terminal temperature (K/100), "," + sample counter. A count is
+# input / reference * 2^24 plus noise: the input is the calibrator's output (stubs/sim/calibrators.py),
+# the reference this IPM's own 2.5 V (over the gain 12 when the range is 100 mV or less) and 8060 ohm,
+# each off by a little that the calibration has to find.
+def _raw_sample(device):
+    cal = sys.modules.get("sim_calibrators")
+    volt, ohm = (cal.state.get("volt", 0.0), cal.state["ohm"]) if cal else (0.0, 100.0)
+    rng = device.work.get("P0510", 0)
+    vref = 2.5 * 1.0006 / (12 if rng <= 100000 else 1)
+    emf = int(volt / vref * (1 << 24) + random.gauss(0, 3)) & 0xFFFFFF
+    res = int(ohm / (8060 * 1.0004) * (1 << 24) + random.gauss(0, 3)) & 0xFFFFFF
+    first = "R09%06X" % (int(ohm * 1000) & 0xFFFFFF) if rng > 1000000 else "V09%06X" % (int(volt * 1e6) & 0xFFFFFF)
+    device.lines = (device.lines + 1) & 0xFFFF
+    return "%s,C2%06X,C3%06X@%04X,%04X" % (first, emf, res, 29815 + int(random.gauss(0, 2)), device.lines)

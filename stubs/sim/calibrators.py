@@ -3,7 +3,8 @@
   a serial port (FormFluke525A, FormMartel3001; point their port at the kit's link): lines such as
   "*CLS;OUT 80.31 OHM;OPER;", "*CLS;RTD_TYPE OHMS_LOW;OUT 100OHM;OPER;", "F0\\r" + "A80.31\\r",
   "REMOTE", "ISO_MEAS DCI", "LOOP_POWER_ON", "*IDN?" and "VAL?" (the Martel's reading of the loop
-  current, answered as "<amps>,DCI\\r");
+  current, answered as "<amps>,DCI\\r"); a voltage output ("OUT 0.1000V;OPER;") is the input the
+  C520's IPM samples (stubs/sim/c220.py);
 - the loop the 201 under calibration drives: its output current follows the calibrator's
   resistance (Pt100) and the XTR108 registers last written to the 201 (stubs/sim/micropaq.py),
   with a zero error of its own that the calibration has to take out;
@@ -19,7 +20,7 @@ import time
 import types
 
 # The calibrator's output and the 201's own error (mA).
-state = {"ohm": 100.0}
+state = {"ohm": 100.0, "volt": 0.0}
 ZERO_ERROR = 0.045
 _nominal_iref = {}
 
@@ -146,7 +147,9 @@ def handle(buf, sim):
             value = value[:-3]
         if value:
             try:
-                if not cmd.upper().endswith(("V", "CEL")):
+                if cmd.upper().endswith("V"):
+                    state["volt"] = float(value[:-1])
+                elif not cmd.upper().endswith("CEL"):
                     state["ohm"] = float(value)
             except ValueError:
                 pass
@@ -154,5 +157,5 @@ def handle(buf, sim):
             reply = b"MARTEL,3001,0,1.0\r"
         elif cmd == "VAL?":
             reply = ("%.4EA,DCI\r" % (loop_current() / 1000.0)).encode()
-    sim.log("instrument %r -> %r (%.2f ohm)" % (line, reply, state["ohm"]))
+    sim.log("instrument %r -> %r (%.2f ohm, %g V)" % (line, reply, state["ohm"], state["volt"]))
     return reply

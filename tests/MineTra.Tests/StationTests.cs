@@ -147,6 +147,27 @@ namespace MineTra.Tests
 			Assert.Equal("ERROR: TIMEOUT MANAGER", OnUi(() => Station.TextBoxStatusCalibration.Text));
 		}
 
+		/// <summary>
+		/// FormParameter's Start 100 mV: the Martel gives 0.1 V, the IPM's raw samples are logged and
+		/// the 25 degree reference P0239 comes from their median (this IPM's G12 reference is 0.06 %
+		/// above the nominal 208335 uV that Setup_100mV writes first).
+		/// </summary>
+		[Fact]
+		public void Start100mVMeasuresTheIpmReference()
+		{
+			OpenStation();
+			string port = Environment.GetEnvironmentVariable("MINETRA_SIM_PORT");
+			Do(() =>
+			{
+				FormMartel3001.Default.ComboBoxSerialPort.Text = port;
+				FormMartel3001.Default.Martel_3001ComPort.PortName = port;
+				FormParameter.Default.ButtonStart100mV_Click(null, EventArgs.Empty);
+			});
+			Assert.True(WaitFor(() => !FormParameter.Default.TimerIPMCalibrationStateManager.Enabled));
+			Assert.Equal(ModuleCalibration.IPMCalibrationState.Ready100mV, ModuleCalibration.IPMCalibrationMode);
+			Assert.InRange(OnUi(() => Convert.ToInt64(ModuleFactory.PC_P0239.Value)), 208400L, 208520L);
+		}
+
 		[Fact]
 		public void HartTestAcceptsTheProductsIdAndRefusesAnother()
 		{
