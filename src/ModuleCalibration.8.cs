@@ -355,7 +355,7 @@ namespace MineTra
                     // Division binds tighter than &, so the mask applies to the quotient. The
                     // reference resistor value is scaled by 2^24 and divided by the reading. The
                     // product must stay within ulong range.
-                    u64Diff = (CALIBRATION_RESISTOR * 16777216) / u64ReadValue & 0x00000000ffffffff;
+                    u64Diff = ((ulong)CALIBRATION_RESISTOR * 16777216) / u64ReadValue & 0x00000000ffffffff;
                     // The accepted window is 8000000 to 8100000. A result outside it stops the
                     // calculation with no parameter changed.
                     if (u64Diff > 8100000u || u64Diff < 8000000u)
