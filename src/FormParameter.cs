@@ -148,10 +148,13 @@ namespace MineTra
 		/// <summary>
 		/// One line of the debug trace (FormDebugView): date, time, device, TX for a command sent or
 		/// ACK/NAK for an answer, the command's length and frame, then the answer, its message
-		/// number and try. ModuleCalibration.ReadLogfile reads the IPM's log lines back from it.
+		/// number and try, while an IPM calibration runs. ModuleCalibration.ReadLogfile reads the
+		/// IPM's log lines back from it.
 		/// </summary>
 		private static void Trace(string status, string answer)
 		{
+			if (!ModuleCalibration.RunningIPMCalibration)
+				return;
 			string command = ModuleFormParameter.LastCommand ?? "";
 			FormDebugView.Default.RichTextBoxAnswer.AppendText(DateTime.Now.ToString("#yyyy-MM-dd HH:mm:ss.fff") + " C220X " + status + " " + command.Length + " " + command + answer + "\n");
 		}
