@@ -97,7 +97,7 @@ namespace MineTra
 			TimerC220Answer = new Timer(components) { Interval = 10 };
 			TimerUserLog = new Timer(components) { Interval = 300 };
 			TimerError = new Timer(components) { Interval = 2000 };
-			TimerOPMCalibrationStateManager = new Timer(components) { Interval = 500 };
+			TimerOPMCalibrationStateManager = new Timer(components) { Interval = 100 };
 			SaveFileCalib = new SaveFileDialog { Filter = "Text|*.txt" };
 			Text = "C220 Parameter";
 			ClientSize = new Size(1000, 700);

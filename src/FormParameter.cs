@@ -343,11 +343,83 @@ namespace MineTra
 			TimerOPMCalibrationStateManager.Enabled = true;
 		}
 
+		/// <summary>
+		/// Drives the OPM current calibration, first the 4 mA word (P0417), then the 20 mA word
+		/// (P0416): per point a decade search in four passes (steps 1000, 100, 10, 1). A pass writes
+		/// the words, waits for the queue and one tick for the loop to settle, reads the current
+		/// with the multimeter (FormAgilent) and steps the word up until the current is past the
+		/// target; then it steps one back and the next pass takes the smaller step. The words found
+		/// are saved (SystemOPMFactoryWrite) and the station's device manager told the end.
+		/// </summary>
 		public void TimerOPMCalibrationStateManager_Tick(object sender, EventArgs e)
 		{
+			int pass = ModuleCalibration.OPMCalibrationMode - ModuleCalibration.OPMCalibrationState.CalibrationStartWriteParameters_1;
+			if (pass >= 0 && pass < 32)
+			{
+				int step = new[] { 1000, 100, 10, 1 }[pass / 8];
+				ModuleCalibration.OPMCalibrationState first = ModuleCalibration.OPMCalibrationState.CalibrationStartWriteParameters_1 + pass / 8 * 8;
+				switch (pass % 8)
+				{
+					case 0: // CalibrationStartWriteParameters_n
+						ModuleCalibration.OPMCalibrationMode = first + 1;
+						ModuleCalibration.UpdateOPMCalibrationParameters();
+						break;
+					case 2: // WaitStabilCurrentValue_n: one tick to settle
+						ModuleCalibration.OPMCalibrationMode = first + 3;
+						break;
+					case 3: // StartReadCurrentValue_n
+						ModuleCalibration.OPMCalibrationMode = first + 4;
+						FormAgilent.Default.LabelStatus.Text = "Start";
+						FormAgilent.Default.GetDCV(null, null);
+						break;
+					case 4: // ReadCurrentValue_n
+						if (FormAgilent.Default.LabelStatus.Text == "Ready")
+							ModuleCalibration.OPMCalibrationMode = first + 5;
+						break;
+					case 5: // CalculateCurrentValue_n: below the target one step up, else back
+						if (!double.TryParse(FormAgilent.Default.TextBoxDCV.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out double mA) || mA <= 0)
+						{
+							ModuleCalibration.OPMCalibrationMode = ModuleCalibration.OPMCalibrationState.CalibrationCurrentError;
+						}
+						else if (mA < (RadioButton4mA.Checked ? 4.0 : 20.0))
+						{
+							ModuleCalibration.OPMCalibrationMode = first + 1;
+							StepCurrent(step);
+						}
+						else
+						{
+							ModuleCalibration.OPMCalibrationMode = first + 6;
+						}
+						break;
+					case 6: // BackOneCurrentDecad_n
+						ModuleCalibration.OPMCalibrationMode = first + 7;
+						StepCurrent(-step);
+						break;
+				}
+				return;
+			}
 			switch (ModuleCalibration.OPMCalibrationMode)
 			{
+				case ModuleCalibration.OPMCalibrationState.Ready_4mA_Calibration:
+					if (RadioButton20mA.Checked)
+					{
+						ModuleCalibration.OPMCalibrationMode = ModuleCalibration.OPMCalibrationState.Ready_20mA_Calibration;
+						break;
+					}
+					// As the station's own trim switches points: the 20 mA word is stepped, so the loop shows it.
+					RadioButton20mA.Checked = true;
+					ModuleCalibration.OPMCalibrationMode = ModuleCalibration.OPMCalibrationState.WaitParameterCommandUpdate_1;
+					StepCurrent(1);
+					break;
+				case ModuleCalibration.OPMCalibrationState.Ready_20mA_Calibration:
+					ModuleCalibration.OPMCalibrationMode = ModuleCalibration.OPMCalibrationState.SaveCalibrationParamters;
+					break;
+				case ModuleCalibration.OPMCalibrationState.SaveCalibrationParamters:
+					ModuleCalibration.OPMCalibrationMode = ModuleCalibration.OPMCalibrationState.WaitSaveCalibrationParameters;
+					ModuleCalibration.UpdateOPMCalibrationParameters();
+					break;
 				case ModuleCalibration.OPMCalibrationState.InitCalibration:
+					RadioButton4mA.Checked = true;
 					ModuleCalibration.OPMInitCalibrationParameters();
 					TextBoxCalibration20mA.Text = ModuleFactory.PC_P0416.StringValue;
 					TextBoxCalibration4mA.Text = ModuleFactory.PC_P0417.StringValue;
@@ -362,6 +434,12 @@ namespace MineTra
 					TimerOPMCalibrationStateManager.Enabled = false;
 					ButtonAutoCalibration.Enabled = true;
 					LabelCalibrationStatus.Text = ModuleCalibration.OPMCalibrationMode.ToString();
+					if (ModuleCalibration.StatusDeviceManager != ModuleCalibration.StatusDeviceManagerStates.OpmCalibration || ModuleCalibration.OPMCalibrationMode == ModuleCalibration.OPMCalibrationState.CalibrationStop)
+						break;
+					// The station's manager gets the end, with its watchdog count back from the long OPM budget.
+					ModuleCalibration.ICTTimeOutMangaer = 0;
+					ModuleCalibration.StatusDeviceManager = ModuleCalibration.OPMCalibrationMode == ModuleCalibration.OPMCalibrationState.CalibrationReady ? ModuleCalibration.StatusDeviceManagerStates.ReadyOPMCalibration
+						: ModuleCalibration.OPMCalibrationMode == ModuleCalibration.OPMCalibrationState.CalibrationError ? ModuleCalibration.StatusDeviceManagerStates.ErrorCalibration : ModuleCalibration.StatusDeviceManagerStates.ErrorCalibrationCurrent;
 					break;
 			}
 		}

@@ -209,5 +209,19 @@ namespace MineTra.Tests
 		}
 
 		#endregion
+
+		[Fact]
+		public void CalibrateLoopFindsTheCurrentWords()
+		{
+			OpenStation();
+			Do(() => Station.Button_INIT_LOOP_CALIBRATION_Click(null, EventArgs.Empty));
+			Assert.True(WaitFor(() => !Station.TimerInitDevice.Enabled, 120), ModuleCalibration.OPMCalibrationMode.ToString());
+			Assert.Equal("READY", OnUi(() => Station.TextBoxStatus.Text));
+			Assert.Equal("CalibrationReady", OnUi(() => FormParameter.Default.LabelCalibrationStatus.Text));
+			// The 4 mA word found, put on the loop (P0418), reads 4 mA.
+			WriteToDevice(ModuleFactory.PC_P0418, ModuleFactory.PC_P0417.Value);
+			Do(() => FormAgilent.Default.GetDCV(null, EventArgs.Empty));
+			Assert.InRange(OnUi(() => double.Parse(FormAgilent.Default.TextBoxDCV.Text, System.Globalization.CultureInfo.InvariantCulture)), 3.997, 4.0);
+		}
 	}
 }
