@@ -338,6 +338,7 @@ namespace MineTra
 		public void ButtonAutoCalibration_Click(object sender, EventArgs e)
 		{
 			ButtonAutoCalibration.Enabled = false;
+			LabelCalibrationStatus.Text = "WAIT";
 			ModuleCalibration.RunningOPMCalibration = true;
 			ModuleCalibration.OPMCalibrationMode = ModuleCalibration.OPMCalibrationState.InitCalibration;
 			TimerOPMCalibrationStateManager.Enabled = true;

@@ -394,6 +394,7 @@ namespace MineTra
 					// operator back control.
 					ModuleCalibration.OPMCalibrationMode = ModuleCalibration.OPMCalibrationState.CalibrationStop;
 					FormParameter.Default.TimerOPMCalibrationStateManager.Enabled = false;
+					FormParameter.Default.ButtonAutoCalibration.Enabled = true;
 					FormCalibration520.Default.TimerInitDevice.Enabled = false;
 					FormCalibration520.Default.Button_INIT_OPM_1CH.Enabled = true;
 					FormCalibration520.Default.Button_INIT_OPM_2CH.Enabled = true;
