@@ -377,7 +377,7 @@ namespace MineTra
 						if (FormAgilent.Default.LabelStatus.Text == "Ready")
 							ModuleCalibration.OPMCalibrationMode = first + 5;
 						break;
-					case 5: // CalculateCurrentValue_n: below the target one step up, else back
+					case 5: // CalculateCurrentValue_n: no reading (no meter: 0.0000) is a current error; below the target one step up, else back
 						if (!double.TryParse(FormAgilent.Default.TextBoxDCV.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out double mA) || mA <= 0)
 						{
 							ModuleCalibration.OPMCalibrationMode = ModuleCalibration.OPMCalibrationState.CalibrationCurrentError;
