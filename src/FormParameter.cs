@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
@@ -99,6 +100,8 @@ namespace MineTra
 			TimerCommandArray.Enabled = false;
 			int sent = ModuleFormParameter.MessageCounter;
 			ModuleFormParameter.DoCommandInCommandArray();
+			if (sent != ModuleFormParameter.MessageCounter)
+				Trace("TX", "");
 			if (sent == ModuleFormParameter.MessageCounter && Array.Exists(ModuleFormParameter.CommandArray, c => !string.IsNullOrEmpty(c)))
 				TimerCommandArray.Enabled = true;
 		}
@@ -112,7 +115,10 @@ namespace MineTra
 		{
 			TimerC220Answer.Enabled = false;
 			FormMCC.Default.Disable_Buttons();
-			if (ModuleFormParameter.C220Command())
+			string answer = ModuleFormParameter.C220X_Answer.TrimEnd('\r', '\n');
+			bool good = ModuleFormParameter.C220Command();
+			Trace(good || ModuleFormParameter.ErrorCode == "ACK" ? "ACK" : "NAK", " " + answer + " Nr " + ModuleFormParameter.MessageCounter + " Try " + ModuleFormParameter.NumberOfTry);
+			if (good)
 				return;
 			if (ModuleFormParameter.Acknowledge)
 			{
@@ -137,6 +143,20 @@ namespace MineTra
 				ModuleFormParameter.GlobalCommandStatus = "ERROR";
 				ModuleFormParameter.DoC220Command(false);
 			}
+		}
+
+		/// <summary>
+		/// One line of the debug trace (FormDebugView): date, time, device, TX for a command sent or
+		/// ACK/NAK for an answer, the command's length and frame, then the answer, its message
+		/// number and try, while an IPM calibration runs. ModuleCalibration.ReadLogfile reads the
+		/// IPM's log lines back from it.
+		/// </summary>
+		private static void Trace(string status, string answer)
+		{
+			if (!ModuleCalibration.RunningIPMCalibration)
+				return;
+			string command = ModuleFormParameter.LastCommand ?? "";
+			FormDebugView.Default.RichTextBoxAnswer.AppendText(DateTime.Now.ToString("#yyyy-MM-dd HH:mm:ss.fff") + " C220X " + status + " " + command.Length + " " + command + answer + "\n");
 		}
 
 		public void TimerError_Tick(object sender, EventArgs e)
@@ -299,6 +319,103 @@ namespace MineTra
 			LabelCalibrationStatus.Text = "WAIT";
 			ButtonSetParameter.Enabled = false;
 			StartQueue();
+			TimerIPMCalibrationStateManager.Enabled = true;
+		}
+
+		/// <summary>
+		/// Does the work of the IPM state NextStateIPM has moved to once the queue of the state
+		/// before is empty: the channel and calibrator setup (Setup_*), the IPM's raw sample log
+		/// (one "LogMode" command per sample, traced in FormDebugView) and its medians and
+		/// reference parameters (ReadLogfile, CalculateMedian*, Calculate*ReferansParameter). It
+		/// stops at the Ready state of the measurement, where a running station goes on, or at an
+		/// error or stop.
+		/// </summary>
+		public void TimerIPMCalibrationStateManager_Tick(object sender, EventArgs e)
+		{
+			ModuleCalibration.IPMCalibrationState state = ModuleCalibration.IPMCalibrationMode;
+			switch (state)
+			{
+				case ModuleCalibration.IPMCalibrationState.Ready100mV:
+				case ModuleCalibration.IPMCalibrationState.Ready1000mV:
+				case ModuleCalibration.IPMCalibrationState.Ready50mV:
+				case ModuleCalibration.IPMCalibrationState.ReadyResistance:
+					if (ModuleCalibration.AutoCalibrationRunning)
+						ModuleCalibration.NextStateAutoCalibration();
+					goto case ModuleCalibration.IPMCalibrationState.CalibrationStop;
+				case ModuleCalibration.IPMCalibrationState.CalibrationReady:
+				case ModuleCalibration.IPMCalibrationState.CalibrationError:
+				case ModuleCalibration.IPMCalibrationState.Done:
+				case ModuleCalibration.IPMCalibrationState.CalibrationStop:
+					TimerIPMCalibrationStateManager.Enabled = false;
+					ModuleCalibration.RunningIPMCalibration = false;
+					ButtonSetParameter.Enabled = true;
+					LabelCalibrationStatus.Text = state.ToString();
+					return;
+			}
+			if (!ButtonSetParameter.Enabled)
+				return;
+			switch (state)
+			{
+				case ModuleCalibration.IPMCalibrationState.WaitStart100mV:
+					QueueIPM(ModuleCalibration.Setup_100mV);
+					break;
+				case ModuleCalibration.IPMCalibrationState.WaitStart1000mV:
+					QueueIPM(ModuleCalibration.Setup_1000mV);
+					break;
+				case ModuleCalibration.IPMCalibrationState.WaitStart50mV:
+					QueueIPM(ModuleCalibration.Setup_Low_100mV);
+					break;
+				case ModuleCalibration.IPMCalibrationState.WaitStartResistance:
+					QueueIPM(ModuleCalibration.Setup_Resistance);
+					break;
+				case ModuleCalibration.IPMCalibrationState.StartLog100mV:
+				case ModuleCalibration.IPMCalibrationState.StartLog1000mV:
+				case ModuleCalibration.IPMCalibrationState.StartLog50mV:
+				case ModuleCalibration.IPMCalibrationState.StartLogResistance:
+					QueueIPM(() =>
+					{
+						ModuleCalibration.ClearAllValue();
+						for (int i = 1; i <= ModuleCalibration.TIMEOUT_ICT_MANAGER; i++)
+							ModuleFormParameter.CommandArray[i] = "LogMode";
+						ModuleFormParameter.CommandArray[ModuleCalibration.TIMEOUT_ICT_MANAGER + 1] = "";
+					});
+					break;
+				case ModuleCalibration.IPMCalibrationState.WaitLog100mV:
+				case ModuleCalibration.IPMCalibrationState.WaitLog1000mV:
+				case ModuleCalibration.IPMCalibrationState.WaitLog50mV:
+				case ModuleCalibration.IPMCalibrationState.WaitLogResistance:
+					ModuleCalibration.NextStateIPM(state);
+					break;
+				case ModuleCalibration.IPMCalibrationState.Calculate100mV:
+					Calculate(state, ModuleCalibration.CalculateMedian100mVParameter, ModuleCalibration.Calculate100mVReferansParameter);
+					break;
+				case ModuleCalibration.IPMCalibrationState.Calculate1000mV:
+					Calculate(state, ModuleCalibration.CalculateMedian1000mVParameter, ModuleCalibration.Calculate1000mVReferansParameter);
+					break;
+				case ModuleCalibration.IPMCalibrationState.Calculate50mV:
+					Calculate(state, ModuleCalibration.CalculateMedian50mVParameter, ModuleCalibration.Calculate50mVReferansParameter);
+					break;
+				case ModuleCalibration.IPMCalibrationState.CalculateResistance:
+					Calculate(state, ModuleCalibration.CalculateMedianResistanceParameter, ModuleCalibration.CalculateResictanceReferansParameter);
+					break;
+			}
+		}
+
+		private void QueueIPM(Action setup)
+		{
+			setup();
+			ButtonSetParameter.Enabled = false;
+			StartQueue();
+		}
+
+		/// <summary>Each step runs only while no error or stop has left the state.</summary>
+		private static void Calculate(ModuleCalibration.IPMCalibrationState state, params Action[] steps)
+		{
+			foreach (Action step in new Action[] { ModuleCalibration.ReadLogfile }.Concat(steps))
+				if (ModuleCalibration.IPMCalibrationMode == state)
+					step();
+			if (ModuleCalibration.IPMCalibrationMode == state)
+				ModuleCalibration.NextStateIPM(state);
 		}
 
 		public void ButtonStart100mV_Click(object sender, EventArgs e)
@@ -338,16 +455,89 @@ namespace MineTra
 		public void ButtonAutoCalibration_Click(object sender, EventArgs e)
 		{
 			ButtonAutoCalibration.Enabled = false;
+			LabelCalibrationStatus.Text = "WAIT";
 			ModuleCalibration.RunningOPMCalibration = true;
 			ModuleCalibration.OPMCalibrationMode = ModuleCalibration.OPMCalibrationState.InitCalibration;
 			TimerOPMCalibrationStateManager.Enabled = true;
 		}
 
+		/// <summary>
+		/// Drives the OPM current calibration, first the 4 mA word (P0417), then the 20 mA word
+		/// (P0416): per point a decade search in four passes (steps 1000, 100, 10, 1). A pass writes
+		/// the words, waits for the queue and one tick for the loop to settle, reads the current
+		/// with the multimeter (FormAgilent) and steps the word up until the current is past the
+		/// target; then it steps one back and the next pass takes the smaller step. The words found
+		/// are saved (SystemOPMFactoryWrite) and the station's device manager told the end.
+		/// </summary>
 		public void TimerOPMCalibrationStateManager_Tick(object sender, EventArgs e)
 		{
+			int pass = ModuleCalibration.OPMCalibrationMode - ModuleCalibration.OPMCalibrationState.CalibrationStartWriteParameters_1;
+			if (pass >= 0 && pass < 32)
+			{
+				int step = new[] { 1000, 100, 10, 1 }[pass / 8];
+				ModuleCalibration.OPMCalibrationState first = ModuleCalibration.OPMCalibrationState.CalibrationStartWriteParameters_1 + pass / 8 * 8;
+				switch (pass % 8)
+				{
+					case 0: // CalibrationStartWriteParameters_n
+						ModuleCalibration.OPMCalibrationMode = first + 1;
+						ModuleCalibration.UpdateOPMCalibrationParameters();
+						break;
+					case 2: // WaitStabilCurrentValue_n: one tick to settle
+						ModuleCalibration.OPMCalibrationMode = first + 3;
+						break;
+					case 3: // StartReadCurrentValue_n
+						ModuleCalibration.OPMCalibrationMode = first + 4;
+						FormAgilent.Default.LabelStatus.Text = "Start";
+						FormAgilent.Default.GetDCV(null, null);
+						break;
+					case 4: // ReadCurrentValue_n
+						if (FormAgilent.Default.LabelStatus.Text == "Ready")
+							ModuleCalibration.OPMCalibrationMode = first + 5;
+						break;
+					case 5: // CalculateCurrentValue_n: no reading (no meter: 0.0000) is a current error; below the target one step up, else back
+						if (!double.TryParse(FormAgilent.Default.TextBoxDCV.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out double mA) || mA <= 0)
+						{
+							ModuleCalibration.OPMCalibrationMode = ModuleCalibration.OPMCalibrationState.CalibrationCurrentError;
+						}
+						else if (mA < (RadioButton4mA.Checked ? 4.0 : 20.0))
+						{
+							ModuleCalibration.OPMCalibrationMode = first + 1;
+							StepCurrent(step);
+						}
+						else
+						{
+							ModuleCalibration.OPMCalibrationMode = first + 6;
+						}
+						break;
+					case 6: // BackOneCurrentDecad_n
+						ModuleCalibration.OPMCalibrationMode = first + 7;
+						StepCurrent(-step);
+						break;
+				}
+				return;
+			}
 			switch (ModuleCalibration.OPMCalibrationMode)
 			{
+				case ModuleCalibration.OPMCalibrationState.Ready_4mA_Calibration:
+					if (RadioButton20mA.Checked)
+					{
+						ModuleCalibration.OPMCalibrationMode = ModuleCalibration.OPMCalibrationState.Ready_20mA_Calibration;
+						break;
+					}
+					// As the station's own trim switches points: the 20 mA word is stepped, so the loop shows it.
+					RadioButton20mA.Checked = true;
+					ModuleCalibration.OPMCalibrationMode = ModuleCalibration.OPMCalibrationState.WaitParameterCommandUpdate_1;
+					StepCurrent(1);
+					break;
+				case ModuleCalibration.OPMCalibrationState.Ready_20mA_Calibration:
+					ModuleCalibration.OPMCalibrationMode = ModuleCalibration.OPMCalibrationState.SaveCalibrationParamters;
+					break;
+				case ModuleCalibration.OPMCalibrationState.SaveCalibrationParamters:
+					ModuleCalibration.OPMCalibrationMode = ModuleCalibration.OPMCalibrationState.WaitSaveCalibrationParameters;
+					ModuleCalibration.UpdateOPMCalibrationParameters();
+					break;
 				case ModuleCalibration.OPMCalibrationState.InitCalibration:
+					RadioButton4mA.Checked = true;
 					ModuleCalibration.OPMInitCalibrationParameters();
 					TextBoxCalibration20mA.Text = ModuleFactory.PC_P0416.StringValue;
 					TextBoxCalibration4mA.Text = ModuleFactory.PC_P0417.StringValue;
@@ -362,6 +552,12 @@ namespace MineTra
 					TimerOPMCalibrationStateManager.Enabled = false;
 					ButtonAutoCalibration.Enabled = true;
 					LabelCalibrationStatus.Text = ModuleCalibration.OPMCalibrationMode.ToString();
+					if (ModuleCalibration.StatusDeviceManager != ModuleCalibration.StatusDeviceManagerStates.OpmCalibration || ModuleCalibration.OPMCalibrationMode == ModuleCalibration.OPMCalibrationState.CalibrationStop)
+						break;
+					// The station's manager gets the end, with its watchdog count back from the long OPM budget.
+					ModuleCalibration.ICTTimeOutMangaer = 0;
+					ModuleCalibration.StatusDeviceManager = ModuleCalibration.OPMCalibrationMode == ModuleCalibration.OPMCalibrationState.CalibrationReady ? ModuleCalibration.StatusDeviceManagerStates.ReadyOPMCalibration
+						: ModuleCalibration.OPMCalibrationMode == ModuleCalibration.OPMCalibrationState.CalibrationError ? ModuleCalibration.StatusDeviceManagerStates.ErrorCalibration : ModuleCalibration.StatusDeviceManagerStates.ErrorCalibrationCurrent;
 					break;
 			}
 		}

@@ -4,10 +4,11 @@
   calibrator's own port, below): lines such as
   "*CLS;OUT 80.31 OHM;OPER;", "*CLS;RTD_TYPE OHMS_LOW;OUT 100OHM;OPER;", "F0\\r" + "A80.31\\r",
   "REMOTE", "ISO_MEAS DCI", "LOOP_POWER_ON", "*IDN?" and "VAL?" (the Martel's reading of the loop
-  current, answered as "<amps>,DCI\\r", e.g. "1.200000E-02,DCI"). The calibrator also has a serial
-  port of its own (the Martel reads its answers there): a pseudo-terminal whose slave path goes into
-  the file "calibrator" beside MINETRA_SIM_DEVICE_FILE; stubs/with-device links it as a
-  /dev/ttyUSB<N> and exports it as MINETRA_CALIBRATOR_PORT;
+  current, answered as "<amps>,DCI\\r", e.g. "1.200000E-02,DCI"); a voltage output ("OUT 0.1000V;OPER;")
+  is the input the C520's IPM samples (stubs/sim/c220.py). The calibrator also has a serial port of
+  its own (the Martel reads its answers there): a pseudo-terminal whose slave path goes into the
+  file "calibrator" beside MINETRA_SIM_DEVICE_FILE; stubs/with-device links it as a /dev/ttyUSB<N>
+  and exports it as MINETRA_CALIBRATOR_PORT;
 - the loop the 201 under calibration drives: its output current follows the calibrator's
   resistance (Pt100) and the XTR108 registers last written to the 201 (stubs/sim/micropaq.py),
   with a zero error of its own that the calibration has to take out;
@@ -24,7 +25,7 @@ import tty
 import types
 
 # The calibrator's output and the 201's own error (mA).
-state = {"ohm": 100.0}
+state = {"ohm": 100.0, "volt": 0.0}
 ZERO_ERROR = 0.045
 _nominal_iref = {}
 
@@ -182,7 +183,9 @@ def handle(buf, sim):
             value = value[:-3]
         if value:
             try:
-                if not cmd.upper().endswith(("V", "CEL")):
+                if cmd.upper().endswith("V"):
+                    state["volt"] = float(value[:-1])
+                elif not cmd.upper().endswith("CEL"):
                     state["ohm"] = float(value)
             except ValueError:
                 pass
@@ -190,5 +193,5 @@ def handle(buf, sim):
             reply = b"MARTEL,3001,0,1.0\r"
         elif cmd == "VAL?":
             reply = ("%.6E,DCI\r" % (loop_current() / 1000.0)).encode()
-    sim.log("instrument %r -> %r (%.2f ohm)" % (line, reply, state["ohm"]))
+    sim.log("instrument %r -> %r (%.2f ohm, %g V)" % (line, reply, state["ohm"], state["volt"]))
     return reply
