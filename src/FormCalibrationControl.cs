@@ -655,6 +655,7 @@ namespace MineTra
 				ModuleDravaZo.CalibrationStatusLineChanged(Calibration_201_Run_Clear);
 				FormCalibration.Default.ButtonClearFacory_Click(sender, e);
 				ButtonClearSerieNo.Enabled = false;
+				TimerClearSerialNo.Enabled = true;
 			} else {
 				MessageBox.Show("Välj produkt typ", "Calibration");
 			}
