@@ -883,7 +883,7 @@ namespace MineTra
                 Button9.Enabled = true;
                 TextBox_PC_0605.MaxLength = int.Parse(ModuleFactory.PC_P0605.ParameterLength);
                 TextBox_0605.MaxLength = TextBox_PC_0605.MaxLength;
-                if (Microsoft.Win32.Registry.GetValue(RegString, "PC_P0605", "") is null)
+                if (Microsoft.Win32.Registry.GetValue(RegString, "PC_P0605", null) is null)
                 {
                     // A missing PC_P0605 value is seeded with "1", but the call still reports
                     // failure so the first use on a computer is flagged.

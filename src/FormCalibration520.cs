@@ -986,6 +986,8 @@ namespace MineTra
                 ModuleCalibration.Agilent_34405A = (string)Registry.GetValue(Path, "34405A", "No File");
                 ModuleCalibration.Agilent_34410A = (string)Registry.GetValue(Path, "34410A", "No File");
                 ModuleCalibration.MartelComPort = (string)Registry.GetValue(Path, "MartelComPort", "No File");
+                if (!FormMartel3001.Default.Martel_3001ComPort.IsOpen)
+                    FormMartel3001.Default.Martel_3001ComPort.PortName = ModuleCalibration.MartelComPort; // the station's voltage source (Setup_100mV/1000mV)
                 ModuleCalibration.CurrentUSBName = (string)Registry.GetValue(Path, "CurrentUSBName", "No File");
                 ModuleCalibration.Fluke_525A = (string)Registry.GetValue(Path, "Fluke_525A", "No File");
                 ModuleCalibration.MeaTest_M612 = (string)Registry.GetValue(Path, "MeaTest_M612", "No File");
@@ -1001,6 +1003,7 @@ namespace MineTra
                 {
                     case "On":
                         Label1Rtd.Text = "RTD Martel Port = " + ModuleCalibration.MartelComPort;
+                        ModuleCalibration.MartelOnLine = true;
                         Label1Current.Text = "Currnet manuel";
                         break;
 
@@ -1030,10 +1033,12 @@ namespace MineTra
                         {
                             case "On":
                                 Label1Rtd.Text = "Fluke 525A Port = " + ModuleCalibration.RtdComPort;
+                                ModuleCalibration.FlukeOnLine = true;
                                 break;
 
                             case "Off":
                                 Label1Rtd.Text = "MeaTest Port = " + ModuleCalibration.RtdComPort;
+                                ModuleCalibration.MeaTestOnLine = true;
                                 break;
 
                             default:

@@ -71,6 +71,7 @@ namespace MineTra.Tests
 			File.WriteAllText(userFile, "");
 			Registry.SetValue(key + "70C5200010", "UserFile", userFile);
 			Registry.SetValue(key, "HartPort", Environment.GetEnvironmentVariable("MINETRA_HART_PORT"));
+			Registry.SetValue(key, "MartelComPort", Environment.GetEnvironmentVariable("MINETRA_CALIBRATOR_PORT"));
 			Do(() =>
 			{
 				FormParameter.Default.LabelAnswerString.Text = "";
@@ -156,16 +157,22 @@ namespace MineTra.Tests
 		public void Start100mVMeasuresTheIpmReference()
 		{
 			OpenStation();
-			string port = Environment.GetEnvironmentVariable("MINETRA_SIM_PORT");
-			Do(() =>
-			{
-				FormMartel3001.Default.ComboBoxSerialPort.Text = port;
-				FormMartel3001.Default.Martel_3001ComPort.PortName = port;
-				FormParameter.Default.ButtonStart100mV_Click(null, EventArgs.Empty);
-			});
+			Do(() => FormParameter.Default.ButtonStart100mV_Click(null, EventArgs.Empty));
 			Assert.True(WaitFor(() => !FormParameter.Default.TimerIPMCalibrationStateManager.Enabled));
 			Assert.Equal(ModuleCalibration.IPMCalibrationState.Ready100mV, ModuleCalibration.IPMCalibrationMode);
 			Assert.InRange(OnUi(() => Convert.ToInt64(ModuleFactory.PC_P0239.Value)), 208400L, 208520L);
+		}
+
+		/// <summary>A station that never held a HART number seeds it with 1 (the first run is refused), then uses it.</summary>
+		[Fact]
+		public void AFreshStationSeedsItsHartNumber()
+		{
+			OpenStation();
+			Registry.CurrentUser.OpenSubKey(@"Software\Symeza\520_CalibrationParameters", true).DeleteValue("PC_P0605");
+			Do(() => { Module220Global.AutoProductionCalibration = true; ModuleFactory.PC_P0605.Value = 0u; });
+			Assert.False(OnUi(() => DialogCalibration.Default.SetupNewHartSerialNumber()));
+			Assert.True(OnUi(() => DialogCalibration.Default.SetupNewHartSerialNumber()));
+			Assert.Equal("1", OnUi(() => DialogCalibration.Default.TextBox_PC_0605.Text));
 		}
 
 		[Fact]
