@@ -43,9 +43,11 @@ namespace MineTra
 		// Zero and Iref DACs hold a signed 12-bit value (-2048..2047), stored as low nibble and
 		// high byte (SetupNewCustumRange, FormRegisterControl.BuildIntegerRegister). The 4-20 mA
 		// loop has 4 mA at the low point and a 16 mA span (the transmitter's output standard).
-		// The counts per mA and per span ratio below are not the datasheet's: they are this
-		// module's own first estimate; the measured correction steps remove what is left.
-		private const double ZERO_COUNTS_PER_MA = 128.0;
+		// A zero count moves the output about 1 uA at every gain (FormRegisterControl's zero steps,
+		// e.g. 20 counts for an error above 0.020 mA; ModuleDravaZo.IncZeroPoint's 0.072 K at
+		// gain 1 down to 0.002 K at gain 6). The span and linearity ratios are this module's own
+		// first estimate; the measured correction steps remove what is left.
+		private const double ZERO_COUNTS_PER_MA = 1000.0;
 		private const double IREF_COUNTS_PER_SPAN = 2048.0;
 		private const double LIN_COUNTS_PER_MA = 64.0;
 

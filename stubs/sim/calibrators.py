@@ -101,7 +101,7 @@ def loop_current():
     t_high = lo - 273 + (_nominal_iref[key] / 4096.0 + 0.5) * max(1, hi - lo)
     x = (_temperature(state["ohm"]) - t_low) / (t_high - t_low)
     span = 16.0 * (1 + (iref - _nominal_iref[key]) / 2048.0)
-    current = 4.0 + ZERO_ERROR + zero / 128.0 + span * x + (lin - 0x80) / 64.0 * x * x
+    current = 4.0 + ZERO_ERROR + zero / 1000.0 + span * x + (lin - 0x80) / 64.0 * x * x
     return min(max(current, 3.5), 23.0)
 
 

@@ -184,6 +184,32 @@ namespace MineTra.Tests
             check.Hide();
         }
 
+        /// <summary>
+        /// FormRegisterControl's sweep (from AutoCheck, the Martel reading the loop): its first zero
+        /// adjustment brings the output at the low level (-10 °C) to 4 mA and ends.
+        /// </summary>
+        [Fact]
+        public void RegisterSweepAdjustsTheZeroToFourMilliamps()
+        {
+            Prepare();
+            Registry.SetValue(Registry.CurrentUser.Name + @"\Software\Symeza\\CalibParameter", "ComPort", Environment.GetEnvironmentVariable("MINETRA_CALIBRATOR_PORT"));
+            FormAutoCheck.Default.RadioButtonMartel.Checked = true;
+            FormRegisterControl sweep = FormRegisterControl.Default;
+            sweep.Show();
+            sweep.ButtonStart_Click(null, EventArgs.Empty);
+            string[] row = new string[0];
+            var watch = Stopwatch.StartNew();
+            while (row.Length < 8 && watch.Elapsed.TotalSeconds < 60)
+            {
+                Application.DoEvents();
+                Thread.Sleep(5);
+                row = Array.Find(sweep.RichTextBoxRegisterTest.Lines, l => l.StartsWith("0\t")) is string l0 ? l0.Split(new[] { '\t' }, StringSplitOptions.RemoveEmptyEntries) : row;
+            }
+            sweep.ButtonStop_Click(null, EventArgs.Empty);
+            Assert.True(row.Length >= 8, sweep.RichTextBoxRegisterTest.Text);
+            Assert.InRange(double.Parse(row[7], System.Globalization.CultureInfo.InvariantCulture), 3.995, 4.005);
+        }
+
         /// <summary>Closes the message boxes FormAgilent shows when no meter answers.</summary>
         private static System.Windows.Forms.Timer AnswerMessageBoxes()
         {
