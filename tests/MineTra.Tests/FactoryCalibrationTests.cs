@@ -186,7 +186,7 @@ namespace MineTra.Tests
 
         /// <summary>
         /// FormRegisterControl's sweep (from AutoCheck, the Martel reading the loop): its first zero
-        /// adjustment brings the output at the low level (-10 °C) to 4 mA and ends.
+        /// adjustment brings the output at the low level (-3 °C) to 4 mA and ends.
         /// </summary>
         [Fact]
         public void RegisterSweepAdjustsTheZeroToFourMilliamps()
@@ -196,6 +196,7 @@ namespace MineTra.Tests
             FormAutoCheck.Default.RadioButtonMartel.Checked = true;
             FormRegisterControl sweep = FormRegisterControl.Default;
             sweep.Show();
+            sweep.TextBoxLowLevel.Text = "-3";
             sweep.ButtonStart_Click(null, EventArgs.Empty);
             string[] row = new string[0];
             var watch = Stopwatch.StartNew();
