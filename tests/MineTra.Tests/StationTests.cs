@@ -55,7 +55,7 @@ namespace MineTra.Tests
 
 		/// <summary>
 		/// The kit finds the C520, then the kit window's Calibration button opens the station (set up
-		/// before: the 34410A multimeter, the HART port of the stand-in, an empty user file).
+		/// before: the 34410A multimeter, the calibrators' and the HART port of the stand-in, an empty user file).
 		/// </summary>
 		private static void OpenStation()
 		{
@@ -72,6 +72,7 @@ namespace MineTra.Tests
 			Registry.SetValue(key + "70C5200010", "UserFile", userFile);
 			Registry.SetValue(key, "HartPort", Environment.GetEnvironmentVariable("MINETRA_HART_PORT"));
 			Registry.SetValue(key, "MartelComPort", Environment.GetEnvironmentVariable("MINETRA_CALIBRATOR_PORT"));
+			Registry.SetValue(key, "RtdSimulatorPort", Environment.GetEnvironmentVariable("MINETRA_CALIBRATOR_PORT"));
 			Do(() =>
 			{
 				FormParameter.Default.LabelAnswerString.Text = "";
@@ -126,8 +127,15 @@ namespace MineTra.Tests
 			Assert.True(OnUi(() => Station.ButtonStart.Enabled && Station.ButtonHartTest.Enabled));
 		}
 
+		/// <summary>
+		/// START runs the whole station calibration: the loop current is trimmed, the operator's
+		/// Continue connects the Martel's voltages, then the Fluke's resistance, then takes them off;
+		/// the three IPM measurements end without error, their results and the calibration date go
+		/// to the device and are saved (they outlast an IPM restart), the ready dialog is closed and
+		/// the run ends READY.
+		/// </summary>
 		[Fact]
-		public void AutomaticCalibrationTrimsTheLoopCurrentAndAsksForTheVoltage()
+		public void AutomaticCalibrationRunsToReady()
 		{
 			OpenStation();
 			Do(() =>
@@ -138,14 +146,24 @@ namespace MineTra.Tests
 				Station.TextBoxDeviceVONumber.Text = "VO1";
 				Station.ButtonStart_Click(null, EventArgs.Empty);
 			});
-			Assert.True(WaitFor(() => Station.TextBoxStatusCalibration.Text == "CONNECT VOLTAGE", 180), OnUi(() => Station.RichTextBoxAutoCalibration_520.Text));
+			string asked = "";  // the operator presses Continue once per request
+			Assert.True(WaitFor(() =>
+			{
+				if (Station.ButtonContinue.Enabled && asked != Station.TextBoxStatusCalibration.Text)
+				{
+					asked = Station.TextBoxStatusCalibration.Text;
+					Station.ButtonClearMeassage_Click(null, EventArgs.Empty);
+				}
+				if (FormCalibrationReady.Default.Visible)
+					FormCalibrationReady.Default.DialogResult = DialogResult.OK;
+				return !Station.TimerCalibrationManager.Enabled;
+			}, 300), ModuleCalibration.StatusCalibration520Manager.ToString());
 			string log = OnUi(() => Station.RichTextBoxAutoCalibration_520.Text);
+			Assert.True(OnUi(() => Station.TextBoxStatusCalibration.Text) == "READY", log);
 			Assert.Contains("Checked 4mA current = 4000", log);
-			Assert.Contains("Checked 20mA current = 200", log);
-			Assert.Equal("70C5200010", OnUi(() => ModuleFactory.PC_P0002.StringValue.Trim()));
-			// Nobody connects the voltage: the manager's watchdog ends the run.
-			Assert.True(WaitFor(() => !Station.TimerCalibrationManager.Enabled, 90));
-			Assert.Equal("ERROR: TIMEOUT MANAGER", OnUi(() => Station.TextBoxStatusCalibration.Text));
+			Assert.Equal(3, System.Text.RegularExpressions.Regex.Matches(log, @"Error = 0\s").Count);
+			Do(() => FormParameter.Default.ButtonRestartIPM_Click(null, EventArgs.Empty));  // saved, not only written
+			Assert.Equal(DateTime.Now.ToString("yyMMdd"), ReadBack(ModuleFactory.PC_P0206));
 		}
 
 		/// <summary>
