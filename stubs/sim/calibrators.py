@@ -94,8 +94,11 @@ def loop_current():
     factory = "".join(image[at:at + 2]) if form == "SPI" else "86"
     bands, lows = (STATIC, STATIC_LOWS) if factory in ("85", "FF") else (FLOATING, FLOATING_LOWS)
     key = (form, gain, rng)
-    if zero == 0 and lin == 0x80 or key not in _nominal_iref:
-        _nominal_iref[key] = iref          # a first register set for this range
+    # A freshly computed set (a new range or upper end) makes a new nominal Iref; span trims move
+    # Iref a few counts at a time (the register sweep's 5, a first correction well under 1 mA).
+    if zero == 0 and lin == 0x80 or key not in _nominal_iref or abs(iref - _seen.get(key, iref)) > 128:
+        _nominal_iref[key] = iref
+    _seen[key] = iref
     lo, hi = bands[rng][gain]
     t_low = lows[rng] - 273
     t_high = lo - 273 + (_nominal_iref[key] / 4096.0 + 0.5) * max(1, hi - lo)
