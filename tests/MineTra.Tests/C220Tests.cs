@@ -6,6 +6,7 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static MineTra.Tests.UiThread;
 
 namespace MineTra.Tests
 {
@@ -17,47 +18,7 @@ namespace MineTra.Tests
 	/// </summary>
 	public class C220Tests
 	{
-		private static readonly Lazy<Control> Ui = new Lazy<Control>(StartUiThread);
-
-		private static Control StartUiThread()
-		{
-			var ready = new ManualResetEventSlim();
-			Control invoker = null;
-			var thread = new Thread(() =>
-			{
-				invoker = new Control();
-				invoker.CreateControl();
-				ready.Set();
-				Application.Run();
-			});
-			thread.IsBackground = true;
-			thread.SetApartmentState(ApartmentState.STA);
-			thread.Start();
-			ready.Wait();
-			return invoker;
-		}
-
-		// The kit worker may already live on another test class's UI thread: its forms and timers are
-		// then used on that thread, and no second UI thread is started.
-		private static T OnUi<T>(Func<T> f)
-		{
-			Control owner = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x is FormCommunication) ?? Ui.Value;
-			return (T)owner.Invoke(f);
-		}
-
-		private static void Do(Action a) => OnUi(() => { a(); return true; });
-
-		private static bool WaitFor(Func<bool> condition, int seconds = 30)
-		{
-			var watch = Stopwatch.StartNew();
-			while (watch.Elapsed.TotalSeconds < seconds)
-			{
-				if (OnUi(condition))
-					return true;
-				Thread.Sleep(50);
-			}
-			return false;
-		}
+		private static bool WaitFor(Func<bool> condition, int seconds = 30) => UiThread.WaitFor(condition, seconds);
 
 		private static FormParameter Form => FormParameter.Default;
 

@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static MineTra.Tests.UiThread;
 
 namespace MineTra.Tests
 {
@@ -17,43 +18,8 @@ namespace MineTra.Tests
 	/// </summary>
 	public class FirmwareTests
 	{
-		private static readonly Control Ui = StartUiThread();
 		private static readonly string Sample = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "data", "USB_sample.hex");
 		private static string message = "";
-
-		private static Control StartUiThread()
-		{
-			var ready = new ManualResetEventSlim();
-			Control invoker = null;
-			var thread = new Thread(() =>
-			{
-				invoker = new Control();
-				invoker.CreateControl();
-				ready.Set();
-				Application.Run();
-			});
-			thread.IsBackground = true;
-			thread.SetApartmentState(ApartmentState.STA);
-			thread.Start();
-			ready.Wait();
-			return invoker;
-		}
-
-		private static T OnUi<T>(Func<T> f) => (T)Ui.Invoke(f);
-
-		private static void Do(Action a) => OnUi(() => { a(); return true; });
-
-		private static bool WaitFor(Func<bool> condition, int seconds)
-		{
-			var watch = Stopwatch.StartNew();
-			while (watch.Elapsed.TotalSeconds < seconds)
-			{
-				if (OnUi(condition))
-					return true;
-				Thread.Sleep(100);
-			}
-			return false;
-		}
 
 		/// <summary>Copies the firmware text into a fresh folder (the .mon_00 file is written beside it).</summary>
 		private static string FirmwareFile(string text)

@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static MineTra.Tests.UiThread;
 
 namespace MineTra.Tests
 {
@@ -16,39 +17,7 @@ namespace MineTra.Tests
     /// </summary>
     public class KitTests
     {
-        private static readonly Control Ui = StartUiThread();
-
-        private static Control StartUiThread()
-        {
-            var ready = new ManualResetEventSlim();
-            Control invoker = null;
-            var thread = new Thread(() =>
-            {
-                invoker = new Control();
-                invoker.CreateControl();
-                ready.Set();
-                Application.Run();
-            });
-            thread.IsBackground = true;
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            ready.Wait();
-            return invoker;
-        }
-
-        private static T OnUi<T>(Func<T> f) => (T)Ui.Invoke(f);
-
-        private static bool WaitFor(Func<bool> condition)
-        {
-            var watch = Stopwatch.StartNew();
-            while (watch.Elapsed.TotalSeconds < 8)
-            {
-                if (OnUi(condition))
-                    return true;
-                Thread.Sleep(50);
-            }
-            return false;
-        }
+        private static bool WaitFor(Func<bool> condition) => UiThread.WaitFor(condition, 8);
 
         private static void PlayDevice(string text) =>
             File.WriteAllText(Environment.GetEnvironmentVariable("MINETRA_SIM_DEVICE_FILE"), text + "\n");

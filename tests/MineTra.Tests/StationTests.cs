@@ -5,6 +5,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Xunit;
+using static MineTra.Tests.UiThread;
 
 namespace MineTra.Tests
 {
@@ -15,41 +16,7 @@ namespace MineTra.Tests
 	/// </summary>
 	public class StationTests
 	{
-		private static readonly Control Ui = StartUiThread();
-
-		private static Control StartUiThread()
-		{
-			var ready = new ManualResetEventSlim();
-			Control invoker = null;
-			var thread = new Thread(() =>
-			{
-				invoker = new Control();
-				invoker.CreateControl();
-				ready.Set();
-				Application.Run();
-			});
-			thread.IsBackground = true;
-			thread.SetApartmentState(ApartmentState.STA);
-			thread.Start();
-			ready.Wait();
-			return invoker;
-		}
-
-		private static T OnUi<T>(Func<T> f) => (T)Ui.Invoke(f);
-
-		private static void Do(Action a) => OnUi(() => { a(); return true; });
-
-		private static bool WaitFor(Func<bool> condition, int seconds = 60)
-		{
-			var watch = Stopwatch.StartNew();
-			while (watch.Elapsed.TotalSeconds < seconds)
-			{
-				if (OnUi(condition))
-					return true;
-				Thread.Sleep(50);
-			}
-			return false;
-		}
+		private static bool WaitFor(Func<bool> condition, int seconds = 60) => UiThread.WaitFor(condition, seconds);
 
 		private static FormCalibration520 Station => FormCalibration520.Default;
 
