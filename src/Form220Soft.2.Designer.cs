@@ -456,48 +456,21 @@ namespace MineTra
 
         public void TimerTransfer_Tick(object sender, EventArgs e)
         {
+            // Waits for the configuration's status (Transmitter220: 3 done, 4 failed); a finished
+            // read has been copied into the configuration (DeviceParametersToPc) and is shown.
+            Transmitter220 configuration = ModuleC220Globals.UserConfigurationReadWrite;
+            CommunicationStatus status = ReadButton ? configuration.TryReadFromTransmitter() : configuration.TryWaitForWriteComplete();
+            if (status == CommunicationStatus.Wait)
+                return;
             this.Enabled = true;
             TimerTransfer.Enabled = false;
-            if (string.IsNullOrEmpty(ModuleFormParameter.GlobalCommandStatus))
+            if (status == CommunicationStatus.ErrorState)
             {
-                if (ReadButton)
-                {
-                    ComboBoxUnit.Text = SimUnit;
-                    TextBoxLowerRangeValue.Text = SimTransferLower;
-                    TextBoxUpperRangeValue.Text = SimTransferUpper;
-                    ComboBoxType.Text = SimType;
-                    TextBoxDescription.Text = simDescriptor;
-                    TextBoxTag.Text = SimTag;
-                    ComboBoxSensorConnection.Text = SimSensorConnection;
-                    TextBoxCh1MinR.Text = simErrorCh1MinReference;
-                    TextBoxCh1MaxR.Text = simErrorCh1MaxReference;
-                    TextBoxCh2MinR.Text = simErrorCh2MinReference;
-                    TextBoxCh2MaxR.Text = simErrorCh2MaxReference;
-
-                    if (simErrorCorrectionSystem == true)
-                    {
-                        TextBoxCh1MaxM.Text = simErrorCh1MaxMeasure_ma;
-                        TextBoxCh1MinM.Text = simErrorCh1MinMeasure_ma;
-                        TextBoxCh2MaxM.Text = simErrorCh2MaxMeasure_ma;
-                        TextBoxCh2MinM.Text = simErrorCh2MinMeasure_ma;
-                        RadioButtonSystemErrorCorrection.Checked = true;
-                    }
-                    else
-                    {
-                        TextBoxCh1MaxM.Text = simErrorCh1MaxMeasured;
-                        TextBoxCh1MinM.Text = simErrorCh1MinMeasured;
-                        TextBoxCh2MaxM.Text = simErrorCh2MaxMeasured;
-                        TextBoxCh2MinM.Text = simErrorCh2MinMeasured;
-                        RadioButtonSensorErrorCorrection.Checked = true;
-                    }
-
-                    TextBoxProductID.Text = "C220";
-                    TextBoxPcNumder.Text = "1";
-                    TextBoxSerialNumber.Text = "07361003";
-                    TextBoxCalibrationDate.Text = "070910";
-                    TextBoxSoftWareVer.Text = "P1.0.03";
-                    TextBoxFactoryID.Text = "85";
-                }
+                System.Windows.Forms.MessageBox.Show(ReadButton ? "Read from transmitter failed" : "Transfer to transmitter failed");
+            }
+            else if (ReadButton)
+            {
+                ConfigurationToForm(configuration);
             }
         }
 

@@ -541,17 +541,10 @@ namespace MineTra
 
 		public void ButtonTransferToTransmitter_Click(object sender, EventArgs e)
 		{
-			// ReadButton tells the shared transfer handling which direction is in progress. The
-			// form is disabled until that completes.
+			// ReadButton tells TimerTransfer_Tick which direction is in progress. The form is
+			// disabled until the device's answer says done or failed.
 			ReadButton = false;
-			SimType = ComboBoxType.Text;
-			SimUnit = ComboBoxUnit.Text;
-			SimSensorConnection = ComboBoxSensorConnection.Text;
-			SimTransferLower = TextBoxLowerRangeValue.Text;
-			SimTransferUpper = TextBoxUpperRangeValue.Text;
 			TimerTransfer.Enabled = true;
-			simDescriptor = TextBoxDescription.Text;
-			SimTag = TextBoxTag.Text;
 			simErrorCh1MinReference = TextBoxCh1MinR.Text;
 			simErrorCh1MaxReference = TextBoxCh1MaxR.Text;
 			simErrorCh2MinReference = TextBoxCh2MinR.Text;
@@ -575,7 +568,11 @@ namespace MineTra
 				simErrorCorrectionSystem = false;
 			}
 			Enabled = false;
-			FormMCC.Default.ButtonWriteField_Click(sender, e);
+			// The form's values go into the shared configuration (the one last read, so the
+			// device's other settings stay), which Transmitter220 packs and writes with status 1.
+			Transmitter220 configuration = ModuleC220Globals.UserConfigurationReadWrite ?? new Transmitter220(Module1.transmitterName);
+			FormToConfiguration(configuration);
+			configuration.InitWriteToTransmitter();
 		}
 
 		public void ButtonReadFromTransmitter_Click(object sender, EventArgs e)
@@ -583,7 +580,101 @@ namespace MineTra
 			ReadButton = true; //TRUE = Read FALSE = Write
 			TimerTransfer.Enabled = true;
 			Enabled = false;
-			FormMCC.Default.ButtonReadFieldParameters_Click(sender, e);
+			// A new configuration is read with status 2; TimerTransfer_Tick shows it once done.
+			new Transmitter220(Module1.transmitterName).InitReadFromTransmitter();
+		}
+
+		/// <summary>
+		/// The form's sensor, connection, range, unit, tag, descriptor and error corrections into
+		/// the configuration. The sensor is the predefined one of the same name (its "0,00385"
+		/// written "0.00385" here); the connection is its Module220Text code (CONNECTION_*).
+		/// </summary>
+		public void FormToConfiguration(Transmitter220 configuration)
+		{
+			Sensor sensor = PredefinedSensors220.AllSensors.Find(s => s.Name.Replace(',', '.') == ComboBoxType.Text);
+			if (sensor != null)
+				configuration.Channel1 = sensor;
+			short connection = 1;
+			while (connection < Module220Global.CONNECTION_CURRENT_2 && Module220Text.InputConnectionText(connection) != ComboBoxSensorConnection.Text)
+				connection++;
+			if (connection <= Module220Global.CONNECTION_RTD_4)
+				configuration.ConnectionSensor1.Wires = connection + 1;
+			if (connection == Module220Global.CONNECTION_RTD_2X3)
+				configuration.ConnectionSensor1.Wires = configuration.ConnectionSensor2.Wires = 3;
+			configuration.Channel2 = ComboBoxSensorConnection.Text.StartsWith("2 x") ? configuration.Channel1 : null;
+			configuration.CJC = Transmitter220.CJCType.None;
+			if (connection == Module220Global.CONNECTION_TC_1_INT_CJC || connection == Module220Global.CONNECTION_TC_2_INT_CJC)
+				configuration.CJC = Transmitter220.CJCType.Internal;
+			if (connection == Module220Global.CONNECTION_TC_1_EXT_CJC || connection == Module220Global.CONNECTION_TC_2_EXT_CJC)
+				configuration.CJC = Transmitter220.CJCType.Fixed;
+			if (connection == Module220Global.CONNECTION_TC_1_REMOTE_CJC)
+				configuration.CJC = Transmitter220.CJCType.Channel2;
+			TemperatureUnit unit = new TemperatureUnit(ComboBoxUnit.Text);
+			configuration.ColdJunctionTemperature = new AbsoluteTemperature((decimal)Conversion.Val(TextBoxExtCJC.Text), unit)[TemperatureUnit.K];
+			configuration.ColdJunctionTemperatureCK = (long)(configuration.ColdJunctionTemperature * 100M);
+			// The range is kept in Kelvin (LowerRangeValueK); the device takes hundredths of K.
+			configuration.RangeLower = decimal.Parse(LowerRangeValueK);
+			configuration.RangeLowerCK = (long)(configuration.RangeLower * 100M);
+			configuration.RangeUpper = decimal.Parse(UpperRangeValueK);
+			configuration.RangeUpperCK = (long)(configuration.RangeUpper * 100M);
+			configuration.SystemUnit = ComboBoxUnit.Text;
+			configuration.Tag = TextBoxTag.Text;
+			configuration.Description = TextBoxDescription.Text;
+			// Sensor errors are differences in the form's unit, held as (273.15 + K) × 100.
+			configuration.ErrorCorrectionCh1LowerCK = CorrectionCK(TextBoxSensorErrorLower.Text, unit);
+			configuration.ErrorCorrectionCh1UpperCK = CorrectionCK(TextBoxSensorErrorUpper.Text, unit);
+			configuration.ErrorCorrectionCh2LowerCK = CorrectionCK(TextBoxSensorErrorLower2.Text, unit);
+			configuration.ErrorCorrectionCh2UpperCK = CorrectionCK(TextBoxSensorErrorUpper2.Text, unit);
+		}
+
+		static long CorrectionCK(string text, TemperatureUnit unit)
+		{
+			return Convert.ToInt64((273.15 + (double)new DifferenceTemperature(Conversion.Val(text), unit)[TemperatureUnit.K]) * 100.0);
+		}
+
+		/// <summary>
+		/// The configuration read into the form, the way FormToConfiguration puts it, and the
+		/// device's Id, serial number and software version into the device information.
+		/// </summary>
+		public void ConfigurationToForm(Transmitter220 configuration)
+		{
+			string name = configuration.Channel1 == null ? "" : configuration.Channel1.Name.Replace(',', '.');
+			foreach (Module220Global.SensorType sensor in Module220Global.SensorArray)
+			{
+				if (sensor.Name == name && sensor.Status == Module220Global.ACTIVE)
+					(sensor.SensorGroup == Module220Global.GROUP_VOLTAGE ? RadioButtonVoltage : sensor.SensorGroup == Module220Global.GROUP_OTHER ? RadioButtonOther : RadioButtonResistance).Checked = true;
+			}
+			ComboBoxType.Text = name;
+			short connection;
+			if (configuration.Channel1 is ThermocoupleStandard)
+			{
+				connection = configuration.CJC == Transmitter220.CJCType.None ? Module220Global.CONNECTION_TC_1_NO_CJC
+					: configuration.CJC == Transmitter220.CJCType.Internal ? Module220Global.CONNECTION_TC_1_INT_CJC
+					: configuration.CJC == Transmitter220.CJCType.Fixed ? Module220Global.CONNECTION_TC_1_EXT_CJC : Module220Global.CONNECTION_TC_1_REMOTE_CJC;
+				if (configuration.Channel2 != null && connection != Module220Global.CONNECTION_TC_1_REMOTE_CJC)
+					connection += 4;
+			}
+			else if (configuration.Channel1 is RTDSensor)
+				connection = configuration.Channel2 != null ? Module220Global.CONNECTION_RTD_2X3 : (short)(configuration.ConnectionSensor1.Wires - 1);
+			else
+				connection = (short)((configuration.Channel1 != null && configuration.Channel1.Output == OutputType.Resistance ? Module220Global.CONNECTION_RESISTANCE_1 : Module220Global.CONNECTION_VOLTAGE_1) + (configuration.Channel2 != null ? 1 : 0));
+			ComboBoxSensorConnection.Text = Module220Text.InputConnectionText(connection);
+			LowerRangeValueK = (configuration.RangeLowerCK / 100M).ToString();
+			UpperRangeValueK = (configuration.RangeUpperCK / 100M).ToString();
+			ComboBoxUnit.Text = configuration.SystemUnit;
+			ChangeUnitInput();
+			HandleRangeValue();
+			TemperatureUnit unit = new TemperatureUnit(ComboBoxUnit.Text);
+			TextBoxExtCJC.Text = new AbsoluteTemperature(configuration.ColdJunctionTemperatureCK / 100M, TemperatureUnit.K).ToString("0.00", unit);
+			TextBoxTag.Text = configuration.Tag.Trim();
+			TextBoxDescription.Text = configuration.Description.Trim();
+			TextBoxSensorErrorLower.Text = new DifferenceTemperature((configuration.ErrorCorrectionCh1LowerCK - 27315) / 100.0, TemperatureUnit.K).ToString("0.##", unit);
+			TextBoxSensorErrorUpper.Text = new DifferenceTemperature((configuration.ErrorCorrectionCh1UpperCK - 27315) / 100.0, TemperatureUnit.K).ToString("0.##", unit);
+			TextBoxSensorErrorLower2.Text = new DifferenceTemperature((configuration.ErrorCorrectionCh2LowerCK - 27315) / 100.0, TemperatureUnit.K).ToString("0.##", unit);
+			TextBoxSensorErrorUpper2.Text = new DifferenceTemperature((configuration.ErrorCorrectionCh2UpperCK - 27315) / 100.0, TemperatureUnit.K).ToString("0.##", unit);
+			TextBoxProductID.Text = configuration.Id.Trim();
+			TextBoxSerialNumber.Text = configuration.SerialNumber.Trim();
+			TextBoxSoftWareVer.Text = configuration.OPMVersion.Trim();
 		}
 
 		public void TransferToTransmitterToolStripMenuItem_Click(object sender, EventArgs e)

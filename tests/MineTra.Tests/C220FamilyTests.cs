@@ -60,23 +60,34 @@ namespace MineTra.Tests
         }
 
         [Fact]
-        public void Form220SoftOpensWithItsControlsAndReadsTheDevice()
+        public void Form220SoftTransfersTheFormAndReadsItBack()
         {
             Connect();
             Form220Soft form = OnUi(() => { var f = new Form220Soft(); f.Show(); return f; });
             try
             {
                 Assert.Same(form, OnUi(() => Form220Soft.Default));
-                Assert.True(OnUi(() => form.ComboBoxType.Items.Count > 0 && form.ComboBoxSensorConnection.Items.Count > 0 && form.TabControl1.TabPages.Count > 0));
                 Do(() =>
                 {
-                    ModuleUser.PC_P1002.Value = 0u;
-                    ModuleC220Globals.ParameterStatus = 0;
-                    form.ButtonReadFromTransmitter_Click(null, EventArgs.Empty);
+                    form.ComboBoxType.Text = "Ni100";
+                    form.ComboBoxSensorConnection.Text = "3 wire RTD";
+                    form.TextBoxLowerRangeValue.Text = "-50";
+                    form.TextBoxUpperRangeValue.Text = "150";
+                    form.TextBoxTag.Text = "TT-CHK82";
+                    form.TextBoxSensorErrorUpper.Text = "0.5";
+                    form.ButtonTransferToTransmitter_Click(null, EventArgs.Empty);
                 });
-                Assert.True(WaitFor(() => form.Enabled && ModuleC220Globals.ParameterStatus == 3), "read");
-                Assert.NotEqual(0u, OnUi(() => Convert.ToUInt32(ModuleUser.PC_P1002.Value)));
-                Assert.Equal("C220", OnUi(() => form.TextBoxProductID.Text));
+                Assert.True(WaitFor(() => form.Enabled), "transfer");
+                // A new window, as after a restart, reads what the device holds.
+                Do(() => form.Close());
+                form = OnUi(() => { var f = new Form220Soft(); f.Show(); f.ButtonReadFromTransmitter_Click(null, EventArgs.Empty); return f; });
+                Assert.True(WaitFor(() => form.Enabled), "read");
+                Assert.Equal(new[] { "Ni100", "3 wire RTD", "-50", "150", "°C", "TT-CHK82", "0.5", "C220X", "SIM0000001", "01.02.00" },
+                    OnUi(() => new[] { form.ComboBoxType.Text, form.ComboBoxSensorConnection.Text, form.TextBoxLowerRangeValue.Text,
+                        form.TextBoxUpperRangeValue.Text, form.ComboBoxUnit.Text, form.TextBoxTag.Text, form.TextBoxSensorErrorUpper.Text,
+                        form.TextBoxProductID.Text, form.TextBoxSerialNumber.Text, form.TextBoxSoftWareVer.Text }));
+                Do(() => form.TextBoxUpperRangeValue.Text = "400");
+                Assert.False(OnUi(() => form.ButtonTransferToTransmitter.Enabled), "Ni100 up to 400 °C");
             }
             finally
             {
