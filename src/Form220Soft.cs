@@ -28,9 +28,8 @@ namespace MineTra
 		bool ReadButton;
 
 		/// <summary>
-		/// What the last transfer sent, shown again by the next read (TimerTransfer_Tick).
+		/// The error correction panel's values (ButtonOK_Click, Transfer), shown again when it opens.
 		/// </summary>
-		public string SimType, SimUnit, SimSensorConnection, SimTransferLower, SimTransferUpper, simDescriptor, SimTag;
 		public string simErrorCh1MinReference, simErrorCh1MaxReference, simErrorCh2MinReference, simErrorCh2MaxReference;
 		public string simErrorCh1MinMeasured, simErrorCh1MaxMeasured, simErrorCh2MinMeasured, simErrorCh2MaxMeasured;
 		public string simErrorCh1MinMeasure_ma, simErrorCh1MaxMeasure_ma, simErrorCh2MinMeasure_ma, simErrorCh2MaxMeasure_ma;
