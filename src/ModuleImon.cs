@@ -3420,8 +3420,9 @@ namespace MineTra
         /// <summary>
         /// Asks the operator for a hex file, checks it, converts it into checksummed monitor frames
         /// and saves them next to the source file for streaming. On cancel nothing changes apart
-        /// from the cursor and the status text. On a file error, FirmWareProgram stays "Not
-        /// defined", and the TestVersion state treats that as no file.
+        /// from the cursor and the status text. Only an accepted file sets the status to "Ok"; a
+        /// refused one leaves FirmWareProgram "Not defined", and the TestVersion state treats that
+        /// as no file.
         /// </summary>
         public static void LoadFirmwareFile()
         {
@@ -3523,7 +3524,7 @@ namespace MineTra
                                 PresentFirmWareLine = UnPackLine(PresentFirmWareLine);
 
                                 // leading rows are the program version until the first address
-                                if ((EndOfFile == "TRUE"))
+                                if ((EndOfFile == "TRUE" | EndOfFile == "VERSION"))
                                 {
                                     // An empty line throws here, because Substring(0, 1) needs at
                                     // least one character. A line shorter than 3 characters that
@@ -3610,7 +3611,6 @@ namespace MineTra
 
                         if (EndOfFile != "ERROR")
                         {
-                            FormMCC.Default.TextBoxImonStatus.Text = "Ok";
                             while (NoFirmWarePath != null)
                             {
                                 if ((NoFirmWarePath != null))
@@ -3800,7 +3800,7 @@ namespace MineTra
 
 
 
-                        if (!ImonAddressInFirmwareFile)
+                        if (!ImonAddressInFirmwareFile & EndOfFile != "ERROR")
                         {
                             var Temp = FormMCC.Default.OpenFileDialogFirmWare.FileName;
 
@@ -3890,12 +3890,13 @@ namespace MineTra
                                 MainForm.TextBoxFileVersion.Text = FileName.Substring(Index1 + 2 - 1, Index2 - Index1 - 1);
                             else
                                 MainForm.TextBoxFileVersion.Text = "Unknown";
-
+                            FormMCC.Default.TextBoxImonStatus.Text = "Ok";
 
                         }
                         else
                         {
                             MonitorFirmwareFileName = "";
+                            FirmWareProgram = "Not defined";
                         }
 
 
@@ -3904,6 +3905,7 @@ namespace MineTra
                 catch (Exception exc)
                 {
                     System.Windows.Forms.MessageBox.Show("Cannot read file from disk. Original error: " + exc.Message);
+                    FirmWareProgram = "Not defined";
 
                 }
 

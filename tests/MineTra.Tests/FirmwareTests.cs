@@ -13,8 +13,9 @@ namespace MineTra.Tests
 	/// <summary>
 	/// Firmware update (ModuleImon, FormMCC, FormUpdateUSB) against the monitor of stubs/with-device:
 	/// a TI-TXT file becomes the .mon_00 frames streamed to the monitor, and the USB kit is updated
-	/// from FormUpdateUSB to the end. The forms live on one thread with a message loop; the file
-	/// dialog is answered as a user types a path and presses Open.
+	/// from FormUpdateUSB to the end once a cut-short file (no closing "q") was refused. The forms
+	/// live on one thread with a message loop; the file dialog is answered as a user types a path
+	/// and presses Open.
 	/// </summary>
 	public class FirmwareTests
 	{
@@ -96,14 +97,20 @@ namespace MineTra.Tests
 		}
 
 		[Fact]
-		public void UsbKitUpdateRunsToTheStartedApplication()
+		public void UsbKitUpdateRefusesCutShortFileThenRunsToTheStartedApplication()
 		{
 			File.WriteAllText(Environment.GetEnvironmentVariable("MINETRA_SIM_DEVICE_FILE"), "USB\n");
 			Do(() => { FormCommunication.Default.Show(); FormCommunication.Default.Hide(); });
 			Assert.True(WaitFor(() => FormParameter.Default.LabelAnswerString.Text.Contains("Version"), 30), "no kit");
-			string path = FirmwareFile(File.ReadAllText(Sample));
 			var form = OnUi(() => FormUpdateUSB.Default);
-			Do(() => { form.Show(); AnswerDialogs(path); form.ButtonLoadFile_Click(null, EventArgs.Empty); });
+			string cut = FirmwareFile(File.ReadAllText(Sample).Replace("q\n", ""));
+			message = "";
+			Do(() => { form.Show(); AnswerDialogs(cut); form.ButtonLoadFile_Click(null, EventArgs.Empty); });
+			Assert.Contains(ModuleImon.ERROR_IN_FIRMWAREFILE_END, message);
+			Assert.Equal(My.Resources.Resources.UpdateUSBFileError, OnUi(() => form.LabelFile.Text));
+			Assert.False(OnUi(() => form.ButtonStart.Enabled));
+			string path = FirmwareFile(File.ReadAllText(Sample));
+			Do(() => { AnswerDialogs(path); form.ButtonLoadFile_Click(null, EventArgs.Empty); });
 			Assert.Equal(My.Resources.Resources.UpdateUSBFileOK, OnUi(() => form.LabelFile.Text));
 			Do(() => form.ButtonStart_Click(null, EventArgs.Empty));
 			string ready = string.Format(My.Resources.Resources.UpdateUSBready, " USB V  1.2.07E");
