@@ -240,6 +240,13 @@ namespace MineTra
 				transmitter_.TypeOfTransmitter = transmitter_.Name;
 				transmitter_.My330.Password = this.textBoxPassword.Text;
 				transmitter_.My330.UnLockStatus = this.FormTransmitter.UnLockStatus;
+				// The device's status values (loop voltage, temperatures) pass through from the
+				// device object last assigned, as the lock status does.
+				transmitter_.My330.LoopVoltage = this.FormTransmitter.LoopVoltage;
+				transmitter_.My330.MaxVoltageLoop = this.FormTransmitter.MaxVoltageLoop;
+				transmitter_.My330.DeviceTemperature = this.FormTransmitter.DeviceTemperature;
+				transmitter_.My330.AmbientTemperaturMax = this.FormTransmitter.AmbientTemperaturMax;
+				transmitter_.My330.AmbientTemperaturMin = this.FormTransmitter.AmbientTemperaturMin;
 				transmitter_.My330.CVD_type = this.FormTransmitter.CVD_type;
 				transmitter_.My330.CVD_R0 = this.FormTransmitter.CVD_R0;
 				transmitter_.My330.CVD_A = this.FormTransmitter.CVD_A;

@@ -511,10 +511,15 @@ namespace MineTra {
 
                 IDefaultTransmitter.TypeOfTransmitter = IDefaultTransmitter.Name;
                 IDefaultTransmitter.My330.Password = textBoxPassword.Text;
-                // Lock status and CVD coefficients come from the device object last assigned to
-                // FormTransmitter. The form has no controls for them, so they pass through
-                // unchanged.
+                // Lock status, CVD coefficients and the device's status values (loop voltage,
+                // temperatures) come from the device object last assigned to FormTransmitter. The
+                // form has no input controls for them, so they pass through unchanged.
                 IDefaultTransmitter.My330.UnLockStatus = FormTransmitter.UnLockStatus;
+                IDefaultTransmitter.My330.LoopVoltage = FormTransmitter.LoopVoltage;
+                IDefaultTransmitter.My330.MaxVoltageLoop = FormTransmitter.MaxVoltageLoop;
+                IDefaultTransmitter.My330.DeviceTemperature = FormTransmitter.DeviceTemperature;
+                IDefaultTransmitter.My330.AmbientTemperaturMax = FormTransmitter.AmbientTemperaturMax;
+                IDefaultTransmitter.My330.AmbientTemperaturMin = FormTransmitter.AmbientTemperaturMin;
 
                 // CVD data
                 IDefaultTransmitter.My330.CVD_type = FormTransmitter.CVD_type;

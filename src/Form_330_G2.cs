@@ -304,6 +304,13 @@ namespace MineTra
 				_Transmitter.TypeOfTransmitter = _Transmitter.Name;
 				_Transmitter.My330_G2.Password = Conversions.ToString(this.textBoxPassword.Text);
 				_Transmitter.My330_G2.UnLockStatus = this.FormTransmitter.UnLockStatus;
+				// The device's status values (loop voltage, temperatures) pass through from the
+				// device object last assigned, as the lock status does.
+				_Transmitter.My330_G2.LoopVoltage = this.FormTransmitter.LoopVoltage;
+				_Transmitter.My330_G2.MaxVoltageLoop = this.FormTransmitter.MaxVoltageLoop;
+				_Transmitter.My330_G2.DeviceTemperature = this.FormTransmitter.DeviceTemperature;
+				_Transmitter.My330_G2.AmbientTemperaturMax = this.FormTransmitter.AmbientTemperaturMax;
+				_Transmitter.My330_G2.AmbientTemperaturMin = this.FormTransmitter.AmbientTemperaturMin;
 				_Transmitter.My330_G2.CVD_R0 = this.CVD_R0;
 				_Transmitter.My330_G2.CVD_A = this.CVD_A;
 				_Transmitter.My330_G2.CVD_B = this.CVD_B;

@@ -332,6 +332,13 @@ namespace MineTra
 				transmitter_530.TypeOfTransmitter = transmitter_530.Name;
 				transmitter_530.My530.Password = this.textBoxPassword.Text;
 				transmitter_530.My530.UnLockStatus = this.FormTransmitter.UnLockStatus;
+				// The device's status values (loop voltage, temperatures) pass through from the
+				// device object last assigned, as the lock status does.
+				transmitter_530.My530.LoopVoltage = this.FormTransmitter.LoopVoltage;
+				transmitter_530.My530.MaxVoltageLoop = this.FormTransmitter.MaxVoltageLoop;
+				transmitter_530.My530.DeviceTemperature = this.FormTransmitter.DeviceTemperature;
+				transmitter_530.My530.AmbientTemperaturMax = this.FormTransmitter.AmbientTemperaturMax;
+				transmitter_530.My530.AmbientTemperaturMin = this.FormTransmitter.AmbientTemperaturMin;
                 transmitter_530.My530.CVD_R0 = CVD_R0;
                 transmitter_530.My530.CVD_A = CVD_A;
                 transmitter_530.My530.CVD_B = CVD_B;

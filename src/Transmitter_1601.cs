@@ -682,11 +682,11 @@ namespace MineTra
             tempConditional = Module202.ComStatus202;
             if (tempConditional == Module202.CommunicationStatusDef.ComReady)
             {
-                ProductId = Module202.ReadDevice202Factory.Id;
-                HW = Module202.ReadDevice202Factory.HWVersion;
-                SerialNumber = Module202.ReadDevice202Factory.SerialNumber;
-                VoNumber = Module202.ReadDevice202Factory.VoNumber;
-                SoftwareVer = Module202.ReadDevice202Factory.FirmWare;
+                ProductId = My330.ProductID = Module202.ReadDevice202Factory.Id;
+                HW = My330.HWVersion = Module202.ReadDevice202Factory.HWVersion;
+                SerialNumber = My330.SNBatch = Module202.ReadDevice202Factory.SerialNumber;
+                VoNumber = My330.PONumber = Module202.ReadDevice202Factory.VoNumber;
+                SoftwareVer = My330.Firmware = Module202.ReadDevice202Factory.FirmWare;
                 return CommunicationStatus.Done;
             }
             else if (tempConditional == Module202.CommunicationStatusDef.ComError)

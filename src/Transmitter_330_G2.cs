@@ -945,11 +945,12 @@ namespace MineTra
             switch (ComStatus202)
             {
                 case Module202.CommunicationStatusDef.ComReady:
-                    ProductId = Module202.ReadDevice202Factory.Id;
-                    HW = Module202.ReadDevice202Factory.HWVersion;
-                    SerialNumber = Module202.ReadDevice202Factory.SerialNumber;
-                    VoNumber = Module202.ReadDevice202Factory.VoNumber;
-                    SoftwareVer = Module202.ReadDevice202Factory.FirmWare;
+                    ProductId = My330_G2.ProductID = Module202.ReadDevice202Factory.Id;
+                    HW = My330_G2.HWVersion = Module202.ReadDevice202Factory.HWVersion;
+                    SerialNumber = My330_G2.SNBatch = Module202.ReadDevice202Factory.SerialNumber;
+                    VoNumber = My330_G2.PONumber = Module202.ReadDevice202Factory.VoNumber;
+                    SoftwareVer = My330_G2.Firmware = Module202.ReadDevice202Factory.FirmWare;
+                    TransmitterConnected = true;
                     return CommunicationStatus.Done;
                 case Module202.CommunicationStatusDef.ComError:
                     return CommunicationStatus.ErrorState;

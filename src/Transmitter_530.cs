@@ -788,11 +788,12 @@ namespace MineTra
             if (CommunicationStatus202 == Module202.CommunicationStatusDef.ComReady)
             {
 
-                ProductId = Module202.ReadDevice202Factory.Id;
-                HW = Module202.ReadDevice202Factory.HWVersion;
-                SerialNumber = Module202.ReadDevice202Factory.SerialNumber;
-                VoNumber = Module202.ReadDevice202Factory.VoNumber;
-                SoftwareVer = Module202.ReadDevice202Factory.FirmWare;
+                ProductId = My530.ProductID = Module202.ReadDevice202Factory.Id;
+                HW = My530.HWVersion = Module202.ReadDevice202Factory.HWVersion;
+                SerialNumber = My530.SNBatch = Module202.ReadDevice202Factory.SerialNumber;
+                VoNumber = My530.PONumber = Module202.ReadDevice202Factory.VoNumber;
+                SoftwareVer = My530.Firmware = Module202.ReadDevice202Factory.FirmWare;
+                TransmitterConnected = true;
                 return CommunicationStatus.Done;
             }
             else if (CommunicationStatus202 == Module202.CommunicationStatusDef.ComError)
