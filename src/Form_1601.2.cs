@@ -669,8 +669,6 @@ namespace MineTra
             if (this.TextProductId.Text != "Product ID") // Only if it is a 330/202
             {
                 SystemErrorCorrectionOn();
-                // Show log and simulation tab only if not 202 and not 330 coded
-                TabControl.TabPages.Insert(4, TabLogAndSimulation);
             }
             else
             {

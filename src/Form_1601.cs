@@ -511,8 +511,11 @@ namespace MineTra
 				}
 				this.textBoxLoopVoltage.Text = num.ToString("0.#");
 				this.TabControl.SelectedIndex = 0;
-				// The log and simulation tab is always removed for this model.
+				// The log and simulation tab is shown only once a device has filled in a real
+				// product ID ("Product ID" is the box's unfilled text), as after Read more.
 				this.TabControl.TabPages.Remove(this.TabLogAndSimulation);
+				if (this.TextProductId.Text != "Product ID")
+					this.TabControl.TabPages.Insert(4, this.TabLogAndSimulation);
 				transmitter_.TransmitterConnected = false;
 				this.Text = transmitter_.Name;
 				if (this.FileName != "")

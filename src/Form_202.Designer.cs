@@ -309,15 +309,19 @@ namespace MineTra
                 TextHardwareVersion.Text = transmitter202.HW;
 
                 TabControl.SelectedIndex = 0;
-                if (TextSerialNumber.Text == "")
+                // The log and simulation tab is offered once the serial number is known (also
+                // when Read more brings it), and system correction as Form202_Load enables it.
+                TabControl.TabPages.Remove(TabLogAndSimulation);
+                if (TextSerialNumber.Text != "")
                 {
-                    TabControl.TabPages.Remove(TabLogAndSimulation);
+                    TabControl.TabPages.Add(TabLogAndSimulation);
                 }
 
                 this.Text = transmitter202.Name;
                 if (!string.IsNullOrEmpty(FileName))
                     this.Text += " - " + FileName;
                 UpdateTemperatureValues();
+                Form202_Load(this, EventArgs.Empty);
             }
         }
 
