@@ -836,7 +836,7 @@ namespace MineTra
             actualLowerAbsoluteRange = new AbsoluteTemperature((decimal)My330.SpanLo / 1000, TemperatureUnit.K);
             actualErrorLowerAbsolute = new AbsoluteTemperature((decimal)My330.SensorCorrectionLoReferenceValue / 1000, TemperatureUnit.K); ;
             actualErrorMeasuredLowerAbsolute = new AbsoluteTemperature((decimal)My330.SensorCorrectionLoMeasuredValue / 1000, TemperatureUnit.K); ;
-            actualUpperAbsoluteRange = new AbsoluteTemperature((decimal)RangeUpper / 1000, TemperatureUnit.K);
+            actualUpperAbsoluteRange = new AbsoluteTemperature((decimal)My330.SpanHi / 1000, TemperatureUnit.K);
             actualErrorUpperAbsolute = new AbsoluteTemperature((decimal)My330.SensorCorrectionHiReferenceValue / 1000, TemperatureUnit.K); ;
             actualErrorMeasuredUpperAbsolute = new AbsoluteTemperature((decimal)My330.SensorCorrectionHiMeasuredValue / 1000, TemperatureUnit.K); ;
 
