@@ -2,9 +2,12 @@ using System;
 using System.Data;
 using System.Diagnostics;
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.Drawing.Printing;
 using System.Reflection;
 using System.IO;
+using System.Linq;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using MineTra;
@@ -112,11 +115,6 @@ namespace MineTra.Tests
             Assert.Equal(135m, Convert.ToDecimal(back.Rows[27][1]));
         }
 
-        private static T Control<T>(Form form, string name) where T : Control
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
-        }
-
         [Fact]
         public void TableEnteredInThe530FormGoesOutWithItsConfiguration()
         {
@@ -205,28 +203,49 @@ namespace MineTra.Tests
             Assert.InRange(loop.MessuredValue, 3800, 20500);
         }
     
+        /// <summary>No printer here: the page handler the PrintDocument calls draws on a bitmap.</summary>
+        private static Bitmap Print(TransmitterBase transmitter)
+        {
+            var page = new Bitmap(850, 1100);
+            using (Graphics g = Graphics.FromImage(page))
+            {
+                var args = new PrintPageEventArgs(g, new Rectangle(50, 50, 750, 1000), new Rectangle(0, 0, 850, 1100), null);
+                transmitter.GetType().GetMethod("OnPrintProtocolPage", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(transmitter, new object[] { transmitter.PrintDocument, args });
+                Assert.False(args.HasMorePages);
+            }
+            return page;
+        }
+
+        /// <summary>The page's pixels down to the print time at its foot.</summary>
+        private static byte[] AboveTheFoot(Bitmap page)
+        {
+            BitmapData data = page.LockBits(new Rectangle(0, 0, page.Width, 900), ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb);
+            var pixels = new byte[data.Stride * data.Height];
+            Marshal.Copy(data.Scan0, pixels, 0, pixels.Length);
+            page.UnlockBits(data);
+            return pixels;
+        }
+
         [Fact]
         public void ProtocolOfReadDevicesPrintsOnePage()
         {
             // As the main window sets them when it opens a project.
             if (string.IsNullOrEmpty(MineTra.Properties.Settings.Default.CurrentTemperatureUnit))
                 MineTra.Properties.Settings.Default.CurrentTemperatureUnit = "°C";
-            Module1.transmitterName = "C/R530";
+            Module1.transmitterName = "1601";
             Play("530");
-            TransmitterBase t530 = Read530();
+            Print(Read530()).Dispose();
             Play("1601");
-            TransmitterBase t1601 = Read1601();
-            foreach (var transmitter in new[] { t530, t1601 })
+            Transmitter_1601 read = Read1601();
+            // The main window prints the 1601 as its form hands it on (RangeUpper in K): the same
+            // range and 4..20 mA table as the transmitter read from the device.
+            using (var form = new Form_1601(read))
             {
-                // No printer here: the page handler the PrintDocument calls draws on a bitmap.
-                using (var page = new Bitmap(850, 1100))
-                using (Graphics g = Graphics.FromImage(page))
-                {
-                    var args = new PrintPageEventArgs(g, new Rectangle(50, 50, 750, 1000), new Rectangle(0, 0, 850, 1100), null);
-                    transmitter.GetType().GetMethod("OnPrintProtocolPage", BindingFlags.Instance | BindingFlags.NonPublic)
-                        .Invoke(transmitter, new object[] { transmitter.PrintDocument, args });
-                    Assert.False(args.HasMorePages);
-                }
+                form.Show();
+                using (Bitmap fromDevice = Print(read))
+                using (Bitmap fromForm = Print(form.Transmitter))
+                    Assert.True(AboveTheFoot(fromDevice).SequenceEqual(AboveTheFoot(fromForm)));
             }
         }
     }

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -40,6 +41,11 @@ namespace MineTra.Tests
                 Thread.Sleep(10);
             }
             return answer();
+        }
+
+        public static T Control<T>(Form form, string name) where T : Control
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
         }
 
         public static string Exchange9600(string request)

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using MineTra;
@@ -113,6 +114,28 @@ namespace MineTra.Tests
             Assert.Equal(CommunicationStatus.Done, Pump(transmitter.TryReadMoreFromTransmitter));
             Assert.False(string.IsNullOrWhiteSpace(transmitter.SerialNumber));
             Assert.False(string.IsNullOrWhiteSpace(transmitter.SoftwareVer));
+        }
+
+        [Fact]
+        public void ReadMoreInTheFormShowsTheIdentityAndKeepsLiveValuesAndTheLogTab()
+        {
+            Play("330");
+            // As the main window: the form shows the read transmitter; Read more takes it from the
+            // form, reads the identity into it and hands it back.
+            using (var form = new Form_330(Read330()))
+            {
+                form.Show();
+                string loopVoltage = Control<TextBox>(form, "textBoxLoopVoltage").Text;
+                TransmitterBase transmitter = form.Transmitter;
+                transmitter.InitReadMoreFromTransmitter();
+                Assert.Equal(CommunicationStatus.Done, Pump(transmitter.TryReadMoreFromTransmitter));
+                form.Transmitter = transmitter;
+
+                Assert.Equal(Module202.ReadDevice202Factory.SerialNumber, Control<TextBox>(form, "TextSerialNumber").Text);
+                Assert.NotEqual("0", loopVoltage);
+                Assert.Equal(loopVoltage, Control<TextBox>(form, "textBoxLoopVoltage").Text);
+                Assert.Contains(Control<TabPage>(form, "TabLogAndSimulation"), Control<TabControl>(form, "TabControl").TabPages.Cast<TabPage>());
+            }
         }
 
         [Fact]
