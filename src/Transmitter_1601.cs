@@ -682,11 +682,11 @@ namespace MineTra
             tempConditional = Module202.ComStatus202;
             if (tempConditional == Module202.CommunicationStatusDef.ComReady)
             {
-                ProductId = Module202.ReadDevice202Factory.Id;
-                HW = Module202.ReadDevice202Factory.HWVersion;
-                SerialNumber = Module202.ReadDevice202Factory.SerialNumber;
-                VoNumber = Module202.ReadDevice202Factory.VoNumber;
-                SoftwareVer = Module202.ReadDevice202Factory.FirmWare;
+                ProductId = My330.ProductID = Module202.ReadDevice202Factory.Id;
+                HW = My330.HWVersion = Module202.ReadDevice202Factory.HWVersion;
+                SerialNumber = My330.SNBatch = Module202.ReadDevice202Factory.SerialNumber;
+                VoNumber = My330.PONumber = Module202.ReadDevice202Factory.VoNumber;
+                SoftwareVer = My330.Firmware = Module202.ReadDevice202Factory.FirmWare;
                 return CommunicationStatus.Done;
             }
             else if (tempConditional == Module202.CommunicationStatusDef.ComError)
@@ -836,7 +836,7 @@ namespace MineTra
             actualLowerAbsoluteRange = new AbsoluteTemperature((decimal)My330.SpanLo / 1000, TemperatureUnit.K);
             actualErrorLowerAbsolute = new AbsoluteTemperature((decimal)My330.SensorCorrectionLoReferenceValue / 1000, TemperatureUnit.K); ;
             actualErrorMeasuredLowerAbsolute = new AbsoluteTemperature((decimal)My330.SensorCorrectionLoMeasuredValue / 1000, TemperatureUnit.K); ;
-            actualUpperAbsoluteRange = new AbsoluteTemperature((decimal)RangeUpper / 1000, TemperatureUnit.K);
+            actualUpperAbsoluteRange = new AbsoluteTemperature((decimal)My330.SpanHi / 1000, TemperatureUnit.K);
             actualErrorUpperAbsolute = new AbsoluteTemperature((decimal)My330.SensorCorrectionHiReferenceValue / 1000, TemperatureUnit.K); ;
             actualErrorMeasuredUpperAbsolute = new AbsoluteTemperature((decimal)My330.SensorCorrectionHiMeasuredValue / 1000, TemperatureUnit.K); ;
 
