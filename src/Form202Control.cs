@@ -282,9 +282,15 @@ namespace MineTra
 
         }
 
-        private void ButtonReadUserAndID_Click(object sender, EventArgs e)
+        public void ButtonReadUserAndID_Click(object sender, EventArgs e)
         {
- 
+            // The ID is read once the user read has ended well; the timer that ends it runs
+            // through DoEvents.
+            Module202.ReadConfig("First");
+            while (Module202.ComStatus202 == Module202.CommunicationStatusDef.ComInit)
+                Application.DoEvents();
+            if (Module202.ComStatus202 == Module202.CommunicationStatusDef.ComReady)
+                Module202.ReadID("First");
         }
 
         private void timerMeasure_Tick(object sender, EventArgs e)

@@ -8,8 +8,8 @@ namespace MineTra
 {
 	/// <summary>
 	/// Lets the user name the kit's COM port by hand when the FTDI driver's registry entries are
-	/// missing. The choice is kept in HKCU SOFTWARE\Symeza\ManualComPort, value ComPort, where
-	/// FormCommunication_Load reads it.
+	/// missing. The choice is kept in HKCU SOFTWARE\Symeza\ManualComPort, value ComPort, with the
+	/// value Init that tells FormCommunication_Load to read it.
 	/// </summary>
 	public class FormManuelAddComport : Form
 	{
@@ -65,6 +65,7 @@ namespace MineTra
 			if (!string.IsNullOrEmpty(ComboBoxComPort.Text))
 			{
 				Registry.SetValue(Registry.CurrentUser.Name + "\\SOFTWARE\\Symeza\\ManualComPort", "ComPort", ComboBoxComPort.Text);
+				Registry.SetValue(Registry.CurrentUser.Name + "\\SOFTWARE\\Symeza\\ManualComPort", "Init", "true");
 			}
 			DialogResult = DialogResult.OK;
 		}

@@ -2780,6 +2780,8 @@ namespace MineTra
 
         public static void SendErrorMessage(string Instring)
         {
+            Command_Error += " " + Instring;
+            Form202Control.Default.TextBoxCommandError.Text = Command_Error;
         }
 
     }

@@ -589,7 +589,9 @@ namespace MineTra
 
 		/// <summary>
 		/// Same as WriteRegToEEprom with settings-based registers. On RS485 the padded string is
-		/// sent twice.
+		/// sent twice. It is the one point calibration's EEPROM write, so its answer is taken as the
+		/// full calibration's (WriteCalibrationEEpromAnswer: the report's serial number, the next
+		/// serial number after a new device).
 		/// </summary>
 		public static void WriteOnePointRegToEEprom()
 		{
@@ -609,7 +611,7 @@ namespace MineTra
 					return;
 				}
 				FormCommunication.Default.OpenDravaZoPortComport("MICROPAQSOFT\tWRITE\tEE_MEMORY\tSECTOR\t0\t" + text);
-				ModuleDravaZo.MicroPaqCommand = 7;
+				ModuleDravaZo.MicroPaqCommand = WRITE_CALIBRATION_EEPROM;
 				StartMicroPaqAnswer();
 				return;
 			}
@@ -631,7 +633,7 @@ namespace MineTra
 				text4 = text2 + text3 + "\t";
 				ModuleDravaZo.Test_EE = text4;
 				FormCommunication.Default.OpenDravaZoPortComport(text4);
-				ModuleDravaZo.MicroPaqCommand = 7;
+				ModuleDravaZo.MicroPaqCommand = WRITE_CALIBRATION_EEPROM;
 				StartMicroPaqAnswer();
 				return;
 			}

@@ -81,6 +81,18 @@ namespace MineTra.Tests
         }
 
         [Fact]
+        public void ReadUserAndIdFillsTheUserAndTheIdBoxes()
+        {
+            var control = Form202Control.Default;
+            control.TextBox202SpannHigh.Text = "";
+            control.TextBox202SerialNumber.Text = "";
+            control.ButtonReadUserAndID_Click(null, null);
+            Assert.Equal(CommunicationStatus.Done, Pump(() => Status(Module202.ComStatus202)));
+            Assert.NotEqual("", control.TextBox202SpannHigh.Text);
+            Assert.NotEqual("", control.TextBox202SerialNumber.Text);
+        }
+
+        [Fact]
         public void MonitorSampleIsParsed()
         {
             var control = Form202Control.Default;
