@@ -122,16 +122,16 @@ namespace MineTra.Tests
         public void OnePointCalibrationWritesTheCorrectedRegistersToTheDevice()
         {
             FormFacoryCalibrationMicroPAQ form = Prepare("OEM 201 - Fixed 0 - 100");
-            // The report is named by the serial number in the form (padded to six digits).
-            string report = Path.Combine(DateTime.Now.ToString("yyMMdd"), "004711.txt");
+            // The report is named by the serial number read from the device; no earlier run's name
+            // counts (none is set at program start).
+            FormCalibrationControl.Default.SerieNoPrint = null;
+            string report = Path.Combine(DateTime.Now.ToString("yyMMdd"), FormCalibration.Default.TextBoxSerialNumber.Text + ".txt");
             if (File.Exists(report)) File.Delete(report);
-            form.TextBoxSerialNumber.Text = "4711";
             form.ButtonStartCalibration_Click(null, EventArgs.Empty);
             Run(form, 120);
             Assert.True(form.LabelMeasuringStatus.Text == "READY", "stopped in " + form.TimerCalibrationMode + " error " + form.TextBoxErrorCode.Text);
             Assert.Equal("61", form.LabelNumber.Text);
-            Assert.Contains("Writing to EEProm OK! No=004711", File.ReadAllText(report));
-            File.Delete(report);
+            Assert.Contains("Writing to EEProm OK! No=" + FormCalibration.Default.TextBoxSerialNumber.Text, File.ReadAllText(report));
             FormCalibration f = FormCalibration.Default;
             Func<string> registers = () => f.TextRegister_10.Text + f.TextRegister_11.Text + f.TextRegister_12.Text + f.TextRegister_13.Text + f.TextRegister_14.Text;
             string written = registers();
