@@ -279,6 +279,9 @@ namespace MineTra.Views
         {
             try
             {
+                // The forms keep their validation state; their getters leave the check to the host.
+                if (!m_Project.IsValidationOk)
+                    throw new Exception("Configuration is not valid.");
                 return m_Project.Transmitter;
             }
             catch (Exception ex)
