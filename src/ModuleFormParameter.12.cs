@@ -2554,7 +2554,7 @@ namespace MineTra
 			AnswerText.Text = ModuleUser.PC_P1110.StringValue;
 
 			// Aktivierungsflag error Correction after checking correct Limits ??
-			if (Convert.ToInt32(ModuleUser.PC_P1109.Value) != 27315 || Convert.ToInt32(ModuleUser.PC_P1110.Value) != 27315)
+			if (Convert.ToInt64(ModuleUser.PC_P1109.Value) != 27315 || Convert.ToInt64(ModuleUser.PC_P1110.Value) != 27315)
 			{
 				oldSubRoutineName = GetParameter("P8114");
 				ModuleUser.PC_P8114.Value = 1;
@@ -2578,7 +2578,7 @@ namespace MineTra
 			AnswerText.Text = ModuleUser.PC_P2110.StringValue;
 
 			// Aktivierungsflag error Correction after checking correct Limits ??
-			if (Convert.ToInt32(ModuleUser.PC_P2109.Value) != 27315 || Convert.ToInt32(ModuleUser.PC_P2110.Value) != 27315)
+			if (Convert.ToInt64(ModuleUser.PC_P2109.Value) != 27315 || Convert.ToInt64(ModuleUser.PC_P2110.Value) != 27315)
 			{
 				oldSubRoutineName = GetParameter("P8115");
 				ModuleUser.PC_P8115.Value = 1;

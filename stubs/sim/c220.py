@@ -112,8 +112,8 @@ def handle(buf, sim):
     del buf[:end + 3]
     if not str(sim.device).startswith("C220"):
         return b""
-    if _device.start["P0002"][2].strip() == "":                    # Device Id: the name the kit reports
-        _device.start["P0002"][2] = _device.work["P0002"] = _device.saved["P0002"] = str(sim.device).ljust(10)
+    if _device.start["P0002"][2].strip() == "":                    # Device Id: the name the kit reports, or the
+        _device.start["P0002"][2] = _device.work["P0002"] = _device.saved["P0002"] = (sim.family or str(sim.device)).ljust(10)  # rest: "C220X 70C5200010", a C520
     m = re.fullmatch(r"\x02(.)<(..)>(.*)\x03([0-9A-F]{2})", frame, re.S)
     if not m or int(m.group(4), 16) != sum(map(ord, frame[:-2])) & 0xFF:
         return _device.nak(frame[1:2] or "2")

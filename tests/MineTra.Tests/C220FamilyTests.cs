@@ -45,6 +45,8 @@ namespace MineTra.Tests
             written.RangeUpperCK = 47315;
             written.LowPassFilterLevel = 6;
             written.Tag = "TT220";
+            // Channel 2 unused, as read from a device that keeps ModuleUser's correction limits.
+            written.ErrorCorrectionCh2UpperCK = written.ErrorCorrectionCh2LowerCK = 0xFFFFFFFF;
             Do(() => written.InitWriteToTransmitter());
             Assert.True(WaitFor(() => written.TryWaitForWriteComplete() == CommunicationStatus.Done), "write");
 
@@ -57,6 +59,7 @@ namespace MineTra.Tests
             Assert.Equal(47315, read.RangeUpperCK);
             Assert.Equal(6, read.LowPassFilterLevel);
             Assert.Equal("TT220", read.Tag.Trim());
+            Assert.Equal(0xFFFFFFFF, read.ErrorCorrectionCh2UpperCK);
         }
 
         [Fact]
