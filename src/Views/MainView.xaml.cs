@@ -105,13 +105,27 @@ namespace MineTra.Views
         /// </summary>
         private async Task<bool> ReadProject()
         {
+            // As the project windows do before they talk: their monitor, simulation or measurement
+            // ends in FormCommunication.ButtonDisConnect_Click, which forgets the device.
+            if (string.IsNullOrEmpty(Module1.ConnectedDeviceText))
+            {
+                Module1.AskForId = false;
+                FormCommunication.Default.ButtonConnect_Click(this, EventArgs.Empty);
+                for (int delay = 15; string.IsNullOrEmpty(Module1.ConnectedDeviceText) && delay > 0; delay--)
+                    await Task.Delay(200);
+            }
             // The kit names the connected device; the 330/530 family answers NEW_TRA_01 and is then
-            // asked for its id.
+            // asked for its id. The 1601 has none of those ids: it gives its private label code.
             string id = Module1.ConnectedDeviceText ?? "";
             if (id == "NEW_TRA_01")
                 id = MineTra._330.SC1504.Read_330_IdFromDevice();
 
             Transmitter definition = TransmitterService.GetTransmitterByDeviceId(id);
+            if (definition == null && id == "Not defined")
+            {
+                string label = MineTra._330.SC1504.Read_1601_IdFromDevice();
+                definition = TransmitterService.Transmitters.FirstOrDefault(t => t.IsTransmitter1601 && t.IsThisTransmiiterMatchManufactory(t.PrivateLabelDistr, label));
+            }
             if (definition == null)
             {
                 MessageBox.Show(this, "No supported transmitter is connected (" + id.Trim() + ").", Title);

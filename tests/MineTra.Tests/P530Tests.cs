@@ -135,6 +135,10 @@ namespace MineTra.Tests
                 grid.Rows.Add("175.86", "200");
                 form.GetType().GetMethod("buttonSaveTabel_Click", BindingFlags.Instance | BindingFlags.NonPublic)
                     .Invoke(form, new object[] { null, EventArgs.Empty });
+                // A red field: the form says so (the main view then refuses Write and Save; the
+                // Transmitter getter would give a default Transmitter_530).
+                Control<TextBox>(form, "TextBoxRangeUpper").Text = "abc";
+                Assert.False(form.ValidateChildren() || form.IsValidationOk);
                 Control<TextBox>(form, "TextBoxLowerRange").Text = "10";
                 Control<TextBox>(form, "TextBoxRangeUpper").Text = "150";
                 form.ValidateChildren(); // each limit is taken in on its own pass; the next one sees both

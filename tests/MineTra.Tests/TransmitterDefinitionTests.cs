@@ -67,25 +67,37 @@ namespace MineTra.Tests
             Module1.ComPortNameText = Environment.GetEnvironmentVariable("MINETRA_SIM_PORT");
             if (Module1.BaudrateGlobal == 0) Module1.BaudrateGlobal = 9600;
 
-            // As the main view reads a project: the definition of the id the kit reports, Type
-            // made with the name, read until done, then ControlType made with the transmitter.
-            Transmitter definition = LoadShipped().GetTransmitterByDeviceId("MICROPAQ  ");
-            var mineTra = typeof(TransmitterBase).Assembly;
-            var transmitter = (TransmitterBase)Activator.CreateInstance(mineTra.GetType(definition.Type), definition.Name);
-            transmitter.InitReadFromTransmitter();
-            CommunicationStatus status;
-            var watch = Stopwatch.StartNew();
-            while ((status = transmitter.TryReadFromTransmitter()) == CommunicationStatus.Wait && watch.ElapsedMilliseconds < 15000)
-            {
-                Application.DoEvents();
-                Thread.Sleep(5);
-            }
-            Assert.Equal(CommunicationStatus.Done, status);
-
-            var form = (FormTransmitter)Activator.CreateInstance(mineTra.GetType(definition.ControlType), transmitter);
+            // As the main view reads a project: the definition of the id the kit reports.
+            var form = ReadProject(LoadShipped().GetTransmitterByDeviceId("MICROPAQ  "));
             var shown = (Transmitter201)form.Transmitter;
             Assert.Equal("85", shown.FactoryId);
             Assert.Equal("TAG-201", shown.Tag.Trim());
+        }
+
+        /// <summary>As the main view reads a project: Type made with the name, read until done,
+        /// then ControlType made with the transmitter.</summary>
+        static FormTransmitter ReadProject(Transmitter definition)
+        {
+            var mineTra = typeof(TransmitterBase).Assembly;
+            var transmitter = (TransmitterBase)Activator.CreateInstance(mineTra.GetType(definition.Type), definition.Name);
+            transmitter.InitReadFromTransmitter();
+            Assert.Equal(CommunicationStatus.Done, SC1504Device.Pump(transmitter.TryReadFromTransmitter));
+            return (FormTransmitter)Activator.CreateInstance(mineTra.GetType(definition.ControlType), transmitter);
+        }
+
+        [Fact]
+        public void A1601IsFoundByItsPrivateLabelCodeAndReadIntoItsForm()
+        {
+            // The kit says NEW_TRA_01; the 330 id read knows no 1601, whose private label code (over
+            // RS485) picks the 1601 definition, as the main view's read project does.
+            SC1504Device.Play("1601");
+            Assert.Equal("Not defined", MineTra._330.SC1504.Read_330_IdFromDevice());
+            string label = MineTra._330.SC1504.Read_1601_IdFromDevice();
+            Transmitter definition = LoadShipped().Transmitters.Single(t => t.IsTransmitter1601 && t.IsThisTransmiiterMatchManufactory(t.PrivateLabelDistr, label));
+
+            var form = (Form_1601)ReadProject(definition);
+            Assert.Equal("TAG", form.TextTag.Text.Trim());
+            Assert.Equal("70C1601010", form.TextProductId.Text.Trim());
         }
     }
 }
