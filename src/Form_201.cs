@@ -132,7 +132,7 @@ namespace MineTra
                 // The decimal fields are cast to int, which drops any fraction. The validators
                 // already round to whole kelvin, so nothing is normally lost.
                 t.RangeLowerNew = (int)rangeLowerNew;
-                t.RangeLower = this.RangeLower;
+                t.RangeLower = (int)rangeLowerNew; // the validators' lower range; the combo only holds table values
                 t.RangeUpper = (int)rangeUpper;
 
                 if (RadioDownScale.Checked)
@@ -161,7 +161,7 @@ namespace MineTra
 
                 rangeLowerNew = (decimal)t.RangeLowerNew;
                 // This goes through the combo mapping, so a lower range outside the five table
-                // values is shown and read back as 273.
+                // values is shown in the combo as 273.
                 this.RangeLower = t.RangeLower;
                 rangeUpper = (decimal)t.RangeUpper;
 
@@ -781,9 +781,11 @@ namespace MineTra
                     case "201 OEM 01":
                         // OEM 01 uses the free text box for the lower range, so the combo is
                         // hidden.
+                        ModuleDravaZo.Connected201Type = "201 OEM 01";
                         ComboLowerRange.Visible = false;
                         break;
                     case "201 OEM 02":
+                        ModuleDravaZo.Connected201Type = "201 OEM 02";
                         InitEvominiCryo();
                         this.Text = "Evomini-Cryo";
                         break;

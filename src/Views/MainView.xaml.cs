@@ -345,6 +345,13 @@ namespace MineTra.Views
 
             ReportProgress("Writing to the transmitter");
             CommunicationStatus status = transmitter.InitWriteToTransmitter();
+            if (status == CommunicationStatus.Wait && transmitter is Transmitter201)
+            {
+                // The 201 writes over the device data a read leaves in FormCalibration, once that
+                // read is DONE: a new project has read nothing yet.
+                transmitter.InitReadFromTransmitter();
+                status = await WhileWaiting(transmitter.InitWriteToTransmitter);
+            }
             if (status == CommunicationStatus.Wait || status == CommunicationStatus.Done)
                 status = await WhileWaiting(transmitter.TryWaitForWriteComplete);
             if (status != CommunicationStatus.Done)
