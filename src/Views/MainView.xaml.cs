@@ -105,13 +105,27 @@ namespace MineTra.Views
         /// </summary>
         private async Task<bool> ReadProject()
         {
+            // As the project windows do before they talk: their monitor, simulation or measurement
+            // ends in FormCommunication.ButtonDisConnect_Click, which forgets the device.
+            if (string.IsNullOrEmpty(Module1.ConnectedDeviceText))
+            {
+                Module1.AskForId = false;
+                FormCommunication.Default.ButtonConnect_Click(this, EventArgs.Empty);
+                for (int delay = 15; string.IsNullOrEmpty(Module1.ConnectedDeviceText) && delay > 0; delay--)
+                    await Task.Delay(200);
+            }
             // The kit names the connected device; the 330/530 family answers NEW_TRA_01 and is then
-            // asked for its id.
+            // asked for its id. The 1601 has none of those ids: it gives its private label code.
             string id = Module1.ConnectedDeviceText ?? "";
             if (id == "NEW_TRA_01")
                 id = MineTra._330.SC1504.Read_330_IdFromDevice();
 
             Transmitter definition = TransmitterService.GetTransmitterByDeviceId(id);
+            if (definition == null && id == "Not defined")
+            {
+                string label = MineTra._330.SC1504.Read_1601_IdFromDevice();
+                definition = TransmitterService.Transmitters.FirstOrDefault(t => t.IsTransmitter1601 && t.IsThisTransmiiterMatchManufactory(t.PrivateLabelDistr, label));
+            }
             if (definition == null)
             {
                 MessageBox.Show(this, "No supported transmitter is connected (" + id.Trim() + ").", Title);
@@ -279,6 +293,9 @@ namespace MineTra.Views
         {
             try
             {
+                // The forms keep their validation state; their getters leave the check to the host.
+                if (!m_Project.IsValidationOk)
+                    throw new Exception("Configuration is not valid.");
                 return m_Project.Transmitter;
             }
             catch (Exception ex)
@@ -328,6 +345,13 @@ namespace MineTra.Views
 
             ReportProgress("Writing to the transmitter");
             CommunicationStatus status = transmitter.InitWriteToTransmitter();
+            if (status == CommunicationStatus.Wait && transmitter is Transmitter201)
+            {
+                // The 201 writes over the device data a read leaves in FormCalibration, once that
+                // read is DONE: a new project has read nothing yet.
+                transmitter.InitReadFromTransmitter();
+                status = await WhileWaiting(transmitter.InitWriteToTransmitter);
+            }
             if (status == CommunicationStatus.Wait || status == CommunicationStatus.Done)
                 status = await WhileWaiting(transmitter.TryWaitForWriteComplete);
             if (status != CommunicationStatus.Done)
