@@ -15,7 +15,8 @@ _PM = re.compile(r'new PM_(Byte|Int16|Int32|String)\s*\(\s*"(P\d{4})"\s*,\s*"[^"
                  r'\s*"\w+"\s*,\s*(?:\(\w+\))?\s*("[^"]*"|[0-9A-Fa-fx]+)')
 WIDTH = {"Byte": 2, "Int16": 4, "Int32": 8}
 START = {"P0003": "01.02.00", "P0004": "SIM0000001", "P9655": "01.02.00", "P9755": "01.02.00",
-         "P1002": 0x2030043, "P2002": 0, "P0519": 0, "P0507": 0}   # P1002: Pt100_385, G1, four wire, parity; P0507: output not inverted
+         "P1002": 0x2030043, "P2002": 0, "P0519": 0,   # P1002: Pt100_385, G1, four wire, parity
+         "P0506": 32, "P0507": 0, "P0510": 37315, "P0511": 27315, "P1004": 0}   # 0 .. 100 °C, not inverted, no CJC
 
 
 def _table():
