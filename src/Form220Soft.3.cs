@@ -632,6 +632,11 @@ namespace MineTra
 			return Convert.ToInt64((273.15 + (double)new DifferenceTemperature(Conversion.Val(text), unit)[TemperatureUnit.K]) * 100.0);
 		}
 
+		static string CorrectionText(long correctionCK, TemperatureUnit unit)
+		{
+			return new DifferenceTemperature((correctionCK - 27315) / 100.0, TemperatureUnit.K).ToString("0.##", unit);
+		}
+
 		/// <summary>
 		/// The configuration read into the form, the way FormToConfiguration puts it, and the
 		/// device's Id, serial number and software version into the device information.
@@ -668,10 +673,10 @@ namespace MineTra
 			TextBoxExtCJC.Text = new AbsoluteTemperature(configuration.ColdJunctionTemperatureCK / 100M, TemperatureUnit.K).ToString("0.00", unit);
 			TextBoxTag.Text = configuration.Tag.Trim();
 			TextBoxDescription.Text = configuration.Description.Trim();
-			TextBoxSensorErrorLower.Text = new DifferenceTemperature((configuration.ErrorCorrectionCh1LowerCK - 27315) / 100.0, TemperatureUnit.K).ToString("0.##", unit);
-			TextBoxSensorErrorUpper.Text = new DifferenceTemperature((configuration.ErrorCorrectionCh1UpperCK - 27315) / 100.0, TemperatureUnit.K).ToString("0.##", unit);
-			TextBoxSensorErrorLower2.Text = new DifferenceTemperature((configuration.ErrorCorrectionCh2LowerCK - 27315) / 100.0, TemperatureUnit.K).ToString("0.##", unit);
-			TextBoxSensorErrorUpper2.Text = new DifferenceTemperature((configuration.ErrorCorrectionCh2UpperCK - 27315) / 100.0, TemperatureUnit.K).ToString("0.##", unit);
+			TextBoxSensorErrorLower.Text = CorrectionText(configuration.ErrorCorrectionCh1LowerCK, unit);
+			TextBoxSensorErrorUpper.Text = CorrectionText(configuration.ErrorCorrectionCh1UpperCK, unit);
+			TextBoxSensorErrorLower2.Text = CorrectionText(configuration.ErrorCorrectionCh2LowerCK, unit);
+			TextBoxSensorErrorUpper2.Text = CorrectionText(configuration.ErrorCorrectionCh2UpperCK, unit);
 			TextBoxProductID.Text = configuration.Id.Trim();
 			TextBoxSerialNumber.Text = configuration.SerialNumber.Trim();
 			TextBoxSoftWareVer.Text = configuration.OPMVersion.Trim();

@@ -317,11 +317,11 @@ namespace MineTra
                     TabControl.TabPages.Add(TabLogAndSimulation);
                 }
 
+                Form202_Load(this, EventArgs.Empty);
                 this.Text = transmitter202.Name;
                 if (!string.IsNullOrEmpty(FileName))
                     this.Text += " - " + FileName;
                 UpdateTemperatureValues();
-                Form202_Load(this, EventArgs.Empty);
             }
         }
 
