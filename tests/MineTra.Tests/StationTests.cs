@@ -48,8 +48,8 @@ namespace MineTra.Tests
 				FormCommunication.Default.ButtonConnect_Click(null, EventArgs.Empty);
 			});
 			Assert.True(WaitFor(() => FormParameter.Default.LabelAnswerString.Text.Contains(">P0002 ")), "no Device Id");
-			// The operator waits until the kit has read the device (no command queued or answered).
-			Assert.True(WaitFor(() => Array.TrueForAll(ModuleFormParameter.CommandArray, string.IsNullOrEmpty) && !FormCommunication.Default.TimerC220Timeout.Enabled && !FormParameter.Default.TimerC220Answer.Enabled), "kit busy");
+			// The operator waits until the kit has read the device (no command queued or answered, the queue's end pass run).
+			Assert.True(WaitFor(() => Array.TrueForAll(ModuleFormParameter.CommandArray, string.IsNullOrEmpty) && !FormCommunication.Default.TimerC220Timeout.Enabled && !FormParameter.Default.TimerC220Answer.Enabled && !FormParameter.Default.TimerCommandArray.Enabled), "kit busy");
 			Do(() => FormCommunication.Default.Button1_Click(null, EventArgs.Empty));
 			Assert.True(OnUi(() => Station.Visible));
 		}
