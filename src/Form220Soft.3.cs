@@ -144,6 +144,8 @@ namespace MineTra
 
 		public void RadioButtonOther_CheckedChanged(object sender, EventArgs e)
 		{
+			// Its resistance input takes its range in Sensor Output, in Ohm as the resistance group's.
+			RadioButtonResistance_CheckedChanged(sender, e);
 			MySensorGroup = 3;
 			InitSensorListsSensor();
 		}
@@ -212,6 +214,8 @@ namespace MineTra
 			if (ComboBoxType.SelectedIndex < 0)
 				return;
 			Module220Global.ActivePcSensor = Module220Global.SensorArray[Conversions.ToInteger(NoList[ComboBoxType.SelectedIndex])];
+			// The voltage input's range is in mV, as its limits; the temperature sensors' in °C, °F or K.
+			ComboBoxUnit.Text = Module220Global.ActivePcSensor.Family == Module220Global.FAMILY_VOLTAGE ? "mV" : ComboBoxUnit.Text == "mV" ? "°C" : ComboBoxUnit.Text;
 			InitComboConnections(this);
 			ChangeUnitInput();
 			UpdateForm();
@@ -301,7 +305,7 @@ namespace MineTra
 				LabelExtCJC.Text = "Ext. CJC (°F)";
 				UnitText = "°F";
 			}
-			if (ComboBoxUnit.Text == "K")
+			if (ComboBoxUnit.Text == "K" || ComboBoxUnit.Text == "mV")
 			{
 				double num = double.Parse(LowerRangeValueK) * 1.0;
 				num = double.Parse(Convert.ToString(Math.Round(double.Parse(num.ToString()), 2)));
@@ -311,15 +315,15 @@ namespace MineTra
 				TextBoxUpperRangeValue.Text = num2.ToString();
 				MinLimitText = Conversion.Str(Conversion.Val(Module220Global.ActivePcSensor.MinLimit.ToString()));
 				MinLimitMaxText = Conversion.Str(Conversion.Val(Module220Global.ActivePcSensor.MaxLimit.ToString()) - Conversion.Val(Module220Global.ActivePcSensor.MinMeasurementRange.ToString()));
-				LabelLowerRangeValue.Text = "Lower range value (K)";
-				LabelUpperRangeValue.Text = "Upper range value (K)";
+				LabelLowerRangeValue.Text = "Lower range value (" + ComboBoxUnit.Text + ")";
+				LabelUpperRangeValue.Text = "Upper range value (" + ComboBoxUnit.Text + ")";
 				LabelMinMaxLowerRangeValue.Text = "Min: " + Conversions.ToString(MinLimitText) + " - Max: " + Conversions.ToString(MinLimitMaxText);
-				LabelSensorErrorLowerValue.Text = "Sensor error lower value (±K)";
-				LabelSensorErrorUpperValue.Text = "Sensor error upper value (±K)";
+				LabelSensorErrorLowerValue.Text = "Sensor error lower value (±" + ComboBoxUnit.Text + ")";
+				LabelSensorErrorUpperValue.Text = "Sensor error upper value (±" + ComboBoxUnit.Text + ")";
 				LabelBiasCh1.Text = "Bias, Ch1 (K)";
 				LabelBiasCh2.Text = "Bias, Ch2 (K)";
 				LabelExtCJC.Text = "Ext. CJC (K)";
-				UnitText = "K";
+				UnitText = ComboBoxUnit.Text;
 			}
 			// Ohm only relabels. UnitText and the range text boxes are left unchanged here.
 			if (ComboBoxUnit.Text == "Ohm")
@@ -378,7 +382,7 @@ namespace MineTra
 				num = Math.Round(Convert.ToDouble(num), 2);
 				LowerRangeValueK = Convert.ToString(num);
 			}
-			if (ComboBoxUnit.Text == "K")
+			if (ComboBoxUnit.Text == "K" || ComboBoxUnit.Text == "mV")
 			{
 				double num = double.Parse(LowerRangeValue) * 1.0;
 				num = double.Parse(Convert.ToString(Math.Round(double.Parse(num.ToString()), 2)));
@@ -420,7 +424,7 @@ namespace MineTra
 				num = Math.Round(num, 2);
 				UpperRangeValueK = num.ToString();
 			}
-			if (ComboBoxUnit.Text == "K")
+			if (ComboBoxUnit.Text == "K" || ComboBoxUnit.Text == "mV")
 			{
 				double num = double.Parse(UpperRangeValue) * 1.0;
 				num = double.Parse(Convert.ToString(Math.Round(double.Parse(num.ToString()), 2)));
@@ -516,7 +520,7 @@ namespace MineTra
 				num5 = Math.Round(Convert.ToDouble(num5), 2);
 				LabelMinMaxUpperRangeValue.Text = "Min: " + num5 + " - Max: " + num4;
 			}
-			if (Operators.CompareString(UnitText, "K", false) == 0)
+			if (Operators.CompareString(UnitText, "K", false) == 0 || UnitText == "mV")
 			{
 				num6 = Module220Global.ActivePcSensor.MaxLimit;
 				num7 = double.Parse(UpperRangeValueKMin) * 1.0;
@@ -587,11 +591,14 @@ namespace MineTra
 		/// <summary>
 		/// The form's sensor, connection, range, unit, tag, descriptor and error corrections into
 		/// the configuration. The sensor is the predefined one of the same name (its "0,00385"
-		/// written "0.00385" here); the connection is its Module220Text code (CONNECTION_*).
+		/// written "0.00385" here), or for the linear inputs the one of their device code; the
+		/// connection is its Module220Text code (CONNECTION_*).
 		/// </summary>
 		public void FormToConfiguration(Transmitter220 configuration)
 		{
-			Sensor sensor = PredefinedSensors220.AllSensors.Find(s => s.Name.Replace(',', '.') == ComboBoxType.Text);
+			Sensor sensor = PredefinedSensors220.AllSensors.Find(s => s.Name.Replace(',', '.') == ComboBoxType.Text
+				|| s.Number == SensorNumber220.SENSOR_VOLT_NO && ComboBoxType.Text == Module220Global.Inp_Voltage.Name
+				|| s.Number == SensorNumber220.SENSOR_RES_NO && ComboBoxType.Text == Module220Global.Inp_Resistance.Name);
 			if (sensor != null)
 				configuration.Channel1 = sensor;
 			short connection = 1;
@@ -612,11 +619,15 @@ namespace MineTra
 			TemperatureUnit unit = new TemperatureUnit(ComboBoxUnit.Text);
 			configuration.ColdJunctionTemperature = new AbsoluteTemperature((decimal)Conversion.Val(TextBoxExtCJC.Text), unit)[TemperatureUnit.K];
 			configuration.ColdJunctionTemperatureCK = (long)(configuration.ColdJunctionTemperature * 100M);
-			// The range is kept in Kelvin (LowerRangeValueK); the device takes hundredths of K.
-			configuration.RangeLower = decimal.Parse(LowerRangeValueK);
-			configuration.RangeLowerCK = (long)(configuration.RangeLower * 100M);
-			configuration.RangeUpper = decimal.Parse(UpperRangeValueK);
-			configuration.RangeUpperCK = (long)(configuration.RangeUpper * 100M);
+			// The range is kept in Kelvin (LowerRangeValueK), for a linear input in mV or Ω as its
+			// limits, or in Sensor Output where the form takes it there (OutTrue); the device takes
+			// hundredths of K, or thousandths of mV or Ω.
+			decimal scale = configuration.Channel1 is OtherStandard ? 1000M : 100M;
+			bool sensorOutput = sensor is OtherStandard && Module220Global.ActivePcSensor.OutTrue;
+			configuration.RangeLower = sensorOutput ? (decimal)Conversion.Val(TextBoxC220LowerRangeOutputValue.Text) : decimal.Parse(LowerRangeValueK);
+			configuration.RangeLowerCK = (long)(configuration.RangeLower * scale);
+			configuration.RangeUpper = sensorOutput ? (decimal)Conversion.Val(TextBoxC220HigerRangeOutputValue.Text) : decimal.Parse(UpperRangeValueK);
+			configuration.RangeUpperCK = (long)(configuration.RangeUpper * scale);
 			configuration.SystemUnit = ComboBoxUnit.Text;
 			configuration.Tag = TextBoxTag.Text;
 			configuration.Description = TextBoxDescription.Text;
@@ -644,6 +655,8 @@ namespace MineTra
 		public void ConfigurationToForm(Transmitter220 configuration)
 		{
 			string name = configuration.Channel1 == null ? "" : configuration.Channel1.Name.Replace(',', '.');
+			name = configuration.Channel1 == PredefinedSensors220.TheSENSOR_VOLT() ? Module220Global.Inp_Voltage.Name
+				: configuration.Channel1 == PredefinedSensors220.TheSENSOR_RES() ? Module220Global.Inp_Resistance.Name : name;
 			foreach (Module220Global.SensorType sensor in Module220Global.SensorArray)
 			{
 				if (sensor.Name == name && sensor.Status == Module220Global.ACTIVE)
@@ -664,9 +677,16 @@ namespace MineTra
 			else
 				connection = (short)((configuration.Channel1 != null && configuration.Channel1.Output == OutputType.Resistance ? Module220Global.CONNECTION_RESISTANCE_1 : Module220Global.CONNECTION_VOLTAGE_1) + (configuration.Channel2 != null ? 1 : 0));
 			ComboBoxSensorConnection.Text = Module220Text.InputConnectionText(connection);
-			LowerRangeValueK = (configuration.RangeLowerCK / 100M).ToString();
-			UpperRangeValueK = (configuration.RangeUpperCK / 100M).ToString();
-			ComboBoxUnit.Text = configuration.SystemUnit;
+			decimal scale = configuration.Channel1 is OtherStandard ? 1000M : 100M;
+			LowerRangeValueK = (configuration.RangeLowerCK / scale).ToString();
+			UpperRangeValueK = (configuration.RangeUpperCK / scale).ToString();
+			if (configuration.Channel1 is OtherStandard)
+			{
+				TextBoxC220LowerRangeOutputValue.Text = LowerRangeValueK;
+				TextBoxC220HigerRangeOutputValue.Text = UpperRangeValueK;
+			}
+			else
+				ComboBoxUnit.Text = configuration.SystemUnit;
 			ChangeUnitInput();
 			HandleRangeValue();
 			TemperatureUnit unit = new TemperatureUnit(ComboBoxUnit.Text);

@@ -72,10 +72,10 @@ namespace MineTra.Tests
                 Assert.Same(form, OnUi(() => Form220Soft.Default));
                 Do(() =>
                 {
-                    form.ComboBoxType.Text = "Ni100";
-                    form.ComboBoxSensorConnection.Text = "3 wire RTD";
-                    form.TextBoxLowerRangeValue.Text = "-50";
-                    form.TextBoxUpperRangeValue.Text = "150";
+                    form.RadioButtonVoltage.Checked = true;
+                    form.ComboBoxType.Text = "Voltage linear";
+                    form.TextBoxLowerRangeValue.Text = "10";
+                    form.TextBoxUpperRangeValue.Text = "500";
                     form.TextBoxTag.Text = "TT-CHK82";
                     form.TextBoxSensorErrorUpper.Text = "0.5";
                     form.ButtonTransferToTransmitter_Click(null, EventArgs.Empty);
@@ -85,12 +85,12 @@ namespace MineTra.Tests
                 Do(() => form.Close());
                 form = OnUi(() => { var f = new Form220Soft(); f.Show(); f.ButtonReadFromTransmitter_Click(null, EventArgs.Empty); return f; });
                 Assert.True(WaitFor(() => form.Enabled), "read");
-                Assert.Equal(new[] { "Ni100", "3 wire RTD", "-50", "150", "°C", "TT-CHK82", "0.5", "C220X", "SIM0000001", "01.02.00" },
+                Assert.Equal(new[] { "Voltage linear", "1 x Voltage mV", "10", "500", "mV", "TT-CHK82", "0.5", "C220X", "SIM0000001", "01.02.00" },
                     OnUi(() => new[] { form.ComboBoxType.Text, form.ComboBoxSensorConnection.Text, form.TextBoxLowerRangeValue.Text,
                         form.TextBoxUpperRangeValue.Text, form.ComboBoxUnit.Text, form.TextBoxTag.Text, form.TextBoxSensorErrorUpper.Text,
                         form.TextBoxProductID.Text, form.TextBoxSerialNumber.Text, form.TextBoxSoftWareVer.Text }));
-                Do(() => form.TextBoxUpperRangeValue.Text = "400");
-                Assert.False(OnUi(() => form.ButtonTransferToTransmitter.Enabled), "Ni100 up to 400 °C");
+                Do(() => form.TextBoxUpperRangeValue.Text = "1500");
+                Assert.False(OnUi(() => form.ButtonTransferToTransmitter.Enabled), "Voltage linear up to 1500 mV");
             }
             finally
             {
