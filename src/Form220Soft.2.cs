@@ -1166,7 +1166,7 @@ namespace MineTra
             GroupBoxSensorType.ForeColor = Color.Black;
             GroupBoxSensorType.Location = new Point(21, 19);
             GroupBoxSensorType.Name = "GroupBoxSensorType";
-            GroupBoxSensorType.Size = new Size(212, 61);
+            GroupBoxSensorType.Size = new Size(182, 61);
             GroupBoxSensorType.TabIndex = 18;
             GroupBoxSensorType.TabStop = false;
             GroupBoxSensorType.Text = "Sensor Type";
@@ -1179,6 +1179,7 @@ namespace MineTra
             RadioButtonOther.TabStop = true;
             RadioButtonOther.Text = "Other";
             RadioButtonOther.UseVisualStyleBackColor = true;
+            RadioButtonOther.Visible = false;
             // RadioButtonVoltage
             RadioButtonVoltage.AutoSize = true;
             RadioButtonVoltage.Location = new Point(90, 17);
