@@ -596,9 +596,9 @@ namespace MineTra
 		/// </summary>
 		public void FormToConfiguration(Transmitter220 configuration)
 		{
-			Sensor sensor = PredefinedSensors220.AllSensors.Find(s => s.Name.Replace(',', '.') == ComboBoxType.Text
-				|| s.Number == SensorNumber220.SENSOR_VOLT_NO && ComboBoxType.Text == Module220Global.Inp_Voltage.Name
-				|| s.Number == SensorNumber220.SENSOR_RES_NO && ComboBoxType.Text == Module220Global.Inp_Resistance.Name);
+			Sensor sensor = ComboBoxType.Text == Module220Global.Inp_Voltage.Name ? PredefinedSensors220.TheSENSOR_VOLT()
+				: ComboBoxType.Text == Module220Global.Inp_Resistance.Name ? PredefinedSensors220.TheSENSOR_RES()
+				: PredefinedSensors220.AllSensors.Find(s => s.Name.Replace(',', '.') == ComboBoxType.Text);
 			if (sensor != null)
 				configuration.Channel1 = sensor;
 			short connection = 1;
