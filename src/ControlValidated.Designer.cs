@@ -40,6 +40,9 @@ namespace MineTra
                         components.Dispose();
                     }
 
+                    timerValidate.Stop();
+                    timerValidate.Dispose();
+
                     // Unregister for changes in global settings
                     Properties.Settings.Default.PropertyChanged -= new PropertyChangedEventHandler(this.SettingsChanged);
                 }

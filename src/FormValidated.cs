@@ -28,6 +28,11 @@ public class FormValidated : Form
       {
         components.Dispose();
       }
+      if (disposing)
+      {
+        timerValidate.Stop();
+        timerValidate.Dispose();
+      }
     }
     finally
     {
