@@ -190,7 +190,7 @@ public partial class Form220 : FormTransmitter
             }
         }
 
-        if (flag2)
+        if (flag2 && a1 != null)
         {
             ValueLabelRangeLimits.PhysicalQuantities = new PhysicalQuantity[3] { a1, a2, a3 };
             // Temperature values are shown through the unit conversion routine. Other quantities
@@ -335,10 +335,10 @@ public partial class Form220 : FormTransmitter
             CheckSensorLowIsolation.Checked = false;
         if (CheckBoxSILOn.Checked)
             CheckSensorLowIsolation.Checked = false;
-        var switchoverAllowed = (string)ComboOutputFunction.SelectedItem != My.Resources.Resources.Ch1MinusCh2 ||
-                                (string)ComboOutputFunction.SelectedItem != My.Resources.Resources.Ch2MinusCh1 ||
-                                (string)ComboOutputFunction.SelectedItem == My.Resources.Resources.Minimum ||
-                                (string)ComboOutputFunction.SelectedItem == My.Resources.Resources.Maximum;
+        var switchoverAllowed = (string)ComboOutputFunction.SelectedItem != My.Resources.Resources.Ch1MinusCh2 &&
+                                (string)ComboOutputFunction.SelectedItem != My.Resources.Resources.Ch2MinusCh1 &&
+                                (string)ComboOutputFunction.SelectedItem != My.Resources.Resources.Minimum &&
+                                (string)ComboOutputFunction.SelectedItem != My.Resources.Resources.Maximum;
         CheckBoxSwitchover.Enabled = switchoverAllowed;
         RadioSwitchover.Enabled = switchoverAllowed;
 
