@@ -12,7 +12,7 @@ namespace MineTra
 				Sensor1 = SensorDialog.Sensor;
 				if (Sensor1 != null && ComboOutputFunction.SelectedItem.ToString() == My.Resources.Resources.Channel1)
 				{
-					if (Sensor1.Input == InputType.Temperature & oldSensor.Input != InputType.Temperature || Sensor1.Input != InputType.Temperature & oldSensor.Input == InputType.Temperature || Sensor1 is CustomSensor & oldSensor is CustomSensor && ((CustomSensor)Sensor1).MeasurementUnit != ((CustomSensor)oldSensor).MeasurementUnit)
+					if (oldSensor == null || Sensor1.Input == InputType.Temperature & oldSensor.Input != InputType.Temperature || Sensor1.Input != InputType.Temperature & oldSensor.Input == InputType.Temperature || Sensor1 is CustomSensor & oldSensor is CustomSensor && ((CustomSensor)Sensor1).MeasurementUnit != ((CustomSensor)oldSensor).MeasurementUnit)
 					{
 						rangeLower = MinLimit;
 						rangeUpper = MaxLimit;
@@ -32,7 +32,7 @@ namespace MineTra
 				Sensor2 = SensorDialog.Sensor;
 				if (Sensor2 != null && (string)ComboOutputFunction.SelectedItem == My.Resources.Resources.Channel2)
 				{
-					if (Sensor2.Input == InputType.Temperature & oldSensor.Input != InputType.Temperature || Sensor2.Input != InputType.Temperature & oldSensor.Input == InputType.Temperature || Sensor2 is CustomSensor & oldSensor is CustomSensor && ((CustomSensor)Sensor2).MeasurementUnit != ((CustomSensor)oldSensor).MeasurementUnit)
+					if (oldSensor == null || Sensor2.Input == InputType.Temperature & oldSensor.Input != InputType.Temperature || Sensor2.Input != InputType.Temperature & oldSensor.Input == InputType.Temperature || Sensor2 is CustomSensor & oldSensor is CustomSensor && ((CustomSensor)Sensor2).MeasurementUnit != ((CustomSensor)oldSensor).MeasurementUnit)
 					{
 						rangeLower = MinLimit;
 						rangeUpper = MaxLimit;
