@@ -389,8 +389,8 @@ namespace MineTra
         {
             var UpperRangeValue = Conversion.Str(Conversion.Val(TextBoxUpperRangeValueOut.Text) - Conversion.Val(TextBoxLowerRangeValueOut.Text));
 
-            double _5Percent = double.Parse(UpperRangeValue) * 0.05d;
-            double _10Percent = double.Parse(UpperRangeValue) * 0.1d;
+            double _5Percent = double.Parse(UpperRangeValue, System.Globalization.CultureInfo.InvariantCulture) * 0.05d;
+            double _10Percent = double.Parse(UpperRangeValue, System.Globalization.CultureInfo.InvariantCulture) * 0.1d;
 
             TextBoxUpperAlarmOut.Text = Conversion.Str(Conversion.Val(TextBoxUpperRangeValueOut.Text) - _5Percent);
             TextBoxUpperWarningOut.Text = Conversion.Str(Conversion.Val(TextBoxUpperRangeValueOut.Text) - _10Percent);
@@ -653,13 +653,13 @@ namespace MineTra
         {
             if (RadioButtonResistance.Checked == true)
             {
-                double UpperRange1 = double.Parse(Conversion.Str(Conversion.Val(TextBoxC220LowerRangeOutputValue.Text))) + 10d;
+                double UpperRange1 = double.Parse(Conversion.Str(Conversion.Val(TextBoxC220LowerRangeOutputValue.Text)), System.Globalization.CultureInfo.InvariantCulture) + 10d;
                 LabelMinMaxUpperRangeValueOutput.Text = "Min: " + UpperRange1 + " - Max: 4000";
             }
 
             if (RadioButtonVoltage.Checked == true)
             {
-                double UpperRange2 = double.Parse(Conversion.Str(Conversion.Val(TextBoxC220LowerRangeOutputValue.Text))) + 2d;
+                double UpperRange2 = double.Parse(Conversion.Str(Conversion.Val(TextBoxC220LowerRangeOutputValue.Text)), System.Globalization.CultureInfo.InvariantCulture) + 2d;
                 LabelMinMaxUpperRangeValueOutput.Text = "Min: " + UpperRange2 + " - Max: 1000";
             }
 
