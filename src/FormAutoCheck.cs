@@ -135,7 +135,10 @@ namespace MineTra
                     ButtonLoadRange.Enabled = false;
                     MeanValue = 0;
                     MeanValueTotal = 0;
-                    NumberOfMeanValue = int.Parse(TextBoxMeanSample.Text);
+                    if (!int.TryParse(TextBoxMeanSample.Text, out NumberOfMeanValue)) {
+                        NumberOfMeanValue = 1;
+                        TextBoxMeanSample.Text = "1";
+                    }
                     WorkingNumberofMeanValue = NumberOfMeanValue;
                     MyDate = DateTime.Now;
                     // The header is the same in both branches. Only a single-range run also moves
@@ -537,9 +540,6 @@ namespace MineTra
                                         MyNextValue = Strings.Format(ModuleXTR108.Rtd((float)decimal.Parse(TextBoxNext.Text), 100.0f), "#00.000").Replace(",", ".");
                                         State = MyState.AUTO_INIT_RTD_INSTRUMENT;
                                     } else {
-                                        if (LoopCounter != 0) {
-                                            LoopCounter = LoopCounter - 1;
-                                        }
                                         if (LoopCounter == 0) {
                                             State = MyState.AUTO_STOP;
                                             // The direction is reset so the next range or run
