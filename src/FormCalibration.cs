@@ -2242,10 +2242,9 @@ namespace MineTra
                 Microsoft.Win32.Registry.CurrentUser.CreateSubKey(RegKey + "TypeOf201");
                 //Add the key and its value 
                 Microsoft.Win32.Registry.SetValue(RegKey, "TypeOf201", "Static 201");
-                // On the very first selection, with no key yet, this returns after storing the
-                // default, so the chosen product is not set up and TextBoxProductName is not
-                // filled.
-                return;
+                // On the very first selection, with no key yet, the default is stored and read
+                // back, and the chosen product is then set up below like any other selection.
+                TypeOf201 = System.Convert.ToString(Microsoft.Win32.Registry.GetValue(RegKey, "TypeOf201", "None"));
             }
             else
             {
