@@ -761,6 +761,7 @@ namespace MineTra
 					MessageBox.Show("Please select type of 201");
 				} else {
 					FormFacoryCalibrationMicroPAQ.Default.ComboBoxRange.Items.Clear();
+					ButtonStart.Enabled = status;
 					switch (ModuleXTR108.TYPE) {
 						case 1:
 							FormFacoryCalibrationMicroPAQ.Default.ComboBoxRange.Items.Add("223 to 1123");
@@ -803,7 +804,6 @@ namespace MineTra
 							Interaction.MsgBox("Error in type declaration / ComboBoxTypeOf201_SelectedIndexChanged ");
 							break;
 					}
-					ButtonStart.Enabled = true;
 				}
 			}
 			
