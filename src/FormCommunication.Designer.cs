@@ -616,7 +616,7 @@ namespace MineTra
 				}
 			}
 			string[] CommandArray = Environment.GetCommandLineArgs();
-			string BautRate = "38400";
+			string BautRate = null;
 			string[] DummyArgs;
 			foreach (string inString in CommandArray)
 			{
@@ -661,6 +661,10 @@ namespace MineTra
 				ProfISoftBaudrate = Convert.ToInt32(Registry.GetValue(REG_KEY + REG_READ6001, "ProfiSoftBaudRate", "4800"));
 				Registry.SetValue(REG_KEY + REG_READ6001, "FirstTime", "Second");
 				Registry.SetValue(REG_KEY + REG_READ6001, "Comport", ComPortName);
+				if (BautRate == null)
+				{
+					BautRate = Baudrate.ToString();
+				}
 				Registry.SetValue(REG_KEY + REG_READ6001, "BaudRate", BautRate);
 				Module1.BaudrateGlobal = Convert.ToInt32(BautRate);
 			}
