@@ -115,7 +115,8 @@ namespace MineTra
 				// family stays hidden.
 				Module1.ShowMinIPAQSoft = (string)Registry.GetValue(Conversions.ToString(Module1.MyMineTraString), Conversions.ToString("ShowMinIPAQSoft"), Conversions.ToString("ShowMinIPAQSoft"));
 				Module1.Show201Soft = (string)Registry.GetValue(Conversions.ToString(Module1.MyMineTraString), Conversions.ToString("Show201Soft"), Conversions.ToString("Show201Soft"));
-				Module1.Show220Soft = Convert.ToBoolean(Registry.GetValue(Conversions.ToString(Module1.MyMineTraString), Conversions.ToString("Show220Soft"), Conversions.ToString("Show220Soft")));
+				object show220Value = Registry.GetValue(Conversions.ToString(Module1.MyMineTraString), Conversions.ToString("Show220Soft"), Conversions.ToString("Show220Soft"));
+				Module1.Show220Soft = !object.Equals(show220Value, "Show220Soft") && Convert.ToBoolean(show220Value);
 			}
 		}
 
