@@ -136,35 +136,35 @@ namespace MineTra
                     FormCalibrationControl.Default.RichTextBoxInfo.AppendText("Diff = " + DiffCurrent.ToString() + "\r\n");
                     switch (DiffCurrent)
                     {
-                        case -170:
+                        case int c when c < -170:
                             MyCorrectionByte = 255;
                             DoCorrectionByteMode = DoCorrectionByteModeDef.ErrorMeasuring;
                             FormCalibrationControl.Default.RichTextBoxInfo.AppendText("Diff to Low < -170\r\n");
                             break;
-                        case 170:
+                        case int c when c > 170:
                             MyCorrectionByte = 255;
                             DoCorrectionByteMode = DoCorrectionByteModeDef.ErrorMeasuring;
                             FormCalibrationControl.Default.RichTextBoxInfo.AppendText("Diff to High > 170\r\n");
                             break;
-                        case 0:
+                        case int c when c >= 0:
                             switch (DiffCurrent)
                             {
-                                case 10:
+                                case int n when n <= 10:
                                     MyCorrectionByte = 0;
                                     break;
-                                case 40:
+                                case int n when n <= 40:
                                     MyCorrectionByte = 1;
                                     SaveCoarce = SaveCoarce + 16;
                                     break;
-                                case 60:
+                                case int n when n <= 60:
                                     MyCorrectionByte = 2;
                                     SaveCoarce = SaveCoarce + 32;
                                     break;
-                                case 80:
+                                case int n when n <= 80:
                                     MyCorrectionByte = 3;
                                     SaveCoarce = SaveCoarce + 48;
                                     break;
-                                case 100:
+                                case int n when n > 80:
                                     MyCorrectionByte = 4;
                                     SaveCoarce = SaveCoarce + 64;
                                     break;
@@ -175,19 +175,19 @@ namespace MineTra
                             FormCalibrationControl.Default.RichTextBoxInfo.AppendText("This is Information Negativ Diff Coarce No Error Diff=" + DiffCurrent.ToString() + "\r\n");
                             switch (DiffCurrent)
                             {
-                                case -170:
+                                case int n when n < -80:
                                     MyCorrectionByte = -4;
                                     SaveCoarce = SaveCoarce - 64;
                                     break;
-                                case -80:
+                                case int n when n < -60:
                                     MyCorrectionByte = -3;
                                     SaveCoarce = SaveCoarce - 48;
                                     break;
-                                case -60:
+                                case int n when n < -40:
                                     MyCorrectionByte = -2;
                                     SaveCoarce = SaveCoarce - 32;
                                     break;
-                                case -40:
+                                case int n when n < -10:
                                     MyCorrectionByte = -1;
                                     SaveCoarce = SaveCoarce - 16;
                                     break;
@@ -322,37 +322,37 @@ namespace MineTra
                     DiffCurrent = CalibrationStep_2_1_max - MeasureCurrent;
                     switch (DiffCurrent)
                     {
-                        case -75:
+                        case int c when c < -75:
                             FormCalibrationControl.Default.RichTextBoxInfo.AppendText("Error Diff < -75\r\n");
                             DoCorrectionByteMode = DoCorrectionByteModeDef.ErrorMeasuring;
                             break;
-                        case 75:
+                        case int c when c > 75:
                             FormCalibrationControl.Default.RichTextBoxInfo.AppendText("Error Diff > 75\r\n");
                             DoCorrectionByteMode = DoCorrectionByteModeDef.ErrorMeasuring;
                             break;
-                        case 0:
+                        case int c when c >= 0:
                             switch (DiffCurrent)
                             {
-                                case 0:
+                                case int n when n < 5:
                                     MyCorrectionByte = 0;
                                     break;
-                                case 5:
+                                case int n when n < 10:
                                     MyCorrectionByte = 1;
                                     SaveFineCoarce = SaveFineCoarce + 1;
                                     break;
-                                case 10:
+                                case int n when n < 15:
                                     MyCorrectionByte = 2;
                                     SaveFineCoarce = SaveFineCoarce + 2;
                                     break;
-                                case 15:
+                                case int n when n < 20:
                                     MyCorrectionByte = 4;
                                     SaveFineCoarce = SaveFineCoarce + 4;
                                     break;
-                                case 20:
+                                case int n when n < 25:
                                     MyCorrectionByte = 8;
                                     SaveFineCoarce = SaveFineCoarce + 8;
                                     break;
-                                case 25:
+                                case int n when n >= 25:
                                     MyCorrectionByte = 12;
                                     SaveFineCoarce = SaveFineCoarce + 12;
                                     break;
@@ -362,23 +362,23 @@ namespace MineTra
                             FormCalibrationControl.Default.RichTextBoxInfo.AppendText("Info Negativ Diff CoarceFine No Error" + DiffCurrent.ToString() + "\r\n");
                             switch (DiffCurrent)
                             {
-                                case -25:
+                                case int n when n <= -25:
                                     MyCorrectionByte = -12;
                                     SaveFineCoarce = SaveFineCoarce - 12;
                                     break;
-                                case -20:
+                                case int n when n <= -20:
                                     MyCorrectionByte = -8;
                                     SaveFineCoarce = SaveFineCoarce - 8;
                                     break;
-                                case -15:
+                                case int n when n <= -15:
                                     MyCorrectionByte = -4;
                                     SaveFineCoarce = SaveFineCoarce - 4;
                                     break;
-                                case -10:
+                                case int n when n <= -10:
                                     MyCorrectionByte = -2;
                                     SaveFineCoarce = SaveFineCoarce - 2;
                                     break;
-                                case -5:
+                                case int n when n <= -5:
                                     MyCorrectionByte = -1;
                                     SaveFineCoarce = SaveFineCoarce - 1;
                                     break;
@@ -480,7 +480,7 @@ namespace MineTra
                                SaveCorrectionByte = 0;
 
                             }
-                            MyStringToHex = Strings.Trim(Convert.ToString(SaveCorrectionByte & 255)).ToString();
+                            MyStringToHex = Strings.Trim(Conversion.Hex(SaveCorrectionByte & 255)).ToString();
                             MyStringToHex = Strings.Mid("00", 1, 2 - Strings.Len(MyStringToHex)) + MyStringToHex;
                             FormCalibration.Default.TextBoxICorrection.Text = MyStringToHex;
                             FormCalibration.Default.TextBoxPCorrection.Text = "FF";
