@@ -466,7 +466,7 @@ namespace MineTra
                                     // The print line is the template name, the new serial, then
                                     // two empty fields separated by semicolons.
                                     TextBoxPrintFile.Text = TextBoxAddedText.Text + ";" + TextBoxNewSerialNumber.Text + ";;";
-                                    if (!string.IsNullOrEmpty(TextBoxFileName.Text))
+                                    if (!string.IsNullOrEmpty(TextBoxFileName.Text) && TextBoxFileName.Text != "Select file")
                                     {
                                         ButtonSave.Enabled = false;
                                         RichTextBox1.Clear();
@@ -503,7 +503,7 @@ namespace MineTra
                                 Serial = Serial + TextBoxCalibrationDate.Text;
                                 TextBoxPrintFile.Text = Serial;
                                 Timer1.Enabled = false;
-                                MessageBox.Show("Error in date");
+                                MyMsgBox("Error in date");
                             }
                             // Whatever path was taken above, polling stops once a "DONE" has been
                             // handled.
