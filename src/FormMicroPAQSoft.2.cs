@@ -50,7 +50,7 @@ namespace MineTra
             if (Properties.Settings.Default.CurrentTemperatureUnit == "°C")
             {
                 double kelvin;
-                kelvin = double.Parse(LowerRangeValue, System.Globalization.CultureInfo.InvariantCulture) + 273.15;
+                kelvin = double.Parse(LowerRangeValue, System.Globalization.CultureInfo.CurrentCulture) + 273.15;
                 kelvin = Math.Round(kelvin, 0);
                 LowerRangeValueK = kelvin.ToString();
                 LowerRangeValueCal = (double.Parse(kelvin.ToString(), System.Globalization.CultureInfo.InvariantCulture) + 0.15).ToString();
@@ -61,7 +61,7 @@ namespace MineTra
                 double kelvin;
                 // For example, 32 °F plus 459.67 gives 491.67, and multiplied by 5/9 that is
                 // 273.15, which rounds to 273 K.
-                kelvin = ((double.Parse(LowerRangeValue, System.Globalization.CultureInfo.InvariantCulture) + 459.67) * 5 / 9);
+                kelvin = ((double.Parse(LowerRangeValue, System.Globalization.CultureInfo.CurrentCulture) + 459.67) * 5 / 9);
                 kelvin = Math.Round(kelvin, 0);
                 LowerRangeValueK = kelvin.ToString();
                 LowerRangeValueCal = (kelvin + 0.15).ToString();
@@ -70,7 +70,7 @@ namespace MineTra
             if (Properties.Settings.Default.CurrentTemperatureUnit == "K")
             {
                 double kelvin;
-                kelvin = double.Parse(LowerRangeValue, System.Globalization.CultureInfo.InvariantCulture) * 1;
+                kelvin = double.Parse(LowerRangeValue, System.Globalization.CultureInfo.CurrentCulture) * 1;
                 kelvin = Math.Round(kelvin, 0);
                 LowerRangeValueK = kelvin.ToString();
                 LowerRangeValueCal = (kelvin + 0.15).ToString();
