@@ -268,12 +268,12 @@ namespace MineTra
                 short num18 = (short) (this.FileString.IndexOf(";", (int) num17) - num17);
                 string s = this.FileString.Substring(num17, num18);
                 this.TextBoxSensorErrorLower.Text = s;
-                this.SensorErrorLowerValue = double.Parse(s, CultureInfo.InvariantCulture);
+                this.SensorErrorLowerValue = double.Parse(s, CultureInfo.CurrentCulture);
                 short num19 = (short) ((this.FileString.IndexOf("SensorErrorUpper=") + 0x11));
                 short num20 = (short) (this.FileString.IndexOf(";", (int) num19) - num19);
                 string str10 = this.FileString.Substring(num19, num20);
                 this.TextBoxSensorErrorUpper.Text = str10;
-                this.SensorErrorUpperValue = double.Parse(str10, CultureInfo.InvariantCulture);
+                this.SensorErrorUpperValue = double.Parse(str10, CultureInfo.CurrentCulture);
                 short num21 = (short) ((this.FileString.IndexOf("TAG=") + 4));
                 short num22 = (short) (this.FileString.IndexOf(";", (int) num21) - num21);
                 string str11 = this.FileString.Substring(num21, num22);
@@ -328,7 +328,7 @@ namespace MineTra
             }
             else
             {
-                this.SensorErrorLowerValue = double.Parse(this.TextBoxSensorErrorLower.Text, CultureInfo.InvariantCulture);
+                this.SensorErrorLowerValue = double.Parse(this.TextBoxSensorErrorLower.Text, CultureInfo.CurrentCulture);
             }
             if (Operators.CompareString(MineTra.Properties.Settings.Default.CurrentTemperatureUnit, "°F", false) == 0)
             {
@@ -385,7 +385,7 @@ namespace MineTra
             }
             else
             {
-                this.SensorErrorUpperValue = double.Parse(this.TextBoxSensorErrorUpper.Text, CultureInfo.InvariantCulture);
+                this.SensorErrorUpperValue = double.Parse(this.TextBoxSensorErrorUpper.Text, CultureInfo.CurrentCulture);
             }
             if (Operators.CompareString(MineTra.Properties.Settings.Default.CurrentTemperatureUnit, "°F", false) == 0)
             {
@@ -428,7 +428,7 @@ namespace MineTra
 
         public void SensorErrorSpannValue(object sender, EventArgs e)
         {
-            double num = double.Parse(this.UpperRangeValueCal, CultureInfo.InvariantCulture) - double.Parse(this.LowerRangeValueCal, CultureInfo.InvariantCulture);
+            double num = double.Parse(this.UpperRangeValueCal, CultureInfo.CurrentCulture) - double.Parse(this.LowerRangeValueCal, CultureInfo.CurrentCulture);
             this.SensorErrorAllowK = num / 100.0;
             if (Operators.CompareString(MineTra.Properties.Settings.Default.CurrentTemperatureUnit, "°C", false) == 0)
             {
