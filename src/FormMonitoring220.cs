@@ -100,7 +100,7 @@ namespace MineTra
         
         /// <summary>
         /// Stops polling. If a log file is open, it is closed through the stop branch of
-        /// Button2_Click, which also reparses TextBox3 first.
+        /// Button2_Click.
         /// </summary>
         public void Close_FormClosing(object sender, FormClosingEventArgs e)
         {
@@ -236,14 +236,21 @@ namespace MineTra
                     if (ModuleC220Globals.UserConfigurationReadWrite.Channel1.Input == InputType.Temperature & ModuleC220Globals.UserConfigurationReadWrite.Channel2.Input == InputType.Temperature)
                     {
                         string DifferenceTemp = FormParameter.Default.TextBoxLogFiled_5.Text;
-                        int indexCharPos = DifferenceTemp.IndexOf(" ");
-                        DifferenceTemp = DifferenceTemp.Remove(indexCharPos);
-                        double DifferenceTempPV = Convert.ToDouble(DifferenceTemp);
-                        // The raw difference is in hundredths of a kelvin with a 273.15 offset.
-                        // For example, 27815 gives 278.15 - 273.15 = 5, which is treated as a 5 K
-                        // difference, not an absolute temperature.
-                        DifferenceTempPV = DifferenceTempPV / 100.0d - 273.15d;
-                        TextBoxDif.Text = (new DifferenceTemperature(DifferenceTempPV, TemperatureUnit.K)).ToString("0.##", defaultTemperatureUnit);
+                        if (DifferenceTemp == "Not valid" || string.IsNullOrEmpty(DifferenceTemp))
+                        {
+                            TextBoxDif.Text = DifferenceTemp;
+                        }
+                        else
+                        {
+                            int indexCharPos = DifferenceTemp.IndexOf(" ");
+                            DifferenceTemp = DifferenceTemp.Remove(indexCharPos);
+                            double DifferenceTempPV = Convert.ToDouble(DifferenceTemp);
+                            // The raw difference is in hundredths of a kelvin with a 273.15 offset.
+                            // For example, 27815 gives 278.15 - 273.15 = 5, which is treated as a 5 K
+                            // difference, not an absolute temperature.
+                            DifferenceTempPV = DifferenceTempPV / 100.0d - 273.15d;
+                            TextBoxDif.Text = (new DifferenceTemperature(DifferenceTempPV, TemperatureUnit.K)).ToString("0.##", defaultTemperatureUnit);
+                        }
                     }
                     else
                     {
@@ -302,14 +309,14 @@ namespace MineTra
         
         /// <summary>
         /// Toggles file logging. The interval is read from TextBox3 with the current culture's
-        /// decimal separator before either branch runs, so "0,5" becomes 500 ms. A second call
+        /// decimal separator when logging starts, so "0,5" becomes 500 ms. A second call
         /// takes the stop branch and closes the writer.
         /// </summary>
         public void Button2_Click(object sender, EventArgs e)
         {
-            LogTime = double.Parse(TextBox3.Text) * 1000.0d;
             if (LogToFile == false)
             {
+                LogTime = double.Parse(TextBox3.Text) * 1000.0d;
                 LogToFile = true;
                 SaveFileDialog.DefaultExt = "csv";
                 SaveFileDialog.Filter = "Text files (*.csv)|*.csv";
