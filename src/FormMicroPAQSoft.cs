@@ -73,7 +73,10 @@ namespace MineTra
 			// The first instance built, including one made with plain "new", becomes the shared
 			// Default, so both reach the same window.
 			if (defaultInstance == null)
+			{
                 defaultInstance = this;
+                FormClosed += new FormClosedEventHandler(defaultInstance_FormClosed);
+			}
 			
 		}
 		private static FormMicroPAQSoft defaultInstance;
@@ -86,9 +89,6 @@ namespace MineTra
 				if (defaultInstance == null)
 				{
                     defaultInstance = new FormMicroPAQSoft();
-                    // Clearing the cached instance on close makes the next Default access build a
-                    // fresh form rather than return a disposed one.
-                    defaultInstance.FormClosed += new FormClosedEventHandler(defaultInstance_FormClosed);
                     }
 				
 				return defaultInstance;
@@ -97,8 +97,8 @@ namespace MineTra
 
     private static void defaultInstance_FormClosed(object sender, FormClosedEventArgs e)
     {
-        // Only the static Default getter attaches this handler, so a form made directly with "new"
-        // keeps its slot until it is closed through some other path.
+        // Clearing the cached instance on close makes the next Default access build a fresh form
+        // rather than return a disposed one.
         defaultInstance = null;
     }
 

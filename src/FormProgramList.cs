@@ -89,7 +89,12 @@ namespace MineTra
 		{
 			InitializeComponent();
 			if (defaultInstance == null)
+			{
 				defaultInstance = this;
+				// Clearing the field on close makes the next Default call build a fresh form
+				// rather than return the closed one.
+				this.FormClosed += defaultInstance_FormClosed;
+			}
 		}
 
 		private static FormProgramList defaultInstance;
@@ -101,9 +106,6 @@ namespace MineTra
 				if (defaultInstance == null)
 				{
 					defaultInstance = new FormProgramList();
-					// Clearing the field on close makes the next Default call build a fresh form
-					// rather than return the closed one.
-					defaultInstance.FormClosed += defaultInstance_FormClosed;
 				}
 
 				return defaultInstance;
