@@ -125,6 +125,8 @@ namespace MineTra
 			// The timeout is reset before the transfer starts, because the verify timers leave it
 			// at any value.
 			TimeoutControl = 0;
+			CountProgress = 0;
+			VerifyStatus = "";
 			FormMCC.Default.ButtonContinueDownLoadOPM_Click(sender, e);
 		}
 		public void TimerProgresBar_Tick(object sender, EventArgs e)
@@ -299,6 +301,8 @@ namespace MineTra
 			ProgressFinal = int.Parse(FormMCC.Default.TextBoxNumberOfLines.Text);
 			ProgressBar1.Maximum = int.Parse(FormMCC.Default.TextBoxNumberOfLines.Text);
 			TimeoutControl = 0;
+			CountProgress = 0;
+			VerifyStatus = "";
 			FormMCC.Default.ButtonContinueDownLoadIPM_Click(sender, e);
 		}
 		public void TimerProgresBarIPM_Tick(object sender, EventArgs e)
