@@ -226,6 +226,8 @@ namespace MineTra
 			ProgressFinal = int.Parse(FormMCC.Default.TextBoxNumberOfLines.Text);
 			ProgressBar1.Maximum = int.Parse(FormMCC.Default.TextBoxNumberOfLines.Text);
 			TimeoutControl = 0;
+			CountProgress = 0;
+			VerifyStatus = "";
 			FormMCC.Default.ButtonContinueDownLoadUSB_Click(sender, e);
 		}
 		public void TimerProgresBar_Tick(object sender, EventArgs e)
