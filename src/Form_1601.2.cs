@@ -114,12 +114,12 @@ namespace MineTra
             {
                 if (!decimal.TryParse(TextBoxLowerRange.Text, out v))
                     return;
-                // Stored in kelvin, but shown again in the display unit, rounded to a whole
-                // number.
+                // Stored in kelvin, but shown again in the display unit, rounded to three
+                // decimals.
                 var t = new MineTra.AbsoluteTemperature(v, TemperatureUnit)[MineTra.TemperatureUnit.K];
                 var t1 = t;
                 rangeLower = t1;
-                TextBoxLowerRange.Text = System.Convert.ToString(decimal.Round(new MineTra.AbsoluteTemperature(t1, MineTra.TemperatureUnit.K)[TemperatureUnit]));
+                TextBoxLowerRange.Text = decimal.Round(new MineTra.AbsoluteTemperature(t1, MineTra.TemperatureUnit.K)[TemperatureUnit], 3).ToString("0.###");
 
                 // Set reference temperature the  same  as the range initially
                 if (TextBoxReferenceLow.Text == "")

@@ -793,7 +793,7 @@ namespace MineTra
 		}
 
 		/// <summary>
-		/// Rewrites the upper range in the display unit, rounded to a whole number, while
+		/// Rewrites the upper range in the display unit, rounded to three decimals, while
 		/// rangeUpper keeps full precision. If the reference-high box is empty, it is filled with
 		/// the same text.
 		/// </summary>
@@ -808,7 +808,7 @@ namespace MineTra
 					decimal num2 = new AbsoluteTemperature(num, temperatureUnit)[TemperatureUnit.K];
 					decimal num3 = num2;
 					this.rangeUpper = num3;
-					this.TextBoxRangeUpper.Text = Convert.ToString(decimal.Round(new AbsoluteTemperature(num3, TemperatureUnit.K)[temperatureUnit]));
+					this.TextBoxRangeUpper.Text = decimal.Round(new AbsoluteTemperature(num3, TemperatureUnit.K)[temperatureUnit], 3).ToString("0.###");
 					if (this.TextBoxReferenceHigh.Text == "")
 					{
 						this.TextBoxReferenceHigh.Text = this.TextBoxRangeUpper.Text;
