@@ -264,7 +264,7 @@ namespace MineTra
             AbsoluteTemperature sensorlimit = new AbsoluteTemperature((decimal)800, TemperatureUnit.C);
             DifferenceTemperature diffSensorLimit = new DifferenceTemperature(50, TemperatureUnit.C);
 
-            switch (this.Transmitter.Name)
+            switch (new Transmitter_201(ModuleDravaZo.Connected201Name).Name)
             {
                 case "Evomini-Cryo":
                     sensorlimit = new AbsoluteTemperature((decimal)200, TemperatureUnit.C);
@@ -563,10 +563,11 @@ namespace MineTra
                     }
                 }
 
-                // For OEM 01 the exact typed kelvin value is kept. Otherwise it passes through the
+                // For OEM 01, or when no type is set, the exact typed kelvin value is kept.
+                // Otherwise it passes through the
                 // RangeLower setter, which turns any value outside the table into 273, and
                 // rangeLowerNew then copies that value.
-                if (ModuleDravaZo.Connected201Type == "201 OEM 01")
+                if (ModuleDravaZo.Connected201Type == "201 OEM 01" || SelectedDeviceType == "201 OEM 01")
                 {
                     this.rangeLowerNew = rangeLowerTemporary;
                 }
