@@ -16,6 +16,8 @@ namespace MineTra
             {
                 if ((disposing) && (components != null))
                     components.Dispose();
+                if (disposing && LogWriterUser != null)
+                    LogWriterUser.Close();
             }
             finally
             {

@@ -58,6 +58,10 @@ namespace MineTra
                 {
                     components.Dispose();
                 }
+                if (disposing && LogWriterUser != null)
+                {
+                    LogWriterUser.Close();
+                }
             }
             finally
             {
@@ -719,6 +723,8 @@ namespace MineTra
                 TextBoxReferenceHigh.Text = TextBoxRangeUpper.Text;
                 TextErrorLower.Text = DeviceErrorCorrectionLowerString;
                 TextErrorUpper.Text = DeviceErrorCorrectionUpperString;
+                TextError_Leave(TextErrorLower, e);
+                TextError_Leave(TextErrorUpper, e);
                 TextBoxReferenceHigh.Enabled = false;
 
                 // Hide button
@@ -868,6 +874,13 @@ namespace MineTra
             string referenceLow = TextBoxReferenceLow.Text;
             string measuredLow = textBoxMeasuredValueLower.Text;
 
+            decimal parsedValue;
+            foreach (string text in new[] { referenceHigh, measuredHigh, referenceLow, measuredLow })
+            {
+                if (text != "" && text != "-" && !decimal.TryParse(text, out parsedValue))
+                    return;
+            }
+
             if (referenceHigh == "" || referenceHigh == "-")
             {
                 referenceHigh = "0";
@@ -961,6 +974,8 @@ namespace MineTra
             TextBoxReferenceLow.Text = TextBoxLowerRange.Text;
             TextErrorLower.Text = "0";
             TextErrorUpper.Text = "0";
+            errorCorrectionLower = 0m;
+            errorCorrectionUpper = 0m;
         }
 
         private void timerMeasure_Tick_1(object sender, EventArgs e)
@@ -1086,7 +1101,15 @@ namespace MineTra
                     }
                     catch (Exception ex)
                     {
+                        LogToFile = false;
+                        TimerLogToFile.Enabled = false;
+                        progressBarLogToFile.Visible = false;
+                        if (LogWriterUser != null)
+                        {
+                            LogWriterUser.Close();
+                        }
                         System.Windows.Forms.MessageBox.Show(ex.ToString());
+                        return;
                     }
 
                     buttonSave202Samples.Text = "Stop log to file";
