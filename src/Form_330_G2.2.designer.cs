@@ -264,7 +264,7 @@ namespace MineTra
 								case 35:
                                     if (SensorType == 0xD0)
                                     {
-                                        I = I * 1000 + 273150;
+                                        I = (I * 1000);
                                     }
                                     break;
 							}
@@ -297,12 +297,12 @@ namespace MineTra
 						}
 					}
 
-					Row = Row + 1;
 				}
 				catch (Exception ex)
 				{
 					MessageBox.Show("Error in data tabel " + Row.ToString());
 				}
+				Row = Row + 1;
 				FormTabel.TabelComplete = true;
 			}
 
@@ -342,6 +342,12 @@ namespace MineTra
 					//Eng. units are selected
 					Temperature = false;
 
+					if (ComboOtherUnit.SelectedItem == null)
+					{
+						MessageBox.Show("No unit is selected.");
+						SavedTabel = false;
+						return;
+					}
 					var SelectedUnit = new Unit();
 					SelectedUnit = (Unit)ComboOtherUnit.SelectedItem;
 
@@ -467,7 +473,7 @@ namespace MineTra
 									case 35:
                                         if (SensorType == 0xD0)
                                         {
-                                            I = I * 1000 + 273150;
+                                            I = (I * 1000);
                                         }
                                         break;
 								}
@@ -498,12 +504,12 @@ namespace MineTra
 							}
 						}
 
-						Row = Row + 1;
 					}
 					catch (Exception ex)
 					{
 						MessageBox.Show("Error in data tabel " + Row.ToString());
 					}
+					Row = Row + 1;
 					FormTabel.TabelComplete = true;
 				}
 
