@@ -1087,8 +1087,8 @@ namespace MineTra
                         return;
                     }
                     i = 0;
-                    // Lines are moved in place: the index advances only past non-empty lines after
-                    // "\r" is stripped. Empty lines are therefore not skipped in the second pass.
+                    // Lines are cleaned in place: "\r" is stripped from every line. Empty lines are
+                    // skipped in the second pass.
                     foreach (string a in Lines) // remove empty entrys
                     {
                         if (Lines[i].Contains("\r"))
@@ -1098,6 +1098,10 @@ namespace MineTra
                         if (Lines[i] != "")
                         {
 
+                            i += 1;
+                        }
+                        else
+                        {
                             i += 1;
                         }
                     }
@@ -1130,6 +1134,10 @@ namespace MineTra
                                     MessageBox.Show("Invalid indata " + FieldNames[0]);
                                     return;
                                 }
+                            }
+                            else
+                            {
+                                i += 1;
                             }
                         }
                         catch (Exception)

@@ -999,6 +999,10 @@ namespace MineTra
                     {
                         Index = Index + 1;
                     }
+                    else
+                    {
+                        Index = Index + 1;
+                    }
                 }
 
                 Index = 0;
@@ -1032,6 +1036,10 @@ namespace MineTra
                                 MessageBox.Show("Invalid indata " + cells[0]);
                                 break;
                             }
+                        }
+                        else
+                        {
+                            Index = Index + 1;
                         }
                     }
                     catch (Exception)
