@@ -202,7 +202,14 @@ namespace MineTra
 					if (CheckBoxErrorCorrection.Checked)
 					{
 						_Transmitter.ErrorCorrectionSwitch = true;
-						_Transmitter.My330_G2.SensorCorrectionSwitch = 1;
+						if (RadioButtonSystemErrorCorrection.Checked)
+						{
+							_Transmitter.My330_G2.SensorCorrectionSwitch = 2;
+						}
+						else
+						{
+							_Transmitter.My330_G2.SensorCorrectionSwitch = 1;
+						}
 					}
 					else
 					{
@@ -245,9 +252,13 @@ namespace MineTra
 				_Transmitter.My330_G2.Descriptor = textBoxDescriptor.Text;
 				_Transmitter.My330_G2.Message = textBoxMessage.Text;
 				_Transmitter.My330_G2.HartLongTag = textBoxHartLongTag.Text;
-				// An empty or non-numeric assembly number throws here, because there is no try
-				// block around it, unlike the counters below.
-				_Transmitter.My330_G2.HartFinalAssemblyNumber = Convert.ToUInt32(textBoxHartAssemblyNumber.Text);
+				// An empty or non-numeric assembly number leaves the device value at its default,
+				// like the counters below.
+				uint assemblyNumber;
+				if (UInt32.TryParse(textBoxHartAssemblyNumber.Text, out assemblyNumber))
+				{
+					_Transmitter.My330_G2.HartFinalAssemblyNumber = assemblyNumber;
+				}
 				//-- ComboBoxFilter  -Value ------------------------
 				_Transmitter.FilterLevel = ComboFilterLevel.SelectedIndex;
 				_Transmitter.My330_G2.MainFilter = (byte)ComboFilterLevel.SelectedIndex;
@@ -318,10 +329,14 @@ namespace MineTra
 				if (CheckBoxFixedCurrentMode.Checked)
 				{
 					// Mode 0 goes together with the polling address typed in the box. Otherwise
-					// mode 1 is used with address 0. Convert.ToByte throws for text outside 0 to
-					// 255.
+					// mode 1 is used with address 0. Text outside 0 to 255 leaves the address at
+					// its default.
 					_Transmitter.My330_G2.HartMultiDropMode = 0;
-					_Transmitter.My330_G2.HartBusAddress = Convert.ToByte(TextBoxHART.Text);
+					byte pollingAddress;
+					if (Byte.TryParse(TextBoxHART.Text, out pollingAddress))
+					{
+						_Transmitter.My330_G2.HartBusAddress = pollingAddress;
+					}
 				}
 				else
 				{

@@ -281,9 +281,13 @@ namespace MineTra
 				transmitter_530.My530.Descriptor = this.textBoxDescriptor.Text;
 				transmitter_530.My530.Message = this.textBoxMessage.Text;
 				transmitter_530.My530.HartLongTag = this.textBoxHartLongTag.Text;
-				// Convert.ToUInt32 throws on empty or non-numeric text here, and unlike the
-				// counters below it is not caught.
-				transmitter_530.My530.HartFinalAssemblyNumber = Convert.ToUInt32(this.textBoxHartAssemblyNumber.Text);
+				// An empty or non-numeric assembly number leaves the device value at its default,
+				// like the counters below.
+				uint assemblyNumber;
+				if (UInt32.TryParse(this.textBoxHartAssemblyNumber.Text, out assemblyNumber))
+				{
+					transmitter_530.My530.HartFinalAssemblyNumber = assemblyNumber;
+				}
                 transmitter_530.FilterLevel = ComboFilterLevel.SelectedIndex;
                 transmitter_530.My530.MainFilter = (byte)ComboFilterLevel.SelectedIndex;
 
@@ -345,11 +349,16 @@ namespace MineTra
                 transmitter_530.My530.CVD_C = CVD_C;
                 
                 // Fixed-current mode writes multidrop mode 0 with the entered bus address;
-                // otherwise mode 1 and address 0. Convert.ToByte throws for text outside 0 to 255.
+                // otherwise mode 1 and address 0. Text outside 0 to 255 leaves the address at
+                // its default.
                 if (this.CheckBoxFixedCurrentMode.Checked)
 				{
 					transmitter_530.My530.HartMultiDropMode = 0;
-					transmitter_530.My530.HartBusAddress = Convert.ToByte(this.TextBoxHART.Text);
+					byte pollingAddress;
+					if (Byte.TryParse(this.TextBoxHART.Text, out pollingAddress))
+					{
+						transmitter_530.My530.HartBusAddress = pollingAddress;
+					}
 				}
 				else
 				{
