@@ -507,10 +507,9 @@ namespace MineTra
                                         case (int)MineTra.SensorType.Thermocouple:
                                         case (int)MineTra.SensorType.ThermocoupleInternalCjc:
                                         case (int)MineTra.SensorType.ThermocoupleExternalCjc:
-                                        // For these types the reading is only displayed and the
-                                        // state stays WaitingAnswer. No calibration value is
-                                        // stored and the measurement does not finish on this
-                                        // answer.
+                                        // For these types the reading is displayed and stored
+                                        // as the selected calibration point, which completes the
+                                        // measurement.
                                         case (int)MineTra.SensorType.Resistance:
                                         case (int)MineTra.SensorType.Potentiometer:
                                         case (int)MineTra.SensorType.Voltage:
@@ -519,6 +518,17 @@ namespace MineTra
                                             tMeasureValue = (Convert.ToDecimal(TempTransmit.MessuredValue) / 1000m);
                                             tMeasureValue = Decimal.Round(tMeasureValue, 3);
                                             textBoxMonitorTemperature.Text = tMeasureValue.ToString();
+                                            if (UpperMeasuring)
+                                            {
+                                                errorCorrectionMeasuringUpper = tMeasureValue;
+                                                TextBoxMeasuredHigh.Text = tMeasureValue.ToString();
+                                            }
+                                            else
+                                            {
+                                                errorCorrectionMeasuringLower = tMeasureValue;
+                                                TextBoxMeasuredLow.Text = tMeasureValue.ToString();
+                                            }
+                                            SysMode330 = SystemMeasuringDef.SysFinishOk;
                                             break;
                                         default:
                                             TemperatureUnit TempUnitResis = new TemperatureUnit(Properties.Settings.Default.CurrentTemperatureUnit);

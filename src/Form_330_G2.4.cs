@@ -418,11 +418,22 @@ namespace MineTra
                                     case 202:
                                     case 203:
                                     case 204:
-                                        // For these numbers, only the display is updated and the
-                                        // state stays at SysWaitingAnswer. Because the answer was
-                                        // cleared, the next poll follows the 500 ms timeout.
-                                        num = decimal.Round(new decimal((double)logDataBlockFloat2.MessuredValue / 1000), 3);
+                                        // For these numbers the float value is shown to three
+                                        // decimals and stored as the selected calibration point,
+                                        // which completes the measurement.
+                                        num = decimal.Round(new decimal((double)logDataBlockFloat2.MessuredValueFloat), 3);
                                         textBoxMonitorTemperature.Text = (num).ToString();
+                                        if (UpperMeasuring)
+                                        {
+                                            errorCorrectionMeasuringUpper = num;
+                                            TextBoxMeasuredHigh.Text = num.ToString();
+                                        }
+                                        else
+                                        {
+                                            errorCorrectionMeasuringLower = num;
+                                            TextBoxMeasuredLow.Text = num.ToString();
+                                        }
+                                        SysMode330 = Form_330_G2.SystemMeasuringDef.SysFinishOk;
                                         break;
                                     default:
                                         TemperatureUnit mySystemUnit = new TemperatureUnit(Properties.Settings.Default.CurrentTemperatureUnit);

@@ -628,13 +628,23 @@ namespace MineTra
                                         :
                                         case 204:
                                             {
-                                                // For these sensor numbers the integer value is
-                                                // shown in thousandths, and the state stays at
-                                                // SysWaitingAnswer. No calibration point is stored,
-                                                // and the next tick waits on an empty buffer until
-                                                // the 500 ms resend.
-                                                ConvertValue = Decimal.Round((decimal)S1.MessuredValue / 1000m, 3);
+                                                // For these sensor numbers the float value is
+                                                // shown to three decimals and stored as the selected
+                                                // calibration point, which completes the measurement.
+                                                ConvertValue = Decimal.Round((decimal)S1.MessuredValueFloat, 3);
                                                 textBoxMonitorTemperature.Text = ConvertValue.ToString();
+                                                if (UpperMeasuring)
+                                                {
+                                                    errorCorrectionMeasuringUpper = ConvertValue;
+                                                    TextBoxMeasuredHigh.Text = ConvertValue.ToString();
+                                                }
+                                                else
+                                                {
+                                                    errorCorrectionMeasuringLower = ConvertValue;
+                                                    TextBoxMeasuredLow.Text = ConvertValue.ToString();
+                                                }
+
+                                                SysMode330 = SystemMeasuringDef.SysFinishOk;
                                                 break;
                                             }
 
@@ -657,9 +667,8 @@ namespace MineTra
                                                     TextBoxMeasuredLow.Text = System.Convert.ToString(new AbsoluteTemperature(ConvertValue, TemperatureUnit.K)[CurrentTemperatureUnit]);
                                                 }
 
-                                                // Only the Kelvin-sensor path completes a
-                                                // measurement. That ends polling, disconnects and
-                                                // re-enables both measure buttons.
+                                                // Completing a measurement ends polling,
+                                                // disconnects and re-enables both measure buttons.
                                                 SysMode330 = SystemMeasuringDef.SysFinishOk;
                                                 break;
                                             }
