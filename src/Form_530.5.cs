@@ -332,12 +332,13 @@ namespace MineTra
                         }
                     }
 
-                    RowIndex = RowIndex + 1;
                 }
                 catch (Exception ex)
                 {
                     MessageBox.Show("Error in data tabel " + RowIndex.ToString());
                 }
+
+                RowIndex = RowIndex + 1;
 
                 FormTabel.TabelComplete = true;
             }
@@ -580,13 +581,13 @@ namespace MineTra
                                 FormTabel.MaxUpper = Myvalue;
                             }
                         } // maxrow
-
-                        RowIndex = RowIndex + 1;
                     }
                     catch (Exception ex)
                     {
                         MessageBox.Show("Error in data tabel " + RowIndex.ToString());
                     }
+
+                    RowIndex = RowIndex + 1;
 
                     FormTabel.TabelComplete = true;
                 }
@@ -666,7 +667,7 @@ namespace MineTra
                     functionReturnValue = ((InRange - 273150) / 1000);
                     break;
                 case 33:
-                    functionReturnValue = (9 * InRange / 5 - 459670);
+                    functionReturnValue = ((9 * InRange / 5 - 459670) / 1000);
                     break;
                 case 34:
                     break;
