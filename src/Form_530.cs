@@ -237,7 +237,7 @@ namespace MineTra
 					if (CheckBoxErrorCorrection.Checked)
 					{
 						transmitter_530.ErrorCorrectionSwitch = true;
-						transmitter_530.My530.SensorCorrectionSwitch = 1;
+						transmitter_530.My530.SensorCorrectionSwitch = (byte)(RadioButtonSystemErrorCorrection.Checked ? 2 : 1);
 					}
 					else
 					{
@@ -492,6 +492,11 @@ namespace MineTra
 							this.rangeUpper = (decimal)this.ConvertKelvinToOutputSpann((float)this.rangeUpper, b3);
 							this.rangeUpper = decimal.Round(this.rangeUpper, 2);
 						}
+						if (transmitter_530.My530.MyCompleteSensor.SensorNumber == 130)
+						{
+							this.rangeLower = this.rangeLower * 1000;
+							this.rangeUpper = this.rangeUpper * 1000;
+						}
 						break;
 					}
 				}
@@ -549,8 +554,8 @@ namespace MineTra
                                     this.FormTabel.IsTemperature = true;
                                     transmitter_530.My530.SpanLoFloat = this.ConvertHartOutputSpannToKelvin((float)this.rangeLower, transmitter_530.My530.HartOutputUnitCode);
                                     transmitter_530.My530.SpanHiFloat = this.ConvertHartOutputSpannToKelvin((float)this.rangeUpper, transmitter_530.My530.HartOutputUnitCode);
-                                    this.rangeLower = (decimal)transmitter_530.My530.SpanLoFloat;
-                                    this.rangeUpper = (decimal)transmitter_530.My530.SpanHiFloat;
+                                    this.rangeLower = this.rangeLower;
+                                    this.rangeUpper = this.rangeUpper;
                                 }
 							}
 							else
