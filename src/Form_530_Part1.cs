@@ -468,7 +468,7 @@ namespace MineTra
 
                 // Each row is copied with both cells turned into decimal strings; a row whose
                 // cells do not convert is reported and skipped. The loop indexes by i, which
-                // advances only on success, so after a failed row later rows read the wrong index.
+                // advances for every row, so later rows are still read after a failed row.
                 foreach (DataRow CustomTabelDataRow in this.FormTransmitter.MainCustomTabel.MyCustomTabel.Rows)
                 {
                     try
@@ -488,6 +488,7 @@ namespace MineTra
                     catch (Exception ex2)
                     {
                         MessageBox.Show("Error in data tabel");
+                        i += 1;
                     }
                 }
             }
