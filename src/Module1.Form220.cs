@@ -347,6 +347,8 @@ public partial class Form220 : FormTransmitter
         }
         catch (FormatException)
         {
+            E = 0;
+            F = 0;
         }
         catch (DivideByZeroException)
         {
