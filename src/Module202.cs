@@ -639,6 +639,12 @@ namespace MineTra
                         Module202.RS232_9600_Answer = "";
                         Module202.RS232_LastCommand = "06";
                         Module202.RS232_Command = SetupCommand_03("Factory");
+                        if (Module202.RS232_Command == "")
+                        {
+                            Timer_RS232_9600_State = CommunicationStatusDef.ComInit;
+                            MyButtonsOn();
+                            break;
+                        }
 
                        FormCommunication.Default.OpenAndSendTo_RS232_9600Comport(Module202.RS232_Command,true);
                       
@@ -1094,10 +1100,11 @@ namespace MineTra
             bool Loop = true;
 
             ControlChecksum = true;
-            // This loop stops only at ETX, so the frame must contain ETX. Each character is added
-            // before the test, so ETX itself is part of the sum.
+            // This loop stops at ETX, and a frame that ends without ETX fails the check. Each
+            // character is added before the test, so ETX itself is part of the sum.
             while (Loop)
             {
+                if (St1 > InString.Length) { return false; }
                 M1 = Convert.ToChar(InString.Substring(St1 - 1, 1));
                 CheckSum = CheckSum + Convert.ToByte(M1);
                 if ((char)M1 != (char)ModuleFormParameter.ETX)
@@ -1456,6 +1463,7 @@ namespace MineTra
                     catch (System.Exception)
                     {
                         SendErrorMessage("Error in Ad high indata");
+                        return "";
                     }
                     //Calibration low
                     try
@@ -1469,6 +1477,7 @@ namespace MineTra
                     catch (System.Exception)
                     {
                         SendErrorMessage("Error in Ad low indata");
+                        return "";
                     }
                     //Calibration 400
                     try
@@ -1482,6 +1491,7 @@ namespace MineTra
                     catch (System.Exception)
                     {
                         SendErrorMessage("Error in Ad low indata");
+                        return "";
                     }
 
                     //DACOffset
