@@ -585,8 +585,8 @@ namespace MineTra
 			TC_B.Name = "T/C type B";
 			TC_B.SensorList = (byte)TC_B_LIST;
 			TC_B.SensorGroup = (byte)GROUP_VOLTAGE;
-			// Type B has its own family, FAMILY_TC_B, but takes the ordinary thermocouple
-			// internal-CJC connection index 1. The TC_B list constants define only indexes 0 and
+			// Type B has its own family, FAMILY_TC_B, and takes the single no-CJC connection
+			// from its own list, index 0. The TC_B list constants define only indexes 0 and
 			// 1.
 			TC_B.Family = (byte)FAMILY_TC_B;
 			TC_B.MaxLimit = 1800.0 + 273.15;
@@ -599,8 +599,8 @@ namespace MineTra
 			TC_B.MinRange = TC_B.MinLimit;
 			TC_B.Datapair = false;
             TC_B.OutTrue = false;
-			TC_B.InputConnection = string.Format("{0}", CONNECTION_TC_1_INT_CJC);
-			TC_B.InputConnectionList = CONNECTION_TC_1_INT_CJC_LIST;
+			TC_B.InputConnection = string.Format("{0}", CONNECTION_TC_1_NO_CJC);
+			TC_B.InputConnectionList = CONNECTION_TC_B_1_NO_CJC_LIST;
 			TC_B.Variabel_1 = 0;
 			TC_B.Variabel_2 = 0;
 			
