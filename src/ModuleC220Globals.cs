@@ -615,6 +615,8 @@ namespace MineTra
                     Unit = 73;
                     break;
                 case UNIT_kW:
+                case UNIT_W:
+                case UNIT_MW:
                     Unit = 79;
                     break;
                 case UNIT_PERCENT:
