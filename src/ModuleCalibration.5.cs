@@ -466,7 +466,7 @@ namespace MineTra
                     if (!sLineText.Contains("NAK"))
                     {
                         iCntLine++;
-                        sLineText = FormDebugView.Default.RichTextBoxAnswer.Lines[(iCntLine)];
+                        sLineText = iCntLine < FormDebugView.Default.RichTextBoxAnswer.Lines.Length ? FormDebugView.Default.RichTextBoxAnswer.Lines[(iCntLine)] : null;
                         continue;
                     }
                 }
@@ -495,7 +495,7 @@ namespace MineTra
                                 else
                                 {
                                     TemptStrLine = sLineText.Substring(1, iKey);
-                                    sLineText = sLineText.Substring(iKey + 2 - 1, sLineText.Length);
+                                    sLineText = sLineText.Substring(iKey + 2 - 1);
                                 }
 
                                 if (!NextChar(ref iKey, sLineText, " "))
@@ -506,7 +506,7 @@ namespace MineTra
                                 }
 
                                 TemptStrLine = TemptStrLine + sLineText.Substring(0, iKey);
-                                sLineText = sLineText.Substring(iKey + 2 - 1, sLineText.Length);
+                                sLineText = sLineText.Substring(iKey + 2 - 1);
 
                                 // Each state ends its field with a tab, so the fields line up as
                                 // columns.
@@ -526,7 +526,7 @@ namespace MineTra
                                 else
                                 {
                                     TemptStrLine = TemptStrLine + sLineText.Substring(0, iKey);
-                                    sLineText = sLineText.Substring(iKey + 2 - 1, sLineText.Length);
+                                    sLineText = sLineText.Substring(iKey + 2 - 1);
                                 }
 
                                 if (!NextChar(ref iKey, sLineText, " "))
@@ -537,7 +537,7 @@ namespace MineTra
                                 else
                                 {
                                     TemptStrLine = TemptStrLine + sLineText.Substring(0, iKey);
-                                    sLineText = sLineText.Substring(iKey + 2 - 1, sLineText.Length);
+                                    sLineText = sLineText.Substring(iKey + 2 - 1);
                                 }
 
                                 if (!NextChar(ref iKey, sLineText, " "))
@@ -549,7 +549,7 @@ namespace MineTra
                                 {
                                     TemptStrLine = TemptStrLine + sLineText.Substring(0, iKey);
                                     // This step skips one character more than the steps before it.
-                                    sLineText = sLineText.Substring(iKey + 3 - 1, sLineText.Length);
+                                    sLineText = sLineText.Substring(iKey + 3 - 1);
                                 }
                                 
                                 if (!NextChar(ref iKey, sLineText, ">"))
@@ -562,7 +562,7 @@ namespace MineTra
                                 // Unlike the other fields, this one keeps four characters past the
                                 // found ">".
                                 TemptStrLine = TemptStrLine + sLineText.Substring(0, iKey + 4);
-                                sLineText = sLineText.Substring(iKey + 6 - 1, sLineText.Length);
+                                sLineText = sLineText.Substring(iKey + 6 - 1);
                                 TemptStrLine = TemptStrLine + t;
                                 sKeysState = "C";
                                 break;
@@ -579,7 +579,7 @@ namespace MineTra
                                 }
 
                                 TemptStrLine = TemptStrLine + sLineText.Substring(0, iKey + 1);
-                                sLineText = sLineText.Substring(iKey + 2 - 1, sLineText.Length);
+                                sLineText = sLineText.Substring(iKey + 2 - 1);
                                 TemptStrLine = TemptStrLine + t;
                                 sKeysState = "D";
                                 break;
@@ -591,7 +591,7 @@ namespace MineTra
                                 // 3 characters with no delimiter check, so these parts of the line
                                 // must have exactly these widths.
                                 TemptStrLine = TemptStrLine + sLineText.Substring(0, 3) + t;
-                                sLineText = sLineText.Substring(3, sLineText.Length);
+                                sLineText = sLineText.Substring(3);
                                 sKeysState = "E";
                                 break;
 
@@ -606,7 +606,7 @@ namespace MineTra
                                 }
 
                                 TemptStrLine = TemptStrLine + sLineText.Substring(0, iKey );
-                                sLineText = sLineText.Substring(iKey + 2 - 1, sLineText.Length);
+                                sLineText = sLineText.Substring(iKey + 2 - 1);
                                 TemptStrLine = TemptStrLine + t;
 
                                 sKeysState = "F";
@@ -615,7 +615,7 @@ namespace MineTra
                             // read line F
                             case "F":
                                 TemptStrLine = TemptStrLine + sLineText.Substring(0, 2) + t;
-                                sLineText = sLineText.Substring(2, sLineText.Length);
+                                sLineText = sLineText.Substring(2);
                                 sKeysState = "G";
                                 break;
 
@@ -630,7 +630,7 @@ namespace MineTra
                                 }
 
                                 TemptStrLine = TemptStrLine + sLineText.Substring(0, iKey );
-                                sLineText = sLineText.Substring(iKey + 2 -1, sLineText.Length);
+                                sLineText = sLineText.Substring(iKey + 2 -1);
                                 TemptStrLine = TemptStrLine + t;
 
                                 sKeysState = "H";
@@ -639,7 +639,7 @@ namespace MineTra
                             // read line H
                             case "H":
                                 TemptStrLine = TemptStrLine + sLineText.Substring(0, 2) + t;
-                                sLineText = sLineText.Substring(2, sLineText.Length);
+                                sLineText = sLineText.Substring(2);
                                 sKeysState = "I";
                                 break;
 
@@ -656,7 +656,7 @@ namespace MineTra
                                 TemptStrLine = TemptStrLine + sLineText.Substring(0, iKey );
                                 // iKey + 1 - 1 is just iKey, so the "@" stays at the start of the
                                 // rest and state J takes it as its one-character field.
-                                sLineText = sLineText.Substring(iKey + 1 -1, sLineText.Length);
+                                sLineText = sLineText.Substring(iKey + 1 -1);
                                 TemptStrLine = TemptStrLine + t;
 
                                 sKeysState = "J";
@@ -666,7 +666,7 @@ namespace MineTra
                             case "J":
 
                                 TemptStrLine = TemptStrLine + sLineText.Substring(0, 1) + t;
-                                sLineText = sLineText.Substring(1, sLineText.Length);
+                                sLineText = sLineText.Substring(1);
                                 sKeysState = "K";
                                 break;  
 
@@ -683,7 +683,7 @@ namespace MineTra
                                 TemptStrLine = TemptStrLine + sLineText.Substring(0, iKey );
                                 // In the same way, the "," found here stays in place and becomes
                                 // the one-character field of state L.
-                                sLineText = sLineText.Substring(iKey + 1 - 1, sLineText.Length);
+                                sLineText = sLineText.Substring(iKey + 1 - 1);
                                 TemptStrLine = TemptStrLine + t;
 
 
@@ -694,7 +694,7 @@ namespace MineTra
                             case "L":
 
                                 TemptStrLine = TemptStrLine + sLineText.Substring(0, 1) + t;
-                                sLineText = sLineText.Substring(1, sLineText.Length);
+                                sLineText = sLineText.Substring(1);
                                 sKeysState = "M";
                                 break;  
 
@@ -702,7 +702,7 @@ namespace MineTra
                             case "M":
 
                                 TemptStrLine = TemptStrLine + sLineText.Substring(0, 6) + t;
-                                sLineText = sLineText.Substring(6, sLineText.Length);
+                                sLineText = sLineText.Substring(6);
                                 sKeysState = "N";
                                 break;
 
@@ -710,7 +710,7 @@ namespace MineTra
                             case "N":
 
                                 TemptStrLine = TemptStrLine + sLineText.Substring(0, 3) + t;
-                                sLineText = sLineText.Substring(3, sLineText.Length);
+                                sLineText = sLineText.Substring(3);
                                 sKeysState = "O";
                                 break;
 
@@ -726,7 +726,7 @@ namespace MineTra
                                 {
                                     // The text before the "N" is dropped, and the "N" itself stays
                                     // at the start of the rest.
-                                    sLineText = sLineText.Substring(iKey + 1 -1, sLineText.Length);
+                                    sLineText = sLineText.Substring(iKey + 1 -1);
                                 }
 
                                 if (!NextChar(ref iKey, sLineText, " "))
@@ -737,7 +737,7 @@ namespace MineTra
                                 else
                                 {
                                     TemptStrLine = TemptStrLine + sLineText.Substring(0, iKey );
-                                    sLineText = sLineText.Substring(iKey + 2 - 1, sLineText.Length);
+                                    sLineText = sLineText.Substring(iKey + 2 - 1);
                                 }
 
                                 if (!NextChar(ref iKey, sLineText, " "))
@@ -748,7 +748,7 @@ namespace MineTra
                                 }
 
                                 TemptStrLine = TemptStrLine + sLineText.Substring(0, iKey );
-                                sLineText = sLineText.Substring(iKey + 2 - 1, sLineText.Length);
+                                sLineText = sLineText.Substring(iKey + 2 - 1);
                                 TemptStrLine = TemptStrLine + t;
                                 sKeysState = "P";
                                 break;
@@ -763,7 +763,7 @@ namespace MineTra
                                     break;
                                 }
 
-                                sLineText = sLineText.Substring(iKey + 1 -1, sLineText.Length);
+                                sLineText = sLineText.Substring(iKey + 1 -1);
                                 // The rest of the line from the "T" onward goes into the last
                                 // field as it is, and the row ends with a line break instead of a
                                 // tab.
