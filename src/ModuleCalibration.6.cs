@@ -448,9 +448,9 @@ namespace MineTra
 							}
 						case "END":
 							{
-								// "END" advances Line, and nextline then advances it again. After
-								// a fully parsed line, the following line is therefore never
-								// examined.
+								// "END" advances Line and loads that line. The jump passes over
+								// the advance at nextline, so the following line is examined
+								// next.
 								MyString = "";
 								Line = Line + 1;
 								try
@@ -462,7 +462,7 @@ namespace MineTra
 								catch (Exception) { }
 
 								StateMe = "";
-								goto nextline;
+								goto readline;
 							}
 
 
@@ -473,7 +473,8 @@ namespace MineTra
 			nextline:
 
 				Line = Line + 1;
-				MyString = Line < FormDebugView.Default.RichTextBoxAnswer.Lines.Length ? FormDebugView.Default.RichTextBoxAnswer.Lines[Line] : null;
+			readline:
+				MyString = Line < FormDebugView.Default.RichTextBoxAnswer.Lines.Length && Samples < TIMEOUT_ICT_MANAGER ? FormDebugView.Default.RichTextBoxAnswer.Lines[Line] : null;
 			}
 
 			// check for sufficient number of samples
