@@ -271,7 +271,7 @@ namespace MineTra
                     IPMCalibrationMode = IPMCalibrationState.Calculate100mV;
                     break;
                 case IPMCalibrationState.Ready100mV:
-                    IPMCalibrationMode = IPMCalibrationState.StartLog1000mV;
+                    IPMCalibrationMode = IPMCalibrationState.Start1000mV;
                     break;
                 case IPMCalibrationState.Calculate100mV:
                     IPMCalibrationMode = IPMCalibrationState.Ready100mV;
