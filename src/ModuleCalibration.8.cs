@@ -68,9 +68,8 @@ namespace MineTra
 
                 catch (Exception ex)
                 {
-                    // Unlike the out-of-range branch, this catch does not return. Execution goes
-                    // on with u64Diff still 0, so P0226 to P0232 are written as zero and the slope
-                    // blocks below run on zeros.
+                    // Like the out-of-range branch, this catch returns, so no factory parameter
+                    // is changed.
                     if (!Module220Global.AutoProductionCalibration)
                     {
                         _ = MessageBox.Show(ex.ToString());
@@ -84,6 +83,7 @@ namespace MineTra
                         StatusCalibration520Manager = Calibration520ManagerStates.ErrorIPMLogFile;
 
                     }
+                    return;
                 }
                 // Stores the result as an unsinged 32 bit number multiplied with a calibration constant
                 ModuleFactory.PC_P0226.Value = u64Diff * TCAL_1V_85;
@@ -315,16 +315,19 @@ namespace MineTra
             }
             else
             {
-                // This empty-input branch neither stops the calibration nor sets an error state,
-                // unlike the other two empty-input branches.
+                // Like the other two empty-input branches, this one stops the calibration or sets
+                // an error state.
                 if (!Module220Global.AutoProductionCalibration)
                 {
                     _ = MessageBox.Show("There must be a value in MV_ADC_50");
+                    IPMCalibrationMode = IPMCalibrationState.CalibrationError;
 
                 }
                 else
                 {
+                    FormParameter.Default.ButtonStopCalibration_Click(null, null);
                     Module220Global.StationErrString = "There must be a value in MV_ADC_50";
+                    StatusCalibration520Manager = Calibration520ManagerStates.ErrorIPMLogFile;
 
                 }
             }
