@@ -581,7 +581,8 @@ namespace MineTra
 			if (TextBoxCalibration20mA.Text == "") TextBoxCalibration20mA.Text = ModuleFactory.PC_P0416.StringValue;
 			if (TextBoxCalibration4mA.Text == "") TextBoxCalibration4mA.Text = ModuleFactory.PC_P0417.StringValue;
 			TextBox box = RadioButton4mA.Checked ? TextBoxCalibration4mA : TextBoxCalibration20mA;
-			box.Text = Conversion.Hex(unchecked((uint)(uint.Parse(box.Text, NumberStyles.HexNumber) + step)));
+			if (uint.TryParse(box.Text, NumberStyles.HexNumber, null, out uint word))
+				box.Text = Conversion.Hex(unchecked((uint)(word + step)));
 			ModuleCalibration.UpdateOPMCalibrationParameters();
 		}
 	}

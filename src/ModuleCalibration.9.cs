@@ -702,21 +702,33 @@ namespace MineTra
 		public static void UpdateOPMCalibrationParameters()
 		{
 			int i=0;
+			uint cal20mA, cal4mA;
+			if (!uint.TryParse(FormParameter.Default.TextBoxCalibration20mA.Text, System.Globalization.NumberStyles.HexNumber, null, out cal20mA) || !uint.TryParse(FormParameter.Default.TextBoxCalibration4mA.Text, System.Globalization.NumberStyles.HexNumber, null, out cal4mA))
+			{
+				if (!Module220Global.AutoProductionCalibration)
+				{
+					MessageBox.Show("Calibration values must be hex numbers");
+				}
+				else
+				{
+					Module220Global.StationErrString = "Calibration values must be hex numbers";
+				}
+				return;
+			}
 			ModuleC220Globals.ParameterStatus = 1;
 			ModuleCalibration.AutoCalibrationStatusLineChanged = false;
 			FormCalibration520.Default.TextBoxStatusCalibration.Text = "WAIT";
 
-			// The text is parsed as hex, so "35F0" gives 13808. Empty or non-hex text throws
-			// FormatException, and nothing in this method catches it. In that case the queue is
-			// left partly built and the timer is not enabled.
-			ModuleFactory.PC_P0416.Value = uint.Parse(FormParameter.Default.TextBoxCalibration20mA.Text, System.Globalization.NumberStyles.HexNumber);
+			// The text is parsed as hex, so "35F0" gives 13808. Empty or non-hex text in either
+			// box is reported above and the method returns before anything is queued.
+			ModuleFactory.PC_P0416.Value = cal20mA;
 			ModuleFormParameter.GetParameter("P0416");
 			ModuleFormParameter.AnswerText.Text = ModuleFactory.PC_P0416.StringValue;
 			i = i + 1;
 			ModuleFormParameter.CommandArray[i] = "Factory\\P0416\\Write";
 
 			// P0416 comes from the 20 mA box and P0417 from the 4 mA box, in that order.
-			ModuleFactory.PC_P0417.Value = uint.Parse(FormParameter.Default.TextBoxCalibration4mA.Text, System.Globalization.NumberStyles.HexNumber);
+			ModuleFactory.PC_P0417.Value = cal4mA;
 			ModuleFormParameter.GetParameter("P0417");
 			ModuleFormParameter.AnswerText.Text = ModuleFactory.PC_P0417.StringValue;
 			i = i + 1;
