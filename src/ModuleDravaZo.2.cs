@@ -44,11 +44,10 @@ namespace MineTra
                 switch (ModuleXTR108.TYPE)
                 {
                     case 1:
-                        switch (FormCalibration.Default.TextBoxProductId.Text)
+                        switch (TypeOf201 == "RS485" ? FormCalibration.Default.TextBoxProductId.Text : "")
                         {
                             // The RS485 setup step is the only one that writes TextBoxProductId
-                            // before this switch. An SPI read sees whatever product ID the form
-                            // already shows from an earlier read.
+                            // before this switch, so an SPI read does not branch on it.
                             case "05":
                             case "08":
                                 UpDateFromFactoryBufferBankFloating_485(num2 + 0x380);
@@ -105,7 +104,7 @@ namespace MineTra
                 switch (ModuleXTR108.TYPE)
                 {
                     case 1:
-                        switch (FormCalibration.Default.TextBoxProductId.Text)
+                        switch (TypeOf201 == "RS485" ? FormCalibration.Default.TextBoxProductId.Text : "")
                         {
                             case "05":
                             case "08":
@@ -604,18 +603,24 @@ namespace MineTra
             FormCalibration.Default.TextBoxSerialNumber.Text = FormCalibration.Default.TextBoxSerialNumber.Text + TwoBytesToString(num2 + 0x10);
             FormCalibration.Default.TextBoxPcNumber.Text = TwoBytesToString(num2 + 0x12);
             left = FormCalibration.Default.TextBoxSerialNumber.Text.Substring(2, 4);
-            // Unlike the non-floating variant, this parse has no try/catch. A malformed date here
-            // throws out of the whole update.
+            // As in the non-floating variant, a malformed date shows "ERROR" as the product number.
             if (Operators.CompareString(FormCalibration.Default.TextBoxCalibrationDate.Text, "FFFFFF", false) != 0)
             {
-                num3 = 0x7d0 + int.Parse(FormCalibration.Default.TextBoxCalibrationDate.Text.Substring(0, 2));
-                num4 = int.Parse(FormCalibration.Default.TextBoxCalibrationDate.Text.Substring(2, 2));
-                num5 = int.Parse(FormCalibration.Default.TextBoxCalibrationDate.Text.Substring(4, 2));
-                DateTime expressionValue = new DateTime(num3, num4, num5);
-                int num = DateAndTime.DatePart(DateInterval.WeekOfYear, expressionValue, FirstDayOfWeek.Monday, FirstWeekOfYear.FirstFourDays);
-                str = Strings.Trim(num.ToString());
-                left = left + "00".Substring(0, 2 - str.Length) + str;
-                left = left + FormCalibration.Default.TextBoxCalibrationDate.Text.Substring(0, 2);
+                try
+                {
+                    num3 = 0x7d0 + int.Parse(FormCalibration.Default.TextBoxCalibrationDate.Text.Substring(0, 2));
+                    num4 = int.Parse(FormCalibration.Default.TextBoxCalibrationDate.Text.Substring(2, 2));
+                    num5 = int.Parse(FormCalibration.Default.TextBoxCalibrationDate.Text.Substring(4, 2));
+                    DateTime expressionValue = new DateTime(num3, num4, num5);
+                    int num = DateAndTime.DatePart(DateInterval.WeekOfYear, expressionValue, FirstDayOfWeek.Monday, FirstWeekOfYear.FirstFourDays);
+                    str = Strings.Trim(num.ToString());
+                    left = left + "00".Substring(0, 2 - str.Length) + str;
+                    left = left + FormCalibration.Default.TextBoxCalibrationDate.Text.Substring(0, 2);
+                }
+                catch (Exception)
+                {
+                    left = "ERROR";
+                }
             }
             else
             {
