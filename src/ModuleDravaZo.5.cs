@@ -147,9 +147,9 @@ namespace MineTra
             // Under/over scale is always zero here.
             CustomerSetting.UnderOverScale = Byte.Parse("00");
             CustomerSetting.Connection = (byte)Conversion.Val(FormCalibration.Default.TextBoxConnection.Text.Trim());
-            // int.Parse throws on an empty or non-numeric box. The byte fields above and below use
-            // Conversion.Val, which yields 0 for text that is not a number.
-            CustomerSetting.RCompensation = int.Parse(FormCalibration.Default.TextBoxRCompensation.Text.Trim());
+            // Like the byte fields above and below, this uses Conversion.Val, which yields 0 for
+            // text that is not a number.
+            CustomerSetting.RCompensation = (int)Conversion.Val(FormCalibration.Default.TextBoxRCompensation.Text.Trim());
             CustomerSetting.RTDType = (byte)Conversion.Val(FormCalibration.Default.TextBoxRTDType.Text.Trim());
             CustomerSetting.ErrorCorrectionLower = ModuleXTR108.DecimalInStringToPoint(FormCalibration.Default.TextBoxErrorCorrectionLower.Text.Trim());
             CustomerSetting.ErrorCorrectionUpper = ModuleXTR108.DecimalInStringToPoint(FormCalibration.Default.TextBoxErrorCorrectionUpper.Text.Trim());
