@@ -354,6 +354,10 @@ namespace MineTra
 				
 				// The fields are cut from fixed positions up to character 30, so the result must
 				// be at least 30 characters long.
+				if (test.Length < 30)
+				{
+					return SetupNewCustumRange;
+				}
 				HexHigh_t = test.Substring(12, 2);
 				HexLow = test.Substring(16, 2); 
 				HexMid = test.Substring(18, 2); 
@@ -688,14 +692,16 @@ namespace MineTra
 								MyIref += 4096;
 								MyIref = (int) (MyIref / 16.0);
 								
-								HexOffSetZero_t = Conversion.Hex(MyZero).ToString();
+								HexOffSetZero_t = Conversion.Hex(MyIref).ToString();
 							}
-							
-							MyIref += 4096;
-							HexIref_t = Conversion.Hex(MyIref & 0xF).ToString();
-							MyIref = (int) (MyIref / 16.0);
-							
-							HexOffSetZero_t = Conversion.Hex(MyIref).ToString();
+							else
+							{
+								MyIref += 4096;
+								HexIref_t = Conversion.Hex(MyIref & 0xF).ToString();
+								MyIref = (int) (MyIref / 16.0);
+								
+								HexOffSetZero_t = Conversion.Hex(MyIref).ToString();
+							}
 						}
 						else
 						{
