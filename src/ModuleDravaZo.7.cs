@@ -352,7 +352,7 @@ namespace MineTra
             switch (MyBaseResistor)
             {	// Calculate internal positions
                 case (WAIT_FOR_WRITE_XTR108_REGISTER):
-                    if (MyValue < WAIT_FOR_WRITE_EE_SHARP || MyValue > 78)
+                    if (MyValue < WAIT_FOR_WRITE_XTR108_REGISTER || MyValue > 38)
                         return (Found);
 
                     // All three branches use the same correction formula.
