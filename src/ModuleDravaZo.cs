@@ -294,7 +294,7 @@ namespace MineTra
 				}
 				ModuleDravaZo.FactorySettings.SerialNumber = Convert.ToInt32(Registry.GetValue(value, "MicroPaqLastSerialNumber", "FFFF"));
 				ModuleDravaZo.FactorySettings.PcNumber = Convert.ToByte(Registry.GetValue(value, "PcNumber", "0"));
-				ModuleDravaZo.CustomerSetting.Tag = Registry.GetValue(name, "Tag", "Factory Tag").ToString();
+				ModuleDravaZo.CustomerSetting.Tag = Registry.GetValue(value, "Tag", "Factory Tag").ToString();
 				ModuleDravaZo.CustomerSetting.LowerRange = Registry.GetValue(value, "MicroPaqLowerRange", "273").ToString();
 				ModuleDravaZo.CustomerSetting.UpperRange = Registry.GetValue(value, "MicroPaqUpperRange", "373").ToString();
 				ModuleDravaZo.CustomerSetting.UnderOverScale = Convert.ToByte(Registry.GetValue(value, "Under_OverScale", "255"));
