@@ -1665,9 +1665,9 @@ namespace MineTra
 
 
 				ModuleUser.PC_P2002.Value = 0; // set to normal lin table
-				// This line resets P1902, not P2902. P2902 is not reset here, so the SetXxx_32
-				// calls below add onto whatever value it already holds.
-				ModuleUser.PC_P1902.Value = 0; // with current information
+				// P2902 is reset to 0 before the SetXxx_32 helpers build the channel 2 descriptor
+				// from scratch.
+				ModuleUser.PC_P2902.Value = 0; // with current information
 
 				// reset combo box user lin
 				FormParameter.Default.ComboBoxTabel2Answer.Items.Clear();
