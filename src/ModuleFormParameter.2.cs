@@ -155,7 +155,7 @@ namespace MineTra
                         // k counts down from the answer length. Finding ETX sets k to -1, and the
                         // k-- that follows makes it -2. So a negative k after the loop means ETX
                         // was found.
-                        while ((k > 0))
+                        while ((k > 0) && (n <= C220X_Answer.Length))
                         {
                             c = (byte)Strings.Asc(C220X_Answer.Substring(n - 1, 1));
                             if (Strings.Asc(C220X_Answer.Substring(n - 1, 1)) == ETX)
