@@ -665,13 +665,17 @@ private static void DoLogCommand(string Answer)
           index = FormParameter.Default.TextBoxLogFiled_1B.Text.IndexOf("(");
           stroutput = FormParameter.Default.TextBoxLogFiled_1B.Text.Substring(index + 1 - 1);
           // When channel 2 has a value, the line starts with a tab and carries channel 2's raw and
-          // converted text. Otherwise "0" placeholders are written.
+          // converted text. Otherwise channel 1's text is written, or "0" placeholders when
+          // channel 1 is empty too.
           logtext = "\t" + command.ToString() + "\t" + strdest + "\t" + stroutput;
         }
         else
         {
-          strdest = "0";
-          stroutput = "0";
+          if (string.IsNullOrEmpty(FormParameter.Default.TextBoxLogFiled_1A.Text))
+          {
+            strdest = "0";
+            stroutput = "0";
+          }
           logtext = command.ToString() + "\t" + strdest + "\t" + stroutput;
         }
 
