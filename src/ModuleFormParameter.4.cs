@@ -108,15 +108,15 @@ namespace MineTra
                         string str1 = unit;
                         if (str1 == "R")
                         {
-                            FormParameter.Default.TextBoxCh1_mv.Text = Strings.Format(num1, "#0.000");
+                            FormParameter.Default.TextBoxCh2_mv.Text = Strings.Format(num1, "#0.000");
                         }
                         else if (str1 == "V")
                         {
-                            FormParameter.Default.TextBoxCh1_mv.Text = Strings.Format(num1, "#0.000000");
+                            FormParameter.Default.TextBoxCh2_mv.Text = Strings.Format(num1, "#0.000000");
                         }
                         else
                         {
-                            FormParameter.Default.TextBoxCh1_mv.Text = Strings.Format(num1, "Error unit");
+                            FormParameter.Default.TextBoxCh2_mv.Text = Strings.Format(num1, "Error unit");
                         }
                     }
                     else
