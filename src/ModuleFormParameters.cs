@@ -168,8 +168,7 @@ namespace MineTra
                         customSensor.DataPoints.Add(@mStr);
                     }
                     // When the loop ends, i equals P1901. This line and the one before the grid
-                    // loop leave it at P1901 − 2, which is the index used to build the point names
-                    // below.
+                    // loop leave it at P1901 − 2.
                     i = i - 1;
                     LinTabelArray_1.Clear();
                     DataGridViewRowCollection dataGridViewRowCollection;
@@ -211,10 +210,10 @@ namespace MineTra
                         cell.Value = tabelPoint1[3];
                         oRow.Cells.Add(cell);
 
-                        // i is not changed inside this foreach, so the name computed here depends
-                        // only on the value set before the loop. Example: P1901 = 10 gives i = 8,
-                        // so the name is "P1900".Substring(0, 4) + "8" = "P1908".
-                        strTabelCommand = "P1900".Substring(0, 5 - i.ToString().Length) + i.ToString();
+                        // t starts at 4 and rises by one per point, so the names match the ones
+                        // read above. Example: the first point is named "P1900".Substring(0, 4) +
+                        // "4" = "P1904".
+                        strTabelCommand = "P1900".Substring(0, 5 - t.ToString().Length) + t.ToString();
                         // The (int) and (ushort) casts truncate the decimals. The values came from
                         // int and ushort fields, so they fit again unless the table was edited in
                         // between.
@@ -697,8 +696,7 @@ namespace MineTra
                         @mStr = new[] { ptSensorIn, ptSensorOut, gainValue, Convert.ToDecimal(ModuleUser.PC_P2903.Value) };
                         customSensor.DataPoints.Add(@mStr);
                     }
-                    // After this step j equals P2901 − 1, and the point names below use that
-                    // single value.
+                    // After this step j equals P2901 − 1.
                     j = j - 1;
                     LinTabelArray_2.Clear();
                     DataGridViewRowCollection dataGridViewRowCollection1;
@@ -734,9 +732,9 @@ namespace MineTra
                         cell.Value = tabelPoint1[3];
                         oRow.Cells.Add(cell);
 
-                        // Example: P2901 = 6 gives j = 5, so the name is "P2900".Substring(0, 4) +
-                        // "5" = "P2905".
-                        strTabelCommand = "P2900".Substring(0, 5 - j.ToString().Length) + j.ToString();
+                        // Example: the second point has t = 5, so the name is
+                        // "P2900".Substring(0, 4) + "5" = "P2905".
+                        strTabelCommand = "P2900".Substring(0, 5 - t.ToString().Length) + t.ToString();
                         LinTabelArray_2.Add(new OneTabelPoint(strTabelCommand, (int)tabelPoint1[0], (int)tabelPoint1[1], (ushort)tabelPoint1[2]));
 
                         UpdateTabel_Point(strTabelCommand, (int)tabelPoint1[0], (int)tabelPoint1[1], (ushort)tabelPoint1[2]);
