@@ -54,6 +54,11 @@ namespace MineTra
         /// </summary>
         public static bool MonitorPollMode = false;
 
+        /// <summary>
+        /// True once the single extra poll for a non-UPDATE answer to an IPM update frame is used.
+        /// </summary>
+        private static bool UpdatePollUsed = false;
+
         //Request mode in communication
 
         public static bool MonitorRequest = false;
@@ -545,6 +550,8 @@ namespace MineTra
 
                 case USBSoftwareDownLoad.VerifyProgram:
                     {
+                        FormParameter.Default.LabelAnswerString.Text = "";
+
                         FormMCC.Default.ButtonVerifyMonitor_Click(null, null);
 
                         FormMCC.Default.TextBoxImonStatus.Text = "Verify";
@@ -1855,7 +1862,8 @@ namespace MineTra
                                     if (!ReadUpdateMonitorAnswer(Answer))
                                     {
                                         // beacuse ReadUpdateMonitorAnswer uses MonitorProgramNextLine !!!
-                                        MonitorPollModeOncemore = true;
+                                        MonitorPollModeOncemore = !UpdatePollUsed;
+                                        UpdatePollUsed = true;
                                         DoMonitorCommandRet = false;
                                     }
                                     else
@@ -1865,6 +1873,7 @@ namespace MineTra
 
                                         MonitorMode = true;
                                         MonitorPollMode = false;
+                                        UpdatePollUsed = false;
                                     }
                                     break;
                                 }
@@ -1936,6 +1945,7 @@ namespace MineTra
                             }
                             else
                             {
+                                UpdatePollUsed = false;
                                 FormMCC.Default.ButtonStartMonitor.Enabled = true;
                                 MonitorStreamMode = "";
                                 TestReader.Close();
@@ -3172,6 +3182,7 @@ namespace MineTra
                 Command_Monitor_Program_ApplicationRet = TestReader.ReadLine();
 
                 MonitorStreamMode = "PROGRAM";
+                UpdatePollUsed = false;
 
                 // An empty line counts as end of file too, so a blank line in the command file
                 // stops streaming early.
@@ -3582,10 +3593,10 @@ namespace MineTra
                             }
                         }
 
-                        // Once an address has been seen, the last raw line of the file must be "q"
-                        // or "Q". Otherwise the file counts as truncated and no commands are
-                        // built.
-                        if ((EndOfFile == "FALSE"))
+                        // Once an address or a version line has been seen, the last raw line of
+                        // the file must be "q" or "Q". Otherwise the file counts as truncated and
+                        // no commands are built.
+                        if ((EndOfFile == "FALSE" | EndOfFile == "VERSION"))
                         {
                             if ((NoFirmWarePath != "q" & NoFirmWarePath != "Q"))
                             {
