@@ -487,8 +487,8 @@ namespace MineTra
             {
                 return My_MW_Raw;
             }
-            // Updates the raw checksum and text and rebuilds PMStringValue. PointCheckSum is set
-            // only in the constructor.
+            // Updates the raw checksum and text and rebuilds PMStringValue. PointCheckSum is
+            // updated as well.
             set
             {
                 My_MW_Raw = value;
@@ -499,6 +499,7 @@ namespace MineTra
                 My_MW_Raw_String = Microsoft.VisualBasic.Conversion.Hex(My_MW_Raw);
                 My_MW_Raw_String = "00000000".Substring(0, 8 - My_MW_Raw_String.Length) + My_MW_Raw_String;
                 PMStringValue = My_MW_Raw_String + "," + My_MW_Adjusted_String + "," + My_Gain_String;
+                MyPointCheckSum = My_MW_Raw_Checksum + My_MW_Adjusted_Checksum + My_Gain_Checksum;
             }
         }
         public string MW_Raw_string
@@ -531,6 +532,7 @@ namespace MineTra
                 My_MW_Adjusted_String = Microsoft.VisualBasic.Conversion.Hex(My_MW_Adjusted);
                 My_MW_Adjusted_String = "00000000".Substring(0, 8 - My_MW_Adjusted_String.Length) + My_MW_Adjusted_String;
                 PMStringValue = My_MW_Raw_String + "," + My_MW_Adjusted_String + "," + My_Gain_String;
+                MyPointCheckSum = My_MW_Raw_Checksum + My_MW_Adjusted_Checksum + My_Gain_Checksum;
             }
         }
         public string MW_Adjust_string
@@ -561,6 +563,7 @@ namespace MineTra
                 My_Gain_String = Microsoft.VisualBasic.Conversion.Hex(My_Gain);
                 My_Gain_String = "0000".Substring(0, 4 - My_Gain_String.Length) + My_Gain_String;
                 PMStringValue = My_MW_Raw_String + "," + My_MW_Adjusted_String + "," + My_Gain_String;
+                MyPointCheckSum = My_MW_Raw_Checksum + My_MW_Adjusted_Checksum + My_Gain_Checksum;
             }
         }
         public string List_Name
