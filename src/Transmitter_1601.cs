@@ -257,7 +257,7 @@ namespace MineTra
                     {
                         // At or below 3550 both indications are downscale. Every other value, and
                         // a switched-off break alarm, shows upscale. The short-circuit direction
-                        // is taken from the break value here, not from SensorSCValue.
+                        // is then taken from SensorSCValue when its switch is on.
                         if (My330.SensorBreakValue <= 3550)
                         {
                             SensorBreak = ErrorIndication.DownScale;
@@ -278,6 +278,10 @@ namespace MineTra
                     {
                         SensorBreak = ErrorIndication.UpScale;
                         SensorShort = ErrorIndication.UpScale;
+                    }
+                    if (My330.SensorSCSwitch != 0)
+                    {
+                        SensorShort = (My330.SensorSCValue <= 3550) ? ErrorIndication.DownScale : ErrorIndication.UpScale;
                     }
                     string tempSendCommand = "";
                     // Each wait loop below makes 20 passes of 100 ms, giving about 2 s before it
