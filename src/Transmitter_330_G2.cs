@@ -351,8 +351,7 @@ namespace MineTra
 
                     
                         // The loop ends only once the last block has been stored. A build that
-                        // returns false for block 52 leaves ExitLoop3 unset, so the request is
-                        // built again on the next pass.
+                        // returns false for block 52 ends the read with ErrorState.
                         do
                         {
                             FormCommunication.AnswerFrom_9600_Port = "";
@@ -475,6 +474,10 @@ namespace MineTra
 
 				    ExitLoop3 = true;
                                 }
+                            }
+                            else
+                            {
+                                return CommunicationStatus.ErrorState;
                             }
                         }
                         while (!ExitLoop3);

@@ -419,6 +419,10 @@ namespace MineTra
                                         MyState = true;
                                     }
                                 }
+                                else
+                                {
+                                    return CommunicationStatus.ErrorState;
+                                }
                             } while (MyState == false);
                         }
                     }
