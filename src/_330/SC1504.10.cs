@@ -1487,9 +1487,8 @@ namespace MineTra._330
             else
                 IndexToStop = StartIndex + NumberOfRows;
 
-            // A row that fails to read shows a message box and is skipped, and Index is not
-            // advanced. Later passes then retry that same row, so the frame can hold fewer rows
-            // than its header states.
+            // A row that fails to read shows a message box, and the build stops and returns
+            // false with an error text in NewCommand.
             for (int i = StartIndex; i < IndexToStop; i++)
             {
 
@@ -1521,6 +1520,9 @@ namespace MineTra._330
                 catch (Exception)
                 {
                     System.Windows.Forms.MessageBox.Show("Error in data tabel");
+                    NewCommand = "Error in data tabel";
+                    MyResult = false;
+                    return MyResult;
                 }
 
 
