@@ -183,12 +183,11 @@ namespace MineTra._330
                 }
                 try
                 {
-                    // Parsed as a signed 16-bit value first. "7FFF" gives 32767, while
-                    // "8000".."FFFF" are negative and the unsigned conversion throws. Only 0..7FFF
-                    // is accepted. The same applies to every field that uses ToInt16 and then
-                    // ToUInt16.
+                    // Parsed as a 32-bit value first, so the full 0..FFFF range is accepted.
+                    // Fields that use ToInt16 and then ToUInt16 accept only 0..7FFF, because
+                    // "8000".."FFFF" are negative and the unsigned conversion throws.
                     MyTransmitter.CLSpanHi =
-                        Convert.ToUInt16(Convert.ToInt16(MyTaskString[Convert.ToInt32(MyLocation + 10)], 16));
+                        Convert.ToUInt16(Convert.ToUInt32(MyTaskString[Convert.ToInt32(MyLocation + 10)], 16));
                 }
                 catch
                 {
@@ -197,7 +196,7 @@ namespace MineTra._330
                 }
                 try
                 {
-                    // Unlike CLSpanHi, this goes through a 32-bit value, so the full 0..FFFF range
+                    // Like CLSpanHi, this goes through a 32-bit value, so the full 0..FFFF range
                     // is accepted. "FFFF" gives 65535, and "10000" overflows the unsigned 16-bit
                     // conversion.
                     MyTransmitter.CLSpanLo =
