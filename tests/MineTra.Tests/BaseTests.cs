@@ -12,7 +12,7 @@ namespace MineTra.Tests
         /// Once the file dialog is up, types the path into its editable file name box and presses
         /// its accept button, as a user would.
         /// </summary>
-        private static void AnswerFileDialog(string path)
+        internal static void AnswerFileDialog(string path)
         {
             var timer = new Timer { Interval = 200 };
             timer.Tick += (s, e) =>

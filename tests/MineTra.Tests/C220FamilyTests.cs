@@ -149,6 +149,53 @@ namespace MineTra.Tests
         }
 
         [Fact]
+        public void Monitoring220ShowsTheOtherValuesWhenTheDifferenceIsNotValidAndClosesItsLog()
+        {
+            var transmitter = new Transmitter220("C520");
+            transmitter.SetSensorType_ch1((int)SensorNumber220.PT100_385_NO);
+            transmitter.SetSensorType_ch2((int)SensorNumber220.PT100_385_NO);
+            Transmitter220 saved = ModuleC220Globals.UserConfigurationReadWrite;
+            string path = Path.Combine(Path.GetTempPath(), "monitoring220-" + Guid.NewGuid().ToString("N") + ".csv");
+            FormMonitoring220 form = OnUi(() => new FormMonitoring220(transmitter));
+            try
+            {
+                Do(() =>
+                {
+                    ModuleC220Globals.UserConfigurationReadWrite = transmitter;
+                    FormParameter.Default.TextBoxLogFiled_2.Text = "29815 (25 °C)";
+                    FormParameter.Default.TextBoxLogFiled_3.Text = "29815 (25 °C)";
+                    FormParameter.Default.TextBoxLogFiled_5.Text = "Not valid";
+                    FormParameter.Default.TextBoxLogFiled_6.Text = "29815 (25 °C)";
+                    FormParameter.Default.TextBoxLogFiled_4.Text = "12000 (12 mA)";
+                    form.TimerUpdateForm_Tick(null, EventArgs.Empty);
+                });
+                Assert.Equal("Not valid", OnUi(() => form.TextBoxDif.Text));
+                Assert.NotEqual("", OnUi(() => form.TextBoxDiffTemp.Text));
+                Assert.Equal(12m, decimal.Parse(OnUi(() => form.TextBoxCurrentLoop.Text)));
+
+                // Logging started, then the interval box is cleared before the form closes.
+                Do(() =>
+                {
+                    form.TextBox3.Text = "600";
+                    BaseTests.AnswerFileDialog(path);
+                    form.Button2_Click(null, EventArgs.Empty);
+                });
+                Do(() =>
+                {
+                    form.TextBox3.Text = "";
+                    form.Close_FormClosing(null, new FormClosingEventArgs(CloseReason.UserClosing, false));
+                });
+                Assert.StartsWith("Time", File.ReadAllText(path));
+            }
+            finally
+            {
+                Do(() => { form.TimerLogToFile.Enabled = false; form.Dispose(); });
+                ModuleC220Globals.UserConfigurationReadWrite = saved;
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
         public void PrintsAProtocolWithNoSensorOnChannel1()
         {
             var transmitter = new Transmitter220("C520");
