@@ -150,6 +150,32 @@ namespace MineTra.Tests
 			Assert.InRange(OnUi(() => Convert.ToInt64(ModuleFactory.PC_P0239.Value)), 208400L, 208520L);
 		}
 
+		/// <summary>
+		/// A 1 V reading of zero (no voltage on the input) gives no reference: the calculation stops
+		/// with its error and the factory calibration P0226 keeps its value.
+		/// </summary>
+		[Fact]
+		public void AZeroOneVoltReadingLeavesTheFactoryCalibration()
+		{
+			bool auto = OnUi(() => Module220Global.AutoProductionCalibration);
+			ModuleCalibration.Calibration520ManagerStates manager = ModuleCalibration.StatusCalibration520Manager;
+			try
+			{
+				Do(() =>
+				{
+					Module220Global.AutoProductionCalibration = true;  // reported to the station, no message box
+					ModuleFactory.PC_P0226.Value = 2500000u;
+					FormParameter.Default.TextBoxResult1000mV.Text = "0";
+					ModuleCalibration.Calculate1000mVReferansParameter();
+				});
+				Assert.Equal(2500000L, OnUi(() => Convert.ToInt64(ModuleFactory.PC_P0226.Value)));
+			}
+			finally
+			{
+				Do(() => { Module220Global.AutoProductionCalibration = auto; ModuleCalibration.StatusCalibration520Manager = manager; });
+			}
+		}
+
 		/// <summary>A station that never held a HART number seeds it with 1 (the first run is refused), then uses it.</summary>
 		[Fact]
 		public void AFreshStationSeedsItsHartNumber()
