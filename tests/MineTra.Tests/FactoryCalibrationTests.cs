@@ -103,7 +103,7 @@ namespace MineTra.Tests
         }
 
         [Fact]
-        public void FloatingRs485MeasuresItsZeroAtGain6FirstAndItsCorrectionByteEndsReady()
+        public void FloatingRs485MeasuresItsZeroAtGain6FirstAndItsCorrectionByteRefusesACurrentFarOff()
         {
             FormFacoryCalibrationMicroPAQ form = Prepare("PeltaDor");
             form.ButtonStartCalibration_Click(null, EventArgs.Empty);
@@ -112,10 +112,21 @@ namespace MineTra.Tests
             Assert.Equal(FormFacoryCalibrationMicroPAQ.CalibrationStep_1_1_min + 1, form.TimerCalibrationModeFloatingZero);
             Assert.Equal("6\t", ModuleDravaZo.TestResult[1].Gain);
 
-            FormCalibration.Default.ButtonDoCorrectionByte_Click(null, EventArgs.Empty);
-            Run(form, 60, () => form.LabelMeasuringStatus.Text == "READY" || form.TimerCalibrationMode == FormFacoryCalibrationMicroPAQ.CalibrationErrorHandler);
-            Assert.True(form.LabelMeasuringStatus.Text == "READY", "stopped in " + form.TimerCalibrationMode + " error " + form.TextBoxErrorCode.Text);
-            Assert.Contains("Correction byte I = ", FormCalibrationControl.Default.RichTextBoxInfo.Text);
+            // The correction byte's low point, 223 K, lies below this floating 201's lowest range
+            // (233 K): the loop reads 3.5 mA, 0.5 mA off the 4 mA aimed at, a measuring error.
+            System.Windows.Forms.Timer answer = AnswerMessageBoxes();
+            try
+            {
+                FormCalibration.Default.ButtonDoCorrectionByte_Click(null, EventArgs.Empty);
+                Run(form, 60, () => form.TimerCalibrationMode == FormFacoryCalibrationMicroPAQ.CalibrationErrorHandler && !form.TimerCorrectionByte.Enabled);
+                Assert.Equal(FormFacoryCalibrationMicroPAQ.CalibrationErrorHandler, form.TimerCalibrationMode);
+                Assert.Contains("Diff to High > 170", FormCalibrationControl.Default.RichTextBoxInfo.Text);
+            }
+            finally
+            {
+                answer.Stop();
+                FormCalibrationError.Default.Close();
+            }
         }
 
         [Fact]
@@ -188,6 +199,49 @@ namespace MineTra.Tests
                 Assert.InRange(double.Parse(values[i], System.Globalization.CultureInfo.InvariantCulture), 3.9 + 4 * i, 4.1 + 4 * i);
             }
             check.Hide();
+        }
+
+        /// <summary>
+        /// Reversing measurement with one repeat runs the range up and then down: the "Down" row holds
+        /// the output at the five points in the header's ascending order, as the "Up" row does.
+        /// </summary>
+        [Fact]
+        public void AutoCheckReversingRunsTheRangeUpAndDownOnce()
+        {
+            Prepare();
+            FormAutoCheck check = FormAutoCheck.Default;
+            check.Show();
+            check.RichTextBox1.Clear();
+            check.CheckBoxReverse.Checked = true;
+            try
+            {
+                check.ButtonStart_Click(check.ButtonStart, EventArgs.Empty);
+                var watch = Stopwatch.StartNew();
+                while (!check.RichTextBox1.Text.Contains("End ") && watch.Elapsed.TotalSeconds < 240)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(5);
+                }
+                Func<string, double[]> row = direction =>
+                {
+                    string line = Array.Find(check.RichTextBox1.Lines, l => l.StartsWith(direction + "\t"));
+                    Assert.True(line != null, check.RichTextBox1.Text);
+                    return Array.ConvertAll(line.Substring(direction.Length).Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries), v => double.Parse(v, System.Globalization.CultureInfo.InvariantCulture));
+                };
+                double[] up = row("Up"), down = row("Down");
+                Assert.Equal(5, up.Length);
+                Assert.Equal(5, down.Length);
+                for (int i = 0; i < 5; i++)
+                {
+                    Assert.InRange(down[i], up[i] - 0.01, up[i] + 0.01);
+                }
+            }
+            finally
+            {
+                check.CheckBoxReverse.Checked = false;
+                check.RichTextBox1.Clear();
+                check.Hide();
+            }
         }
 
         /// <summary>
