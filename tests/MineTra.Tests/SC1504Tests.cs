@@ -3,6 +3,7 @@ using System.Data;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using MineTra;
@@ -37,6 +38,16 @@ namespace MineTra.Tests
             var transmitter = new Transmitter_330_G2("C/R330 G2");
             transmitter.InitReadFromTransmitter();
             Assert.Equal(CommunicationStatus.Done, Pump(transmitter.TryReadFromTransmitter));
+            return transmitter;
+        }
+
+        // The G2 without the table a test before may have written: the form's load saves the table
+        // it gets, and its temperatures with decimals each show a message box there.
+        private static Transmitter_330_G2 Read330G2WithoutTable()
+        {
+            var transmitter = Read330G2();
+            transmitter.My330_G2.CustomTableSwitch = 0;
+            transmitter.My330_G2.MainCustomTabel = new CustomTabel();
             return transmitter;
         }
 
@@ -103,6 +114,80 @@ namespace MineTra.Tests
             Assert.Equal(138.5m, Convert.ToDecimal(back.Rows[1][0]));
             Assert.Equal(473.15m, Convert.ToDecimal(back.Rows[2][1]));
             Assert.Equal(35, read.My330_G2.HartOutputUnitCode);
+        }
+
+        [Fact]
+        public void G2FormGivesItsTransmitterWithAnEmptyAssemblyNumberAndPollingAddress()
+        {
+            Play("330G2");
+            if (string.IsNullOrEmpty(MineTra.Properties.Settings.Default.CurrentTemperatureUnit))
+                MineTra.Properties.Settings.Default.CurrentTemperatureUnit = "°C";
+            using (var form = new Form_330_G2(Read330G2WithoutTable()))
+            {
+                form.Show();
+                Control<TextBox>(form, "TextTag").Text = "TT 34";
+                Control<TextBox>(form, "textBoxHartAssemblyNumber").Text = "";
+                Control<CheckBox>(form, "CheckBoxFixedCurrentMode").Checked = true;
+                Control<TextBox>(form, "TextBoxHART").Text = "";
+
+                var transmitter = (Transmitter_330_G2)form.Transmitter;
+
+                Assert.Equal("TT 34", transmitter.My330_G2.Tag);
+                Assert.Equal(0, transmitter.My330_G2.HartMultiDropMode);
+            }
+        }
+
+        [Fact]
+        public void G2KelvinTableGivesItsRangeFromTheFirstAndLastRow()
+        {
+            Play("330G2");
+            if (string.IsNullOrEmpty(MineTra.Properties.Settings.Default.CurrentTemperatureUnit))
+                MineTra.Properties.Settings.Default.CurrentTemperatureUnit = "°C";
+            using (var form = new Form_330_G2(Read330G2WithoutTable()))
+            {
+                form.Show();
+                // A table in kelvin for the customised temperature sensor (0xD0), saved by its Save
+                // button: the range comes from the first and the last row.
+                var type = typeof(Form_330_G2);
+                const BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
+                type.GetField("SensorType", flags).SetValue(form, (byte)0xD0);
+                var sc = (SC1504)type.GetField("FormTransmitter", flags).GetValue(form);
+                sc.HartOutputUnitCode = 35;
+                ((CustomTabel)type.GetField("FormTabel", flags).GetValue(form)).UnitNumber = 35;
+                var tabel = (DataTable)type.GetField("InPutTabelData", flags).GetValue(form);
+                tabel.Clear();
+                tabel.Rows.Add("100", "273");
+                tabel.Rows.Add("139", "373");
+                tabel.Rows.Add("176", "473");
+                Application.DoEvents();
+
+                type.GetMethod("buttonSaveTabel_Click", flags).Invoke(form, new object[] { null, EventArgs.Empty });
+
+                Assert.Equal(273m, (decimal)type.GetField("rangeMinLower", flags).GetValue(form));
+                Assert.Equal(473m, (decimal)type.GetField("rangeMaxUpper", flags).GetValue(form));
+            }
+        }
+
+        [Fact]
+        public void G2TablePasteKeepsTheRowsAfterAnEmptyLine()
+        {
+            Play("330G2");
+            if (string.IsNullOrEmpty(MineTra.Properties.Settings.Default.CurrentTemperatureUnit))
+                MineTra.Properties.Settings.Default.CurrentTemperatureUnit = "°C";
+            using (var form = new Form_330_G2(Read330G2WithoutTable()))
+            {
+                form.Show();
+                var type = typeof(Form_330_G2);
+                const BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
+                var tabel = (DataTable)type.GetField("InPutTabelData", flags).GetValue(form);
+                tabel.Clear();
+                Clipboard.SetText("100\t273\r\n139\t373\r\n\r\n176\t473\r\n");
+
+                type.GetMethod("pasterows", flags).Invoke(form, null);
+
+                Assert.Equal(3, tabel.Rows.Count);
+                Assert.Equal("473", tabel.Rows[2][1]);
+            }
         }
 
         [Fact]
