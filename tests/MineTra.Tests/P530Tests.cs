@@ -150,6 +150,71 @@ namespace MineTra.Tests
             }
         }
 
+        /// <summary>A 530 configuration written to the device, read back into its form and handed
+        /// on again, as the main view does for Read then Write.</summary>
+        private static Transmitter_530 ThroughThe530Form(Action<Transmitter_530> configure)
+        {
+            Play("530");
+            var written = Read530();
+            var tabel = new DataTable();
+            tabel.Columns.Add("In", typeof(string));
+            tabel.Columns.Add("Out", typeof(string));
+            for (int i = 0; i < 5; i++)
+                tabel.Rows.Add((100 + i).ToString(), (5 * i).ToString());
+            written.My530.MainCustomTabel.MyCustomTabel = tabel;
+            configure(written);
+            Assert.Equal(CommunicationStatus.Done, written.InitWriteToTransmitter());
+            using (var form = new Form_530(Read530()))
+            {
+                form.Show();
+                return (Transmitter_530)form.Transmitter;
+            }
+        }
+
+        [Fact]
+        public void A530ReadIntoItsFormIsHandedOnWithItsCorrectionModeAndSpan()
+        {
+            string unit = MineTra.Properties.Settings.Default.CurrentTemperatureUnit;
+            MineTra.Properties.Settings.Default.CurrentTemperatureUnit = "°C";
+            try
+            {
+                // System error correction (switch 2) stays system error correction.
+                Transmitter_530 handed = ThroughThe530Form(t => t.My530.SensorCorrectionSwitch = 2);
+                Assert.Equal(2, handed.My530.SensorCorrectionSwitch);
+
+                // A table sensor 130 span is kept divided by 1000 on the device (2000 mV as 2).
+                handed = ThroughThe530Form(t =>
+                {
+                    t.My530.SensorType = 130;
+                    t.My530.CustomTableSwitch = 1;
+                    t.My530.HartOutputUnitClass = 0x53;
+                    t.My530.HartOutputUnitCode = 0x3a;
+                    t.My530.SpanLoFloat = 0.5f;
+                    t.My530.SpanHiFloat = 2f;
+                });
+                Assert.Equal(130, handed.My530.SensorType);
+                Assert.Equal(2f, handed.My530.SpanHiFloat, 3);
+                Assert.Equal(0.5f, handed.My530.SpanLoFloat, 3);
+
+                // A sensor 208 span read in °C goes out as it came in.
+                handed = ThroughThe530Form(t =>
+                {
+                    t.My530.SensorType = 208;
+                    t.My530.CustomTableSwitch = 1;
+                    t.My530.HartOutputUnitCode = 0x20;
+                    t.My530.SpanLoFloat = 273.15f;
+                    t.My530.SpanHiFloat = 373.15f;
+                });
+                Assert.Equal(208, handed.My530.SensorType);
+                Assert.Equal(373.15f, handed.My530.SpanHiFloat, 2);
+                Assert.Equal(273.15f, handed.My530.SpanLoFloat, 2);
+            }
+            finally
+            {
+                MineTra.Properties.Settings.Default.CurrentTemperatureUnit = unit;
+            }
+        }
+
         [Fact]
         public void ReadHistoryOf530ReturnsTheConfigurationBeforeTheLastWrite()
         {
