@@ -216,6 +216,35 @@ namespace MineTra.Tests
         }
 
         [Fact]
+        public void SystemCorrectionMeasurementOfA530ResistanceSensorStoresTheReading()
+        {
+            Play("530");
+            var written = Read530();
+            written.My530.SensorType = 3; // Ohms 3 wire
+            Assert.Equal(CommunicationStatus.Done, written.InitWriteToTransmitter());
+            using (var form = new Form_530(Read530()))
+            {
+                form.Show();
+                const BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
+                FieldInfo mode = typeof(Form_530).GetField("SysMode330", flags);
+                MethodInfo tick = typeof(Form_530).GetMethod("timerMeasure_Tick_1", flags);
+                // Upper point, the kit connected: the measurement asks the device for one reading.
+                typeof(Form_530).GetField("UpperMeasuring", flags).SetValue(form, true);
+                mode.SetValue(form, Enum.ToObject(mode.FieldType, 40)); // SysWriting
+                var watch = Stopwatch.StartNew();
+                while ((int)mode.GetValue(form) != 80 && watch.Elapsed.TotalSeconds < 5) // SysFinishOk
+                {
+                    tick.Invoke(form, new object[] { null, EventArgs.Empty });
+                    Application.DoEvents();
+                    Thread.Sleep(20);
+                }
+                Assert.Equal(80, (int)mode.GetValue(form));
+                Assert.Equal(296.15m, (decimal)typeof(Form_530).GetField("errorCorrectionMeasuringUpper", flags).GetValue(form));
+                Assert.Equal("296.15", Control<TextBox>(form, "TextBoxMeasuredHigh").Text);
+            }
+        }
+
+        [Fact]
         public void ReadHistoryOf530ReturnsTheConfigurationBeforeTheLastWrite()
         {
             Play("530");
