@@ -245,6 +245,39 @@ namespace MineTra.Tests
         }
 
         [Fact]
+        public void A1601FormKeepsTheFractionOfATypedRange()
+        {
+            string unit = MineTra.Properties.Settings.Default.CurrentTemperatureUnit;
+            MineTra.Properties.Settings.Default.CurrentTemperatureUnit = "°C";
+            try
+            {
+                Play("1601");
+                using (var form = new Form_1601(Read1601()))
+                {
+                    form.Show();
+                    // As leaving the boxes does: Leave, then Validating.
+                    TextBox upper = Control<TextBox>(form, "TextBoxRangeUpper");
+                    upper.Text = "100.5";
+                    form.TextRangeUpper_Leave(upper, EventArgs.Empty);
+                    form.TextRangeUpper_Validating(upper, new System.ComponentModel.CancelEventArgs());
+                    TextBox lower = Control<TextBox>(form, "TextBoxLowerRange");
+                    lower.Text = "0.5";
+                    form.TextRangeLowerNew_Leave(lower, EventArgs.Empty);
+                    form.TextRangeLowerNew_Validating(lower, new System.ComponentModel.CancelEventArgs());
+                    Assert.Equal("100.5", upper.Text);
+                    Assert.Equal("0.5", lower.Text);
+                    var handed = (Transmitter_1601)form.Transmitter;
+                    Assert.Equal(373650, handed.My330.SpanHi);
+                    Assert.Equal(273650, handed.My330.SpanLo);
+                }
+            }
+            finally
+            {
+                MineTra.Properties.Settings.Default.CurrentTemperatureUnit = unit;
+            }
+        }
+
+        [Fact]
         public void ReadHistoryOf530ReturnsTheConfigurationBeforeTheLastWrite()
         {
             Play("530");
