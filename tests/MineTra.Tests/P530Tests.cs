@@ -278,6 +278,49 @@ namespace MineTra.Tests
         }
 
         [Fact]
+        public void A530TableWithAFractionalFirstOutputTakesItsUpperLimitFromTheLastRow()
+        {
+            if (string.IsNullOrEmpty(MineTra.Properties.Settings.Default.CurrentTemperatureUnit))
+                MineTra.Properties.Settings.Default.CurrentTemperatureUnit = "°C";
+            int boxes = 0;
+            var answer = new System.Windows.Forms.Timer { Interval = 100 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    boxes++;
+                    box.Close();
+                }
+            };
+            answer.Start();
+            try
+            {
+                using (var form = new Form_530(new Transmitter_530("C/R530")))
+                {
+                    form.Show();
+                    Control<ComboBox>(form, "comboBoxSensors").SelectedIndex = 20; // Lin table; Resistance
+                    Control<CheckBox>(form, "checkBoxLinearize").Checked = true;
+                    Control<TabControl>(form, "TabControl").SelectedTab = Control<TabPage>(form, "TabLinearization");
+                    Application.DoEvents();
+                    var grid = (DataTable)Control<DataGridView>(form, "DataGridViewCustomTab").DataSource;
+                    grid.Rows.Add("100", "0.5");
+                    grid.Rows.Add("138.5", "100");
+                    grid.Rows.Add("175.86", "200");
+                    form.GetType().GetMethod("buttonSaveTabel_Click", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(form, new object[] { null, EventArgs.Empty });
+                    // The row that is not a whole number is reported once; the last row still sets
+                    // the upper limit.
+                    Assert.Equal(1, boxes);
+                    Assert.Equal(200m, (decimal)typeof(Form_530).GetField("rangeMaxUpper", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form));
+                }
+            }
+            finally
+            {
+                answer.Dispose();
+            }
+        }
+
+        [Fact]
         public void ReadHistoryOf530ReturnsTheConfigurationBeforeTheLastWrite()
         {
             Play("530");
