@@ -245,6 +245,34 @@ namespace MineTra.Tests
         }
 
         [Fact]
+        public void SystemCorrectionMeasurementOfA1601ResistanceSensorStoresTheReading()
+        {
+            Play("1601");
+            var written = Read1601();
+            written.My330.SensorType = 3; // Ohms 3 wire
+            Assert.Equal(CommunicationStatus.Done, written.InitWriteToTransmitter());
+            using (var form = new Form_1601(Read1601()))
+            {
+                form.Show();
+                const BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
+                FieldInfo mode = typeof(Form_1601).GetField("SysMode330", flags);
+                MethodInfo tick = typeof(Form_1601).GetMethod("timerMeasure_Tick_1", flags);
+                // Upper point, the kit connected: the measurement asks the device for one reading.
+                typeof(Form_1601).GetField("UpperMeasuring", flags).SetValue(form, true);
+                mode.SetValue(form, Enum.ToObject(mode.FieldType, 40)); // SysWriting
+                var watch = Stopwatch.StartNew();
+                while ((int)mode.GetValue(form) != 80 && watch.Elapsed.TotalSeconds < 5) // SysFinishOk
+                {
+                    tick.Invoke(form, new object[] { null, EventArgs.Empty });
+                    Application.DoEvents();
+                    Thread.Sleep(20);
+                }
+                Assert.Equal(80, (int)mode.GetValue(form));
+                Assert.Equal(296.15m, (decimal)typeof(Form_1601).GetField("errorCorrectionMeasuringUpper", flags).GetValue(form));
+            }
+        }
+
+        [Fact]
         public void A1601FormKeepsTheFractionOfATypedRange()
         {
             string unit = MineTra.Properties.Settings.Default.CurrentTemperatureUnit;
