@@ -161,6 +161,31 @@ namespace MineTra.Tests
         }
 
         [Fact]
+        public void SystemErrorCorrectionResetOrLeftSendsNoCalculatedValues()
+        {
+            // Range 273.15..373.15 K; the device holds corrections of 0.2 K and 0.3 K.
+            var form = new Form_202(new Transmitter_202("C/R202") { ErrorCorrectionLower = 0.2m, ErrorCorrectionUpper = 0.3m });
+            form.RadioButtonSystemErrorCorrection.Checked = true;
+            form.TextBoxReferenceLow.Text = "280";
+            form.textBoxMeasuredValueLower.Text = "281";
+            form.TextBoxReferenceHigh.Text = "360";
+            form.textBoxMeasuredValueUpper.Text = "361";
+            form.ButtonCalculate_Click(null, null);
+            form.RadioButtonSensorErrorCorrection.Checked = true;
+            var transmitter = (Transmitter_202)form.Transmitter;
+            Assert.Equal(0.2m, transmitter.ErrorCorrectionLower);
+            Assert.Equal(0.3m, transmitter.ErrorCorrectionUpper);
+
+            form.RadioButtonSystemErrorCorrection.Checked = true;
+            form.textBoxMeasuredValueUpper.Text = "abc";
+            form.ButtonCalculate_Click(null, null);
+            typeof(Form_202).GetMethod("buttonDefaultSystemValue_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+            transmitter = (Transmitter_202)form.Transmitter;
+            Assert.Equal(0m, transmitter.ErrorCorrectionLower);
+            Assert.Equal(0m, transmitter.ErrorCorrectionUpper);
+        }
+
+        [Fact]
         public void FilterLevelAboveTheListShowsTheLastLevel()
         {
             var form = new Form_202(new Transmitter_202("C/R202") { FilterLevel = 20 });
