@@ -153,6 +153,30 @@ namespace MineTra.Tests
             Assert.Equal(280.98, ModuleXTR108.Rtd(500f, 100f), 2);
         }
 
+        [Fact]
+        public void Form201KeepsTheTypedLowerRangeAndRedrawsWhileAFieldIsInvalid()
+        {
+            // No 201 type set: the lower range is typed in the text box, not chosen in the combo.
+            ModuleDravaZo.Connected201Type = "";
+            var form = new Form_201(new Transmitter_201("TTx") { RangeLowerNew = 273, RangeUpper = 373 });
+            try
+            {
+                form.TextBoxLowerRange.Text = "27";
+                form.TextRangeLowerNew_Validating(form.TextBoxLowerRange, new System.ComponentModel.CancelEventArgs());
+                Assert.Equal(300, ((Transmitter_201)form.Transmitter).RangeLowerNew);
+
+                form.TextRangeUpper.Text = "x";
+                Assert.False(form.ValidateChildren());
+                MineTra.Properties.Settings.Default.CurrentTemperatureUnit = "K";
+                Assert.Equal("300", form.TextBoxLowerRange.Text);
+            }
+            finally
+            {
+                form.FormValidated_FormClosing(null, null);
+                MineTra.Properties.Settings.Default.CurrentTemperatureUnit = "°C";
+            }
+        }
+
         static Transmitter201 Read201()
         {
             var t = new Transmitter201("201");
