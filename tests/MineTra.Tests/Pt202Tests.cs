@@ -146,6 +146,27 @@ namespace MineTra.Tests
         }
 
         [Fact]
+        public void FactoryWriteWithAnEmptyCalibrationBoxSendsNoFrame()
+        {
+            var control = Form202Control.Default;
+            string r200 = control.TextBoxR200.Text;
+            control.TextBoxR200.Text = "";
+            control.TextBoxTimerStatus.Text = "";
+            try
+            {
+                control.ButtonSaveFactory_Click(null, null);
+                Pump(() => control.TextBoxTimerStatus.Text == "" ? CommunicationStatus.Wait : CommunicationStatus.Done, 3);
+                Assert.Contains("Error in Ad high indata", control.TextBoxCommandError.Text);
+                Assert.Equal("", control.TextBoxTimerStatus.Text);
+                Assert.False(control.TimerCommunication.Enabled);
+            }
+            finally
+            {
+                control.TextBoxR200.Text = r200;
+            }
+        }
+
+        [Fact]
         public void SystemErrorCorrectionIsCalculatedFromTheMeasuredValues()
         {
             // Range 273.15..373.15 K; both measured values read 1 K above the reference.
