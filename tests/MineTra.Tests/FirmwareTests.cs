@@ -117,5 +117,27 @@ namespace MineTra.Tests
 			Assert.True(WaitFor(() => form.LabelFile.Text == ready, 90), OnUi(() => form.LabelFile.Text + " / " + FormMCC.Default.TextBoxImonStatus.Text));
 			Assert.Equal("Ready USB V  1.2.07E", OnUi(() => FormMCC.Default.TextBoxImonStatus.Text));
 		}
+
+		[Fact]
+		public void UsbKitUpdateRunsAgainInTheSameDialog()
+		{
+			File.WriteAllText(Environment.GetEnvironmentVariable("MINETRA_SIM_DEVICE_FILE"), "USB\n");
+			Do(() => { FormCommunication.Default.Show(); FormCommunication.Default.Hide(); });
+			Assert.True(WaitFor(() => FormParameter.Default.LabelAnswerString.Text.Contains("Version"), 30), "no kit");
+			var form = OnUi(() => FormUpdateUSB.Default);
+			Do(() => form.Show());
+			string ready = string.Format(My.Resources.Resources.UpdateUSBready, " USB V  1.2.07E");
+			for (int run = 1; run <= 2; run++)
+			{
+				string path = FirmwareFile(File.ReadAllText(Sample));
+				Do(() => { AnswerDialogs(path); form.ButtonLoadFile_Click(null, EventArgs.Empty); });
+				Assert.Equal(My.Resources.Resources.UpdateUSBFileOK, OnUi(() => form.LabelFile.Text));
+				Do(() => form.ButtonStart_Click(null, EventArgs.Empty));
+				// The dialog reports the end only once the kit has reported its new version.
+				Assert.True(WaitFor(() => form.ButtonLoadFile.Enabled, 90), "run " + run);
+				Assert.Equal("run " + run + ": Ready USB V  1.2.07E", "run " + run + ": " + OnUi(() => FormMCC.Default.TextBoxImonStatus.Text));
+				Assert.Equal(ready, OnUi(() => form.LabelFile.Text));
+			}
+		}
 	}
 }
