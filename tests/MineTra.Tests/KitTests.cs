@@ -72,5 +72,24 @@ namespace MineTra.Tests
             Assert.True(OnUi(() => FormConfiSoft.Default.TreeView1.Nodes[0].Nodes.Cast<TreeNode>()
                 .Single(n => n.Text == "201 Soft").Nodes[0].Text == "C201"));
         }
+
+        [Fact]
+        public void MainWindowLoadsWhenNotAllProgramsAreShownAndNo220SettingIsStored()
+        {
+            string key = Module1.MyMineTraString.Substring(Microsoft.Win32.Registry.CurrentUser.Name.Length + 1);
+            Microsoft.Win32.Registry.SetValue(Module1.MyMineTraString, "ShowAllProgram", "False");
+            using (var settings = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(key, true))
+                settings.DeleteValue("Show220Soft", false);
+            try
+            {
+                OnUi(() => { FormConfiSoft.Default.FormConfiSoft_Load(null, EventArgs.Empty); return true; });
+                Assert.False(Module1.Show220Soft);
+            }
+            finally
+            {
+                Microsoft.Win32.Registry.SetValue(Module1.MyMineTraString, "ShowAllProgram", "True");
+                OnUi(() => { FormConfiSoft.Default.FormConfiSoft_Load(null, EventArgs.Empty); return true; });
+            }
+        }
     }
 }
