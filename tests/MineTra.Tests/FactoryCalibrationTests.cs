@@ -271,6 +271,38 @@ namespace MineTra.Tests
             Assert.InRange(double.Parse(row[7], System.Globalization.CultureInfo.InvariantCulture), 3.995, 4.005);
         }
 
+        /// <summary>
+        /// The label tool after a read of the 201: while no printer file is chosen it writes no file,
+        /// and after an error, a calibration date FFFFFF too, Read can be pressed again.
+        /// </summary>
+        [Fact]
+        public void LabelToolWritesNoPlaceholderFileAndCanReadAgainAfterAnError()
+        {
+            var label = new FormItalCopySerialNumber();
+            var boxes = AnswerMessageBoxes();
+            try
+            {
+                // What the form's Load shows while no printer file was ever chosen.
+                label.TextBoxFileName.Text = "Select file";
+                FormCalibration.Default.TextBoxSerialNumber.Text = "XY1234";
+                foreach (string date in new[] { "240115", "FFFFFF" })
+                {
+                    FormCalibration.Default.TextBoxCalibrationDate.Text = date;
+                    Module1.CommandStatus = "DONE";
+                    label.ButtonRead.Enabled = false;
+                    label.Timer1_Tick(null, EventArgs.Empty);
+                    Assert.True(label.ButtonRead.Enabled, date);
+                    Assert.Equal("Read and Save", label.ButtonRead.Text);
+                }
+                Assert.False(File.Exists("Select file"));
+            }
+            finally
+            {
+                boxes.Stop();
+                label.Close();
+            }
+        }
+
         /// <summary>Closes the message boxes FormAgilent shows when no meter answers.</summary>
         private static System.Windows.Forms.Timer AnswerMessageBoxes()
         {
