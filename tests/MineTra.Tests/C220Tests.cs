@@ -130,6 +130,48 @@ namespace MineTra.Tests
 			Assert.True(WaitFor(() => !Form.TimerUserLog.Enabled && Form.LabelUserLog.Text == "STOP"), "log not stopped");
 		}
 
+		[Fact]
+		public void CustomTablesReadFromTheDeviceKeepEachPointsName()
+		{
+			bool auto = Module220Global.AutoProductionCalibration;
+			try
+			{
+				string[][] names = OnUi(() =>
+				{
+					Module220Global.AutoProductionCalibration = true;
+					foreach (PM_Int32 descriptor in new[] { ModuleUser.PC_P1902, ModuleUser.PC_P2902 })
+					{
+						descriptor.Value = 0u;
+						ModuleFormParameter.SetUserLinBit_32(true, descriptor);
+						ModuleFormParameter.SetConnectionType_32("Four Wire", descriptor);
+						ModuleFormParameter.SetGain_32("G1", descriptor);
+						ModuleFormParameter.SetSensorType_32("RTD ULIN", descriptor);
+					}
+					ModuleUser.PC_P1901.Value = 7;
+					ModuleUser.PC_P2901.Value = 7;
+					Form.CheckBoxUserLinCh1.Checked = true;
+					Form.CheckBoxUserLinCh2.Checked = true;
+					ModuleC220Globals.UserConfigurationReadWrite = new Transmitter220("C520");
+					ModuleFormParameter.DeviceParametersToPc();
+					return new[] { ModuleFormParameter.LinTabelArray_1, ModuleFormParameter.LinTabelArray_2 }
+						.Select(points => points.Select(p => p.List_Name).ToArray()).ToArray();
+				});
+				Assert.Equal(new[] { "P1904", "P1905", "P1906" }, names[0]);
+				Assert.Equal(new[] { "P2904", "P2905", "P2906" }, names[1]);
+			}
+			finally
+			{
+				Do(() =>
+				{
+					Form.CheckBoxUserLinCh1.Checked = false;
+					Form.CheckBoxUserLinCh2.Checked = false;
+					ModuleUser.PC_P1901.Value = 3;
+					ModuleUser.PC_P2901.Value = 3;
+					Module220Global.AutoProductionCalibration = auto;
+				});
+			}
+		}
+
 		private static string Frame(string text)
 		{
 			string body = "\u0002" + text + "\u0003";
@@ -176,6 +218,13 @@ namespace MineTra.Tests
 			Assert.True(Check(good));
 			Assert.False(Check(good.Substring(0, good.Length - 2) + "00"));
 			Assert.StartsWith("CHK", ModuleFormParameter.ErrorCode);
+		}
+
+		[Fact]
+		public void AnswerCutOffBeforeItsEndIsRefused()
+		{
+			string good = Frame("2Z00<41>P0505 00");
+			Assert.False(Check("\r" + good.Substring(0, good.IndexOf('\u0003'))));
 		}
 
 		[Fact]
