@@ -131,6 +131,23 @@ namespace MineTra.Tests
 		}
 
 		[Fact]
+		public void UserLogFileCarriesChannel1sValues()
+		{
+			Connect();
+			ReadBack(ModuleUser.PC_P1002);
+			string file = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "C220UserLog.txt");
+			if (File.Exists(file)) File.Delete(file);
+			Do(() => { Form.CheckBoxLogToFile.Checked = true; Form.TextBoxLogFiled_2.Text = ""; Form.ButtonUserLog_Click(null, EventArgs.Empty); });
+			Assert.True(WaitFor(() => Form.TextBoxLogFiled_2.Text.EndsWith("°C)") && Form.LabelUserLog.Text == "RUN"), "log: " + OnUi(() => Form.TextBoxLogFiled_2.Text));
+			Do(() => Form.ButtonUserLog_Click(null, EventArgs.Empty));
+			Assert.True(WaitFor(() => !Form.TimerUserLog.Enabled && Form.LabelUserLog.Text == "STOP"), "log not stopped");
+			Do(() => Form.CheckBoxLogToFile.Checked = false);
+			string[] line = File.ReadAllLines(file).First(l => l.Length > 0).Split('\t');
+			Assert.Matches("^[0-9]+$", line[1]);
+			Assert.EndsWith("°C)", line[2]);
+		}
+
+		[Fact]
 		public void CustomTablesReadFromTheDeviceKeepEachPointsName()
 		{
 			bool auto = Module220Global.AutoProductionCalibration;
