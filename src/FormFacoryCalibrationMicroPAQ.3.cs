@@ -497,10 +497,7 @@ namespace MineTra
                             break;
 
                         default:
-                            // The default temperature comes from CalibrationTimerSetupDevice, but
-                            // the resistance is always computed at 100 degrees Celsius. The two
-                            // text boxes therefore only agree when that value is 100.
-                            this.TextBoxTempHigh.Text = ModuleDravaZo.CelsiusDegreeToKelvin(CalibrationTimerSetupDevice);
+                            this.TextBoxTempHigh.Text = ModuleDravaZo.CelsiusDegreeToKelvin(100);
                             this.TextBoxRTDHigh.Text = ModuleXTR108.DecimalInStringToPoint(Strings.Format(ModuleXTR108.Rtd(100f, 100f), "##0.00"));
                             ModuleDravaZo.SpannIndex = 1;
                             break;

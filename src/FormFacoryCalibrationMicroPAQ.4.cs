@@ -81,7 +81,7 @@ namespace MineTra
                     case "323 to 1123":
                         {
                             withBlock.TextBoxRTDLow.Text = "119.40";
-                            withBlock.TextBoxTempLow.Text = ModuleDravaZo.CelsiusDegreeToKelvin(CalibrationWarmingUp);
+                            withBlock.TextBoxTempLow.Text = ModuleDravaZo.CelsiusDegreeToKelvin(50);
                             ModuleDravaZo.RangeIndex = 5;
                             UpDateHighRTD();
                             break;
@@ -134,7 +134,7 @@ namespace MineTra
                     case "313 to 1123":
                         {
                             withBlock.TextBoxRTDLow.Text = "115.54";
-                            withBlock.TextBoxTempLow.Text = ModuleDravaZo.CelsiusDegreeToKelvin(CalibrationInitObjectReady);
+                            withBlock.TextBoxTempLow.Text = ModuleDravaZo.CelsiusDegreeToKelvin(40);
                             ModuleDravaZo.RangeIndex = 5;
                             UpDateHighRTD();
                             break;

@@ -169,7 +169,7 @@ namespace MineTra
 				case "3":
 					switch (ComboBoxSpann.Text) {
 						case "Min":
-							TextBoxTempHigh.Text = MineTra.ModuleDravaZo.CelsiusDegreeToKelvin(CalibrationWarmingUp_Wait);
+							TextBoxTempHigh.Text = MineTra.ModuleDravaZo.CelsiusDegreeToKelvin(51);
 							
 							TextBoxRTDHigh.Text = ModuleXTR108.DecimalInStringToPoint( Microsoft.VisualBasic.Strings.Format(ModuleXTR108.Rtd(51, 100), "##0.00"));
 							ModuleDravaZo.SpannIndex = 2;
@@ -190,7 +190,7 @@ namespace MineTra
 							ModuleDravaZo.SpannIndex = 2;
 							break;
 						case "Max":
-							TextBoxTempHigh.Text = MineTra.ModuleDravaZo.CelsiusDegreeToKelvin(CalibrationWarmingUp);
+							TextBoxTempHigh.Text = MineTra.ModuleDravaZo.CelsiusDegreeToKelvin(50);
 							
 							TextBoxRTDHigh.Text = ModuleXTR108.DecimalInStringToPoint( Microsoft.VisualBasic.Strings.Format(ModuleXTR108.Rtd(50, 100), "##0.00"));
 							ModuleDravaZo.SpannIndex = 1;

@@ -680,7 +680,7 @@ namespace MineTra
             this.LabelLowCurrentArray.Location = new System.Drawing.Point(456, 356);
             this.LabelLowCurrentArray.Name = "LabelLowCurrentArray";
             this.LabelLowCurrentArray.Size = new System.Drawing.Size(61, 13);
-            this.LabelLowCurrentArray.TabIndex = CalibrationInitObjectReady;
+            this.LabelLowCurrentArray.TabIndex = 40;
             this.LabelLowCurrentArray.Text = "LowCurrent";
             //
             // GroupBoxRangeCalibration
@@ -734,7 +734,7 @@ namespace MineTra
             this.ButtonAgilent.Location = new System.Drawing.Point(10, 392);
             this.ButtonAgilent.Name = "ButtonAgilent";
             this.ButtonAgilent.Size = new System.Drawing.Size(72, 24);
-            this.ButtonAgilent.TabIndex = CalibrationWarmingUp_Wait;
+            this.ButtonAgilent.TabIndex = 51;
             this.ButtonAgilent.Text = "Agilent";
             this.ButtonAgilent.UseVisualStyleBackColor = true;
             this.ButtonAgilent.Click += new System.EventHandler(this.ButtonAgilent_Click);
@@ -744,7 +744,7 @@ namespace MineTra
             this.ButtonFluke.Location = new System.Drawing.Point(9, 422);
             this.ButtonFluke.Name = "ButtonFluke";
             this.ButtonFluke.Size = new System.Drawing.Size(71, 24);
-            this.ButtonFluke.TabIndex = CalibrationWarmingUp;
+            this.ButtonFluke.TabIndex = 50;
             this.ButtonFluke.Text = "FLUKE 525";
             this.ButtonFluke.UseVisualStyleBackColor = true;
             this.ButtonFluke.Click += new System.EventHandler(this.ButtonFluke_Click);
@@ -856,7 +856,7 @@ namespace MineTra
             this.ButtonConnect.Location = new System.Drawing.Point(59, 582);
             this.ButtonConnect.Name = "ButtonConnect";
             this.ButtonConnect.Size = new System.Drawing.Size(73, 21);
-            this.ButtonConnect.TabIndex = CalibrationInitObject;
+            this.ButtonConnect.TabIndex = 30;
             this.ButtonConnect.Text = "Connect";
             this.ButtonConnect.UseVisualStyleBackColor = true;
             this.ButtonConnect.Click += new System.EventHandler(this.ButtonConnect_Click);
@@ -865,7 +865,7 @@ namespace MineTra
             //
             this.ButtonLoad.Location = new System.Drawing.Point(3, 582);
             this.ButtonLoad.Name = "ButtonLoad";
-            this.ButtonLoad.Size = new System.Drawing.Size(CalibrationWarmingUp, 21);
+            this.ButtonLoad.Size = new System.Drawing.Size(50, 21);
             this.ButtonLoad.TabIndex = 29;
             this.ButtonLoad.Text = "Load";
             this.ButtonLoad.UseVisualStyleBackColor = true;
@@ -878,14 +878,14 @@ namespace MineTra
             this.GroupBoxInitialMicroPAQ.Location = new System.Drawing.Point(177, 12);
             this.GroupBoxInitialMicroPAQ.Name = "GroupBoxInitialMicroPAQ";
             this.GroupBoxInitialMicroPAQ.Size = new System.Drawing.Size(219, 66);
-            this.GroupBoxInitialMicroPAQ.TabIndex = CalibrationInitObject;
+            this.GroupBoxInitialMicroPAQ.TabIndex = 30;
             this.GroupBoxInitialMicroPAQ.TabStop = false;
             this.GroupBoxInitialMicroPAQ.Text = "InitialMicroPAQ";
             //
             // LabelInfo_3
             //
             this.LabelInfo_3.AutoSize = true;
-            this.LabelInfo_3.Location = new System.Drawing.Point(37, CalibrationWarmingUp);
+            this.LabelInfo_3.Location = new System.Drawing.Point(37, 50);
             this.LabelInfo_3.Name = "LabelInfo_3";
             this.LabelInfo_3.Size = new System.Drawing.Size(153, 13);
             this.LabelInfo_3.TabIndex = 1;
@@ -985,12 +985,12 @@ namespace MineTra
             //
             // TimerWait
             //
-            this.TimerWait.Interval = CalibrationWarmingUp;
+            this.TimerWait.Interval = 50;
             this.TimerWait.Tick += new System.EventHandler(this.TimerWait_Tick);
             //
             // TimerWait2
             //
-            this.TimerWait2.Interval = CalibrationWarmingUp;
+            this.TimerWait2.Interval = 50;
             this.TimerWait2.Tick += new System.EventHandler(this.TimerWait2_Tick);
             //
             // TimerButtonStart
@@ -1050,7 +1050,7 @@ namespace MineTra
             this.Label2.Location = new System.Drawing.Point(402, 62);
             this.Label2.Name = "Label2";
             this.Label2.Size = new System.Drawing.Size(35, 13);
-            this.Label2.TabIndex = CalibrationInitObjectReady;
+            this.Label2.TabIndex = 40;
             this.Label2.Text = "Error: ";
             //
             // TextBoxErrorCode
