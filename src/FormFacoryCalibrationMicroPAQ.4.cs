@@ -21,14 +21,13 @@ namespace MineTra
                 // returned by ConvertRangeIndexToText and UpDateComboRange. Renaming a range in
                 // only one place sends it to the error message at the bottom of this switch.
                 string ComboString= ComboBoxRange.Text;
-                var withBlock = this;
                 // A null Text becomes "", which matches no case and so ends in the error message.
                 switch (ComboString ?? "")
                 {
                     case "223 to 1123":
                         {
-                            withBlock.TextBoxRTDLow.Text = "80.31";
-                            withBlock.TextBoxTempLow.Text = ModuleDravaZo.CelsiusDegreeToKelvin(-50);
+                            TextBoxRTDLow.Text = "80.31";
+                            TextBoxTempLow.Text = ModuleDravaZo.CelsiusDegreeToKelvin(-50);
                             ModuleDravaZo.RangeIndex = 1;
                             // The cryo 201 variant stores this range under a different RangeIndex,
                             // so the generic value set just above is overwritten here.
@@ -53,8 +52,8 @@ namespace MineTra
 
                     case "248 to 1123":
                         {
-                            withBlock.TextBoxRTDLow.Text = "90.19";
-                            withBlock.TextBoxTempLow.Text = ModuleDravaZo.CelsiusDegreeToKelvin(-25);
+                            TextBoxRTDLow.Text = "90.19";
+                            TextBoxTempLow.Text = ModuleDravaZo.CelsiusDegreeToKelvin(-25);
                             ModuleDravaZo.RangeIndex = 2;
                             UpDateHighRTD();
                             break;
@@ -62,8 +61,8 @@ namespace MineTra
 
                     case "273 to 1123":
                         {
-                            withBlock.TextBoxRTDLow.Text = "100";
-                            withBlock.TextBoxTempLow.Text = ModuleDravaZo.CelsiusDegreeToKelvin(0);
+                            TextBoxRTDLow.Text = "100";
+                            TextBoxTempLow.Text = ModuleDravaZo.CelsiusDegreeToKelvin(0);
                             ModuleDravaZo.RangeIndex = 3;
                             UpDateHighRTD();
                             break;
@@ -71,8 +70,8 @@ namespace MineTra
 
                     case "298 to 1123":
                         {
-                            withBlock.TextBoxRTDLow.Text = "109.73";
-                            withBlock.TextBoxTempLow.Text = ModuleDravaZo.CelsiusDegreeToKelvin(25);
+                            TextBoxRTDLow.Text = "109.73";
+                            TextBoxTempLow.Text = ModuleDravaZo.CelsiusDegreeToKelvin(25);
                             ModuleDravaZo.RangeIndex = 4;
                             UpDateHighRTD();
                             break;
@@ -80,8 +79,8 @@ namespace MineTra
 
                     case "323 to 1123":
                         {
-                            withBlock.TextBoxRTDLow.Text = "119.40";
-                            withBlock.TextBoxTempLow.Text = ModuleDravaZo.CelsiusDegreeToKelvin(50);
+                            TextBoxRTDLow.Text = "119.40";
+                            TextBoxTempLow.Text = ModuleDravaZo.CelsiusDegreeToKelvin(50);
                             ModuleDravaZo.RangeIndex = 5;
                             UpDateHighRTD();
                             break;
@@ -89,8 +88,8 @@ namespace MineTra
 
                     case "233 to 1123":
                         {
-                            withBlock.TextBoxRTDLow.Text = "84.27";
-                            withBlock.TextBoxTempLow.Text = ModuleDravaZo.CelsiusDegreeToKelvin(-40);
+                            TextBoxRTDLow.Text = "84.27";
+                            TextBoxTempLow.Text = ModuleDravaZo.CelsiusDegreeToKelvin(-40);
                             ModuleDravaZo.RangeIndex = 1;
                             // The same cryo override as the 223 range, but here it selects index 5
                             // instead of 4.
@@ -115,8 +114,8 @@ namespace MineTra
 
                     case "253 to 1123":
                         {
-                            withBlock.TextBoxRTDLow.Text = "92.16";
-                            withBlock.TextBoxTempLow.Text = ModuleDravaZo.CelsiusDegreeToKelvin(-20);
+                            TextBoxRTDLow.Text = "92.16";
+                            TextBoxTempLow.Text = ModuleDravaZo.CelsiusDegreeToKelvin(-20);
                             ModuleDravaZo.RangeIndex = 2;
                             UpDateHighRTD();
                             break;
@@ -124,8 +123,8 @@ namespace MineTra
 
                     case "293 to 1123":
                         {
-                            withBlock.TextBoxRTDLow.Text = "107.79";
-                            withBlock.TextBoxTempLow.Text = ModuleDravaZo.CelsiusDegreeToKelvin(20);
+                            TextBoxRTDLow.Text = "107.79";
+                            TextBoxTempLow.Text = ModuleDravaZo.CelsiusDegreeToKelvin(20);
                             ModuleDravaZo.RangeIndex = 4;
                             UpDateHighRTD();
                             break;
@@ -133,8 +132,8 @@ namespace MineTra
 
                     case "313 to 1123":
                         {
-                            withBlock.TextBoxRTDLow.Text = "115.54";
-                            withBlock.TextBoxTempLow.Text = ModuleDravaZo.CelsiusDegreeToKelvin(40);
+                            TextBoxRTDLow.Text = "115.54";
+                            TextBoxTempLow.Text = ModuleDravaZo.CelsiusDegreeToKelvin(40);
                             ModuleDravaZo.RangeIndex = 5;
                             UpDateHighRTD();
                             break;
@@ -142,8 +141,8 @@ namespace MineTra
 
                     case "73 to 1123":
                         {
-                            withBlock.TextBoxRTDLow.Text = "18.52";
-                            withBlock.TextBoxTempLow.Text = ModuleDravaZo.CelsiusDegreeToKelvin(-200);
+                            TextBoxRTDLow.Text = "18.52";
+                            TextBoxTempLow.Text = ModuleDravaZo.CelsiusDegreeToKelvin(-200);
                             ModuleDravaZo.RangeIndex = 1;
                             UpDateHighRTD();
                             break;
@@ -151,8 +150,8 @@ namespace MineTra
 
                     case "173 to 1123":
                         {
-                            withBlock.TextBoxRTDLow.Text = "60.26";
-                            withBlock.TextBoxTempLow.Text = ModuleDravaZo.CelsiusDegreeToKelvin(-100);
+                            TextBoxRTDLow.Text = "60.26";
+                            TextBoxTempLow.Text = ModuleDravaZo.CelsiusDegreeToKelvin(-100);
                             ModuleDravaZo.RangeIndex = 2;
                             UpDateHighRTD();
                             break;
@@ -166,8 +165,8 @@ namespace MineTra
                             {
                                 case "PeltaDor Cryo":
                                     {
-                                        withBlock.TextBoxRTDLow.Text = "84.27";
-                                        withBlock.TextBoxTempLow.Text = ModuleDravaZo.CelsiusDegreeToKelvin(-40);
+                                        TextBoxRTDLow.Text = "84.27";
+                                        TextBoxTempLow.Text = ModuleDravaZo.CelsiusDegreeToKelvin(-40);
                                         ModuleDravaZo.RangeIndex = 6;
                                         break;
                                     }
@@ -184,36 +183,36 @@ namespace MineTra
                                         // decimals. DecimalInStringToPoint is then applied to the
                                         // formatted text so that a locale comma does not end up in
                                         // the box.
-                                        withBlock.TextBoxRTDLow.Text = ModuleXTR108.DecimalInStringToPoint(Strings.Format(ModuleXTR108.Rtd(ModuleXTR108.LowCalibrationPoint - 273.15f, 100), "#.##"));
-                                        withBlock.TextBoxTempLow.Text = ModuleXTR108.DecimalInStringToPoint(Strings.Format(ModuleXTR108.LowCalibrationPoint, "#.##"));
+                                        TextBoxRTDLow.Text = ModuleXTR108.DecimalInStringToPoint(Strings.Format(ModuleXTR108.Rtd(ModuleXTR108.LowCalibrationPoint - 273.15f, 100), "#.##"));
+                                        TextBoxTempLow.Text = ModuleXTR108.DecimalInStringToPoint(Strings.Format(ModuleXTR108.LowCalibrationPoint, "#.##"));
                                         break;
                                     }
 
                                 case "OEM 201 - Fixed 0 - 100":
                                     {
-                                        withBlock.TextBoxRTDLow.Text = ModuleXTR108.DecimalInStringToPoint(Strings.Format(ModuleXTR108.Rtd(ModuleXTR108.LowCalibrationPoint - 273.15f, 100), "#.##"));
-                                        withBlock.TextBoxTempLow.Text = ModuleXTR108.DecimalInStringToPoint(Strings.Format(ModuleXTR108.LowCalibrationPoint, "#.##"));
+                                        TextBoxRTDLow.Text = ModuleXTR108.DecimalInStringToPoint(Strings.Format(ModuleXTR108.Rtd(ModuleXTR108.LowCalibrationPoint - 273.15f, 100), "#.##"));
+                                        TextBoxTempLow.Text = ModuleXTR108.DecimalInStringToPoint(Strings.Format(ModuleXTR108.LowCalibrationPoint, "#.##"));
                                         break;
                                     }
 
                                 case "OEM 201 - Fixed 0 - 150":
                                     {
-                                        withBlock.TextBoxRTDLow.Text = ModuleXTR108.DecimalInStringToPoint(Strings.Format(ModuleXTR108.Rtd(ModuleXTR108.LowCalibrationPoint - 273.15f, 100), "#.##"));
-                                        withBlock.TextBoxTempLow.Text = ModuleXTR108.DecimalInStringToPoint(Strings.Format(ModuleXTR108.LowCalibrationPoint, "#.##"));
+                                        TextBoxRTDLow.Text = ModuleXTR108.DecimalInStringToPoint(Strings.Format(ModuleXTR108.Rtd(ModuleXTR108.LowCalibrationPoint - 273.15f, 100), "#.##"));
+                                        TextBoxTempLow.Text = ModuleXTR108.DecimalInStringToPoint(Strings.Format(ModuleXTR108.LowCalibrationPoint, "#.##"));
                                         break;
                                     }
 
                                 case "OEM 201 - Fixed -50 - 150":
                                     {
-                                        withBlock.TextBoxRTDLow.Text = ModuleXTR108.DecimalInStringToPoint(Strings.Format(ModuleXTR108.Rtd(ModuleXTR108.LowCalibrationPoint - 273.15f, 100), "#.##"));
-                                        withBlock.TextBoxTempLow.Text = ModuleXTR108.DecimalInStringToPoint(Strings.Format(ModuleXTR108.LowCalibrationPoint, "#.##"));
+                                        TextBoxRTDLow.Text = ModuleXTR108.DecimalInStringToPoint(Strings.Format(ModuleXTR108.Rtd(ModuleXTR108.LowCalibrationPoint - 273.15f, 100), "#.##"));
+                                        TextBoxTempLow.Text = ModuleXTR108.DecimalInStringToPoint(Strings.Format(ModuleXTR108.LowCalibrationPoint, "#.##"));
                                         break;
                                     }
 
                                 case "OEM 201 - Fixed Flex":
                                     {
-                                        withBlock.TextBoxRTDLow.Text = ModuleXTR108.DecimalInStringToPoint(Strings.Format(ModuleXTR108.Rtd(ModuleXTR108.LowCalibrationPoint - 273.15f, 100), "#.##"));
-                                        withBlock.TextBoxTempLow.Text = ModuleXTR108.DecimalInStringToPoint(Strings.Format(ModuleXTR108.LowCalibrationPoint, "#.##"));
+                                        TextBoxRTDLow.Text = ModuleXTR108.DecimalInStringToPoint(Strings.Format(ModuleXTR108.Rtd(ModuleXTR108.LowCalibrationPoint - 273.15f, 100), "#.##"));
+                                        TextBoxTempLow.Text = ModuleXTR108.DecimalInStringToPoint(Strings.Format(ModuleXTR108.LowCalibrationPoint, "#.##"));
                                         break;
                                     }
 
@@ -221,8 +220,8 @@ namespace MineTra
                                 // K) and shares index 6 with the cryo default.
                                 default:
                                     {
-                                        withBlock.TextBoxRTDLow.Text = "100";
-                                        withBlock.TextBoxTempLow.Text = ModuleDravaZo.CelsiusDegreeToKelvin(0);
+                                        TextBoxRTDLow.Text = "100";
+                                        TextBoxTempLow.Text = ModuleDravaZo.CelsiusDegreeToKelvin(0);
                                         ModuleDravaZo.RangeIndex = 6;
                                         break;
                                     }
@@ -480,45 +479,44 @@ namespace MineTra
 		public void FormFacoryCalibrationMicroPAQ_Load(object sender, EventArgs e)
 		{
 			ModuleDravaZo.ReadRegister();
-			var withBlock = this;
-			withBlock.ComboBoxRange.Items.Clear();
+			ComboBoxRange.Items.Clear();
 			switch (ModuleXTR108.TYPE)
 			{
 				case 1:
 					{
-						withBlock.ComboBoxRange.Items.Add("223 to 1123");
-						withBlock.ComboBoxRange.Items.Add("248 to 1123");
-						withBlock.ComboBoxRange.Items.Add("273 to 1123");
-						withBlock.ComboBoxRange.Items.Add("298 to 1123");
-						withBlock.ComboBoxRange.Items.Add("323 to 1123");
-						withBlock.ComboBoxRange.Items.Add("DEFAULT");
+						ComboBoxRange.Items.Add("223 to 1123");
+						ComboBoxRange.Items.Add("248 to 1123");
+						ComboBoxRange.Items.Add("273 to 1123");
+						ComboBoxRange.Items.Add("298 to 1123");
+						ComboBoxRange.Items.Add("323 to 1123");
+						ComboBoxRange.Items.Add("DEFAULT");
 						// Setting Text to a listed item can raise SelectedIndexChanged and so run
 						// UpDateRtd during load.
-						withBlock.ComboBoxRange.Text = "223 to 1123";
+						ComboBoxRange.Text = "223 to 1123";
 						//223 to 1123
 						break;
 					}
 				case 2:
 					{
-						withBlock.ComboBoxRange.Items.Add("233 to 1123");
-						withBlock.ComboBoxRange.Items.Add("253 to 1123");
-						withBlock.ComboBoxRange.Items.Add("273 to 1123");
-						withBlock.ComboBoxRange.Items.Add("293 to 1123");
-						withBlock.ComboBoxRange.Items.Add("313 to 1123");
-						withBlock.ComboBoxRange.Items.Add("DEFAULT");
-						withBlock.ComboBoxRange.Text = "233 to 1123";
+						ComboBoxRange.Items.Add("233 to 1123");
+						ComboBoxRange.Items.Add("253 to 1123");
+						ComboBoxRange.Items.Add("273 to 1123");
+						ComboBoxRange.Items.Add("293 to 1123");
+						ComboBoxRange.Items.Add("313 to 1123");
+						ComboBoxRange.Items.Add("DEFAULT");
+						ComboBoxRange.Text = "233 to 1123";
 						//233 to 1123
 						break;
 					}
 				case 3:
 					{
-						withBlock.ComboBoxRange.Items.Add("73 to 1123");
-						withBlock.ComboBoxRange.Items.Add("173 to 1123");
-						withBlock.ComboBoxRange.Items.Add("273 to 1123");
-						withBlock.ComboBoxRange.Items.Add("223 to 1123");
-						withBlock.ComboBoxRange.Items.Add("233 to 1123");
-						withBlock.ComboBoxRange.Items.Add("DEFAULT");
-						withBlock.ComboBoxRange.Text = "73 to 1123";
+						ComboBoxRange.Items.Add("73 to 1123");
+						ComboBoxRange.Items.Add("173 to 1123");
+						ComboBoxRange.Items.Add("273 to 1123");
+						ComboBoxRange.Items.Add("223 to 1123");
+						ComboBoxRange.Items.Add("233 to 1123");
+						ComboBoxRange.Items.Add("DEFAULT");
+						ComboBoxRange.Text = "73 to 1123";
 						break;
 					}
 
@@ -526,14 +524,14 @@ namespace MineTra
 				// registers can be calculated from an empty range.
 				default:
 					{
-						withBlock.ButtonStart.Enabled = false;
+						ButtonStart.Enabled = false;
 						Interaction.MsgBox("Error in type declaration / FormFacoryCalibrationMicroPAQ_Load ");
 						break;
 					}
 			}
 
-			withBlock.ComboBoxGain.Text = "1";
-			withBlock.ComboBoxSpann.Text = "Max";
+			ComboBoxGain.Text = "1";
+			ComboBoxSpann.Text = "Max";
 
 			// Keeps a copy of the module limits as they were when the form loaded.
 			MyMaxLimit = ModuleDravaZo.MaxLimit;
@@ -563,9 +561,8 @@ namespace MineTra
 		{
 			string End_String = null;
 
-			var withBlock = this;
-			withBlock.TextBoxStatus.Text = "WAIT";
-			End_String = withBlock.TextBoxUpperRangeLin.Text;
+			TextBoxStatus.Text = "WAIT";
+			End_String = TextBoxUpperRangeLin.Text;
 			if (!string.IsNullOrEmpty(End_String))
 			{
 				// FinalWriting is cleared before every register update, so that only the Final
@@ -577,7 +574,7 @@ namespace MineTra
 			else
 			{
 				TimeOutResult_2 = 0;
-				withBlock.TimerResult_2.Enabled = true;
+				TimerResult_2.Enabled = true;
 			}
 		}
 
@@ -597,17 +594,16 @@ namespace MineTra
 		/// </summary>
 		public void ButtonInitialMicroPAQ_Click(object sender, EventArgs e)
 		{
-			var withBlock = this;
-			withBlock.TextBoxStatus.Text = "WAIT 0";
+			TextBoxStatus.Text = "WAIT 0";
 			// The last transmitter is cleared so that a device from a previous run is not mistaken
 			// for the one now connected.
 			ModuleDravaZo.ClearLastTransmitter();
 			FormCalibration.Default.ButtonWriteEE_Click(sender, e);
 			TimerStatus = 0;
 			// The tick interval uses the same constant that step 1 uses as its tick limit.
-			withBlock.TimerDelay.Interval = CalibrationTimerSetupDevice;
+			TimerDelay.Interval = CalibrationTimerSetupDevice;
 			TimerCounter = 0;
-			withBlock.TimerDelay.Enabled = true;
+			TimerDelay.Enabled = true;
 		}
 
 		/// <summary>
@@ -620,10 +616,9 @@ namespace MineTra
 			string Start_String = null;
 
 			ModuleDravaZo.FactoryCalibrationIsActive = true;
-			var withBlock = this;
-			withBlock.TextBoxStatus.Text = "WAIT";
-			End_String = withBlock.TextBoxTempHigh.Text;
-			Start_String = withBlock.TextBoxTempLow.Text;
+			TextBoxStatus.Text = "WAIT";
+			End_String = TextBoxTempHigh.Text;
+			Start_String = TextBoxTempLow.Text;
 			// The non-short-circuit & is used here; both operands are plain null or empty checks.
 			if (!string.IsNullOrEmpty(End_String) & !string.IsNullOrEmpty(Start_String))
 			{
@@ -636,7 +631,7 @@ namespace MineTra
 				// If either temperature is still empty, TimerButtonStart retries on each tick
 				// instead.
 				TimeOutStartButton = 0;
-				withBlock.TimerButtonStart.Enabled = true;
+				TimerButtonStart.Enabled = true;
 			}
 		}
 
@@ -649,7 +644,6 @@ namespace MineTra
 		public void TimerDelay_Tick(object sender, EventArgs e)
 		{
 			TimerCounter += 1;
-			var withBlock = this;
 			switch (TimerStatus)
 			{
 				case 0:
@@ -658,16 +652,16 @@ namespace MineTra
 						// the limit multiplied by the interval.
 						if (TimerCounter > CalibrationWarmingUp)
 						{
-							withBlock.TextBoxStatus.Text = "ERROR";
-							withBlock.TimerDelay.Enabled = false;
+							TextBoxStatus.Text = "ERROR";
+							TimerDelay.Enabled = false;
 						}
-						else if (withBlock.TextBoxStatus.Text == "READY")
+						else if (TextBoxStatus.Text == "READY")
 						{
 							TimerCounter = 0;
-							withBlock.TextBoxStatus.Text = "WAIT 1";
+							TextBoxStatus.Text = "WAIT 1";
 							// The handler below runs synchronously on the UI thread. Update
 							// repaints the "WAIT n" text before that call blocks.
-							withBlock.TextBoxStatus.Update();
+							TextBoxStatus.Update();
 							FormCalibration.Default.ButtonWriteCustom_Click(sender, e);
 							TimerStatus = 1;
 						}
@@ -677,14 +671,14 @@ namespace MineTra
 					{
 						if (TimerCounter > CalibrationTimerSetupDevice)
 						{
-							withBlock.TextBoxStatus.Text = "ERROR";
-							withBlock.TimerDelay.Enabled = false;
+							TextBoxStatus.Text = "ERROR";
+							TimerDelay.Enabled = false;
 						}
-						else if (withBlock.TextBoxStatus.Text == "READY")
+						else if (TextBoxStatus.Text == "READY")
 						{
 							TimerCounter = 0;
-							withBlock.TextBoxStatus.Text = "WAIT 2";
-							withBlock.TextBoxStatus.Update();
+							TextBoxStatus.Text = "WAIT 2";
+							TextBoxStatus.Update();
 							FormCalibration.Default.ButtonReadInitialData_Click(sender, e);
 							TimerStatus = 2;
 						}
@@ -694,14 +688,14 @@ namespace MineTra
 					{
 						if (TimerCounter > CalibrationWarmingUp)
 						{
-							withBlock.TextBoxStatus.Text = "ERROR";
-							withBlock.TimerDelay.Enabled = false;
+							TextBoxStatus.Text = "ERROR";
+							TimerDelay.Enabled = false;
 						}
-						else if (withBlock.TextBoxStatus.Text == "READY")
+						else if (TextBoxStatus.Text == "READY")
 						{
 							TimerCounter = 0;
-							withBlock.TextBoxStatus.Text = "WAIT 3";
-							withBlock.TextBoxStatus.Update();
+							TextBoxStatus.Text = "WAIT 3";
+							TextBoxStatus.Update();
 							// All-F values in the ID, product, date or serial number are treated
 							// as a blank device. The init data is then written instead of reading
 							// it back.
@@ -770,17 +764,17 @@ namespace MineTra
 					{
 						if (TimerCounter > CalibrationWarmingUp)
 						{
-							withBlock.TextBoxStatus.Text = "ERROR";
-							withBlock.TimerDelay.Enabled = false;
+							TextBoxStatus.Text = "ERROR";
+							TimerDelay.Enabled = false;
 						}
-						else if (withBlock.TextBoxStatus.Text == "READY")
+						else if (TextBoxStatus.Text == "READY")
 						{
 							TimerCounter = 0;
 							// "READY 4" is deliberately not equal to "READY", so a later tick
 							// cannot take this branch again.
-							withBlock.TextBoxStatus.Text = "READY 4";
-							withBlock.TextBoxStatus.Update();
-							withBlock.TimerDelay.Enabled = false;
+							TextBoxStatus.Text = "READY 4";
+							TextBoxStatus.Update();
+							TimerDelay.Enabled = false;
 						}
 						break;
 					}
@@ -788,7 +782,7 @@ namespace MineTra
 				// This is reached only if TimerStatus holds a value outside 0 to 3.
 				default:
 					{
-						withBlock.TimerDelay.Enabled = false;
+						TimerDelay.Enabled = false;
 						if (FormCalibrationControl.Default.CheckBoxMessage.Checked)
 							MessageBox.Show("Error in TimerDelay");
 						break;
@@ -805,10 +799,9 @@ namespace MineTra
 			string LowerString = null;
 			string UpperString = null;
 
-			var withBlock = this;
-			withBlock.TextBoxStatus.Text = "WAIT";
-			UpperString = withBlock.TextBoxUpperRange.Text;
-			LowerString = withBlock.TextBoxLowerRange.Text;
+			TextBoxStatus.Text = "WAIT";
+			UpperString = TextBoxUpperRange.Text;
+			LowerString = TextBoxLowerRange.Text;
 			if (!string.IsNullOrEmpty(UpperString) & !string.IsNullOrEmpty(LowerString))
 			{
 				Module1.FinalWriting = false;
@@ -818,7 +811,7 @@ namespace MineTra
 			else
 			{
 				TimeoutResult_1 = 0;
-				withBlock.TimerResult_1.Enabled = true;
+				TimerResult_1.Enabled = true;
 			}
 		}
 
@@ -839,8 +832,7 @@ namespace MineTra
 
 		public void ButtonFinal_Click(object sender, EventArgs e)
 		{
-			var withBlock = this;
-			withBlock.TextBoxStatus.Text = "WAIT";
+			TextBoxStatus.Text = "WAIT";
 			FormCalibration.Default.ButtonWriteCalibration_Click(sender, e);
 		}
 
@@ -885,18 +877,16 @@ namespace MineTra
 		/// </summary>
 		public void TimerWait_Tick(object sender, EventArgs e)
 		{
-			var withBlock = this;
-			ModuleXTR108.CalculateCorrXTR108Register(withBlock.TextBoxUpperRange.Text, withBlock.TextBoxLowerRange.Text);
+			ModuleXTR108.CalculateCorrXTR108Register(TextBoxUpperRange.Text, TextBoxLowerRange.Text);
 			ModuleDravaZo.UpDateXTR108Register(1);
-			withBlock.TimerWait.Enabled = false;
+			TimerWait.Enabled = false;
 		}
 
 		public void TimerWait2_Tick(object sender, EventArgs e)
 		{
-			var withBlock = this;
-			ModuleXTR108.CalculateLinCorrXTR108Register(withBlock.TextBoxUpperRangeLin.Text);
+			ModuleXTR108.CalculateLinCorrXTR108Register(TextBoxUpperRangeLin.Text);
 			ModuleDravaZo.UpDateXTR108Register(1);
-			withBlock.TimerWait2.Enabled = false;
+			TimerWait2.Enabled = false;
 		}
 
 		public void Label3_Click(object sender, EventArgs e)
@@ -923,13 +913,12 @@ namespace MineTra
 		{
 			string End_String = null;
 			string Start_String = null;
-			var withBlock = this;
-			End_String = withBlock.TextBoxTempHigh.Text;
-			Start_String = withBlock.TextBoxTempLow.Text;
+			End_String = TextBoxTempHigh.Text;
+			Start_String = TextBoxTempLow.Text;
 			if (!string.IsNullOrEmpty(End_String) & !string.IsNullOrEmpty(Start_String))
 			{
 				Module1.FinalWriting = false;
-				withBlock.TimerButtonStart.Enabled = false;
+				TimerButtonStart.Enabled = false;
 				ModuleXTR108.CalculatXTR108Register(End_String, Start_String);
 				ModuleDravaZo.UpDateXTR108Register(1);
 			}
@@ -938,7 +927,7 @@ namespace MineTra
 				TimeOutStartButton += 1;
 				if (TimeOutStartButton > 20)
 				{
-					withBlock.TimerButtonStart.Enabled = false;
+					TimerButtonStart.Enabled = false;
 					if (FormCalibrationControl.Default.CheckBoxMessage.Checked)
 					{
 						Interaction.MsgBox(" No value in. Can't continue with Start ", Microsoft.VisualBasic.MsgBoxStyle.Critical);
@@ -956,13 +945,12 @@ namespace MineTra
 		{
 			string End_String = null;
 			string Start_String = null;
-			var withBlock = this;
-			End_String = withBlock.TextBoxUpperRange.Text;
-			Start_String = withBlock.TextBoxLowerRange.Text;
+			End_String = TextBoxUpperRange.Text;
+			Start_String = TextBoxLowerRange.Text;
 			if (!string.IsNullOrEmpty(End_String) & !string.IsNullOrEmpty(Start_String))
 			{
 				Module1.FinalWriting = false;
-				withBlock.TimerResult_1.Enabled = false;
+				TimerResult_1.Enabled = false;
 				ModuleXTR108.CalculateCorrXTR108Register(End_String, Start_String);
 				ModuleDravaZo.UpDateXTR108Register(1);
 			}
@@ -971,7 +959,7 @@ namespace MineTra
 				TimeoutResult_1 += 1;
 				if (TimeoutResult_1 > 20)
 				{
-					withBlock.TimerResult_1.Enabled = false;
+					TimerResult_1.Enabled = false;
 					if (FormCalibrationControl.Default.CheckBoxMessage.Checked)
 					{
 						Interaction.MsgBox(" No value in. Can't continue with Result_1 ", Microsoft.VisualBasic.MsgBoxStyle.Critical);
@@ -987,12 +975,11 @@ namespace MineTra
 		public void TimerResult_2_Tick(object sender, EventArgs e)
 		{
 			string End_String = null;
-			var withBlock = this;
-			End_String = withBlock.TextBoxUpperRangeLin.Text;
+			End_String = TextBoxUpperRangeLin.Text;
 			if (!string.IsNullOrEmpty(End_String))
 			{
 				Module1.FinalWriting = false;
-				withBlock.TimerResult_2.Enabled = false;
+				TimerResult_2.Enabled = false;
 				ModuleXTR108.CalculateLinCorrXTR108Register(End_String);
 				ModuleDravaZo.UpDateXTR108Register(1);
 			}
@@ -1001,7 +988,7 @@ namespace MineTra
 				TimeOutResult_2 += 1;
 				if (TimeOutResult_2 > 20)
 				{
-					withBlock.TimerResult_2.Enabled = false;
+					TimerResult_2.Enabled = false;
 					if (FormCalibrationControl.Default.CheckBoxMessage.Checked)
 					{
 						Interaction.MsgBox(" No value in. Can't continue with Result_2 ", Microsoft.VisualBasic.MsgBoxStyle.Critical);
@@ -1017,23 +1004,20 @@ namespace MineTra
 		/// </summary>
 		public void TextBoxLowerRange_TextChanged(object sender, EventArgs e)
 		{
-			var withBlock = this;
-			LabelLowCurrent.Text = withBlock.TextBoxLowerRange.Text;
-			MicroPAQModul1.LabelLowCurrent.Text = withBlock.TextBoxLowerRange.Text;
+			LabelLowCurrent.Text = TextBoxLowerRange.Text;
+			MicroPAQModul1.LabelLowCurrent.Text = TextBoxLowerRange.Text;
 		}
 
 		public void TextBoxUpperRange_TextChanged(object sender, EventArgs e)
 		{
-			var withBlock = this;
-			LabelHighCurrent.Text = withBlock.TextBoxUpperRange.Text;
-			MicroPAQModul1.LabelHighCurrent.Text = withBlock.TextBoxUpperRange.Text;
+			LabelHighCurrent.Text = TextBoxUpperRange.Text;
+			MicroPAQModul1.LabelHighCurrent.Text = TextBoxUpperRange.Text;
 		}
 
 		public void TextBoxUpperRangeLin_TextChanged(object sender, EventArgs e)
 		{
-			var withBlock = this;
-			LabelUpperRangeCurrent.Text = withBlock.TextBoxUpperRangeLin.Text;
-			MicroPAQModul1.LabelUpperRangeCurrent.Text = withBlock.TextBoxUpperRangeLin.Text;
+			LabelUpperRangeCurrent.Text = TextBoxUpperRangeLin.Text;
+			MicroPAQModul1.LabelUpperRangeCurrent.Text = TextBoxUpperRangeLin.Text;
 		}
 
 		public void LabelInf_1_Click(object sender, EventArgs e)
@@ -1062,8 +1046,7 @@ namespace MineTra
                 LabelNumber.Text = "1";
                 // The calibration timer is stopped before the mode changes, so that a tick cannot
                 // act on a half-updated state.
-                var withBlock = TimerCalibration;
-                withBlock.Enabled = false;
+                TimerCalibration.Enabled = false;
                 // The previous mode is saved so the sequence can return to it after the
                 // measurement.
                 LastTimerCalibrationMode = TimerCalibrationModeFloatingZero;
@@ -1103,10 +1086,9 @@ namespace MineTra
 		/// </summary>
 		private void UpDateCombobox()
 		{
-			var withBlock = this;
-			withBlock.ComboBoxRange.Update();
-			withBlock.ComboBoxGain.Update();
-			withBlock.ComboBoxSpann.Update();
+			ComboBoxRange.Update();
+			ComboBoxGain.Update();
+			ComboBoxSpann.Update();
 		}
 
 		/// <summary>
@@ -1117,7 +1099,6 @@ namespace MineTra
 		private string UpDateComboRange(int Range)
 		{
 			string UpDateComboRangeRet = default;
-            var withBlock = this;
             UpDateComboRangeRet = "";
             switch (Range)
             {
@@ -1127,19 +1108,19 @@ namespace MineTra
                         {
                             case 1:
                                 {
-                                    withBlock.ComboBoxRange.Text = "223 to 1123";
+                                    ComboBoxRange.Text = "223 to 1123";
                                     UpDateComboRangeRet = "223 to 1123";
                                     break;
                                 }
                             case 2:
                                 {
-                                    withBlock.ComboBoxRange.Text = "233 to 1123";
+                                    ComboBoxRange.Text = "233 to 1123";
                                     UpDateComboRangeRet = "233 to 1123";
                                     break;
                                 }
                             case 3:
                                 {
-                                    withBlock.ComboBoxRange.Text = "73 to 1123";
+                                    ComboBoxRange.Text = "73 to 1123";
                                     UpDateComboRangeRet = "73 to 1123";
                                     break;
                                 }
@@ -1153,19 +1134,19 @@ namespace MineTra
                         {
                             case 1:
                                 {
-                                    withBlock.ComboBoxRange.Text = "248 to 1123";
+                                    ComboBoxRange.Text = "248 to 1123";
                                     UpDateComboRangeRet = "248 to 1123";
                                     break;
                                 }
                             case 2:
                                 {
-                                    withBlock.ComboBoxRange.Text = "253 to 1123";
+                                    ComboBoxRange.Text = "253 to 1123";
                                     UpDateComboRangeRet = "253 to 1123";
                                     break;
                                 }
                             case 3:
                                 {
-                                    withBlock.ComboBoxRange.Text = "173 to 1123";
+                                    ComboBoxRange.Text = "173 to 1123";
                                     UpDateComboRangeRet = "173 to 1123";
                                     break;
                                 }
@@ -1179,19 +1160,19 @@ namespace MineTra
                         {
                             case 1:
                                 {
-                                    withBlock.ComboBoxRange.Text = "273 to 1123";
+                                    ComboBoxRange.Text = "273 to 1123";
                                     UpDateComboRangeRet = "273 to 1123";
                                     break;
                                 }
                             case 2:
                                 {
-                                    withBlock.ComboBoxRange.Text = "273 to 1123";
+                                    ComboBoxRange.Text = "273 to 1123";
                                     UpDateComboRangeRet = "273 to 1123";
                                     break;
                                 }
                             case 3:
                                 {
-                                    withBlock.ComboBoxRange.Text = "273 to 1123";
+                                    ComboBoxRange.Text = "273 to 1123";
                                     UpDateComboRangeRet = "273 to 1123";
                                     break;
                                 }
@@ -1205,19 +1186,19 @@ namespace MineTra
                         {
                             case 1:
                                 {
-                                    withBlock.ComboBoxRange.Text = "298 to 1123";
+                                    ComboBoxRange.Text = "298 to 1123";
                                     UpDateComboRangeRet = "298 to 1123";
                                     break;
                                 }
                             case 2:
                                 {
-                                    withBlock.ComboBoxRange.Text = "293 to 1123";
+                                    ComboBoxRange.Text = "293 to 1123";
                                     UpDateComboRangeRet = "293 to 1123";
                                     break;
                                 }
                             case 3:
                                 {
-                                    withBlock.ComboBoxRange.Text = "223 to 1123";
+                                    ComboBoxRange.Text = "223 to 1123";
                                     UpDateComboRangeRet = "223 to 1123";
                                     break;
                                 }
@@ -1231,19 +1212,19 @@ namespace MineTra
                         {
                             case 1:
                                 {
-                                    withBlock.ComboBoxRange.Text = "323 to 1123";
+                                    ComboBoxRange.Text = "323 to 1123";
                                     UpDateComboRangeRet = "323 to 1123";
                                     break;
                                 }
                             case 2:
                                 {
-                                    withBlock.ComboBoxRange.Text = "313 to 1123";
+                                    ComboBoxRange.Text = "313 to 1123";
                                     UpDateComboRangeRet = "313 to 1123";
                                     break;
                                 }
                             case 3:
                                 {
-                                    withBlock.ComboBoxRange.Text = "233 to 1123";
+                                    ComboBoxRange.Text = "233 to 1123";
                                     UpDateComboRangeRet = "233 to 1123";
                                     break;
                                 }
@@ -1259,7 +1240,7 @@ namespace MineTra
                     }
             }
 			// The repaint makes the new range visible before any long call that follows.
-			withBlock.ComboBoxRange.Update();
+			ComboBoxRange.Update();
 			return UpDateComboRangeRet;
 		}
 	}
