@@ -68,8 +68,8 @@ namespace MineTra
 			TextUnitCode.Text = sensor.MeasurementUnit is Unit ? ((Unit)sensor.MeasurementUnit).Id.ToString() : "";
 			TextMinOutput.Text = sensor.MinOutput == null ? "" : sensor.MinOutput[null].ToString();
 			TextMaxOutput.Text = sensor.MaxOutput == null ? "" : sensor.MaxOutput[null].ToString();
-			TextMinLimit.Text = sensor.MinLimit == null ? "" : sensor.MinLimit[isTemperature ? (object)unit : null].ToString("0.##");
-			TextMaxLimit.Text = sensor.MaxLimit == null ? "" : sensor.MaxLimit[isTemperature ? (object)unit : null].ToString("0.##");
+			TextMinLimit.Text = sensor.MinLimit == null ? "" : sensor.MinLimit[isTemperature ? unit : null].ToString("0.##");
+			TextMaxLimit.Text = sensor.MaxLimit == null ? "" : sensor.MaxLimit[isTemperature ? unit : null].ToString("0.##");
 			CheckLinear.Checked = sensor.IsLinear;
 			foreach (decimal[] point in sensor.DataPoints)
 				TextDataPoints.AppendText(point[0] + " " + point[1] + Environment.NewLine);

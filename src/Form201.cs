@@ -125,8 +125,8 @@ namespace MineTra
 				} else {
 					transmitter.SensorBreak = Transmitter201.ErrorIndication.UpScale;
 				}
-				transmitter.ErrorCorrectionLower = (decimal)errorCorrectionLower;
-				transmitter.ErrorCorrectionUpper = (decimal)errorCorrectionUpper;
+				transmitter.ErrorCorrectionLower = errorCorrectionLower;
+				transmitter.ErrorCorrectionUpper = errorCorrectionUpper;
 				transmitter.Tag = TextTag.Text;
 				transmitter.FactoryId = TextFactoryId.Text;
 				transmitter.ProductId = TextProductId.Text;
@@ -403,7 +403,7 @@ namespace MineTra
 					{
 						// A single character outside 32 to 127 blocks the whole paste, not just
 						// that character.
-						if ((int)(Strings.AscW(data[index])) < 32 | (int)(Strings.AscW(data[index])) > 127)
+						if (Strings.AscW(data[index]) < 32 | Strings.AscW(data[index]) > 127)
 						{
 							e.SuppressKeyPress = true;
 							break;
@@ -417,9 +417,9 @@ namespace MineTra
 		{
 			// Only printable ASCII from 32 to 126 is allowed, plus backspace (8) so that editing
 			// still works.
-			if ((int)(Strings.AscW(e.KeyChar)) > 126 | (int)(Strings.AscW(e.KeyChar)) < 32)
+			if (Strings.AscW(e.KeyChar) > 126 | Strings.AscW(e.KeyChar) < 32)
 			{
-				if ((int)(Strings.AscW(e.KeyChar)) != 8)
+				if (Strings.AscW(e.KeyChar) != 8)
 				{
 					e.Handled = true;
 				}

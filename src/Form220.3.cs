@@ -542,7 +542,7 @@ namespace MineTra
                     {
                         // Thousandths are converted back to the displayed value: 12500 becomes
                         // 12.5.
-                        transmitter.ConnectionSensor1.WireResistance = (decimal)(((double)transmitter.WireResistanceSensor1mOhm) / 1000.0);
+                        transmitter.ConnectionSensor1.WireResistance = (decimal)(transmitter.WireResistanceSensor1mOhm / 1000.0);
                         this.TextWireResistance1.Text = transmitter.ConnectionSensor1.WireResistance.ToString();
                     }
                 }
@@ -565,7 +565,7 @@ namespace MineTra
                     }
                     if (transmitter.ConnectionSensor2.Wires == 2)
                     {
-                        transmitter.ConnectionSensor2.WireResistance = (decimal)(((double)transmitter.WireResistanceSensor2mOhm) / 1000.0);
+                        transmitter.ConnectionSensor2.WireResistance = (decimal)(transmitter.WireResistanceSensor2mOhm / 1000.0);
                         this.TextWireResistance2.Text = transmitter.ConnectionSensor2.WireResistance.ToString();
                     }
                 }
@@ -577,7 +577,7 @@ namespace MineTra
                     {
                         case Transmitter220.CJCType.Fixed:
                             this.RadioFixed.Checked = true;
-                            transmitter.ColdJunctionTemperature = (decimal)(((double)transmitter.ColdJunctionTemperatureCK) / 100.0);
+                            transmitter.ColdJunctionTemperature = (decimal)(transmitter.ColdJunctionTemperatureCK / 100.0);
                             this.fixedTemperature = transmitter.ColdJunctionTemperature;
                             break;
 
@@ -593,9 +593,9 @@ namespace MineTra
                 }
                 if (this.IsTemperature)
                 {
-                    transmitter.RangeLower = (decimal)(((double)transmitter.RangeLowerCK) / 100.0);
+                    transmitter.RangeLower = (decimal)(transmitter.RangeLowerCK / 100.0);
                     this.rangeLower = transmitter.RangeLower;
-                    transmitter.RangeUpper = (decimal)(((double)transmitter.RangeUpperCK) / 100.0);
+                    transmitter.RangeUpper = (decimal)(transmitter.RangeUpperCK / 100.0);
                     this.rangeUpper = transmitter.RangeUpper;
                 }
                 else
@@ -605,17 +605,17 @@ namespace MineTra
                     // -0.001.
                     byte[] bytes = BitConverter.GetBytes(transmitter.RangeLowerCK);
                     int num2 = BitConverter.ToInt32(bytes, 0);
-                    transmitter.RangeLower = (decimal)(((double)num2) / 1000.0);
+                    transmitter.RangeLower = (decimal)(num2 / 1000.0);
                     this.rangeLower = transmitter.RangeLower;
                     bytes = BitConverter.GetBytes(transmitter.RangeUpperCK);
                     num2 = BitConverter.ToInt32(bytes, 0);
-                    transmitter.RangeUpper = (decimal)(((double)num2) / 1000.0);
+                    transmitter.RangeUpper = (decimal)(num2 / 1000.0);
                     this.rangeUpper = transmitter.RangeUpper;
                 }
                 this.outputFunction = transmitter.OutputFunction;
-                transmitter.OutputLower = (decimal)(((double)transmitter.OutputLowermicroA) / 1000.0);
+                transmitter.OutputLower = (decimal)(transmitter.OutputLowermicroA / 1000.0);
                 this.TextOutputMin.Text = transmitter.OutputLower.ToString();
-                transmitter.OutputUpper = (decimal)(((double)transmitter.OutputUppermicroA) / 1000.0);
+                transmitter.OutputUpper = (decimal)(transmitter.OutputUppermicroA / 1000.0);
                 this.TextOutputMax.Text = transmitter.OutputUpper.ToString();
                 this.CheckInvertOutput.Checked = transmitter.OutputIsInverted;
                 this.CheckLowPassFilter.Checked = transmitter.EnableLowPassFilter;
@@ -654,7 +654,7 @@ namespace MineTra
 
                         case Transmitter220.ErrorIndication.OtherValue:
                             this.RadioSensorBreakOther.Checked = true;
-                            transmitter.SensorBreak.Value = (decimal)(((double)transmitter.SensorBreakOthermicroA) / 1000.0);
+                            transmitter.SensorBreak.Value = (decimal)(transmitter.SensorBreakOthermicroA / 1000.0);
                             this.TextSensorBreakOutput.Text = transmitter.SensorBreak.Value.ToString();
                             break;
                     }
@@ -674,7 +674,7 @@ namespace MineTra
 
                         case Transmitter220.ErrorIndication.OtherValue:
                             this.RadioSensorShortCircuitOther.Checked = true;
-                            transmitter.SensorShortCircuit.Value = (decimal)(((double)transmitter.SensorShortCircuitOthermicroA) / 1000.0);
+                            transmitter.SensorShortCircuit.Value = (decimal)(transmitter.SensorShortCircuitOthermicroA / 1000.0);
                             this.TextSensorShortCircuitOutput.Text = transmitter.SensorShortCircuit.Value.ToString();
                             break;
                     }
@@ -696,7 +696,7 @@ namespace MineTra
 
                         case Transmitter220.ErrorIndication.OtherValue:
                             this.RadioSensorLowIsolationOther.Checked = true;
-                            transmitter.SensorLowIsolation.Value = (decimal)(((double)transmitter.SensorLowIsolationOthermicroA) / 1000.0);
+                            transmitter.SensorLowIsolation.Value = (decimal)(transmitter.SensorLowIsolationOthermicroA / 1000.0);
                             this.TextSensorLowIsolationOutput.Text = transmitter.SensorLowIsolation.Value.ToString();
                             break;
                     }
@@ -706,7 +706,7 @@ namespace MineTra
                 {
                     this.CheckSensorDrift.Checked = true;
                     // A stored 27465 gives (27465 - 27315) / 100 = 1.5.
-                    transmitter.MaxDrift = (decimal)(((double)(transmitter.MaxDriftCK - 27315L)) / 100.0);
+                    transmitter.MaxDrift = (decimal)((transmitter.MaxDriftCK - 27315L) / 100.0);
                     this.sensorDrift = transmitter.MaxDrift;
                     switch (transmitter.SensorDrift.Indication)
                     {
@@ -720,7 +720,7 @@ namespace MineTra
 
                         case Transmitter220.ErrorIndication.OtherValue:
                             this.RadioSensorDriftOther.Checked = true;
-                            transmitter.SensorDrift.Value = (decimal)(((double)transmitter.SensorDriftOthermicroA) / 1000.0);
+                            transmitter.SensorDrift.Value = (decimal)(transmitter.SensorDriftOthermicroA / 1000.0);
                             this.TextSensorDriftOutput.Text = transmitter.SensorDrift.Value.ToString();
                             break;
                     }
@@ -750,13 +750,13 @@ namespace MineTra
                 // This reverses the getter's encoding: 29315 / 100 - 273.15 gives 0 within double
                 // precision. The value goes through double, so trailing digits can differ from the
                 // original decimal.
-                transmitter.ErrorCorrectionCh1Lower = Convert.ToDecimal((double)((((double)transmitter.ErrorCorrectionCh1LowerCK) / 100.0) - 273.15));
+                transmitter.ErrorCorrectionCh1Lower = Convert.ToDecimal((double)((transmitter.ErrorCorrectionCh1LowerCK / 100.0) - 273.15));
                 this.ErrorCorrectionCh1Lower = transmitter.ErrorCorrectionCh1Lower;
-                transmitter.ErrorCorrectionCh1Upper = Convert.ToDecimal((double)((((double)transmitter.ErrorCorrectionCh1UpperCK) / 100.0) - 273.15));
+                transmitter.ErrorCorrectionCh1Upper = Convert.ToDecimal((double)((transmitter.ErrorCorrectionCh1UpperCK / 100.0) - 273.15));
                 this.ErrorCorrectionCh1Upper = transmitter.ErrorCorrectionCh1Upper;
-                transmitter.ErrorCorrectionCh2Lower = Convert.ToDecimal((double)((((double)transmitter.ErrorCorrectionCh2LowerCK) / 100.0) - 273.15));
+                transmitter.ErrorCorrectionCh2Lower = Convert.ToDecimal((double)((transmitter.ErrorCorrectionCh2LowerCK / 100.0) - 273.15));
                 this.ErrorCorrectionCh2Lower = transmitter.ErrorCorrectionCh2Lower;
-                transmitter.ErrorCorrectionCh2Upper = Convert.ToDecimal((double)((((double)transmitter.ErrorCorrectionCh2UpperCK) / 100.0) - 273.15));
+                transmitter.ErrorCorrectionCh2Upper = Convert.ToDecimal((double)((transmitter.ErrorCorrectionCh2UpperCK / 100.0) - 273.15));
                 this.ErrorCorrectionCh2Upper = transmitter.ErrorCorrectionCh2Upper;
                 this.TextBoxSensorErrorLower.Text = transmitter.ErrorCorrectionCh1Lower.ToString();
                 this.TextBoxSensorErrorUpper.Text = transmitter.ErrorCorrectionCh1Upper.ToString();

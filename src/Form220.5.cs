@@ -464,7 +464,7 @@ public partial class Form220 : FormTransmitter
         }
 
         var me = new AbsoluteTemperature(result, new TemperatureUnit(Properties.Settings.Default.CurrentTemperatureUnit));
-        if (me < (PhysicalQuantity)new AbsoluteTemperature(0, TemperatureUnit.K))
+        if (me < new AbsoluteTemperature(0, TemperatureUnit.K))
         {
             SetError(TextFixedCJC, My.Resources.Resources.OutsideRange);
             return;
@@ -488,7 +488,7 @@ public partial class Form220 : FormTransmitter
         }
 
         var me = new AbsoluteTemperature(result, new TemperatureUnit(Properties.Settings.Default.CurrentTemperatureUnit));
-        if (me < (PhysicalQuantity)new AbsoluteTemperature(0, TemperatureUnit.K))
+        if (me < new AbsoluteTemperature(0, TemperatureUnit.K))
         {
             SetError(TextFixedCJC, My.Resources.Resources.OutsideRange);
             return;

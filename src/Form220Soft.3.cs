@@ -86,7 +86,7 @@ namespace MineTra
 						}
 						// The checked cast throws if more than short.MaxValue sensors match, which
 						// cannot happen with at most 125 indices per pass.
-						num = checked((short)unchecked((int)num + 1));
+						num = checked((short)unchecked(num + 1));
 					}
 					flag = true;
 				}

@@ -159,11 +159,11 @@ namespace MineTra
                 // The cast throws if a transmitter of another type is passed in.
                 Transmitter_201 t = (Transmitter_201)value;
 
-                rangeLowerNew = (decimal)t.RangeLowerNew;
+                rangeLowerNew = t.RangeLowerNew;
                 // This goes through the combo mapping, so a lower range outside the five table
                 // values is shown in the combo as 273.
                 this.RangeLower = t.RangeLower;
-                rangeUpper = (decimal)t.RangeUpper;
+                rangeUpper = t.RangeUpper;
 
                 if (t.SensorBreak == Transmitter_201.ErrorIndication.DownScale)
                     RadioDownScale.Checked = true;
@@ -270,7 +270,7 @@ namespace MineTra
                     sensorlimit = new AbsoluteTemperature((decimal)200, TemperatureUnit.C);
                     break;
                 case "TTxCryo":
-                    sensorlimit = new AbsoluteTemperature((decimal)200, TemperatureUnit.C);
+                    sensorlimit = new AbsoluteTemperature(200, TemperatureUnit.C);
                     break;
                 default:
                     // Lower ranges of 233, 253, 273, 293 and 313 K allow a 20 °C minimum span.
@@ -322,7 +322,7 @@ namespace MineTra
             // the typed rangeLowerNew.
             if (Module1.SelectedDeviceText == "201 OEM 02")
             {
-                dt = new DifferenceTemperature((0.01 * (double)(this.rangeUpper - (decimal)this.RangeLower)), TemperatureUnit.K);
+                dt = new DifferenceTemperature((0.01 * (double)(this.rangeUpper - RangeLower)), TemperatureUnit.K);
             }
             else
             {
@@ -575,7 +575,7 @@ namespace MineTra
                 {
                     this.RangeLower = (int)rangeLowerTemporary;
 
-                    this.rangeLowerNew = (decimal)this.RangeLower;
+                    this.rangeLowerNew = RangeLower;
                 }
             }
 
@@ -604,7 +604,7 @@ namespace MineTra
                 TextBoxLowerRange.Text = Convert.ToString(Decimal.Round(new AbsoluteTemperature(rangeLowerTemporary, TemperatureUnit.K)[tu]));
             }
 
-            AbsoluteTemperature x = new AbsoluteTemperature((decimal)800, TemperatureUnit.C);
+            AbsoluteTemperature x = new AbsoluteTemperature(800, TemperatureUnit.C);
             DifferenceTemperature y = new DifferenceTemperature(50, TemperatureUnit.C);
 
             // This repeats the span rule from UpdateTemperatureValues, but it is keyed on
@@ -637,7 +637,7 @@ namespace MineTra
             // For OEM 02 this forces 200 °C and a 50 °C span, whatever the lower value is.
             if (ModuleDravaZo.Connected201Type == "201 OEM 02")
             {
-                x = new AbsoluteTemperature((decimal)200, TemperatureUnit.C);
+                x = new AbsoluteTemperature(200, TemperatureUnit.C);
                 y = new DifferenceTemperature(50, TemperatureUnit.C);
             }
             LabelSensorLimit.Text = string.Format(tu, MineTra.My.Resources.Resources.UpperSensorLimitIs, x, y);
@@ -711,7 +711,7 @@ namespace MineTra
                 if (Module1.ConnectedDeviceText == "201 OEM 02")
                 {
                     // For example, a span of 150 K allows at most 1.50 K either way.
-                    if ((double)System.Math.Abs(errorCorrectionTemporary) > (0.01 * (Decimal.ToDouble(this.rangeUpper - (decimal)this.RangeLower))))
+                    if ((double)System.Math.Abs(errorCorrectionTemporary) > (0.01 * (Decimal.ToDouble(this.rangeUpper - RangeLower))))
                     {
                         SetError((Control)sender, MineTra.My.Resources.Resources.OutsideRange);
                         return;

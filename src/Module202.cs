@@ -972,13 +972,13 @@ namespace MineTra
             // command id keeps that id in field 0.
             M1 = Convert.ToChar(InString.Substring(0, 1));
 
-            if((char)M1 == (char)ModuleFormParameter.NAK)
+            if(M1 == (char)ModuleFormParameter.NAK)
             {
                 CommandParameter[0] = "NAK";
 
             }
 
-            if ((char)M1 == (char)ModuleFormParameter.ACK)
+            if (M1 == (char)ModuleFormParameter.ACK)
             {
                 CommandParameter[0] = "ACK";
             }
@@ -1156,7 +1156,7 @@ namespace MineTra
             {
                 M1 = Convert.ToChar(InString.Substring(St1 - 1, 1));
                 CheckSum = CheckSum + Convert.ToByte(M1);
-                if ((char)M1 != (char)ModuleFormParameter.ETX)
+                if (M1 != (char)ModuleFormParameter.ETX)
                 {
                     St1 = St1 + 1;
                 }

@@ -137,7 +137,7 @@ namespace MineTra
 				return ToString (format);
 
 			// The format provider is taken to be the target unit itself.
-			object newUnit = (object)formatProvider;
+			object newUnit = formatProvider;
 
 			if (format.EndsWith ("U")) 
 			{

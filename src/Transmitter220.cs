@@ -763,7 +763,7 @@ namespace MineTra
 
                         if (ModuleC220Globals.UserConfigurationReadWrite.Channel1.Input == InputType.RTD)
                         {
-                            for (i = 0; i <= ((long)(customSensor1.DataPoints.Count - 1)); i++)
+                            for (i = 0; i <= customSensor1.DataPoints.Count - 1; i++)
                             {
                                 // RTD table points hold temperature in hundredths of a kelvin in
                                 // column 1, so 29315 becomes 293.15 K before conversion. Column 0
@@ -810,7 +810,7 @@ namespace MineTra
                                 dataX = "1000";
                             }
 
-                            for (i = 0; i <= ((long)(customSensor1.DataPoints.Count - 1)); i++)
+                            for (i = 0; i <= customSensor1.DataPoints.Count - 1; i++)
                             {
                                 // Limits within ±9999 use 1000, so a stored 12500 prints as 12.5.
                                 // Each step up in magnitude divides by ten less.
@@ -899,7 +899,7 @@ namespace MineTra
 
                         if (ModuleC220Globals.UserConfigurationReadWrite.Channel2.Input == InputType.RTD)
                         {
-                            for (i = 0; i <= ((long)(customSensor2.DataPoints.Count - 1)); i++)
+                            for (i = 0; i <= customSensor2.DataPoints.Count - 1; i++)
                             {
                                 string printkust = new AbsoluteTemperature(Convert.ToDecimal(customSensor2.DataPoints[(int)i][1] / 100), TemperatureUnit.K).ToString("0.##", systemUnit);
                                 printLine = printkust + " " + systemUnit.ToString();
@@ -939,7 +939,7 @@ namespace MineTra
                                 dataX = "1000";
                             }
 
-                            for (i = 0; i <= ((long)(customSensor2.DataPoints.Count - 1)); i++)
+                            for (i = 0; i <= customSensor2.DataPoints.Count - 1; i++)
                             {
                                 double zero = double.Parse(customSensor2.DataPoints[(int)i][1].ToString()) / double.Parse(dataX);
                                 printLine = zero + " " + customSensor2.MaxLimit.Unit.ToString();
@@ -1519,7 +1519,7 @@ namespace MineTra
                 {
                     // With RangeLower 223.15 K and a span of 400, row 3 is 223.15 + 400 * 3 / 8 =
                     // 373.15 K.
-                    decimal calculateValueIn = RangeLower + (hopTryck * (decimal)countUt / 8);
+                    decimal calculateValueIn = RangeLower + (hopTryck * countUt / 8);
                     if (ModuleC220Globals.UserConfigurationReadWrite.Channel1?.Input == InputType.Other)
                     {
                         printLine = calculateValueIn.ToString(formatTest, chosenTemperatureUnit);
@@ -1542,7 +1542,7 @@ namespace MineTra
                 while (countMa <= 8)
                 {
                     // For example, row 3 gives 4 + 16 * 3 / 8 = 10 mA.
-                    decimal calculmA = 4 + hopTryck * (decimal)countMa / 8;
+                    decimal calculmA = 4 + hopTryck * countMa / 8;
                     printLine = calculmA.ToString("0.##");
                     e.Graphics.DrawString(printLine, regularFont, Brushes.Black, new RectangleF(x + 120, yLogo + 700 + (countMa * 30), 100, 200), right);
                     countMa = countMa + 1;

@@ -371,8 +371,8 @@ namespace MineTra
                 for (int i = 0; i <= divisionsCount; ++i)
                 {
                     // Row i is lower + diff·i/8. With 0..100 the rows are 0, 12.5, 25 … 100.
-                    var tempRangedValue = (decimal) rangeLower + rangeDif * (decimal)i / divisionsCount;
-                    printText = tempRangedValue.ToString(formatString, (IFormatProvider) curUnit);
+                    var tempRangedValue = (decimal) rangeLower + rangeDif * i / divisionsCount;
+                    printText = tempRangedValue.ToString(formatString, curUnit);
                     // Every table row is 30 units below the previous one, starting 460 below the
                     // top. The other columns use the same rows so each line lines up.
                     e.Graphics.DrawString(printText, printFont, Brushes.Black, new RectangleF(xPos, yPos + 460 + i*30, 100, 200), rightAlignedStringFormat);
@@ -385,7 +385,7 @@ namespace MineTra
                 {
                     // Expected current is 4 + 16·i/8, so 4, 6, 8 … 20 mA, matching the input rows
                     // above.
-                    var tempRangedValue = 4 + rangeDif*(decimal) i/divisionsCount;
+                    var tempRangedValue = 4 + rangeDif* i / divisionsCount;
                     printText = tempRangedValue.ToString("0.##");
                     e.Graphics.DrawString(printText, printFont, Brushes.Black, new RectangleF(xPos + 120, yPos + 460 + i*30, 100, 200), rightAlignedStringFormat);
                 }
