@@ -524,12 +524,12 @@ namespace MineTra
                 else
                 {
                     // Pt1000
-                    if (v > (decimal)1010)
+                    if (v > 1010)
                     {
                         SetError(textBoxResistance, MineTra.My.Resources.Resources.MustBeLessThanMax);
                         return;
                     }
-                    if (v < (decimal)990)
+                    if (v < 990)
                     {
                         SetError(textBoxResistance, MineTra.My.Resources.Resources.MustBeGreaterThanMin);
                         return;

@@ -484,7 +484,7 @@ namespace MineTra
 				// selection falls back to FilterLevel.
 				try
 				{
-					this.ComboFilterLevel.SelectedIndex = (int)transmitter_.My330.MainFilter;
+					this.ComboFilterLevel.SelectedIndex = transmitter_.My330.MainFilter;
 				}
 				catch (Exception)
 				{
@@ -575,17 +575,17 @@ namespace MineTra
 				TemperatureUnit temperatureUnit = new TemperatureUnit(global::MineTra.Properties.Settings.Default.CurrentTemperatureUnit);
 				// Internal values are in kelvin and converted to the user's chosen unit only for
 				// display.
-				this.TextBoxLowerRange.Text = new AbsoluteTemperature(this.rangeLower, TemperatureUnit.K).ToString("0.##", (IFormatProvider)temperatureUnit);
-				this.TextBoxRangeUpper.Text = new AbsoluteTemperature(this.rangeUpper, TemperatureUnit.K).ToString("0.##", (IFormatProvider)temperatureUnit);
-				this.TextBoxReferenceHigh.Text = new AbsoluteTemperature(this.errorCorrectionReferenceUpper, TemperatureUnit.K).ToString("0.##", (IFormatProvider)temperatureUnit);
-				this.TextBoxReferenceLow.Text = new AbsoluteTemperature(this.errorCorrectionReferenceLower, TemperatureUnit.K).ToString("0.##", (IFormatProvider)temperatureUnit);
-				this.TextBoxMeasuredHigh.Text = new AbsoluteTemperature(this.errorCorrectionMeasuringUpper, TemperatureUnit.K).ToString("0.##", (IFormatProvider)temperatureUnit);
-				this.TextBoxMeasuredLow.Text = new AbsoluteTemperature(this.errorCorrectionMeasuringLower, TemperatureUnit.K).ToString("0.##", (IFormatProvider)temperatureUnit);
+				this.TextBoxLowerRange.Text = new AbsoluteTemperature(this.rangeLower, TemperatureUnit.K).ToString("0.##", temperatureUnit);
+				this.TextBoxRangeUpper.Text = new AbsoluteTemperature(this.rangeUpper, TemperatureUnit.K).ToString("0.##", temperatureUnit);
+				this.TextBoxReferenceHigh.Text = new AbsoluteTemperature(this.errorCorrectionReferenceUpper, TemperatureUnit.K).ToString("0.##", temperatureUnit);
+				this.TextBoxReferenceLow.Text = new AbsoluteTemperature(this.errorCorrectionReferenceLower, TemperatureUnit.K).ToString("0.##", temperatureUnit);
+				this.TextBoxMeasuredHigh.Text = new AbsoluteTemperature(this.errorCorrectionMeasuringUpper, TemperatureUnit.K).ToString("0.##", temperatureUnit);
+				this.TextBoxMeasuredLow.Text = new AbsoluteTemperature(this.errorCorrectionMeasuringLower, TemperatureUnit.K).ToString("0.##", temperatureUnit);
 				try
 				{
-					this.textBoxMaxAmbientTemperature.Text = new AbsoluteTemperature(this.MaxAmbientTemperature, TemperatureUnit.K).ToString("0.", (IFormatProvider)temperatureUnit);
-					this.textBoxMinAmbientTemperature.Text = new AbsoluteTemperature(this.MinAmbientTemperature, TemperatureUnit.K).ToString("0.", (IFormatProvider)temperatureUnit);
-					this.textBoxCurrentTemperature.Text = new AbsoluteTemperature(this.CurrentAmbientTemperature, TemperatureUnit.K).ToString("0.", (IFormatProvider)temperatureUnit);
+					this.textBoxMaxAmbientTemperature.Text = new AbsoluteTemperature(this.MaxAmbientTemperature, TemperatureUnit.K).ToString("0.", temperatureUnit);
+					this.textBoxMinAmbientTemperature.Text = new AbsoluteTemperature(this.MinAmbientTemperature, TemperatureUnit.K).ToString("0.", temperatureUnit);
+					this.textBoxCurrentTemperature.Text = new AbsoluteTemperature(this.CurrentAmbientTemperature, TemperatureUnit.K).ToString("0.", temperatureUnit);
 				}
 				catch (Exception)
 				{
@@ -608,16 +608,16 @@ namespace MineTra
 				new AbsoluteTemperature(this.MinSpann, TemperatureUnit.C);
 				AbsoluteTemperature absoluteTemperature = new AbsoluteTemperature(this.rangeMaxUpper, TemperatureUnit.K);
 				AbsoluteTemperature absoluteTemperature2 = new AbsoluteTemperature(this.rangeMinLower, TemperatureUnit.K);
-				this.LabelSensorLimit.Text = string.Format((IFormatProvider)temperatureUnit, My.Resources.Resources.UpperSensorMaxValue, new object[]
+				this.LabelSensorLimit.Text = string.Format(temperatureUnit, My.Resources.Resources.UpperSensorMaxValue, new object[]
 				{
 					absoluteTemperature
 				});
-				this.LabeLowerSensorLimit.Text = string.Format((IFormatProvider)temperatureUnit, My.Resources.Resources.LowerSensorLimits, new object[]
+				this.LabeLowerSensorLimit.Text = string.Format(temperatureUnit, My.Resources.Resources.LowerSensorLimits, new object[]
 				{
 					absoluteTemperature2,
 					differenceTemperature
 				});
-				this.TextFixedCJC.Text = new AbsoluteTemperature(this.fixedTemperature, TemperatureUnit.K).ToString("0.##", (IFormatProvider)temperatureUnit);
+				this.TextFixedCJC.Text = new AbsoluteTemperature(this.fixedTemperature, TemperatureUnit.K).ToString("0.##", temperatureUnit);
 				this.LabelFixedUnit.Text = temperatureUnit.ToString();
 			}
 			else
@@ -636,7 +636,7 @@ namespace MineTra
 				PhysicalQuantity physicalQuantity = new PhysicalQuantity(0m, this.UpDateUnit(this.SensorType));
 				if (this.FormTransmitter.SensorType >= 200)
 				{
-					PhysicalQuantity physicalQuantity2 = new PhysicalQuantity((decimal)this.FormTransmitter.MyCompleteTabel.UnitNumber, this.FormTransmitter.MyCompleteTabel.UnitName);
+					PhysicalQuantity physicalQuantity2 = new PhysicalQuantity(FormTransmitter.MyCompleteTabel.UnitNumber, this.FormTransmitter.MyCompleteTabel.UnitName);
 					physicalQuantity = physicalQuantity2;
 				}
 				physicalQuantity.Unit.ToString();
@@ -653,9 +653,9 @@ namespace MineTra
 				this.LabelErrorCorrectionUpperReferenceUnit.Text = physicalQuantity.Unit.ToString();
 				try
 				{
-					this.textBoxMaxAmbientTemperature.Text = new AbsoluteTemperature(this.MaxAmbientTemperature, TemperatureUnit.K).ToString("0.", (IFormatProvider)temperatureUnit2);
-					this.textBoxMinAmbientTemperature.Text = new AbsoluteTemperature(this.MinAmbientTemperature, TemperatureUnit.K).ToString("0.", (IFormatProvider)temperatureUnit2);
-					this.textBoxCurrentTemperature.Text = new AbsoluteTemperature(this.CurrentAmbientTemperature, TemperatureUnit.K).ToString("0.", (IFormatProvider)temperatureUnit2);
+					this.textBoxMaxAmbientTemperature.Text = new AbsoluteTemperature(this.MaxAmbientTemperature, TemperatureUnit.K).ToString("0.", temperatureUnit2);
+					this.textBoxMinAmbientTemperature.Text = new AbsoluteTemperature(this.MinAmbientTemperature, TemperatureUnit.K).ToString("0.", temperatureUnit2);
+					this.textBoxCurrentTemperature.Text = new AbsoluteTemperature(this.CurrentAmbientTemperature, TemperatureUnit.K).ToString("0.", temperatureUnit2);
 				}
 				catch (Exception)
 				{
@@ -664,11 +664,11 @@ namespace MineTra
 				PhysicalQuantity physicalQuantity3 = new PhysicalQuantity(this.rangeMaxUpper, this.UpDateUnit(this.SensorType));
 				PhysicalQuantity physicalQuantity4 = new PhysicalQuantity(this.rangeMinLower, this.UpDateUnit(this.SensorType));
 				PhysicalQuantity physicalQuantity5 = new PhysicalQuantity(this.MinSpann, this.UpDateUnit(this.SensorType));
-				this.LabelSensorLimit.Text = string.Format((IFormatProvider)null, My.Resources.Resources.UpperSensorMaxValue, new object[]
+				this.LabelSensorLimit.Text = string.Format(null, My.Resources.Resources.UpperSensorMaxValue, new object[]
 				{
 					physicalQuantity3
 				});
-				this.LabeLowerSensorLimit.Text = string.Format((IFormatProvider)null, My.Resources.Resources.LowerSensorLimits, new object[]
+				this.LabeLowerSensorLimit.Text = string.Format(null, My.Resources.Resources.LowerSensorLimits, new object[]
 				{
 					physicalQuantity4,
 					physicalQuantity5
@@ -696,7 +696,7 @@ namespace MineTra
 					new DifferenceTemperature(0.1 * (double)(this.rangeUpper - this.rangeLower),
 						TemperatureUnit.K);
 				DifferenceTemperature differenceTemperature2 = new DifferenceTemperature(5.0, TemperatureUnit.K);
-				if ((PhysicalQuantity)differenceTemperature > (PhysicalQuantity)differenceTemperature2)
+				if (differenceTemperature > differenceTemperature2)
 				{
 					differenceTemperature = differenceTemperature2;
 				}
@@ -722,13 +722,13 @@ namespace MineTra
 				physicalQuantity.Unit.ToString();
 				double value = 0.1 * (double)(this.rangeUpper - this.rangeLower);
 				PhysicalQuantity physicalQuantity2 = new PhysicalQuantity((decimal)value, this.UpDateUnit(this.SensorType));
-				if ((PhysicalQuantity)differenceTemperature3 > (PhysicalQuantity)differenceTemperature4)
+				if (differenceTemperature3 > differenceTemperature4)
 				{
 					differenceTemperature3 = differenceTemperature4;
 				}
 
 				LabelErrorLimit.Text = string.Format(
-					 (IFormatProvider)null,
+                     null,
 					 My.Resources.Resources.MaxErrorCorrectionIs,
 					 new object[1] { physicalQuantity2 }
 				 );

@@ -51,7 +51,7 @@ namespace MineTra {
         private decimal PtxResistance;
         private decimal CableResistance;
         //CJC 
-        private decimal fixedTemperature = new decimal(27315, 0, 0, false, (byte) 2);
+        private decimal fixedTemperature = new decimal(27315, 0, 0, false, 2);
 
         // Error correction
         private decimal errorCorrectionLower;
@@ -624,12 +624,12 @@ namespace MineTra {
                     // Setting SelectedIndex raises the change handlers, which recompute limits and
                     // SensorType.
                     comboBoxConnection.SelectedIndex =
-                        (int)
+
                         My330Transmitter.My330.MyCompleteSensor.
                             IndexNumberToConnectionCombobox(
                                 My330Transmitter.My330.MyCompleteSensor.Connection);
                     comboBoxSensors.SelectedIndex =
-                        (int)
+
                         My330Transmitter.My330.MyCompleteSensor.
                             IndexNumberToSensorCombobox_330(
                                 My330Transmitter.My330.MyCompleteSensor.SensorNumber);
@@ -805,7 +805,7 @@ namespace MineTra {
                 // Loop voltage is shown in volts. Anything below 1.000 (decimal 1000 at scale 3)
                 // is shown as 0.
                 decimal NewLoopVoltage = My330Transmitter.My330.LoopVoltage / 1000u;
-                if (NewLoopVoltage < new decimal(1000, 0, 0, false, (byte) 3)) {
+                if (NewLoopVoltage < new decimal(1000, 0, 0, false, 3)) {
                     NewLoopVoltage = new decimal(0);
                 }
                 textBoxLoopVoltage.Text = NewLoopVoltage.ToString("0.#");
@@ -888,57 +888,57 @@ namespace MineTra {
                 var TemperatureUnit = new TemperatureUnit(Settings.Default.CurrentTemperatureUnit);
                 TextBoxLowerRange.Text =
                     new AbsoluteTemperature(rangeLower, TemperatureUnit.K).ToString("0.##",
-                                                                         ((IFormatProvider)
-                                                                          TemperatureUnit));
+
+                                                                          TemperatureUnit);
                 TextBoxRangeUpper.Text =
                     new AbsoluteTemperature(rangeUpper, TemperatureUnit.K).ToString("0.##",
-                                                                         ((IFormatProvider)
-                                                                          TemperatureUnit));
+
+                                                                          TemperatureUnit);
                 TextBoxReferenceHigh.Text =
                     new AbsoluteTemperature(errorCorrectionReferenceUpper, TemperatureUnit.K).ToString("0.##",
-                                                                                            ((
-                                                                                                IFormatProvider
-                                                                                                )
-                                                                                             TemperatureUnit));
+
+
+
+                                                                                             TemperatureUnit);
                 TextBoxReferenceLow.Text =
                     new AbsoluteTemperature(errorCorrectionReferenceLower, TemperatureUnit.K).ToString("0.##",
-                                                                                            ((
-                                                                                                IFormatProvider
-                                                                                                )
-                                                                                             TemperatureUnit));
+
+
+
+                                                                                             TemperatureUnit);
                 TextBoxMeasuredHigh.Text =
                     new AbsoluteTemperature(errorCorrectionMeasuringUpper, TemperatureUnit.K).ToString("0.##",
-                                                                                            ((
-                                                                                                IFormatProvider
-                                                                                                )
-                                                                                             TemperatureUnit));
+
+
+
+                                                                                             TemperatureUnit);
                 TextBoxMeasuredLow.Text =
                     new AbsoluteTemperature(errorCorrectionMeasuringLower, TemperatureUnit.K).ToString("0.##",
-                                                                                            ((
-                                                                                                IFormatProvider
-                                                                                                )
-                                                                                             TemperatureUnit));
+
+
+
+                                                                                             TemperatureUnit);
                 // Ambient values are shown without decimals. A conversion failure shows a message
                 // and leaves the labels below still updated.
                 try {
                     textBoxMaxAmbientTemperature.Text =
                         new AbsoluteTemperature(MaxAmbientTemperature, TemperatureUnit.K).ToString("0.",
-                                                                                        ((
-                                                                                            IFormatProvider
-                                                                                            )
-                                                                                         TemperatureUnit));
+
+
+
+                                                                                         TemperatureUnit);
                     textBoxMinAmbientTemperature.Text =
                         new AbsoluteTemperature(MinAmbientTemperature, TemperatureUnit.K).ToString("0.",
-                                                                                        ((
-                                                                                            IFormatProvider
-                                                                                            )
-                                                                                         TemperatureUnit));
+
+
+
+                                                                                         TemperatureUnit);
                     textBoxCurrentTemperature.Text =
                         new AbsoluteTemperature(CurrentAmbientTemperature, TemperatureUnit.K).ToString("0.",
-                                                                                            ((
-                                                                                                IFormatProvider
-                                                                                                )
-                                                                                             TemperatureUnit));
+
+
+
+                                                                                             TemperatureUnit);
                 }
                 catch (Exception) {
                     MessageBox.Show("Error in ambient temperature");
@@ -967,19 +967,19 @@ namespace MineTra {
 
                 LabelSensorLimit.Text = string.Format(TemperatureUnit,
                                                       My.Resources.Resources.UpperSensorMaxValue,
-                                                      (AbsoluteTemperature) HighSensorValue);
+                                                       HighSensorValue);
                 LabeLowerSensorLimit.Text = string.Format(TemperatureUnit,
                                                           My.Resources.Resources.
                                                               LowerSensorLimits,
-                                                          (AbsoluteTemperature) LowSensorValue,
+                                                           LowSensorValue,
                                                           DeltaTemperature);
 
 
                 // Device information
                 TextFixedCJC.Text =
                     new AbsoluteTemperature(fixedTemperature, TemperatureUnit.K).ToString("0.##",
-                                                                               ((IFormatProvider)
-                                                                                TemperatureUnit));
+
+                                                                                TemperatureUnit);
                 LabelFixedUnit.Text = TemperatureUnit.ToString();
             }
             else {
@@ -1029,20 +1029,20 @@ namespace MineTra {
                     try {
                         textBoxMaxAmbientTemperature.Text =
                             new AbsoluteTemperature(MaxAmbientTemperature, TemperatureUnit.K).ToString("0.",
-                                                                                            ((
-                                                                                                IFormatProvider
-                                                                                                )
-                                                                                                loc_TemperatureUnit));
+
+
+
+                                                                                                loc_TemperatureUnit);
                         textBoxMinAmbientTemperature.Text =
                             new AbsoluteTemperature(MinAmbientTemperature, TemperatureUnit.K).ToString("0.",
-                                                                                            ((
-                                                                                                IFormatProvider
-                                                                                                )
-                                                                                                loc_TemperatureUnit));
+
+
+
+                                                                                                loc_TemperatureUnit);
                         textBoxCurrentTemperature.Text =
                             new AbsoluteTemperature(CurrentAmbientTemperature, TemperatureUnit.K).ToString(
                                 "0.",
-                                ((IFormatProvider) loc_TemperatureUnit));
+                                loc_TemperatureUnit);
                     }
                     catch (Exception) {
                         MessageBox.Show("Error in ambient temperature");
@@ -1054,11 +1054,11 @@ namespace MineTra {
                                                                   UpDateUnit(SensorType));
                     var loc_HighLimit = new PhysicalQuantity(MinSpann, UpDateUnit(SensorType));
                     LabelSensorLimit.Text = string.Format(My.Resources.Resources.UpperSensorMaxValue,
-                                                          (PhysicalQuantity) loc_HighSensorValue);
+                                                           loc_HighSensorValue);
                     LabeLowerSensorLimit.Text = string.Format(
                         My.Resources.Resources.LowerSensorLimits,
-                        (PhysicalQuantity) loc_LowSensorValue,
-                        (PhysicalQuantity) loc_HighLimit);
+                         loc_LowSensorValue,
+                         loc_HighLimit);
                 }
             }
             UpdateErrorLimitLabel();
@@ -1245,11 +1245,11 @@ namespace MineTra {
 
                 LabelSensorLimit.Text = string.Format(TemperatureUnit,
                                                       My.Resources.Resources.UpperSensorMaxValue,
-                                                      (AbsoluteTemperature) HighT);
+                                                       HighT);
                 LabeLowerSensorLimit.Text = string.Format(TemperatureUnit,
                                                           My.Resources.Resources.
                                                               LowerSensorLimits,
-                                                          (AbsoluteTemperature) LowT,
+                                                           LowT,
                                                           DeltTemp);
             }
             else {
@@ -1285,11 +1285,11 @@ namespace MineTra {
                 var LowSensorValue = new PhysicalQuantity(rangeMinLower, UpDateUnit(SensorType));
                 var HighLimit = new PhysicalQuantity(MinSpann, UpDateUnit(SensorType));
                 LabelSensorLimit.Text = string.Format(My.Resources.Resources.UpperSensorMaxValue,
-                                                      (PhysicalQuantity) HighSensorValue);
+                                                       HighSensorValue);
                 LabeLowerSensorLimit.Text = string.Format(
                     My.Resources.Resources.LowerSensorLimits,
-                    (PhysicalQuantity) LowSensorValue,
-                    (PhysicalQuantity) HighLimit);
+                     LowSensorValue,
+                     HighLimit);
             }
             UpdateErrorLimitLabel();
             ClearError(TextBoxLowerRange);
@@ -1357,7 +1357,7 @@ namespace MineTra {
             var currentUnit = new TemperatureUnit(Settings.Default.CurrentTemperatureUnit);
             fixedTemperature =
                 decimal.Parse(new AbsoluteTemperature(decimal.Parse(TextFixedCJC.Text), currentUnit).
-                                  ToString("0.##", (IFormatProvider) TemperatureUnit.K));
+                                  ToString("0.##", TemperatureUnit.K));
 
             ClearError(TextFixedCJC);
         }
@@ -1385,7 +1385,7 @@ namespace MineTra {
             var currentUnit = new TemperatureUnit(Settings.Default.CurrentTemperatureUnit);
             fixedTemperature =
                 decimal.Parse(new AbsoluteTemperature(decimal.Parse(TextFixedCJC.Text), currentUnit).
-                                  ToString("0.##", (IFormatProvider) TemperatureUnit.K));
+                                  ToString("0.##", TemperatureUnit.K));
 
             TextFixedCJC.Text = Convert.ToString(Math.Round(TempValue, 2));
             ClearError(TextFixedCJC);
@@ -2155,7 +2155,7 @@ namespace MineTra {
                                 // Block 1 holds the loop current in thousandths of a mA: 12345 is
                                 // shown as 12.345.
                                 textBoxMonitorCurrentLoop.Text =
-                                    (((decimal) loc_Block1.MessuredValue)/new decimal(1000)).ToString("0.000");
+                                    (loc_Block1.MessuredValue / new decimal(1000)).ToString("0.000");
 
                                 MyValue = new decimal(0);
 
@@ -2165,7 +2165,7 @@ namespace MineTra {
                                     MyValue =
                                         decimal.Round(
                                             (decimal)
-                                            (((double) loc_Block4.MessuredValue)/1000.0), 2);
+                                            (loc_Block4.MessuredValue / 1000.0), 2);
                                     textBoxPlintTemp.Text =
                                         Convert.ToString(
                                             new AbsoluteTemperature(MyValue, TemperatureUnit.K)[ TemperatureUnit ]);
@@ -2188,19 +2188,19 @@ namespace MineTra {
                                             MyValue =
                                                 decimal.Round(
                                                     (decimal)
-                                                    (((double)loc_Block2.MessuredValue) / 1000.0), 3);
+                                                    (loc_Block2.MessuredValue / 1000.0), 3);
                                             textBoxMonitorTemperature.Text = MyValue.ToString();
                                         }
                                         else {
                                             if (string.Compare(sensorStatus, "Sensor short") == 0) {
                                                 MyValue =
-                                                    (decimal)FormTransmitter.MyCompleteSensor.MaxLower /
+                                                    FormTransmitter.MyCompleteSensor.MaxLower /
                                                     new decimal(1000);
                                                 textBoxMonitorTemperature.Text = MyValue.ToString();
                                             }
                                             else if (string.Compare(sensorStatus, "Sensor open") == 0) {
                                                 MyValue =
-                                                    (decimal)FormTransmitter.MyCompleteSensor.MaxUpper /
+                                                    FormTransmitter.MyCompleteSensor.MaxUpper /
                                                     new decimal(1000);
                                                 textBoxMonitorTemperature.Text = MyValue.ToString();
                                             }
@@ -2208,7 +2208,7 @@ namespace MineTra {
                                                 MyValue =
                                                     decimal.Round(
                                                         (decimal)
-                                                        (((double)loc_Block2.MessuredValue) / 1000.0), 3);
+                                                        (loc_Block2.MessuredValue / 1000.0), 3);
                                                 textBoxMonitorTemperature.Text = MyValue.ToString();
                                             }
 
@@ -2228,14 +2228,14 @@ namespace MineTra {
                                                 MyValue =
                                                     decimal.Round(
                                                         (decimal)
-                                                        (((double)loc_Block2.MessuredValue) / 1000.0), 2);
+                                                        (loc_Block2.MessuredValue / 1000.0), 2);
                                                 textBoxMonitorTemperature.Text =
                                                     Convert.ToString(new AbsoluteTemperature(MyValue, TemperatureUnit.K)[TemperatureUnit]);
                                             }
                                             else {
                                                 MyValue =
                                                     decimal.Round(
-                                                        (decimal)(((double)loc_Block2.MessuredValue) / 1000.0),
+                                                        (decimal)(loc_Block2.MessuredValue / 1000.0),
                                                         3);
                                                     textBoxMonitorTemperature.Text = MyValue.ToString();
                                             }
@@ -2243,12 +2243,12 @@ namespace MineTra {
                                         else {
                                             if (string.Compare(sensorStatus, "Sensor short") == 0) {
                                                 MyValue =
-                                                    (decimal)FormTransmitter.MainCustomTabel.MaxLower /
+                                                    FormTransmitter.MainCustomTabel.MaxLower /
                                                     new decimal(1000);
                                             }
                                             else if (string.Compare(sensorStatus, "Sensor open") == 0) {
                                                 MyValue =
-                                                    (decimal)FormTransmitter.MainCustomTabel.MaxUpper/
+                                                    FormTransmitter.MainCustomTabel.MaxUpper /
                                                     new decimal(1000);
                                             }
                                             else {
@@ -2256,13 +2256,13 @@ namespace MineTra {
                                                     MyValue =
                                                         decimal.Round(
                                                             (decimal)
-                                                            (((double)loc_Block2.MessuredValue) / 1000.0),
+                                                            (loc_Block2.MessuredValue / 1000.0),
                                                             2);
                                                 } else {
                                                     MyValue =
                                                         decimal.Round(
                                                             (decimal)
-                                                            (((double)loc_Block2.MessuredValue) / 1000.0), 3);           
+                                                            (loc_Block2.MessuredValue / 1000.0), 3);           
                                                 }
                                             }
                                                 if (FormTransmitter.MainCustomTabel.IsTemperature) {
@@ -2284,25 +2284,25 @@ namespace MineTra {
                                             MyValue =
                                                 decimal.Round(
                                                     (decimal)
-                                                    (((double)loc_Block2.MessuredValue) / 1000.0), 2);
+                                                    (loc_Block2.MessuredValue / 1000.0), 2);
                                         }
                                         else {
                                             if (string.Compare(sensorStatus, "Sensor short") == 0) {
                                                 MyValue =
-                                                    (decimal)FormTransmitter.MyCompleteSensor.MaxLower /
+                                                    FormTransmitter.MyCompleteSensor.MaxLower /
                                                     new decimal(1000);
 
                                             }
                                             else if (string.Compare(sensorStatus, "Sensor open") == 0) {
                                                 MyValue =
-                                                    (decimal)FormTransmitter.MyCompleteSensor.MaxUpper /
+                                                    FormTransmitter.MyCompleteSensor.MaxUpper /
                                                     new decimal(1000);
                                             }
                                             else {
                                                 MyValue =
                                                     decimal.Round(
                                                         (decimal)
-                                                        (((double)loc_Block2.MessuredValue) / 1000.0), 3);
+                                                        (loc_Block2.MessuredValue / 1000.0), 3);
                                             }
                                         }
                                         textBoxMonitorTemperature.Text =
@@ -2465,7 +2465,7 @@ namespace MineTra {
                                 case 203:
                                 case 204:
                                     MyValue =
-                                        decimal.Round((decimal) (((double) loc_Block2.MessuredValue)/1000.0), 3);
+                                        decimal.Round((decimal) (loc_Block2.MessuredValue / 1000.0), 3);
                                     textBoxMonitorTemperature.Text = MyValue.ToString();
                                     SysMode330 = SystemMeasuringDef.SysFinishOk;
                                     break;
@@ -2477,17 +2477,17 @@ namespace MineTra {
                                     TemperatureUnit = new TemperatureUnit(Settings.Default.CurrentTemperatureUnit);
                                     MyValue =
                                         decimal.Round(
-                                            (decimal) (((double) loc_Block2.MessuredValue)/1000.0), 2);
+                                            (decimal) (loc_Block2.MessuredValue / 1000.0), 2);
 
                                     if (UpperMeasuring) {
                                         errorCorrectionMeasuringUpper =
-                                            ((decimal) loc_Block2.MessuredValue)/new decimal(1000);
+                                            loc_Block2.MessuredValue / new decimal(1000);
                                         TextBoxMeasuredHigh.Text =
                                             Convert.ToString(new AbsoluteTemperature(MyValue, TemperatureUnit.K)[TemperatureUnit]);
                                     }
                                     else {
                                         errorCorrectionMeasuringLower =
-                                            ((decimal) loc_Block2.MessuredValue)/new decimal(1000);
+                                            loc_Block2.MessuredValue / new decimal(1000);
                                         TextBoxMeasuredLow.Text =
                                             Convert.ToString(
                                                 new AbsoluteTemperature(MyValue, TemperatureUnit.K)[TemperatureUnit]);
@@ -3008,20 +3008,20 @@ namespace MineTra {
                 CustomTabel loc_Tabel = FormTransmitter.MyCompleteTabel;
                 Temperature = loc_Tabel.IsTemperature;
                 if (Temperature) {
-                    rangeMaxUpper = ((decimal) loc_Tabel.MaxUpper)/new decimal(1000);
-                    rangeMinLower = ((decimal) loc_Tabel.MaxLower)/new decimal(1000);
-                    MinSpann = ((decimal) loc_Sensor.Spann)/new decimal(1000);
+                    rangeMaxUpper = loc_Tabel.MaxUpper / new decimal(1000);
+                    rangeMinLower = loc_Tabel.MaxLower / new decimal(1000);
+                    MinSpann = loc_Sensor.Spann / new decimal(1000);
                 }
                 else {
-                    rangeMaxUpper = ((decimal) loc_Tabel.MaxUpper)/new decimal(1000);
-                    rangeMinLower = ((decimal) loc_Tabel.MaxLower)/new decimal(1000);
-                    MinSpann = ((decimal) loc_Sensor.Spann)/new decimal(1000);
+                    rangeMaxUpper = loc_Tabel.MaxUpper / new decimal(1000);
+                    rangeMinLower = loc_Tabel.MaxLower / new decimal(1000);
+                    MinSpann = loc_Sensor.Spann / new decimal(1000);
                 }
             }
             else {
-                rangeMaxUpper = ((decimal) loc_Sensor.MaxUpper)/new decimal(1000);
-                rangeMinLower = ((decimal) loc_Sensor.MaxLower)/new decimal(1000);
-                MinSpann = ((decimal) loc_Sensor.Spann)/new decimal(1000);
+                rangeMaxUpper = loc_Sensor.MaxUpper / new decimal(1000);
+                rangeMinLower = loc_Sensor.MaxLower / new decimal(1000);
+                MinSpann = loc_Sensor.Spann / new decimal(1000);
                 Temperature = loc_Sensor.Temperature;
             }
             FormTransmitter.MyCompleteSensor = loc_Sensor;
@@ -3197,11 +3197,11 @@ namespace MineTra {
                 CustomTabel localMyCompleteTabel = FormTransmitter.MyCompleteTabel;
                 FormTabel = FormTransmitter.MyCompleteTabel;
                 Temperature = localMyCompleteTabel.IsTemperature;
-                rangeMaxUpper = ((decimal) localMyCompleteTabel.MaxUpper)/new decimal(1000);
-                rangeMinLower = ((decimal) localMyCompleteTabel.MaxLower)/new decimal(1000);
+                rangeMaxUpper = localMyCompleteTabel.MaxUpper / new decimal(1000);
+                rangeMinLower = localMyCompleteTabel.MaxLower / new decimal(1000);
                 MinSpann = 0M;
                 if (FormTransmitter.MyCompleteSensor.SensorNumber !=
-                    ((int) localMyCompleteTabel.TabelNumber)) {
+                    localMyCompleteTabel.TabelNumber) {
                     var MyTabel =
                         new _330.Sensor(
                             (byte) localMyCompleteTabel.TabelNumber);

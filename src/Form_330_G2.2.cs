@@ -141,7 +141,7 @@ namespace MineTra
                 if (this.FormTransmitter.SensorType >= 205)
                 {
                     CustomTabel completeTabel = this.FormTransmitter.MyCompleteTabel;
-                    iu = new PhysicalQuantity((decimal)completeTabel.UnitNumber, completeTabel.UnitName);
+                    iu = new PhysicalQuantity(completeTabel.UnitNumber, completeTabel.UnitName);
 
 
                 }
@@ -155,7 +155,7 @@ namespace MineTra
                     if (checkBoxEngineering.Checked)
                     {
                         CustomTabel completeTabel1 = this.FormTransmitter.MyCompleteTabel;
-                        iu = new PhysicalQuantity((decimal)completeTabel1.UnitNumber, completeTabel1.UnitName);
+                        iu = new PhysicalQuantity(completeTabel1.UnitNumber, completeTabel1.UnitName);
                         LabelRangeLowerUnit.Text = iu.Unit.ToString();
                         LabelRangeUpperUnit.Text = iu.Unit.ToString();
                         LabelErrorLowerUnit.Text = iu.Unit.ToString();
@@ -181,9 +181,9 @@ namespace MineTra
                         }
                         // A null format provider leaves PhysicalQuantity to format itself with its
                         // own unit.
-                        PhysicalQuantity max = new PhysicalQuantity((decimal)FormTabel.MaxUpper, selectedUniit);
-                        PhysicalQuantity min = new PhysicalQuantity((decimal)FormTabel.MaxLower, selectedUniit);
-                        PhysicalQuantity spann = new PhysicalQuantity((decimal)FormTabel.MinSpann, selectedUniit);
+                        PhysicalQuantity max = new PhysicalQuantity(FormTabel.MaxUpper, selectedUniit);
+                        PhysicalQuantity min = new PhysicalQuantity(FormTabel.MaxLower, selectedUniit);
+                        PhysicalQuantity spann = new PhysicalQuantity(FormTabel.MinSpann, selectedUniit);
 
                         LabelSensorLimit.Text = String.Format(null,
                         My.Resources.Resources.UpperSensorMaxValue, max);
@@ -466,7 +466,7 @@ namespace MineTra
                         rangeUpper = d;
                         // With linearization, the limits come from FormTabel and not from the
                         // sensor fields.
-                        if (d > (decimal)FormTabel.MaxUpper)
+                        if (d > FormTabel.MaxUpper)
                         {
                             SetError(TextBoxRangeUpper, My.Resources.Resources.OutsideRange);
 
@@ -501,7 +501,7 @@ namespace MineTra
                         }
 
                         rangeUpper = d;
-                        if (d > (decimal)FormTabel.MaxUpper)
+                        if (d > FormTabel.MaxUpper)
                         {
                             SetError(TextBoxRangeUpper, My.Resources.Resources.OutsideRange);
 
@@ -510,7 +510,7 @@ namespace MineTra
                             return;
                         }
                         // In engineering units, the span comes from FormTabel.MinSpann.
-                        if (d - this.rangeLower < (decimal)FormTabel.MinSpann)
+                        if (d - this.rangeLower < FormTabel.MinSpann)
                         {
 
                             SetError(TextBoxRangeUpper, My.Resources.Resources.SpanTooNarrow);
@@ -692,10 +692,10 @@ namespace MineTra
                     PhysicalQuantity minSpannValue = new PhysicalQuantity(MinSpann, UpDateUnit(SensorType));
 
                     // Display the text to the user as a string formater inspecting the user
-                    LabelSensorLimit.Text = string.Format((IFormatProvider)null, global::MineTra.My.Resources.Resources.UpperSensorMaxValue, currentMaxUppper);
+                    LabelSensorLimit.Text = string.Format(null, global::MineTra.My.Resources.Resources.UpperSensorMaxValue, currentMaxUppper);
 
                     // Display the text to the user as a string inspecting the user
-                    LabeLowerSensorLimit.Text = string.Format((IFormatProvider)null, My.Resources.Resources.LowerSensorLimits, currentMaxLower, minSpannValue);
+                    LabeLowerSensorLimit.Text = string.Format(null, My.Resources.Resources.LowerSensorLimits, currentMaxLower, minSpannValue);
 
                     
                 }
@@ -734,9 +734,9 @@ namespace MineTra
                         // Absolute Temperature quantity as a string to be shown inspecting the user
                         TemperatureUnit temperatureUnit = new TemperatureUnit(MineTra.Properties.Settings.Default.CurrentTemperatureUnit);
                         // The FormTabel limits are wrapped in the display unit without conversion.
-                        AbsoluteTemperature spann = new AbsoluteTemperature((decimal)FormTabel.MinSpann, temperatureUnit);
-                        AbsoluteTemperature currentMaxUppper = new AbsoluteTemperature((decimal)FormTabel.MaxUpper, temperatureUnit);
-                        AbsoluteTemperature currentMaxLower = new AbsoluteTemperature((decimal)FormTabel.MaxLower, temperatureUnit);
+                        AbsoluteTemperature spann = new AbsoluteTemperature(FormTabel.MinSpann, temperatureUnit);
+                        AbsoluteTemperature currentMaxUppper = new AbsoluteTemperature(FormTabel.MaxUpper, temperatureUnit);
+                        AbsoluteTemperature currentMaxLower = new AbsoluteTemperature(FormTabel.MaxLower, temperatureUnit);
 
                         // Display the text to the user as a string inspecting the user
                         LabelSensorLimit.Text = string.Format(temperatureUnit, My.Resources.Resources.UpperSensorMaxValue, currentMaxUppper);
@@ -767,13 +767,13 @@ namespace MineTra
 
                         // The inputed lower limit must lie within the accepted limits
                         // and not above the upper limit
-                        if ((decmiallimitLower < (decimal)FormTabel.MaxLower))
+                        if ((decmiallimitLower < FormTabel.MaxLower))
                         {
                             SetError(this.TextBoxLowerRange, global::MineTra.My.Resources.Resources.OutsideRange);
 
                             return;
                         }
-                        if ((decmiallimitLower > (decimal)FormTabel.MaxUpper))
+                        if ((decmiallimitLower > FormTabel.MaxUpper))
                         {
                             SetError(this.TextBoxLowerRange, My.Resources.Resources.OutsideRange);
 
@@ -795,13 +795,13 @@ namespace MineTra
                         catch (Exception ex)
                         {
                         }
-                        PhysicalQuantity max = new PhysicalQuantity((decimal)FormTabel.MaxUpper, selectedUniit);
-                        PhysicalQuantity min = new PhysicalQuantity((decimal)FormTabel.MaxLower, selectedUniit);
-                        PhysicalQuantity spann = new PhysicalQuantity((decimal)FormTabel.MinSpann, selectedUniit);
+                        PhysicalQuantity max = new PhysicalQuantity(FormTabel.MaxUpper, selectedUniit);
+                        PhysicalQuantity min = new PhysicalQuantity(FormTabel.MaxLower, selectedUniit);
+                        PhysicalQuantity spann = new PhysicalQuantity(FormTabel.MinSpann, selectedUniit);
 
-                        LabelSensorLimit.Text = string.Format((IFormatProvider)null, My.Resources.Resources.UpperSensorMaxValue, max);
+                        LabelSensorLimit.Text = string.Format(null, My.Resources.Resources.UpperSensorMaxValue, max);
 
-                        LabeLowerSensorLimit.Text = string.Format((IFormatProvider)null, My.Resources.Resources.LowerSensorLimits, min, spann);
+                        LabeLowerSensorLimit.Text = string.Format(null, My.Resources.Resources.LowerSensorLimits, min, spann);
 
                     }
                 }

@@ -52,7 +52,7 @@ namespace MineTra
             // The tolerance is 10% of the span, capped at 5 below. For example, a span of 0 to 30
             // gives 3, and a span of 0 to 100 gives 10, which the cap cuts to 5.
             decimal Tolerance = new AbsoluteTemperature((decimal)(0.1 * (double)(rangeUpper - rangeLower)), TemperatureUnit.K)[TemperatureUnit.K];
-            decimal MaxTolerance = new AbsoluteTemperature((decimal)5, TemperatureUnit.K)[TemperatureUnit.K];
+            decimal MaxTolerance = new AbsoluteTemperature(5, TemperatureUnit.K)[TemperatureUnit.K];
 
             if (Tolerance > MaxTolerance)
             {

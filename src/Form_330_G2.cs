@@ -29,7 +29,7 @@ namespace MineTra
 					_Transmitter.My330_G2.CJCSelectType = 3;
 					// The fixed cold-junction temperature is stored in thousandths. For example,
 					// 23.5 becomes 23500. A negative value makes Convert.ToUInt32 throw.
-					_Transmitter.My330_G2.CJCFixedValue = Convert.ToUInt32(fixedTemperature * (decimal)1000);
+					_Transmitter.My330_G2.CJCFixedValue = Convert.ToUInt32(fixedTemperature * 1000);
 				}
 				else if (RadioExternal.Checked)
 				{
@@ -95,8 +95,8 @@ namespace MineTra
 						{
 							// The divide by 1000 undoes the multiply by 1000 in the setter for
 							// sensor 130, so reading and then writing gives back the same span.
-							_Transmitter.My330_G2.SpanLoFloat = _Transmitter.My330_G2.SpanLoFloat / (float)1000;
-							_Transmitter.My330_G2.SpanHiFloat = _Transmitter.My330_G2.SpanHiFloat / (float)1000;
+							_Transmitter.My330_G2.SpanLoFloat = _Transmitter.My330_G2.SpanLoFloat / 1000;
+							_Transmitter.My330_G2.SpanHiFloat = _Transmitter.My330_G2.SpanHiFloat / 1000;
 							_Transmitter.My330_G2.HartOutputUnitClass = 83;
 							_Transmitter.My330_G2.HartOutputUnitCode = 58;
 							_Transmitter.My330_G2.HartRawUnitClass = 83;
@@ -153,17 +153,17 @@ namespace MineTra
 
 				_Transmitter.My330_G2.MyCompleteSensor = _Sensor;
 				//-- PtxResistance..........
-				if (PtxResistance < (decimal)10)
+				if (PtxResistance < 10)
 				{
-					PtxResistance = (decimal)10;
+					PtxResistance = 10;
 				}
 				// Resistances go to the device in thousandths. For example, 100.5 ohm becomes
 				// 100500. A negative value would make Convert.ToUInt32 throw.
-				_Transmitter.My330_G2.PtXResistanceZeroDegreeCelsius = Convert.ToUInt32(PtxResistance * (decimal)1000);
+				_Transmitter.My330_G2.PtXResistanceZeroDegreeCelsius = Convert.ToUInt32(PtxResistance * 1000);
 				//-- PtXSwitch---------------------------------
 				_Transmitter.My330_G2.PtXSwitch = PTxSwitch;
 				//--CableResistance..........
-				_Transmitter.My330_G2.RTD_2wireLoopResistance = Convert.ToUInt32(CableResistance * (decimal)1000);
+				_Transmitter.My330_G2.RTD_2wireLoopResistance = Convert.ToUInt32(CableResistance * 1000);
 				//------Angeschlossener Sensor--------------------------
 				//-- Sensor Break-----------------------------
 				if (RadioDownScale.Checked == true)
@@ -388,7 +388,7 @@ namespace MineTra
 						RadioFixed.Checked = true;
 						// Reverses the thousandths scaling of the getter. For example, 23500 gives
 						// 23.5.
-						fixedTemperature = (decimal)trans.My330_G2.CJCFixedValue / (decimal)1000;
+						fixedTemperature = trans.My330_G2.CJCFixedValue / (decimal)1000;
 						break;
 					default:
 						RadioInternal.Checked = true;
@@ -432,10 +432,10 @@ namespace MineTra
                                 || trans.My330_G2.HartOutputUnitCode == (byte)HartUnitCodes.DegreeKelvin)
                             {
                                 
-                                rangeLower = (decimal)ConvertKelvinToOutputSpann((float)rangeLower, (byte)HStatus);
+                                rangeLower = (decimal)ConvertKelvinToOutputSpann((float)rangeLower, HStatus);
                                 rangeLower = Decimal.Round(rangeLower, 2);
 
-                                rangeUpper = (decimal)ConvertKelvinToOutputSpann((float)rangeUpper, (byte)HStatus);
+                                rangeUpper = (decimal)ConvertKelvinToOutputSpann((float)rangeUpper, HStatus);
                                 rangeUpper = Decimal.Round(rangeUpper, 2);
                             }
                             break;
@@ -458,10 +458,10 @@ namespace MineTra
                             }
                             if (trans.My330_G2.HartOutputUnitCode == (byte)HartUnitCodes.DegreeCelsius || trans.My330_G2.HartOutputUnitCode == (byte)HartUnitCodes.DegreeFahrenheit || trans.My330_G2.HartOutputUnitCode == (byte)HartUnitCodes.DegreeKelvin)
                             {
-                                rangeLower = (decimal)ConvertKelvinToOutputSpann((float)rangeLower,(byte)HStatus);
+                                rangeLower = (decimal)ConvertKelvinToOutputSpann((float)rangeLower, HStatus);
                                 rangeLower = Decimal.Round(rangeLower, 2);
 
-                                rangeUpper = (decimal)ConvertKelvinToOutputSpann((float)rangeUpper, (byte)HStatus);
+                                rangeUpper = (decimal)ConvertKelvinToOutputSpann((float)rangeUpper, HStatus);
                                 rangeUpper = Decimal.Round(rangeUpper, 2);
                             }
                             break;
@@ -472,7 +472,7 @@ namespace MineTra
 				{
 					// A stored sensor 129 with an upper range above 100 is shown as sensor 130 and
 					// gets a fresh sensor object. This is the reverse of the split in the getter.
-					if (rangeUpper > (decimal)100)
+					if (rangeUpper > 100)
 					{
 						trans.My330_G2.SensorType = 130;
 						trans.My330_G2.MyCompleteSensor.SensorNumber = 130;
@@ -481,8 +481,8 @@ namespace MineTra
 					}
 					else
 					{
-						rangeLower = (decimal)rangeLower;
-						rangeUpper = (decimal)rangeUpper;
+						rangeLower = rangeLower;
+						rangeUpper = rangeUpper;
 					}
 				}
 				else if (trans.My330_G2.MyCompleteSensor.SensorNumber == 130)
@@ -490,8 +490,8 @@ namespace MineTra
 
 					// Sensor 130 spans are stored divided by 1000, so they are scaled up for
 					// display.
-					rangeLower = (decimal)trans.My330_G2.SpanLoFloat * (decimal)1000;
-					rangeUpper = (decimal)trans.My330_G2.SpanHiFloat * (decimal)1000;
+					rangeLower = (decimal)trans.My330_G2.SpanLoFloat * 1000;
+					rangeUpper = (decimal)trans.My330_G2.SpanHiFloat * 1000;
 				}
 				else
 				{
@@ -535,8 +535,8 @@ namespace MineTra
 					try
 					{
 						comboBoxConnection.Text = trans.My330_G2.MyCompleteSensor.ConnectionName;
-						comboBoxConnection.SelectedIndex = (int)trans.My330_G2.MyCompleteSensor.IndexNumberToConnectionCombobox(trans.My330_G2.MyCompleteSensor.Connection);
-						comboBoxSensors.SelectedIndex = (int)trans.My330_G2.MyCompleteSensor.IndexNumberToSensorCombobox_530(trans.My330_G2.MyCompleteSensor.SensorNumber);
+						comboBoxConnection.SelectedIndex = trans.My330_G2.MyCompleteSensor.IndexNumberToConnectionCombobox(trans.My330_G2.MyCompleteSensor.Connection);
+						comboBoxSensors.SelectedIndex = trans.My330_G2.MyCompleteSensor.IndexNumberToSensorCombobox_530(trans.My330_G2.MyCompleteSensor.SensorNumber);
 
 					}
 					catch (Exception ex)
@@ -548,13 +548,13 @@ namespace MineTra
 					string SensorName = trans.My330_G2.MyCompleteSensor.ComboBoxName;
 					Temperature = trans.My330_G2.MyCompleteSensor.Temperature;
 					comboBoxConnection.Text = trans.My330_G2.MyCompleteSensor.ConnectionName;
-					comboBoxConnection.SelectedIndex = (int)trans.My330_G2.MyCompleteSensor.IndexNumberToConnectionCombobox(trans.My330_G2.MyCompleteSensor.Connection);
-					comboBoxSensors.SelectedIndex = (int)trans.My330_G2.MyCompleteSensor.IndexNumberToSensorCombobox_530(trans.My330_G2.MyCompleteSensor.SensorNumber);
+					comboBoxConnection.SelectedIndex = trans.My330_G2.MyCompleteSensor.IndexNumberToConnectionCombobox(trans.My330_G2.MyCompleteSensor.Connection);
+					comboBoxSensors.SelectedIndex = trans.My330_G2.MyCompleteSensor.IndexNumberToSensorCombobox_530(trans.My330_G2.MyCompleteSensor.SensorNumber);
 				}
 				//-- TB textBoxResistance-Value ----------------------------
-				textBoxResistance.Text = ((decimal)trans.My330_G2.PtXResistanceZeroDegreeCelsius / (decimal)1000).ToString();
+				textBoxResistance.Text = (trans.My330_G2.PtXResistanceZeroDegreeCelsius / (decimal)1000).ToString();
 				//-- TB textBoxCableResistance-Value -----------------------
-				textBoxCableResistance.Text = ((decimal)trans.My330_G2.RTD_2wireLoopResistance / (decimal)1000).ToString();
+				textBoxCableResistance.Text = (trans.My330_G2.RTD_2wireLoopResistance / (decimal)1000).ToString();
 				//-- TB WWUser-Werte ------------------------
 				CVD_R0 = trans.My330_G2.CVD_R0;
 				textBox_Dusen_R0.Text = CVD_R0.ToString();
@@ -677,7 +677,7 @@ namespace MineTra
 				this.ComboFilterLevel.SelectedIndex = trans.FilterLevel;
 				try
 				{
-					ComboFilterLevel.SelectedIndex = (int)trans.My330_G2.MainFilter;
+					ComboFilterLevel.SelectedIndex = trans.My330_G2.MainFilter;
 				}
 				catch (Exception ex)
 				{
@@ -700,17 +700,17 @@ namespace MineTra
 				//--textConfigurationCounter-Value....................
 				textConfigurationCounter.Text = trans.My330_G2.ConfigurationCounter.ToString();
 				textBoxMaxLoopVoltage.Text = trans.My330_G2.MaxVoltageLoop.ToString();
-				MaxAmbientTemperature = (decimal)trans.My330_G2.AmbientTemperaturMax;
-				MinAmbientTemperature = (decimal)trans.My330_G2.AmbientTemperaturMin;
-				CurrentAmbientTemperature = (decimal)trans.My330_G2.DeviceTemperature;
+				MaxAmbientTemperature = trans.My330_G2.AmbientTemperaturMax;
+				MinAmbientTemperature = trans.My330_G2.AmbientTemperaturMin;
+				CurrentAmbientTemperature = trans.My330_G2.DeviceTemperature;
 				//--textBoxLoopVoltage-Value....................
 				decimal loopCurrent;
 				// The loop voltage is stored in thousandths. Readings below 1 are shown as 0, for
 				// example 850 gives 0 and 24300 gives 24.3.
 				loopCurrent = (decimal)trans.My330_G2.LoopVoltage / 1000;
-				if (loopCurrent < (decimal)1)
+				if (loopCurrent < 1)
 				{
-					loopCurrent = (decimal)0;
+					loopCurrent = 0;
 				}
 				textBoxLoopVoltage.Text = loopCurrent.ToString("0.#");
 				//---Tabwechsel----------------------------------

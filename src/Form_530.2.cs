@@ -88,7 +88,7 @@ namespace MineTra
                 // type.
                 if (FormTransmitter.SensorType >= 205)
                 {
-                    unity = new PhysicalQuantity((decimal)FormTransmitter.MyCompleteTabel.UnitNumber, FormTransmitter.MyCompleteTabel.UnitName);
+                    unity = new PhysicalQuantity(FormTransmitter.MyCompleteTabel.UnitNumber, FormTransmitter.MyCompleteTabel.UnitName);
                 }
                 // When linearisation is on, the engineering check box decides between the table
                 // unit and the user's temperature unit.
@@ -97,7 +97,7 @@ namespace MineTra
 
                     if (checkBoxEngineering.Checked)
                     {
-                        unity = new PhysicalQuantity((decimal)FormTransmitter.MyCompleteTabel.UnitNumber, FormTransmitter.MyCompleteTabel.UnitName);
+                        unity = new PhysicalQuantity(FormTransmitter.MyCompleteTabel.UnitNumber, FormTransmitter.MyCompleteTabel.UnitName);
                         LabelRangeLowerUnit.Text = unity.Unit.ToString();
                         LabelRangeUpperUnit.Text = unity.Unit.ToString();
                         LabelErrorLowerUnit.Text = unity.Unit.ToString();
@@ -122,9 +122,9 @@ namespace MineTra
                         {
                             //Nothing to do
                         }
-                        PhysicalQuantity Maxgr = new PhysicalQuantity((decimal)FormTabel.MaxUpper, service);
-                        PhysicalQuantity Mingr = new PhysicalQuantity((decimal)FormTabel.MaxLower, service);
-                        PhysicalQuantity Minsn = new PhysicalQuantity((decimal)FormTabel.MinSpann, service);
+                        PhysicalQuantity Maxgr = new PhysicalQuantity(FormTabel.MaxUpper, service);
+                        PhysicalQuantity Mingr = new PhysicalQuantity(FormTabel.MaxLower, service);
+                        PhysicalQuantity Minsn = new PhysicalQuantity(FormTabel.MinSpann, service);
                         LabelSensorLimit.Text = string.Format(My.Resources.Resources.UpperSensorMaxValue, Maxgr);
                         LabeLowerSensorLimit.Text = string.Format(My.Resources.Resources.LowerSensorLimits, Mingr, Minsn);
                     }
@@ -234,7 +234,7 @@ namespace MineTra
                 DifferenceTemperature newMaxerr = new DifferenceTemperature(5, TemperatureUnit.K);
                 // The cast lets the two differences be compared as physical quantities, whatever
                 // their units.
-                if ((PhysicalQuantity)Maxerr > (PhysicalQuantity)newMaxerr)
+                if (Maxerr > newMaxerr)
                 {
                     Maxerr = newMaxerr;
                 }
@@ -334,12 +334,12 @@ namespace MineTra
                         else
                         {
                             rangeUpper = newValue;
-                            if (newValue > (decimal)FormTabel.MaxUpper)
+                            if (newValue > FormTabel.MaxUpper)
                             {
                                 SetError(TextBoxRangeUpper, My.Resources.Resources.OutsideRange);
                                 return;
                             }
-                            if (newValue > (decimal)FormTabel.MaxUpper)
+                            if (newValue > FormTabel.MaxUpper)
                             {
                                 SetError(TextBoxRangeUpper, My.Resources.Resources.OutsideRange);
                                 return;
@@ -361,14 +361,14 @@ namespace MineTra
                         else
                         {
                             rangeUpper = newValue;
-                            if (newValue > (decimal)FormTabel.MaxUpper)
+                            if (newValue > FormTabel.MaxUpper)
                             {
                                 SetError(TextBoxRangeUpper, My.Resources.Resources.OutsideRange);
                                 return;
                             }
                             // In engineering units, the span and upper limit come from the table
                             // instead of the sensor.
-                            if (newValue - rangeLower < (decimal)FormTabel.MinSpann)
+                            if (newValue - rangeLower < FormTabel.MinSpann)
                             {
                                 SetError(TextBoxRangeUpper, My.Resources.Resources.SpanTooNarrow);
                                 return;
@@ -535,9 +535,9 @@ namespace MineTra
                         TemperatureUnit unt = new TemperatureUnit(Properties.Settings.Default.CurrentTemperatureUnit);
                         // In linearised mode the table limits are read in the user's temperature
                         // unit.
-                        AbsoluteTemperature MinSpanking = new AbsoluteTemperature((decimal)FormTabel.MinSpann, unt);
-                        AbsoluteTemperature Maxgr = new AbsoluteTemperature((decimal)FormTabel.MaxUpper, unt);
-                        AbsoluteTemperature Mingr = new AbsoluteTemperature((decimal)FormTabel.MaxLower, unt);
+                        AbsoluteTemperature MinSpanking = new AbsoluteTemperature(FormTabel.MinSpann, unt);
+                        AbsoluteTemperature Maxgr = new AbsoluteTemperature(FormTabel.MaxUpper, unt);
+                        AbsoluteTemperature Mingr = new AbsoluteTemperature(FormTabel.MaxLower, unt);
                         LabelSensorLimit.Text = string.Format(unt, My.Resources.Resources.UpperSensorMaxValue, Maxgr);
                         LabeLowerSensorLimit.Text = string.Format(unt, My.Resources.Resources.LowerSensorLimits, Mingr, MinSpanking);
                     }
@@ -555,12 +555,12 @@ namespace MineTra
                         }
                         // In engineering units the lower value must lie within the table's limits
                         // and must not exceed the value typed in the upper box.
-                        if (newValue < (decimal)FormTabel.MaxLower)
+                        if (newValue < FormTabel.MaxLower)
                         {
                             SetError(TextBoxLowerRange, My.Resources.Resources.OutsideRange);
                             return;
                         }
-                        if (newValue > (decimal)FormTabel.MaxUpper)
+                        if (newValue > FormTabel.MaxUpper)
                         {
                             SetError(TextBoxLowerRange, My.Resources.Resources.OutsideRange);
                             return;
@@ -579,9 +579,9 @@ namespace MineTra
                         {
                             //Nothing to do
                         }
-                        PhysicalQuantity Maxgr = new PhysicalQuantity((decimal)FormTabel.MaxUpper, service);
-                        PhysicalQuantity Mingr = new PhysicalQuantity((decimal)FormTabel.MaxLower, service);
-                        PhysicalQuantity Minsn = new PhysicalQuantity((decimal)FormTabel.MinSpann, service);
+                        PhysicalQuantity Maxgr = new PhysicalQuantity(FormTabel.MaxUpper, service);
+                        PhysicalQuantity Mingr = new PhysicalQuantity(FormTabel.MaxLower, service);
+                        PhysicalQuantity Minsn = new PhysicalQuantity(FormTabel.MinSpann, service);
                         LabelSensorLimit.Text = string.Format(My.Resources.Resources.UpperSensorMaxValue, Maxgr);
                         LabeLowerSensorLimit.Text = string.Format(My.Resources.Resources.LowerSensorLimits, Mingr, Minsn);
                     }
@@ -646,12 +646,12 @@ namespace MineTra
                 var newgrad = new AbsoluteTemperature(newValue, new TemperatureUnit(Properties.Settings.Default.CurrentTemperatureUnit));
                 // The fixed cold-junction temperature is accepted only from 233.15 K to 358.15 K,
                 // which is -40 °C to 85 °C, whatever unit the user typed in.
-                if ((PhysicalQuantity)newgrad < (PhysicalQuantity)new AbsoluteTemperature((decimal)233.15D, TemperatureUnit.K))
+                if (newgrad < new AbsoluteTemperature((decimal)233.15D, TemperatureUnit.K))
                 {
                     SetError(TextFixedCJC, My.Resources.Resources.OutsideRange);
                     return;
                 }
-                if ((PhysicalQuantity)newgrad > (PhysicalQuantity)new AbsoluteTemperature((decimal)358.15D, TemperatureUnit.K))
+                if (newgrad > new AbsoluteTemperature((decimal)358.15D, TemperatureUnit.K))
                 {
                     SetError(TextFixedCJC, My.Resources.Resources.OutsideRange);
                     return;
@@ -686,7 +686,7 @@ namespace MineTra
                 var newgrad = new AbsoluteTemperature(newValue, new TemperatureUnit(Properties.Settings.Default.CurrentTemperatureUnit));
                 // On leaving the box, the only bound checked is 0 K. The narrower limits are
                 // checked during validation.
-                if ((PhysicalQuantity)newgrad < (PhysicalQuantity)new AbsoluteTemperature((decimal)0, TemperatureUnit.K))
+                if (newgrad < new AbsoluteTemperature(0, TemperatureUnit.K))
                 {
                     SetError(TextFixedCJC, My.Resources.Resources.OutsideRange);
                     return;

@@ -130,7 +130,7 @@ namespace MineTra
                                 {
                                     // write the values in our data class
                                     textBoxMonitorCurrentLoop.Text = (S0.MessuredValue / 1000m).ToString("0.000");
-                                    ConvertValue = (decimal)0.0m;
+                                    ConvertValue = 0.0m;
 
                                     // Plint temperature
                                     if (S3.MessuredValueFloat != 0.0)
@@ -358,7 +358,7 @@ namespace MineTra
                                                         }
                                                     case "Sensor open":
                                                         {
-                                                            ConvertValue = ((decimal)(FormTransmitter.MainCustomTabel.MaxUpper)) / 1000m;
+                                                            ConvertValue = FormTransmitter.MainCustomTabel.MaxUpper / 1000m;
                                                             textBoxMonitorTemperature.Text = ConvertValue.ToString();
                                                             break;
                                                         }
@@ -1078,9 +1078,9 @@ namespace MineTra
                 SensorType = Sensor1.SensorNumberFromCombobox_530(comboBoxSensors.SelectedIndex, comboBoxConnection.SelectedIndex);
                 var MySensorTemp = new _330.Sensor(SensorType, true);
                 // The sensor limits are in thousandths. For example, 850000 becomes 850.000.
-                rangeMaxUpper = (decimal)MySensorTemp.MaxUpper / 1000m;
-                rangeMinLower = (decimal)MySensorTemp.MaxLower / 1000m;
-                MinSpann = (decimal)MySensorTemp.Spann / 1000m;
+                rangeMaxUpper = MySensorTemp.MaxUpper / 1000m;
+                rangeMinLower = MySensorTemp.MaxLower / 1000m;
+                MinSpann = MySensorTemp.Spann / 1000m;
                 this.Temperature = MySensorTemp.Temperature;
             }
             

@@ -103,7 +103,7 @@ namespace MineTra
                             // Builds the label text with the user's current temperature unit and a
                             // temperature of 0 in °C, so the label shows zero in whatever unit is
                             // active.
-                            labelPtXZero.Text = labelPtXZero.Text = string.Format(uni, My.Resources.Resources.ResistanceAtZero, new AbsoluteTemperature((decimal)0, TemperatureUnit.C));
+                            labelPtXZero.Text = labelPtXZero.Text = string.Format(uni, My.Resources.Resources.ResistanceAtZero, new AbsoluteTemperature(0, TemperatureUnit.C));
                             labelPtXZero.Visible = true;
                             labelPtXZeroRes.Visible = true;
                             // Only list entry 5 sets PTxSwitch to 1, together with the
@@ -360,9 +360,9 @@ namespace MineTra
 
             // Sensor limits are stored in thousandths. For example, a MaxUpper of 850000 gives
             // 850.
-            rangeMaxUpper = (decimal)Sensor.MaxUpper / 1000m;
-            rangeMinLower = (decimal)Sensor.MaxLower / 1000m;
-            MinSpann = (decimal)Sensor.Spann / 1000m;
+            rangeMaxUpper = Sensor.MaxUpper / 1000m;
+            rangeMinLower = Sensor.MaxLower / 1000m;
+            MinSpann = Sensor.Spann / 1000m;
             Temperature = Sensor.Temperature;
             // The shared static sensor is replaced here, so other forms see the new selection
             // right away.
@@ -562,10 +562,10 @@ namespace MineTra
 				}
 				// Table limits are also in thousandths. For example, a MaxLower of -200000 gives
 				// -200.
-				rangeMaxUpper = (decimal)TabelObject.MaxUpper / 1000m;
-				rangeMinLower = (decimal)TabelObject.MaxLower / 1000m;
+				rangeMaxUpper = TabelObject.MaxUpper / 1000m;
+				rangeMinLower = TabelObject.MaxLower / 1000m;
 				// A custom table sets no minimum span.
-				MinSpann = (decimal)0;
+				MinSpann = 0;
 				// If the table belongs to a different sensor number, the sensor list is switched
 				// to that sensor's name.
 				if (FormTransmitter.MyCompleteSensor.SensorNumber != TabelObject.TabelNumber) {
@@ -736,19 +736,19 @@ namespace MineTra
 							var Unit = new TemperatureUnit(Properties.Settings.Default.CurrentTemperatureUnit);
 							switch (Properties.Settings.Default.CurrentTemperatureUnit) {
 								case ("°C"):
-									HartSensorCode = (byte)32;
+									HartSensorCode = 32;
 									break;
 								case ("°F"):
-									HartSensorCode = (byte)33;
+									HartSensorCode = 33;
 									break;
 								case ("K"):
-									HartSensorCode = (byte)35;
+									HartSensorCode = 35;
 									break;
 								default:
 									MessageBox.Show("Internal Error Not defined temperature");
 									break;
 							}
-							HartSensorClass = (byte)64;
+							HartSensorClass = 64;
 							FormTabel.UnitName = Properties.Settings.Default.CurrentTemperatureUnit;
 							FormTabel.UnitNumber = HartSensorCode;
 						}
@@ -766,19 +766,19 @@ namespace MineTra
 							var Unit = new TemperatureUnit(Properties.Settings.Default.CurrentTemperatureUnit);
 							switch (Properties.Settings.Default.CurrentTemperatureUnit) {
 								case ("°C"):
-									HartSensorCode = (byte)32;
+									HartSensorCode = 32;
 									break;
 								case ("°F"):
-									HartSensorCode = (byte)33;
+									HartSensorCode = 33;
 									break;
 								case ("K"):
-									HartSensorCode = (byte)35;
+									HartSensorCode = 35;
 									break;
 								default:
 									MessageBox.Show("Internal Error Not defined temperature");
 									break;
 							}
-							HartSensorClass = (byte)64;
+							HartSensorClass = 64;
 						}
 						RadioButtonVoltage.Checked = true;
 						break;
@@ -794,19 +794,19 @@ namespace MineTra
 							var Unit = new TemperatureUnit(Properties.Settings.Default.CurrentTemperatureUnit);
 							switch (Properties.Settings.Default.CurrentTemperatureUnit) {
 								case ("°C"):
-									HartSensorCode = (byte)32;
+									HartSensorCode = 32;
 									break;
 								case ("°F"):
-									HartSensorCode = (byte)33;
+									HartSensorCode = 33;
 									break;
 								case ("K"):
-									HartSensorCode = (byte)35;
+									HartSensorCode = 35;
 									break;
 								default:
 									MessageBox.Show("Internal Error Not defined temperature");
 									break;
 							}
-							HartSensorClass = (byte)64;
+							HartSensorClass = 64;
 						}
 						RadioButtonVoltage.Checked = true;
 						break;
@@ -822,19 +822,19 @@ namespace MineTra
 							var Unit = new TemperatureUnit(Properties.Settings.Default.CurrentTemperatureUnit);
 							switch (Properties.Settings.Default.CurrentTemperatureUnit) {
 								case ("°C"):
-									HartSensorCode = (byte)32;
+									HartSensorCode = 32;
 									break;
 								case ("°F"):
-									HartSensorCode = (byte)33;
+									HartSensorCode = 33;
 									break;
 								case ("K"):
-									HartSensorCode = (byte)35;
+									HartSensorCode = 35;
 									break;
 								default:
 									MessageBox.Show("Internal Error Not defined temperature");
 									break;
 							}
-							HartSensorClass = (byte)64;
+							HartSensorClass = 64;
 						}
 						radioButtonPercent.Checked = true;
 						break;
@@ -844,24 +844,24 @@ namespace MineTra
 						// For type 208 only the code is set; HartSensorClass keeps whatever value
 						// it already had.
 						if (checkBoxEngineering.Checked) {
-							HartSensorCode = (byte)83;
+							HartSensorCode = 83;
 						} else {
 							var Unit = new TemperatureUnit(Properties.Settings.Default.CurrentTemperatureUnit);
 							switch (Properties.Settings.Default.CurrentTemperatureUnit) {
 								case ("°C"):
-									HartSensorCode = (byte)32;
+									HartSensorCode = 32;
 									break;
 								case ("°F"):
-									HartSensorCode = (byte)33;
+									HartSensorCode = 33;
 									break;
 								case ("K"):
-									HartSensorCode = (byte)35;
+									HartSensorCode = 35;
 									break;
 								default:
 									MessageBox.Show("Internal Error Not defined temperature");
 									break;
 							}
-							HartSensorClass = (byte)64;
+							HartSensorClass = 64;
 						}
 						RadioButtonTC.Checked = true;
 						break;

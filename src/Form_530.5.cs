@@ -180,7 +180,7 @@ namespace MineTra
 
             // The switch result is replaced right after by the UnitClass test, so only UnitClass
             // == 64 decides IsTemperature here.
-            switch ((int) FormTabel.UnitNumber)
+            switch (FormTabel.UnitNumber)
             {
                 case 32:
                 case 33:
@@ -394,7 +394,7 @@ namespace MineTra
                         selUnit = (Unit) ComboOtherUnit.SelectedItem;
                         FormTabel.UnitName = selUnit.Name;
                         FormTabel.UnitNumber = selUnit.Id;
-                        FormTabel.UnitClass = (int) ModuleC220Globals.UnitClass(selUnit.Id);
+                        FormTabel.UnitClass = ModuleC220Globals.UnitClass(selUnit.Id);
 
                         HartSensorClass = (byte) FormTabel.UnitClass;
                         HartSensorCode = (byte) selUnit.Id;
@@ -432,7 +432,7 @@ namespace MineTra
 
                 // Unlike the same switch in UpDateTable, 36 also counts as temperature here. This
                 // flag picks whether first and last output values are scaled below.
-                switch ((int) FormTabel.UnitNumber)
+                switch (FormTabel.UnitNumber)
                 {
                     case 32:
                     case 33:

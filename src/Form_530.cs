@@ -581,8 +581,8 @@ namespace MineTra
 					try
 					{
 						this.comboBoxConnection.Text = transmitter_530.My530.MyCompleteSensor.ConnectionName;
-						this.comboBoxConnection.SelectedIndex = (int)transmitter_530.My530.MyCompleteSensor.IndexNumberToConnectionCombobox(transmitter_530.My530.MyCompleteSensor.Connection);
-						this.comboBoxSensors.SelectedIndex = (int)transmitter_530.My530.MyCompleteSensor.IndexNumberToSensorCombobox_530(transmitter_530.My530.MyCompleteSensor.SensorNumber);
+						this.comboBoxConnection.SelectedIndex = transmitter_530.My530.MyCompleteSensor.IndexNumberToConnectionCombobox(transmitter_530.My530.MyCompleteSensor.Connection);
+						this.comboBoxSensors.SelectedIndex = transmitter_530.My530.MyCompleteSensor.IndexNumberToSensorCombobox_530(transmitter_530.My530.MyCompleteSensor.SensorNumber);
 					}
 					catch (Exception)
 					{
@@ -593,8 +593,8 @@ namespace MineTra
 					string text5 = transmitter_530.My530.MyCompleteSensor.ComboBoxName;
 					this.Temperature = transmitter_530.My530.MyCompleteSensor.Temperature;
 					this.comboBoxConnection.Text = transmitter_530.My530.MyCompleteSensor.ConnectionName;
-                    this.comboBoxConnection.SelectedIndex = (int)transmitter_530.My530.MyCompleteSensor.IndexNumberToConnectionCombobox(transmitter_530.My530.MyCompleteSensor.Connection);
-                    this.comboBoxSensors.SelectedIndex = (int)transmitter_530.My530.MyCompleteSensor.IndexNumberToSensorCombobox_530(transmitter_530.My530.MyCompleteSensor.SensorNumber);
+                    this.comboBoxConnection.SelectedIndex = transmitter_530.My530.MyCompleteSensor.IndexNumberToConnectionCombobox(transmitter_530.My530.MyCompleteSensor.Connection);
+                    this.comboBoxSensors.SelectedIndex = transmitter_530.My530.MyCompleteSensor.IndexNumberToSensorCombobox_530(transmitter_530.My530.MyCompleteSensor.SensorNumber);
                 }
 				this.textBoxResistance.Text = (transmitter_530.My530.PtXResistanceZeroDegreeCelsius / 1000M).ToString();
 				this.textBoxCableResistance.Text = (transmitter_530.My530.RTD_2wireLoopResistance / 1000M).ToString();
@@ -740,12 +740,12 @@ namespace MineTra
 				this.TextHardwareVersion.Text = transmitter_530.My530.HWVersion;
 				this.textConfigurationCounter.Text = transmitter_530.My530.ConfigurationCounter.ToString();
 				this.textBoxMaxLoopVoltage.Text = transmitter_530.My530.MaxVoltageLoop.ToString();
-				this.MaxAmbientTemperature = (decimal)transmitter_530.My530.AmbientTemperaturMax;
-				this.MinAmbientTemperature = (decimal)transmitter_530.My530.AmbientTemperaturMin;
-				this.CurrentAmbientTemperature = (decimal)transmitter_530.My530.DeviceTemperature;
+				this.MaxAmbientTemperature = transmitter_530.My530.AmbientTemperaturMax;
+				this.MinAmbientTemperature = transmitter_530.My530.AmbientTemperaturMin;
+				this.CurrentAmbientTemperature = transmitter_530.My530.DeviceTemperature;
 				// Loop voltage is stored in thousandths and divided as an unsigned integer, so the
 				// fraction is lost, e.g. 23800 gives 23. Values under 1 are shown as 0.
-				decimal num = (decimal)(transmitter_530.My530.LoopVoltage / 1000u);
+				decimal num = transmitter_530.My530.LoopVoltage / 1000u;
 				if (num < 1)
 				{
 					num = 0;

@@ -106,8 +106,8 @@ namespace MineTra
             if (My330.SensorCorrectionSwitch != 0)
             {
                 ErrorCorrectionSwitch = true;
-                ErrorCorrectionLower = (decimal)My330.SensorCorrectionLoMeasuredValue;
-                ErrorCorrectionUpper = (decimal)My330.SensorCorrectionHiMeasuredValue;
+                ErrorCorrectionLower = My330.SensorCorrectionLoMeasuredValue;
+                ErrorCorrectionUpper = My330.SensorCorrectionHiMeasuredValue;
             }
             else
             {

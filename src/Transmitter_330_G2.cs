@@ -70,7 +70,7 @@ namespace MineTra
             RangeLower = (decimal)My330_G2.SpanLoFloat;
             RangeUpper = (decimal)My330_G2.SpanHiFloat;
 
-            SensorNumber = (byte)My330_G2.MyCompleteSensor.SensorNumber;
+            SensorNumber = My330_G2.MyCompleteSensor.SensorNumber;
             ComboBoxTransmitterName = My330_G2.MyCompleteSensor.ComboBoxName;
             ComboBoxTransmitterConnection = My330_G2.MyCompleteSensor.ConnectionName;
 
@@ -113,8 +113,8 @@ namespace MineTra
             if (My330_G2.SensorCorrectionSwitch != 0)
             {
                 ErrorCorrectionSwitch = true;
-                ErrorCorrectionLower = (decimal)My330_G2.SensorCorrectionLoMeasuredValue;
-                ErrorCorrectionUpper = (decimal)My330_G2.SensorCorrectionHiMeasuredValue;
+                ErrorCorrectionLower = My330_G2.SensorCorrectionLoMeasuredValue;
+                ErrorCorrectionUpper = My330_G2.SensorCorrectionHiMeasuredValue;
             }
             else
             {
@@ -1343,7 +1343,7 @@ namespace MineTra
 
             for (loop = 0; loop <= 8; loop++)
             {
-                Point = (decimal)4 + ((Difference / 8) * loop);
+                Point = 4 + ((Difference / 8) * loop);
 
                 pageString = Point.ToString("0.##");
 

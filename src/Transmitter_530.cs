@@ -111,14 +111,14 @@ namespace MineTra
             if (My530.SensorCorrectionSwitch != 0)
             {
                 ErrorCorrectionSwitch = true;
-                ErrorCorrectionLower = (decimal)My530.SensorCorrectionLoMeasuredValue;
-                ErrorCorrectionUpper = (decimal)My530.SensorCorrectionHiMeasuredValue;
+                ErrorCorrectionLower = My530.SensorCorrectionLoMeasuredValue;
+                ErrorCorrectionUpper = My530.SensorCorrectionHiMeasuredValue;
             }
             else
             {
                 ErrorCorrectionSwitch = false;
-                ErrorCorrectionLower = (decimal)0;
-                ErrorCorrectionUpper = (decimal)0;
+                ErrorCorrectionLower = 0;
+                ErrorCorrectionUpper = 0;
             }
             FilterLevel = My530.MainFilter;
             DateTime aa = DateTime.Now;
@@ -178,8 +178,8 @@ namespace MineTra
             ComboBoxTransmitterConnection = My530.MyCompleteSensor.ConnectionName;
             // The device reports the span in thousandths. For example, 150000 becomes 150 and
             // -50000 becomes -50.
-            RangeUpper = (decimal)My530.SpanHi / new decimal(1000);
-            RangeLower = (decimal)My530.SpanLo / new decimal(1000);
+            RangeUpper = My530.SpanHi / new decimal(1000);
+            RangeLower = My530.SpanLo / new decimal(1000);
             Tag = My530.Tag;
             UserSign = My530.ConfigUserSign;
             ConfigDate = My530.ConfigDate;
@@ -290,7 +290,7 @@ namespace MineTra
                         // when it equals 1; otherwise the read moves on to status with the old
                         // table kept.
                         UInt16 DeviceStatus = Convert.ToUInt16(AnswerNew[2]);
-                        if (DeviceStatus == (UInt16)1)
+                        if (DeviceStatus == 1)
                         {
                             My530.HartRawUnitClass = Convert.ToByte(AnswerNew[3], 16);
                             My530.HartRawUnitCode = Convert.ToByte(AnswerNew[4], 16);
@@ -567,7 +567,7 @@ namespace MineTra
             // The table sequence is: clear the table, write the rows, check the info status, then
             // write the info with the row count. The info is written last, after the rows are
             // already on the device.
-            if (My530.CustomTableSwitch == (Byte)1)
+            if (My530.CustomTableSwitch == 1)
             {
                 //
                 // Delete Table
@@ -612,7 +612,7 @@ namespace MineTra
                 byte aaNoOfItems = (byte)My530.MainCustomTabel.MyCustomTabel.Rows.Count;
                 byte bbStartItem = 0;
                 // No more than 25 rows go in one write command.
-                if (aaNoOfItems > 25) { aaNoOfItems = (byte)25; }
+                if (aaNoOfItems > 25) { aaNoOfItems = 25; }
                 // A table with up to 25 rows is written in one pass, starting at row 0. A larger
                 // table is written in two passes. For example, with 40 rows the first pass writes
                 // 25 rows from 0 and the second writes 15 rows from 25. State1 marks that the
@@ -623,7 +623,7 @@ namespace MineTra
                     aaUseThisOne = "";
                     // A command that cannot be built is skipped without an error, and the loop
                     // still advances.
-                    if (My530.BuildHartWriteTabel_53(ref aaUseThisOne, true, My530, bbStartItem, (Byte)aaNoOfItems))
+                    if (My530.BuildHartWriteTabel_53(ref aaUseThisOne, true, My530, bbStartItem, aaNoOfItems))
                     {
                         FormCommunication.Default.OpenAndSendTo_RS232_9600Comport(aaUseThisOne, false);
                         int MaxWaitTime = 20;
@@ -678,7 +678,7 @@ namespace MineTra
                         // a reply too short to parse, ends the write as an error before the info
                         // is sent.
                         UInt32 DeviceStatus = Convert.ToUInt16(HartResponse[9]);
-                        if (DeviceStatus != (UInt32)1)
+                        if (DeviceStatus != 1)
                         {
                             System.Windows.Forms.MessageBox.Show("Table not Ok / " + ERR2);
                             return CommunicationStatus.ErrorState;
@@ -717,7 +717,7 @@ namespace MineTra
                     {
                         // For the info write, field 2 of the reply must be 1.
                         UInt32 DeviceStatus = Convert.ToUInt16(HartResponse[2]);
-                        if (DeviceStatus != (UInt32)1)
+                        if (DeviceStatus != 1)
                         {
                             System.Windows.Forms.MessageBox.Show("Table not Ok");
                             return CommunicationStatus.ErrorState;
@@ -1141,10 +1141,10 @@ namespace MineTra
                     new RectangleF(maPrintPosition_left, maPrintPosition_top + maxOffset + 25, 100, 200), strFormat_1);
             for (int x = 0; x <= 8; x++)
             {
-                decimal aaPrintValue1 = ((decimal)maMinValue + (increment * (decimal)x / 8));
+                decimal aaPrintValue1 = ((decimal)maMinValue + (increment * x / 8));
                 aaVal = aaPrintValue1.ToString(Units, localCurrentTemperatureUnit);
                 e.Graphics.DrawString(aaVal, font_header2, Brushes.Black,
-                    new RectangleF(maPrintPosition_left, maPrintPosition_top + maxOffset + 85 + (int)((x * 30)), 100, 200), strFormat_1);
+                    new RectangleF(maPrintPosition_left, maPrintPosition_top + maxOffset + 85 + (x * 30), 100, 200), strFormat_1);
             }
             e.Graphics.DrawString(My.Resources.Resources.TheoreticalOut + " (mA)", font_header2, Brushes.Black,
                    new RectangleF(maPrintPosition_left + 150, maPrintPosition_top + maxOffset + 25, 110, 200), strFormat_1);
@@ -1153,10 +1153,10 @@ namespace MineTra
             increment = 16;
             for (int x = 0; x <= 8; x++)
             {
-                decimal aaPrintValue = (decimal)4 + (increment * (decimal)x / 8);
+                decimal aaPrintValue = 4 + (increment * x / 8);
                 aaVal = aaPrintValue.ToString("0.##");
                 e.Graphics.DrawString(aaVal, font_header2, Brushes.Black,
-                    new RectangleF(maPrintPosition_left + 120, maPrintPosition_top + maxOffset + 85 + (int)((x * 30)), 100, 200), strFormat_1);
+                    new RectangleF(maPrintPosition_left + 120, maPrintPosition_top + maxOffset + 85 + (x * 30), 100, 200), strFormat_1);
             }
             e.Graphics.DrawString(My.Resources.Resources.MeasuredOut + " (mA)", font_header2, Brushes.Black,
                    new RectangleF(maPrintPosition_left + 300, maPrintPosition_top + maxOffset + 25, 110, 200), strFormat_1);
@@ -1165,14 +1165,14 @@ namespace MineTra
             for (int x = 0; x <= 8; x++)
             {
                 e.Graphics.DrawString("_________", font_header2, Brushes.Black,
-                    new RectangleF(maPrintPosition_left + 300, maPrintPosition_top + maxOffset + 85 + ((int)(x * 30)), 100, 200), strFormat_1);
+                    new RectangleF(maPrintPosition_left + 300, maPrintPosition_top + maxOffset + 85 + x * 30, 100, 200), strFormat_1);
             }
             e.Graphics.DrawString(My.Resources.Resources.Diff + " (%)", font_header2, Brushes.Black,
                     new RectangleF(maPrintPosition_left + 450, maPrintPosition_top + maxOffset + 25, 100, 200), strFormat_1);
             for (int x = 0; x <= 8; x++)
             {
                 e.Graphics.DrawString("_________", font_header2, Brushes.Black,
-                    new RectangleF(maPrintPosition_left + 450, maPrintPosition_top + maxOffset + 85 + ((int)(x * 30)), 100, 200), strFormat_1);
+                    new RectangleF(maPrintPosition_left + 450, maPrintPosition_top + maxOffset + 85 + x * 30, 100, 200), strFormat_1);
             }
             DateTime maDate = DateTime.Now;
             maText1a = My.Resources.Resources.DateString + "\n\n" + My.Resources.Resources.Signature;

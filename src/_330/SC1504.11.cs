@@ -512,8 +512,8 @@ namespace MineTra._330 {
                         MyTempStringform = Paramarets[PairNumber].Split(Checksum.TabelSeparators);
                         // Each pair is two hex integers in thousandths. For example, a resistance
                         // of 0x186A0 = 100000 gives 100.000 ohm.
-                        Tempr = (decimal)Convert.ToInt32(MyTempStringform[0], 16);
-                        Tempc = (decimal)Convert.ToInt32(MyTempStringform[1], 16);
+                        Tempr = Convert.ToInt32(MyTempStringform[0], 16);
+                        Tempc = Convert.ToInt32(MyTempStringform[1], 16);
                         switch (MyTabel.UnitNumber) {
                             case 32: //°C
                                 if (i == 1) {
@@ -610,8 +610,8 @@ namespace MineTra._330 {
                 // whole table when MaxUpper is set.
                 for (i = 26; i <= TempInt; i++) {
                     MyTempStringform = Paramarets[PairNumber].Split(Checksum.TabelSeparators);
-                    Tempr = (decimal)Convert.ToInt32(MyTempStringform[0], 16);
-                    Tempc = (decimal)Convert.ToInt32(MyTempStringform[1], 16);
+                    Tempr = Convert.ToInt32(MyTempStringform[0], 16);
+                    Tempc = Convert.ToInt32(MyTempStringform[1], 16);
                     switch (MyTabel.UnitNumber) {
                         case 32: //°C
                             if (i == TempInt) {
