@@ -585,7 +585,7 @@ namespace MineTra
         /// Holds the HART number only to convert between the decimal PC text and the device text
         /// form.
         /// </summary>
-        public PM_Int32 MyHart = new PM_Int32("P0605", "Hart serial number 24 bit", "Int32", "OPM", "Factory", (uint)0, "");
+        public PM_Int32 MyHart = new PM_Int32("P0605", "Hart serial number 24 bit", "Int32", "OPM", "Factory", 0, "");
 
         public DialogCalibration()
         {

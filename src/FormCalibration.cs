@@ -2137,13 +2137,13 @@ namespace MineTra
         {
             // Three confirmations in a row. Cancel at any step returns without touching the
             // device; only three OK answers reach ClearEEMemory.
-            object result = Interaction.MsgBox("Clear ee memory ????? Are you sure ", (MsgBoxStyle)Constants.vbOKCancel, null);
+            object result = Interaction.MsgBox("Clear ee memory ????? Are you sure ", Constants.vbOKCancel, null);
             if ((MsgBoxResult)result == MsgBoxResult.Ok)
             {
-                result = Interaction.MsgBox("All memory and calibration will be lost. STILL SURE?", (MsgBoxStyle)Constants.vbOKCancel, null);
+                result = Interaction.MsgBox("All memory and calibration will be lost. STILL SURE?", Constants.vbOKCancel, null);
                 if ((MsgBoxResult)result == MsgBoxResult.Ok)
                 {
-                    result = Interaction.MsgBox("OK let's do it", (MsgBoxStyle)Constants.vbOKCancel, null);
+                    result = Interaction.MsgBox("OK let's do it", Constants.vbOKCancel, null);
                     if ((MsgBoxResult)result == MsgBoxResult.Ok)
                     {
                         ModuleDravaZo.ClearEEMemory();

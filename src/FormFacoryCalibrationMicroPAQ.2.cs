@@ -17,7 +17,7 @@ namespace MineTra
 		private void SetHighPoint(int temperature)
 		{
 			this.TextBoxTempHigh.Text = ModuleDravaZo.CelsiusDegreeToKelvin(temperature);
-			this.TextBoxRTDHigh.Text = ModuleXTR108.DecimalInStringToPoint(Conversions.ToString(Strings.Format(ModuleXTR108.Rtd((float)temperature, 100f), "##0.00")));
+			this.TextBoxRTDHigh.Text = ModuleXTR108.DecimalInStringToPoint(Conversions.ToString(Strings.Format(ModuleXTR108.Rtd(temperature, 100f), "##0.00")));
 		}
 
 		/// <summary>

@@ -407,7 +407,7 @@ namespace MineTra
 
 					// The reading is taken in mA and scaled by 1000 before comparing with the
 					// limits, e.g. "4.0125" gives 4013.
-					Result = (double)Math.Round(Conversion.Val(MyResultString) * 1000.0,0);
+					Result = Math.Round(Conversion.Val(MyResultString) * 1000.0, 0);
 					double mM = MyMinLimit;
 					double mM2 = MyMaxLimit;
 

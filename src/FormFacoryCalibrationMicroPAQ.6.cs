@@ -167,7 +167,7 @@ namespace MineTra
 					// The reading (mA) is padded to four decimals, read as its digits, divided by 10
 					// and truncated to int (µA). For example, "12.5" becomes "12.5000", then 12500.
 					PresentCurrent = (int)(double.Parse(FormatTo4Decimal(ReadCurrent(sender, e)).Replace(".", "")) / 10d);
-					FinalCurrent = (int)PresentCurrent;
+					FinalCurrent = PresentCurrent;
 					DiffCurrent[TimeCounter] = LastCurrent - PresentCurrent;
 
 					// A step counts as stable when the change from the previous reading is within
@@ -336,7 +336,7 @@ namespace MineTra
 
 			InStringLength = InString.Length;
 			// Strings.InStr is 1-based and returns 0 when no point is found.
-			DecimalPointIndex = (int)Strings.InStr(InString, ".");
+			DecimalPointIndex = Strings.InStr(InString, ".");
 
 			switch (DecimalPointIndex - 0)
 			{

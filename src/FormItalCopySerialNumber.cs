@@ -460,7 +460,7 @@ namespace MineTra
                                     // Left-pads the week to two digits. For example, week 3
                                     // becomes "03", while week 12 gets nothing added because
                                     // "00".Substring(0, 0) is empty.
-                                    Serial = Serial + "00".Substring(0, 2 - (int)Strings.Len(Date)) + Date;
+                                    Serial = Serial + "00".Substring(0, 2 - Strings.Len(Date)) + Date;
                                     Serial = Serial + TextBoxCalibrationDate.Text.Substring(0, 2);
                                     TextBoxNewSerialNumber.Text = Serial;
                                     // The print line is the template name, the new serial, then

@@ -351,7 +351,7 @@ namespace MineTra
             {
                 num2 = new Computer().Clock.TickCount;
                 // Abs keeps the wait finite if TickCount wraps between the two readings.
-                if (System.Math.Abs((int) (num2 - num)) > 20)
+                if (System.Math.Abs(num2 - num) > 20)
                 {
                     flag = false;
                 }
@@ -401,7 +401,7 @@ namespace MineTra
             while (flag)
             {
                 num2 = new Computer().Clock.TickCount;
-                if (System.Math.Abs((int) (num2 - num)) > 0x7d)
+                if (System.Math.Abs(num2 - num) > 0x7d)
                 {
                     flag = false;
                 }

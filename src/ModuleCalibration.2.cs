@@ -1162,7 +1162,7 @@ namespace MineTra
                         }
                         // MessageSize comes from SetupCommand_0, and only that many bytes of
                         // SendBuffer are sent.
-                        FormCalibration520.Default.HARTPort.Write(SendBuffer, 0, (int)MessageSize);
+                        FormCalibration520.Default.HARTPort.Write(SendBuffer, 0, MessageSize);
                         InBufferIndex = 0;
                         HartTimeout = 0;
                         HartAnswerString = "";

@@ -369,16 +369,16 @@ namespace MineTra
 			// returns false.
 			try
 			{
-				SendBuffer[0] = (byte) 255;
-				SendBuffer[1] = (byte) 255;
-				SendBuffer[2] = (byte) 255;
-				SendBuffer[3] = (byte) 255;
-				SendBuffer[4] = (byte) 255;
-				SendBuffer[5] = (byte) 2;
-				SendBuffer[6] = (byte) 0;
-				SendBuffer[7] = (byte) 0;
-				SendBuffer[8] = (byte) 0;
-				SendBuffer[9] = (byte) 2;
+				SendBuffer[0] = 255;
+				SendBuffer[1] = 255;
+				SendBuffer[2] = 255;
+				SendBuffer[3] = 255;
+				SendBuffer[4] = 255;
+				SendBuffer[5] = 2;
+				SendBuffer[6] = 0;
+				SendBuffer[7] = 0;
+				SendBuffer[8] = 0;
+				SendBuffer[9] = 2;
 			}
 			catch (Exception)
 			{

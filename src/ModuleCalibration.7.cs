@@ -622,16 +622,16 @@ namespace MineTra
                 // All four 100 mV factors come from the same reciprocal reference, each scaled by
                 // its own TCAL constant, so the differences computed below depend only on those
                 // constants.
-                ModuleFactory.PC_P0237.Value = (decimal)NegativeIPMReference * TCAL_100mV_85;	//Calculatate from AD-value
+                ModuleFactory.PC_P0237.Value = NegativeIPMReference * TCAL_100mV_85;	//Calculatate from AD-value
                 ModuleFormParameter.GetParameter("P0237");                  // get old value 
                 ModuleFormParameter.AnswerText.Text = ModuleFactory.PC_P0237.StringValue;  // Show old value
-                ModuleFactory.PC_P0239.Value = (decimal)NegativeIPMReference * TCAL_100mV_25;	//Calculatate from AD-value
+                ModuleFactory.PC_P0239.Value = NegativeIPMReference * TCAL_100mV_25;	//Calculatate from AD-value
                 ModuleFormParameter.GetParameter("P0239");                  // get old value 
                 ModuleFormParameter.AnswerText.Text = ModuleFactory.PC_P0239.StringValue;  // Show old value
-                ModuleFactory.PC_P0241.Value = (decimal)NegativeIPMReference * TCAL_100mV_0;	//Calculatate from AD-value
+                ModuleFactory.PC_P0241.Value = NegativeIPMReference * TCAL_100mV_0;	//Calculatate from AD-value
                 ModuleFormParameter.GetParameter("P0241");                  // get old value 
                 ModuleFormParameter.AnswerText.Text = ModuleFactory.PC_P0241.StringValue;  // Show old value
-                ModuleFactory.PC_P0243.Value = (decimal)NegativeIPMReference * TCAL_100mV_n40;	//Calculatate from AD-value
+                ModuleFactory.PC_P0243.Value = NegativeIPMReference * TCAL_100mV_n40;	//Calculatate from AD-value
                 ModuleFormParameter.GetParameter("P0243");                  // get old value 
                 ModuleFormParameter.AnswerText.Text = ModuleFactory.PC_P0243.StringValue;  // Show old value
                 FormParameter.Default.TextBoxResultRef100mV.Text = ModuleFactory.PC_P0239.StringValue;

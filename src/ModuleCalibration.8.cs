@@ -39,7 +39,7 @@ namespace MineTra
                     // to a 2^24 full scale and expressed in micro units. Example: a reading of
                     // 0x6B0000 (7012352) gives about 2392514. The mask keeps only the low 32 bits
                     // so the result fits the 32-bit factory parameters.
-                    u64Diff = ((ulong)16777216000000 / u64ReadValue) & 0x00000000ffffffff;
+                    u64Diff = (16777216000000 / u64ReadValue) & 0x00000000ffffffff;
                     // The accepted window is 2495000 to 2505000, roughly ±0.2 % around 2500000. A
                     // reading outside it stops the calculation before any factory parameter is
                     // changed.
@@ -250,7 +250,7 @@ namespace MineTra
                     // 838860800000 is 2^24 * 50,000, so the quotient is the 50 mV input scaled to
                     // a 2^24 full scale in micro units. As above, the mask keeps only the low 32
                     // bits.
-                    u64Diff = ((ulong)838860800000 / u64ReadValue) & 0x00000000ffffffff;
+                    u64Diff = (838860800000 / u64ReadValue) & 0x00000000ffffffff;
                     // The accepted window of 200000 to 215000 is wider than the 1 V window, and it
                     // is not centred on 50000. It should be changed only together with the
                     // constant above.

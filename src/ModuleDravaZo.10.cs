@@ -40,7 +40,7 @@ namespace MineTra
                         // That makes Comp about 4.275, and the int cast truncates it, so a
                         // CoarceZero of 10 becomes 14.
                         CoarcePitch = 850 - Math.Abs(USL - LSL);
-                        FinePitch = (1 * CoarcePitch) / (float)(229);
+                        FinePitch = (1 * CoarcePitch) / 229;
                         Comp = 1 + FinePitch;
                         // The result is masked to a byte, so CoarceZero wraps past 255 back to 0.
                         CoarceZero = (byte)((int)(CoarceZero + Comp) & 0xFF);
@@ -51,7 +51,7 @@ namespace MineTra
                         USL = (float)(double.Parse(CustomerSetting.UpperRange) - 273);
                         LSL = (float)(double.Parse(CustomerSetting.LowerRange) - 273);
                         CoarcePitch = 620 - Math.Abs(USL - LSL);
-                        FinePitch = (1 * CoarcePitch) / (float)(308);
+                        FinePitch = (1 * CoarcePitch) / 308;
                         Comp = 1 + FinePitch;
                         CoarceZero = (byte)((int)(CoarceZero + Comp) & 0xFF);
                     }
@@ -61,7 +61,7 @@ namespace MineTra
                         USL = (float)(double.Parse(CustomerSetting.UpperRange) - 273);
                         LSL = (float)(double.Parse(CustomerSetting.LowerRange) - 273);
                         CoarcePitch = 311 - Math.Abs(USL - LSL);
-                        FinePitch = (1 * CoarcePitch) / (float)(155);
+                        FinePitch = (1 * CoarcePitch) / 155;
                         Comp = 1 + FinePitch;
                         CoarceZero = (byte)((int)(CoarceZero + Comp) & 0xFF);
                     }
@@ -71,7 +71,7 @@ namespace MineTra
                         USL = (float)(double.Parse(CustomerSetting.UpperRange) - 273);
                         LSL = (float)(double.Parse(CustomerSetting.LowerRange) - 273);
                         CoarcePitch = 155 - Math.Abs(USL - LSL);
-                        FinePitch = (2 * CoarcePitch) / (float)(77);
+                        FinePitch = (2 * CoarcePitch) / 77;
                         Comp = 2 + FinePitch;
                         CoarceZero = (byte)((int)(CoarceZero + Comp) & 0xFF);
                     }
@@ -81,7 +81,7 @@ namespace MineTra
                         USL = (float)(double.Parse(CustomerSetting.UpperRange) - 273);
                         LSL = (float)(double.Parse(CustomerSetting.LowerRange) - 273);
                         CoarcePitch = 77 - Math.Abs(USL - LSL);
-                        FinePitch = (5 * CoarcePitch) / (float)(38);
+                        FinePitch = (5 * CoarcePitch) / 38;
                         Comp = 5 + FinePitch;
                         CoarceZero = (byte)((int)(CoarceZero + Comp) & 0xFF);
                     }
@@ -91,7 +91,7 @@ namespace MineTra
                         USL = (float)(double.Parse(CustomerSetting.UpperRange) - 273);
                         LSL = (float)(double.Parse(CustomerSetting.LowerRange) - 273);
                         CoarcePitch = 38 - Math.Abs(USL - LSL);
-                        FinePitch = (9 * CoarcePitch) / (float)(18);
+                        FinePitch = (9 * CoarcePitch) / 18;
                         Comp = 9 + FinePitch;
                         CoarceZero = (byte)((int)(CoarceZero + Comp) & 0xFF);
                     }
@@ -106,7 +106,7 @@ namespace MineTra
                         USL = (float)(double.Parse(CustomerSetting.UpperRange) - 273);
                         LSL = (float)(double.Parse(CustomerSetting.LowerRange) - 273);
                         CoarcePitch = 850 - Math.Abs(USL - LSL);
-                        FinePitch = (1 * CoarcePitch) / (float)(229);
+                        FinePitch = (1 * CoarcePitch) / 229;
                         Comp = 1 + FinePitch;
                         CoarceZero = (byte)((int)(CoarceZero + Comp) & 0xFF);
                     }
@@ -116,7 +116,7 @@ namespace MineTra
                         USL = (float)(double.Parse(CustomerSetting.UpperRange) - 273);
                         LSL = (float)(double.Parse(CustomerSetting.LowerRange) - 273);
                         CoarcePitch = 620 - Math.Abs(USL - LSL);
-                        FinePitch = (1 * CoarcePitch) / (float)(308);
+                        FinePitch = (1 * CoarcePitch) / 308;
                         Comp = 1 + FinePitch;
                         CoarceZero = (byte)((int)(CoarceZero + Comp) & 0xFF);
                     }
@@ -126,7 +126,7 @@ namespace MineTra
                         USL = (float)(double.Parse(CustomerSetting.UpperRange) - 273);
                         LSL = (float)(double.Parse(CustomerSetting.LowerRange) - 273);
                         CoarcePitch = 311 - Math.Abs(USL - LSL);
-                        FinePitch = (1 * CoarcePitch) / (float)(155);
+                        FinePitch = (1 * CoarcePitch) / 155;
                         Comp = 1 + FinePitch;
                         CoarceZero = (byte)((int)(CoarceZero + Comp) & 0xFF);
                     }
@@ -136,7 +136,7 @@ namespace MineTra
                         USL = (float)(double.Parse(CustomerSetting.UpperRange) - 273);
                         LSL = (float)(double.Parse(CustomerSetting.LowerRange) - 273);
                         CoarcePitch = 155 - Math.Abs(USL - LSL);
-                        FinePitch = (2 * CoarcePitch) / (float)(77);
+                        FinePitch = (2 * CoarcePitch) / 77;
                         Comp = 2 + FinePitch;
                         CoarceZero = (byte)((int)(CoarceZero + Comp) & 0xFF);
                     }
@@ -146,7 +146,7 @@ namespace MineTra
                         USL = (float)(double.Parse(CustomerSetting.UpperRange) - 273);
                         LSL = (float)(double.Parse(CustomerSetting.LowerRange) - 273);
                         CoarcePitch = 77 - Math.Abs(USL - LSL);
-                        FinePitch = (5 * CoarcePitch) / (float)(38);
+                        FinePitch = (5 * CoarcePitch) / 38;
                         Comp = 5 + FinePitch;
                         CoarceZero = (byte)((int)(CoarceZero + Comp) & 0xFF);
                     }
@@ -156,7 +156,7 @@ namespace MineTra
                         USL = (float)(double.Parse(CustomerSetting.UpperRange) - 273);
                         LSL = (float)(double.Parse(CustomerSetting.LowerRange) - 273);
                         CoarcePitch = 38 - Math.Abs(USL - LSL);
-                        FinePitch = (9 * CoarcePitch) / (float)(18);
+                        FinePitch = (9 * CoarcePitch) / 18;
                         Comp = 9 + FinePitch;
                         CoarceZero = (byte)((int)(CoarceZero + Comp) & 0xFF);
                     }
@@ -173,7 +173,7 @@ namespace MineTra
                         // For LowPoint 298 and 323 the width is not wrapped in Math.Abs and Comp
                         // is subtracted. This moves CoarceZero the opposite way from 223 and 248.
                         CoarcePitch = 850 - (USL - LSL);
-                        FinePitch = (1 * CoarcePitch) / (float)(229);
+                        FinePitch = (1 * CoarcePitch) / 229;
                         Comp = 1 + FinePitch;
                         CoarceZero = (byte)((int)(CoarceZero - Comp) & 0xFF);
                     }
@@ -183,7 +183,7 @@ namespace MineTra
                         USL = (float)(double.Parse(CustomerSetting.UpperRange) - 273);
                         LSL = (float)(double.Parse(CustomerSetting.LowerRange) - 273);
                         CoarcePitch = 620 - (USL - LSL);
-                        FinePitch = (1 * CoarcePitch) / (float)(308);
+                        FinePitch = (1 * CoarcePitch) / 308;
                         Comp = 1 + FinePitch;
                         CoarceZero = (byte)((int)(CoarceZero - Comp) & 0xFF);
                     }
@@ -193,7 +193,7 @@ namespace MineTra
                         USL = (float)(double.Parse(CustomerSetting.UpperRange) - 273);
                         LSL = (float)(double.Parse(CustomerSetting.LowerRange) - 273);
                         CoarcePitch = 311 - (USL - LSL);
-                        FinePitch = (1 * CoarcePitch) / (float)(155);
+                        FinePitch = (1 * CoarcePitch) / 155;
                         Comp = 1 + FinePitch;
                         CoarceZero = (byte)((int)(CoarceZero - Comp) & 0xFF);
                     }
@@ -203,7 +203,7 @@ namespace MineTra
                         USL = (float)(double.Parse(CustomerSetting.UpperRange) - 273);
                         LSL = (float)(double.Parse(CustomerSetting.LowerRange) - 273);
                         CoarcePitch = 155 - (USL - LSL);
-                        FinePitch = (2 * CoarcePitch) / (float)(77);
+                        FinePitch = (2 * CoarcePitch) / 77;
                         Comp = 2 + FinePitch;
                         CoarceZero = (byte)((int)(CoarceZero - Comp) & 0xFF);
                     }
@@ -213,7 +213,7 @@ namespace MineTra
                         USL = (float)(double.Parse(CustomerSetting.UpperRange) - 273);
                         LSL = (float)(double.Parse(CustomerSetting.LowerRange) - 273);
                         CoarcePitch = 77 - (USL - LSL);
-                        FinePitch = (5 * CoarcePitch) / (float)(38);
+                        FinePitch = (5 * CoarcePitch) / 38;
                         Comp = 5 + FinePitch;
                         CoarceZero = (byte)((int)(CoarceZero - Comp) & 0xFF);
                     }
@@ -223,7 +223,7 @@ namespace MineTra
                         USL = (float)(double.Parse(CustomerSetting.UpperRange) - 273);
                         LSL = (float)(double.Parse(CustomerSetting.LowerRange) - 273);
                         CoarcePitch = 38 - (USL - LSL);
-                        FinePitch = (9 * CoarcePitch) / (float)(18);
+                        FinePitch = (9 * CoarcePitch) / 18;
                         Comp = 9 + FinePitch;
                         CoarceZero = (byte)((int)(CoarceZero - Comp) & 0xFF);
                     }
@@ -238,7 +238,7 @@ namespace MineTra
                         USL = (float)(double.Parse(CustomerSetting.UpperRange) - 273);
                         LSL = (float)(double.Parse(CustomerSetting.LowerRange) - 273);
                         CoarcePitch = 850 - (USL - LSL);
-                        FinePitch = (1 * CoarcePitch) / (float)(229);
+                        FinePitch = (1 * CoarcePitch) / 229;
                         Comp = 1 + FinePitch;
                         CoarceZero = (byte)((int)(CoarceZero - Comp) & 0xFF);
                     }
@@ -248,7 +248,7 @@ namespace MineTra
                         USL = (float)(double.Parse(CustomerSetting.UpperRange) - 273);
                         LSL = (float)(double.Parse(CustomerSetting.LowerRange) - 273);
                         CoarcePitch = 620 - (USL - LSL);
-                        FinePitch = (1 * CoarcePitch) / (float)(308);
+                        FinePitch = (1 * CoarcePitch) / 308;
                         Comp = 1 + FinePitch;
                         CoarceZero = (byte)((int)(CoarceZero - Comp) & 0xFF);
                     }
@@ -258,7 +258,7 @@ namespace MineTra
                         USL = (float)(double.Parse(CustomerSetting.UpperRange) - 273);
                         LSL = (float)(double.Parse(CustomerSetting.LowerRange) - 273);
                         CoarcePitch = 311 - (USL - LSL);
-                        FinePitch = (1 * CoarcePitch) / (float)(155);
+                        FinePitch = (1 * CoarcePitch) / 155;
                         Comp = 1 + FinePitch;
                         CoarceZero = (byte)((int)(CoarceZero - Comp) & 0xFF);
                     }
@@ -268,7 +268,7 @@ namespace MineTra
                         USL = (float)(double.Parse(CustomerSetting.UpperRange) - 273);
                         LSL = (float)(double.Parse(CustomerSetting.LowerRange) - 273);
                         CoarcePitch = 155 - (USL - LSL);
-                        FinePitch = (2 * CoarcePitch) / (float)(77);
+                        FinePitch = (2 * CoarcePitch) / 77;
                         Comp = 2 + FinePitch;
                         CoarceZero = (byte)((int)(CoarceZero - Comp) & 0xFF);
                     }
@@ -278,7 +278,7 @@ namespace MineTra
                         USL = (float)(double.Parse(CustomerSetting.UpperRange) - 273);
                         LSL = (float)(double.Parse(CustomerSetting.LowerRange) - 273);
                         CoarcePitch = 77 - (USL - LSL);
-                        FinePitch = (5 * CoarcePitch) / (float)(38);
+                        FinePitch = (5 * CoarcePitch) / 38;
                         Comp = 5 + FinePitch;
                         CoarceZero = (byte)((int)(CoarceZero - Comp) & 0xFF);
                     }
@@ -288,7 +288,7 @@ namespace MineTra
                         USL = (float)(double.Parse(CustomerSetting.UpperRange) - 273);
                         LSL = (float)(double.Parse(CustomerSetting.LowerRange) - 273);
                         CoarcePitch = 38 - (USL - LSL);
-                        FinePitch = (9 * CoarcePitch) / (float)(18);
+                        FinePitch = (9 * CoarcePitch) / 18;
                         Comp = 9 + FinePitch;
                         CoarceZero = (byte)((int)(CoarceZero - Comp) & 0xFF);
                     }

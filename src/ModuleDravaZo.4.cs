@@ -658,8 +658,8 @@ namespace MineTra
 			string sTemp = "";
 
 			//get low count
-			sTemp = sTemp + AsciiToString((int)MicroPAQSerialBuffer[InIndex + 1]);
-			cnvFourByteRet = sTemp + AsciiToString((int)MicroPAQSerialBuffer[InIndex + 3]);
+			sTemp = sTemp + AsciiToString(MicroPAQSerialBuffer[InIndex + 1]);
+			cnvFourByteRet = sTemp + AsciiToString(MicroPAQSerialBuffer[InIndex + 3]);
 			return cnvFourByteRet;
 		}
 		//--------------------------------------------------------------

@@ -1227,11 +1227,11 @@ namespace MineTra
 							newCell = new DataGridViewTextBoxCell();
 							// Index PointCount - 4 is the point just added, so the list and
 							// PointCount must grow together.
-							newCell.Value = LinTabelArray_1[(int)(PointCount - 4)].PointCheckSumString;
+							newCell.Value = LinTabelArray_1[PointCount - 4].PointCheckSumString;
 							newGridTable.Cells.Add(newCell);
 
 							// Sums each point's checksum. Tabel_1_Checksum feeds P1900 below.
-							Tabel_1_Checksum = Tabel_1_Checksum + LinTabelArray_1[(int)(PointCount - 4)].PointCheckSum; // summarize checksum
+							Tabel_1_Checksum = Tabel_1_Checksum + LinTabelArray_1[PointCount - 4].PointCheckSum; // summarize checksum
 							PointCount = PointCount + 1; // erhoehen counter
 
 							gridRows_1.Add(newGridTable); // nur for temporäre lin table transfer
@@ -1306,22 +1306,22 @@ namespace MineTra
 						// value" and ETX. The checksum is taken over everything up to and
 						// including ETX, then appended as ASCII hex. No command is built for P1900
 						// itself.
-						CommandString = Strings.Chr((int)STX) + "2" + Strings.Chr((int)COMMAND_SEP) + "15" + Strings.Chr((int)DATA_FIELD_SEP);
+						CommandString = Strings.Chr(STX) + "2" + Strings.Chr(COMMAND_SEP) + "15" + Strings.Chr(DATA_FIELD_SEP);
 
 						//send point to transmitter
-						CommandString = CommandString + "P1901 " + ModuleUser.PC_P1901.StringValue + Strings.Chr((int)ETX);
+						CommandString = CommandString + "P1901 " + ModuleUser.PC_P1901.StringValue + Strings.Chr(ETX);
 						ErrorCode = ModuleMCC.ChecksumFromString(CommandString);
 						CommandString = CommandString + AscIIHexString("Byte", (uint)ErrorCode);
 						TabelCommand_1.Add(CommandString);
 
-						CommandString = Strings.Chr((int)STX) + "2" + Strings.Chr((int)COMMAND_SEP) + "15" + Strings.Chr((int)DATA_FIELD_SEP);
-						CommandString = CommandString + "P1902 " + ModuleUser.PC_P1902.StringValue + Strings.Chr((int)ETX);
+						CommandString = Strings.Chr(STX) + "2" + Strings.Chr(COMMAND_SEP) + "15" + Strings.Chr(DATA_FIELD_SEP);
+						CommandString = CommandString + "P1902 " + ModuleUser.PC_P1902.StringValue + Strings.Chr(ETX);
 						ErrorCode = ModuleMCC.ChecksumFromString(CommandString);
 						CommandString = CommandString + AscIIHexString("Byte", (uint)ErrorCode);
 						TabelCommand_1.Add(CommandString);
 
-						CommandString = Strings.Chr((int)STX) + "2" + Strings.Chr((int)COMMAND_SEP) + "15" + Strings.Chr((int)DATA_FIELD_SEP);
-						CommandString = CommandString + "P1903 " + ModuleUser.PC_P1903.StringValue + Strings.Chr((int)ETX);
+						CommandString = Strings.Chr(STX) + "2" + Strings.Chr(COMMAND_SEP) + "15" + Strings.Chr(DATA_FIELD_SEP);
+						CommandString = CommandString + "P1903 " + ModuleUser.PC_P1903.StringValue + Strings.Chr(ETX);
 						ErrorCode = ModuleMCC.ChecksumFromString(CommandString);
 						CommandString = CommandString + AscIIHexString("Byte", (uint)ErrorCode);
 						TabelCommand_1.Add(CommandString);
@@ -1335,12 +1335,12 @@ namespace MineTra
 						// trailing checksum as the header commands.
 						for (; TabelLoop <= LinTabelArray_1.Count - 1; TabelLoop++)
 						{
-							CommandString = Strings.Chr((int)STX) + "2" + Strings.Chr((int)COMMAND_SEP) + "15" + Strings.Chr((int)DATA_FIELD_SEP);
+							CommandString = Strings.Chr(STX) + "2" + Strings.Chr(COMMAND_SEP) + "15" + Strings.Chr(DATA_FIELD_SEP);
 
 							CommandString = CommandString + LinTabelArray_1[(int)TabelLoop].List_Name + " ";
 							CommandString = CommandString + LinTabelArray_1[(int)TabelLoop].MW_Raw_string + ",";
 							CommandString = CommandString + LinTabelArray_1[(int)TabelLoop].MW_Adjust_string + ",";
-							CommandString = CommandString + LinTabelArray_1[(int)TabelLoop].Gain_string + Strings.Chr((int)ETX);
+							CommandString = CommandString + LinTabelArray_1[(int)TabelLoop].Gain_string + Strings.Chr(ETX);
 
 							ErrorCode = ModuleMCC.ChecksumFromString(CommandString);
 							CommandString = CommandString + AscIIHexString("Byte", (uint)ErrorCode);
@@ -1860,10 +1860,10 @@ namespace MineTra
 
 							// Checksum
 							newCell = new DataGridViewTextBoxCell();
-							newCell.Value = LinTabelArray_2[(int)(PointCount - 4)].PointCheckSumString;
+							newCell.Value = LinTabelArray_2[PointCount - 4].PointCheckSumString;
 							newGridTable.Cells.Add(newCell);
 
-							Tabel_2_Checksum = Tabel_2_Checksum + LinTabelArray_2[(int)(PointCount - 4)].PointCheckSum; // summarize checksum
+							Tabel_2_Checksum = Tabel_2_Checksum + LinTabelArray_2[PointCount - 4].PointCheckSum; // summarize checksum
 							PointCount = PointCount + 1; // erhoehen counter
 
 							gridRows_2.Add(newGridTable); // nur for temporäre lin table transfer
@@ -1923,22 +1923,22 @@ namespace MineTra
 						string CommandString = "";
 						long ErrorCode = 0;
 
-						CommandString = Strings.Chr((int)STX) + "2" + Strings.Chr((int)COMMAND_SEP) + "15" + Strings.Chr((int)DATA_FIELD_SEP);
+						CommandString = Strings.Chr(STX) + "2" + Strings.Chr(COMMAND_SEP) + "15" + Strings.Chr(DATA_FIELD_SEP);
 
 						//send point to transmitter
-						CommandString = CommandString + "P2901 " + ModuleUser.PC_P2901.StringValue + Strings.Chr((int)ETX);
+						CommandString = CommandString + "P2901 " + ModuleUser.PC_P2901.StringValue + Strings.Chr(ETX);
 						ErrorCode = ModuleMCC.ChecksumFromString(CommandString);
 						CommandString = CommandString + AscIIHexString("Byte", (uint)ErrorCode);
 						TabelCommand_2.Add(CommandString);
 
-						CommandString = Strings.Chr((int)STX) + "2" + Strings.Chr((int)COMMAND_SEP) + "15" + Strings.Chr((int)DATA_FIELD_SEP);
-						CommandString = CommandString + "P2902 " + ModuleUser.PC_P2902.StringValue + Strings.Chr((int)ETX);
+						CommandString = Strings.Chr(STX) + "2" + Strings.Chr(COMMAND_SEP) + "15" + Strings.Chr(DATA_FIELD_SEP);
+						CommandString = CommandString + "P2902 " + ModuleUser.PC_P2902.StringValue + Strings.Chr(ETX);
 						ErrorCode = ModuleMCC.ChecksumFromString(CommandString);
 						CommandString = CommandString + AscIIHexString("Byte", (uint)ErrorCode);
 						TabelCommand_2.Add(CommandString);
 
-						CommandString = Strings.Chr((int)STX) + "2" + Strings.Chr((int)COMMAND_SEP) + "15" + Strings.Chr((int)DATA_FIELD_SEP);
-						CommandString = CommandString + "P2903 " + ModuleUser.PC_P2903.StringValue + Strings.Chr((int)ETX);
+						CommandString = Strings.Chr(STX) + "2" + Strings.Chr(COMMAND_SEP) + "15" + Strings.Chr(DATA_FIELD_SEP);
+						CommandString = CommandString + "P2903 " + ModuleUser.PC_P2903.StringValue + Strings.Chr(ETX);
 						ErrorCode = ModuleMCC.ChecksumFromString(CommandString);
 						CommandString = CommandString + AscIIHexString("Byte", (uint)ErrorCode);
 						TabelCommand_2.Add(CommandString);
@@ -1951,12 +1951,12 @@ namespace MineTra
 						TabelLoop = 0;
 						for (; TabelLoop <= LinTabelArray_2.Count - 1; TabelLoop++)
 						{
-							CommandString = Strings.Chr((int)STX) + "2" + Strings.Chr((int)COMMAND_SEP) + "15" + Strings.Chr((int)DATA_FIELD_SEP);
+							CommandString = Strings.Chr(STX) + "2" + Strings.Chr(COMMAND_SEP) + "15" + Strings.Chr(DATA_FIELD_SEP);
 
 							CommandString = CommandString + LinTabelArray_2[(int)TabelLoop].List_Name + " ";
 							CommandString = CommandString + LinTabelArray_2[(int)TabelLoop].MW_Raw_string + ",";
 							CommandString = CommandString + LinTabelArray_2[(int)TabelLoop].MW_Adjust_string + ",";
-							CommandString = CommandString + LinTabelArray_2[(int)TabelLoop].Gain_string + Strings.Chr((int)ETX);
+							CommandString = CommandString + LinTabelArray_2[(int)TabelLoop].Gain_string + Strings.Chr(ETX);
 
 							ErrorCode = ModuleMCC.ChecksumFromString(CommandString);
 							CommandString = CommandString + AscIIHexString("Byte", (uint)ErrorCode);

@@ -226,7 +226,7 @@ namespace MineTra
                         // The decimal cast compares the upper range exactly. For example, 100
                         // gives G12, but 100.5 gives G1 and also sets the sensor type to "High
                         // Voltage" on the same parameter.
-                        if ((decimal)ModuleC220Globals.UserConfigurationReadWrite.RangeUpper <= 100.0M)
+                        if (ModuleC220Globals.UserConfigurationReadWrite.RangeUpper <= 100.0M)
                         {
                             InitGain = "G12";
                         }

@@ -38,7 +38,7 @@ namespace MineTra
             {
                 // The checksum adds every byte of the frame built in BuildNewCommandString,
                 // framing bytes and separators included, but not the checksum text itself.
-                num = (int) STX;
+                num = STX;
                 // Only the first character of the mode field enters the sum, while
                 // BuildNewCommandString sends the whole field.
                 num += Strings.Asc(FormParameter.Default.TextBox_Command_Mode.Text);

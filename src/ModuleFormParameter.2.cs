@@ -200,7 +200,7 @@ namespace MineTra
 
                             try
                             {
-                                tempdigit2 = (ushort)(System.Convert.ToUInt16(C220X_Answer.Substring(n + 1 - 1, 1), 16));
+                                tempdigit2 = System.Convert.ToUInt16(C220X_Answer.Substring(n + 1 - 1, 1), 16);
                             }
                             catch (Exception ex)
                             {

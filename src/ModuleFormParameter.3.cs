@@ -932,14 +932,14 @@ private static void DoLogCommand(string Answer)
                 // The difference is placed on the 27315 zero point, so the display below shows it
                 // in degrees Celsius. Example: ch1 30315 and ch2 29815 give 27315 + 500 = 27815,
                 // which displays as 5.00 °C.
-                decimal conv = (decimal) (decCh1 - decCh2);
+                decimal conv = decCh1 - decCh2;
                 dectemp = 27315 + conv;
             }
             break;
           case 6:
             if (Convert.ToByte(ModuleUser.PC_P0526.Value) == 0)
             {
-                decimal conv = (decimal) (decCh2 - decCh1);
+                decimal conv = decCh2 - decCh1;
                 dectemp = 27315 + conv;
             }
             break;

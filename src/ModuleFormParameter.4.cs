@@ -86,7 +86,7 @@ namespace MineTra
 				{
 					// Worked number: 50 samples of 1.5 sum to 75, and 75 / 50 gives a mean of 1.5.
 					// With unit "R" that displays as "1.500", and with "V" as "1.500000".
-					num1 = num1 / (decimal)ModuleFormParameter.NumberOfElements_1;
+					num1 = num1 / NumberOfElements_1;
 					if (Ch == 1)
 					{
 						string str = unit;
@@ -605,7 +605,7 @@ namespace MineTra
 			MineTra.ModuleFormParameter.AnswerText = text;
 			MineTra.ModuleFormParameter.LastParameter = parameter;
 			MineTra.ModuleFormParameter.WriteText = parameter.StringValue;
-			str = System.Convert.ToString(Strings.Chr((int)MineTra.ModuleFormParameter.STX));
+			str = System.Convert.ToString(Strings.Chr(STX));
 			string parameterUser = parameter.ParameterUser;
 			string str1 = parameterUser;
 			// A null or unrecognised user adds no digit. The frame is still built and sent, only
@@ -621,7 +621,7 @@ namespace MineTra
 					str = string.Concat(str, "2");
 				}
 			}
-			str = string.Concat(str, Strings.Chr((int)MineTra.ModuleFormParameter.COMMAND_SEP));
+			str = string.Concat(str, Strings.Chr(COMMAND_SEP));
 			string parameterDestination = parameter.ParameterDestination;
 			string str2 = parameterDestination;
 			if (parameterDestination != null)
@@ -710,10 +710,10 @@ namespace MineTra
 			{
 				Module220Global.StationErrString = string.Concat("Internal error in WriteMessage The following command type is not specified ", parameter.ParameterType);
 			}
-			str = string.Concat(str, Strings.Chr((int)MineTra.ModuleFormParameter.DATA_FIELD_SEP));
+			str = string.Concat(str, Strings.Chr(DATA_FIELD_SEP));
 			str = string.Concat(str, parameter.ParameterName);
 			str = string.Concat(str, " ", MineTra.ModuleFormParameter.WriteText);
-			str = string.Concat(str, Strings.Chr((int)MineTra.ModuleFormParameter.ETX));
+			str = string.Concat(str, Strings.Chr(ETX));
 			// The checksum covers every character up to and including ETX. So anything appended to
 			// the frame must come before this line, or the checksum goes stale.
 			str = string.Concat(str, MineTra.ModuleFormParameter.AscIIHexString("Byte", ModuleMCC.ChecksumFromString(str)));
@@ -735,7 +735,7 @@ namespace MineTra
 			MineTra.ModuleFormParameter.AnswerText = text;
 			MineTra.ModuleFormParameter.LastParameter = parameter;
 			MineTra.ModuleFormParameter.WriteText = "";
-			str = System.Convert.ToString(Strings.Chr((int)MineTra.ModuleFormParameter.STX));
+			str = System.Convert.ToString(Strings.Chr(STX));
 			string parameterUser = parameter.ParameterUser;
 			string str1 = parameterUser;
 			if (str1 == "Factory")
@@ -768,7 +768,7 @@ namespace MineTra
 			{
 				Module220Global.StationErrString = "Internal error in ReadMessage, missing ";
 			}
-			str = string.Concat(str, Strings.Chr((int)MineTra.ModuleFormParameter.COMMAND_SEP));
+			str = string.Concat(str, Strings.Chr(COMMAND_SEP));
 			string parameterDestination = parameter.ParameterDestination;
 			string str2 = parameterDestination;
 			if (parameterDestination != null)
@@ -857,9 +857,9 @@ namespace MineTra
 			{
 				Module220Global.StationErrString = string.Concat("Internal error in ReadMessage The following command type is not specified ", parameter.ParameterType);
 			}
-			str = string.Concat(str, Strings.Chr((int)MineTra.ModuleFormParameter.DATA_FIELD_SEP));
+			str = string.Concat(str, Strings.Chr(DATA_FIELD_SEP));
 			str = string.Concat(str, parameter.ParameterName);
-			str = string.Concat(str, Strings.Chr((int)MineTra.ModuleFormParameter.ETX));
+			str = string.Concat(str, Strings.Chr(ETX));
 			// The checksum is taken over the frame up to and including ETX, and it is appended
 			// last.
 			str = string.Concat(str, MineTra.ModuleFormParameter.AscIIHexString("Byte", ModuleMCC.ChecksumFromString(str)));

@@ -135,7 +135,7 @@ internal sealed partial class ModuleFormParameter
 		};
 		
 		//  Create the command string
-		LabelCommandString = Convert.ToString(Strings.Chr((int)STX));
+		LabelCommandString = Convert.ToString(Strings.Chr(STX));
 
         // An unknown prefix only reports an error here. Execution then goes on to parse the
         // parameter part with a frame that holds just STX.
@@ -161,11 +161,11 @@ internal sealed partial class ModuleFormParameter
 			GlobalCommandString = LabelCommandString;
 			// The 5-character parameter id starts one character after DATA_FIELD_SEP. Without that
 			// separator IndexOf gives -1 and the id is read from index 0.
-			ParameterId = LabelCommandString.Substring(LabelCommandString.IndexOf(Strings.Chr((int)DATA_FIELD_SEP)) + 2 - 1, 5);
+			ParameterId = LabelCommandString.Substring(LabelCommandString.IndexOf(Strings.Chr(DATA_FIELD_SEP)) + 2 - 1, 5);
             LastParameter = (PM_Base)GetParameter(ParameterId);
 			// The two-digit command type follows COMMAND_SEP. Only "15" (list write) and "25"
 			// (list read) change WriteText.
-			CommandType = LabelCommandString.Substring(LabelCommandString.IndexOf(Strings.Chr((int)COMMAND_SEP)) + 2 - 1, 2);
+			CommandType = LabelCommandString.Substring(LabelCommandString.IndexOf(Strings.Chr(COMMAND_SEP)) + 2 - 1, 2);
             //  Write ListCommands
             switch (CommandType)
             {
@@ -243,13 +243,13 @@ internal sealed partial class ModuleFormParameter
 			return;
 		};
 		
-		LabelCommandString = LabelCommandString + Strings.Chr((int)COMMAND_SEP);
+		LabelCommandString = LabelCommandString + Strings.Chr(COMMAND_SEP);
 		
 		//  Get Command
 		CommandType = GetCommand(LastParameter, s1);
 		FormParameter.Default.TextBox_Command_Type.Text = CommandType;
 		LabelCommandString = LabelCommandString + CommandType;
-		LabelCommandString = LabelCommandString + Strings.Chr((int)DATA_FIELD_SEP);
+		LabelCommandString = LabelCommandString + Strings.Chr(DATA_FIELD_SEP);
 		
 		//  Get ParameterID
 		ParameterId = LastParameter.ParameterName;
@@ -264,7 +264,7 @@ internal sealed partial class ModuleFormParameter
 		};
 		// ETX is appended before the checksum, so the checksum covers everything from STX through
 		// ETX.
-		LabelCommandString = LabelCommandString + Strings.Chr((int)ETX);
+		LabelCommandString = LabelCommandString + Strings.Chr(ETX);
 		
 		//  Get ETX and checksum
 		ParameterId = AscIIHexString("Byte", ModuleMCC.ChecksumFromString(LabelCommandString));

@@ -74,13 +74,13 @@ namespace MineTra
                         case "Three Wire":
                             {
                                 ModuleC220Globals.UserConfigurationReadWrite.ConnectionSensor1.Wires = 3;
-                                ModuleC220Globals.UserConfigurationReadWrite.ConnectionSensor1.WireResistance = (decimal)0;
+                                ModuleC220Globals.UserConfigurationReadWrite.ConnectionSensor1.WireResistance = 0;
                                 break;
                             }
                         case "Four Wire":
                             {
                                 ModuleC220Globals.UserConfigurationReadWrite.ConnectionSensor1.Wires = 4;
-                                ModuleC220Globals.UserConfigurationReadWrite.ConnectionSensor1.WireResistance =(decimal)0;
+                                ModuleC220Globals.UserConfigurationReadWrite.ConnectionSensor1.WireResistance = 0;
                                 break;
                             }
                         // An unknown connection text falls back to three wires with zero wire
@@ -89,7 +89,7 @@ namespace MineTra
                         default:
                             {
                                 ModuleC220Globals.UserConfigurationReadWrite.ConnectionSensor1.Wires =3;
-                                ModuleC220Globals.UserConfigurationReadWrite.ConnectionSensor1.WireResistance = (decimal)0;
+                                ModuleC220Globals.UserConfigurationReadWrite.ConnectionSensor1.WireResistance = 0;
                                 Console.WriteLine("Error in connection channel 1 Custom design");
                                 break;
                             }
@@ -620,19 +620,19 @@ namespace MineTra
                         case "Three Wire":
                             {
                                 ModuleC220Globals.UserConfigurationReadWrite.ConnectionSensor2.Wires = 3;
-                                ModuleC220Globals.UserConfigurationReadWrite.ConnectionSensor2.WireResistance = (decimal)0;
+                                ModuleC220Globals.UserConfigurationReadWrite.ConnectionSensor2.WireResistance = 0;
                                 break;
                             }
                         case "Four Wire":
                             {
                                 ModuleC220Globals.UserConfigurationReadWrite.ConnectionSensor2.Wires =4;
-                                ModuleC220Globals.UserConfigurationReadWrite.ConnectionSensor2.WireResistance = (decimal)0;
+                                ModuleC220Globals.UserConfigurationReadWrite.ConnectionSensor2.WireResistance = 0;
                                 break;
                             }
                         default:
                             {
                                 ModuleC220Globals.UserConfigurationReadWrite.ConnectionSensor2.Wires = 3;
-                                ModuleC220Globals.UserConfigurationReadWrite.ConnectionSensor2.WireResistance = (decimal)0;
+                                ModuleC220Globals.UserConfigurationReadWrite.ConnectionSensor2.WireResistance = 0;
                                 Console.WriteLine("Error in connection channel 2 Custom design");
                                 break;
                             }

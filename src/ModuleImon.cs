@@ -2451,12 +2451,12 @@ namespace MineTra
 
 
             // Index is one-based, so 0 means the separator is missing.
-            Index = Answer.IndexOf(Microsoft.VisualBasic.Strings.Chr((int)ModuleFormParameter.COMMAND_SEP)) + 1;
+            Index = Answer.IndexOf(Microsoft.VisualBasic.Strings.Chr(ModuleFormParameter.COMMAND_SEP)) + 1;
 
             if (Index == 0)
             { //Missing command separator
 
-                AnswerId = Convert.ToString(Answer.IndexOf(Microsoft.VisualBasic.Strings.Chr((int)ModuleFormParameter.ACK)) + 1);
+                AnswerId = Convert.ToString(Answer.IndexOf(Microsoft.VisualBasic.Strings.Chr(ModuleFormParameter.ACK)) + 1);
 
                 if (int.Parse(AnswerId) <= 0)
                 {
@@ -2529,7 +2529,7 @@ namespace MineTra
             {
                 // When the id matches the command, only a present ACK turns it into "00". Without
                 // an ACK the result is "".
-                AnswerId = Convert.ToString(Answer.IndexOf(Microsoft.VisualBasic.Strings.Chr((int)ModuleFormParameter.ACK)) + 1);
+                AnswerId = Convert.ToString(Answer.IndexOf(Microsoft.VisualBasic.Strings.Chr(ModuleFormParameter.ACK)) + 1);
 
                 if (int.Parse(AnswerId) <= 0)
                 {
@@ -2564,7 +2564,7 @@ namespace MineTra
 
             ReadUpdateMonitorAnswerRet = true;
 
-            sfp = Answer.IndexOf(Microsoft.VisualBasic.Strings.Chr((int)ModuleFormParameter.DATA_FIELD_SEP)) + 1;
+            sfp = Answer.IndexOf(Microsoft.VisualBasic.Strings.Chr(ModuleFormParameter.DATA_FIELD_SEP)) + 1;
 
             efp = Answer.IndexOf(Microsoft.VisualBasic.Strings.Chr(ModuleMCC.IMON_PROMPT_SEP)) + 1;
 
@@ -2611,9 +2611,9 @@ namespace MineTra
 
             ReadVerifyMonitorAnswerRet = true;
 
-            sfp = Answer.IndexOf(Microsoft.VisualBasic.Strings.Chr((int)ModuleFormParameter.DATA_FIELD_SEP)) + 1;
+            sfp = Answer.IndexOf(Microsoft.VisualBasic.Strings.Chr(ModuleFormParameter.DATA_FIELD_SEP)) + 1;
 
-            efp = Answer.IndexOf(Microsoft.VisualBasic.Strings.Chr((int)ModuleFormParameter.ETX)) + 1;
+            efp = Answer.IndexOf(Microsoft.VisualBasic.Strings.Chr(ModuleFormParameter.ETX)) + 1;
 
 
             // If ETX comes before the data separator, the length goes negative and Substring
@@ -2676,9 +2676,9 @@ namespace MineTra
 
             ReadEraseMonitorAnswerRet = true;
 
-            sfp = Answer.IndexOf(Microsoft.VisualBasic.Strings.Chr((int)ModuleFormParameter.DATA_FIELD_SEP)) + 1;
+            sfp = Answer.IndexOf(Microsoft.VisualBasic.Strings.Chr(ModuleFormParameter.DATA_FIELD_SEP)) + 1;
 
-            efp = Answer.IndexOf(Microsoft.VisualBasic.Strings.Chr((int)ModuleFormParameter.ETX)) + 1;
+            efp = Answer.IndexOf(Microsoft.VisualBasic.Strings.Chr(ModuleFormParameter.ETX)) + 1;
 
 
             if (sfp != efp)
@@ -2729,8 +2729,8 @@ namespace MineTra
 
 
             // '--------------------- Kolla att Monitor versionen finns i nte ar UPDATE
-            Index = Answer.IndexOf(Microsoft.VisualBasic.Strings.Chr((int)ModuleFormParameter.DATA_FIELD_SEP)) + 1;
-            Index2 = Answer.IndexOf(Microsoft.VisualBasic.Strings.Chr((int)ModuleFormParameter.ETX)) + 1;
+            Index = Answer.IndexOf(Microsoft.VisualBasic.Strings.Chr(ModuleFormParameter.DATA_FIELD_SEP)) + 1;
+            Index2 = Answer.IndexOf(Microsoft.VisualBasic.Strings.Chr(ModuleFormParameter.ETX)) + 1;
 
             if (Index != Index2)
             {
@@ -2888,7 +2888,7 @@ namespace MineTra
 
 
             // '--------------------- Kolla att Monitor versionen finns i nte ar UPDATE
-            Index = Answer.IndexOf(Microsoft.VisualBasic.Strings.Chr((int)ModuleFormParameter.DATA_FIELD_SEP));
+            Index = Answer.IndexOf(Microsoft.VisualBasic.Strings.Chr(ModuleFormParameter.DATA_FIELD_SEP));
 
             if (Index == -1)
             {
@@ -2921,7 +2921,7 @@ namespace MineTra
                     Index = Answer.IndexOf(Microsoft.VisualBasic.Strings.Chr(ModuleMCC.IMON_PROMPT_SEP));
                     // The - 1 drops the character before ETX, which is the trailing line end sent
                     // by the IntelligentIPAQ.
-                    Index2 = Answer.IndexOf(Microsoft.VisualBasic.Strings.Chr((int)ModuleFormParameter.ETX)) - 1;
+                    Index2 = Answer.IndexOf(Microsoft.VisualBasic.Strings.Chr(ModuleFormParameter.ETX)) - 1;
                     // trailing crlf in IntelligentIPAQ
                     if (Index2 == -1)
                     {
@@ -3636,7 +3636,7 @@ namespace MineTra
 
                                                 // An address line becomes a "U " update command,
                                                 // which carries the new load address to the monitor.
-                                                Line = Microsoft.VisualBasic.Strings.Chr((int)ModuleFormParameter.STX) + "F" + MonitorIndex + "U " + NoFirmWarePath + "[]" + Microsoft.VisualBasic.Strings.Chr((int)ModuleFormParameter.ETX);
+                                                Line = Microsoft.VisualBasic.Strings.Chr(ModuleFormParameter.STX) + "F" + MonitorIndex + "U " + NoFirmWarePath + "[]" + Microsoft.VisualBasic.Strings.Chr(ModuleFormParameter.ETX);
                                                 Line = Line + ModuleFormParameter.AscIIHexString("Byte", ModuleMCC.ChecksumFromString(Line));
                                                 Line = Line + "\r";
                                                 FormMCC.Default.RichTextBoxCommand.AppendText(Line);
@@ -3716,7 +3716,7 @@ namespace MineTra
                                                         // (separator, unit number, separator), the payload,
                                                         // ETX, then a checksum byte over everything before
                                                         // it as two hex characters, then CR.
-                                                        Line = Microsoft.VisualBasic.Strings.Chr((int)ModuleFormParameter.STX) + "F" + MonitorIndex + PresentFirmWareLine + Microsoft.VisualBasic.Strings.Chr((int)ModuleFormParameter.ETX);
+                                                        Line = Microsoft.VisualBasic.Strings.Chr(ModuleFormParameter.STX) + "F" + MonitorIndex + PresentFirmWareLine + Microsoft.VisualBasic.Strings.Chr(ModuleFormParameter.ETX);
                                                         Line = Line + ModuleFormParameter.AscIIHexString("Byte", ModuleMCC.ChecksumFromString(Line));
                                                         Line = Line + "\r";
                                                         // StartReadVersion is set only when the preceding
@@ -3753,7 +3753,7 @@ namespace MineTra
                                                     break;
                                                 }
 
-                                                Line = Microsoft.VisualBasic.Strings.Chr((int)ModuleFormParameter.STX) + "F" + MonitorIndex + PresentFirmWareLine + Microsoft.VisualBasic.Strings.Chr((int)ModuleFormParameter.ETX);
+                                                Line = Microsoft.VisualBasic.Strings.Chr(ModuleFormParameter.STX) + "F" + MonitorIndex + PresentFirmWareLine + Microsoft.VisualBasic.Strings.Chr(ModuleFormParameter.ETX);
                                                 Line = Line + ModuleFormParameter.AscIIHexString("Byte", ModuleMCC.ChecksumFromString(Line));
                                                 Line = Line + "\r";
                                                 FormMCC.Default.RichTextBoxCommand.AppendText(Line);
@@ -3769,7 +3769,7 @@ namespace MineTra
                                                 // The end line "q" or "Q" becomes the "q[]" frame,
                                                 // which ends streaming on the monitor. Setting the
                                                 // line to null ends the while loop.
-                                                Line = Microsoft.VisualBasic.Strings.Chr((int)ModuleFormParameter.STX) + "F" + MonitorIndex + "q[]" + Microsoft.VisualBasic.Strings.Chr((int)ModuleFormParameter.ETX);
+                                                Line = Microsoft.VisualBasic.Strings.Chr(ModuleFormParameter.STX) + "F" + MonitorIndex + "q[]" + Microsoft.VisualBasic.Strings.Chr(ModuleFormParameter.ETX);
                                                 Line = Line + ModuleFormParameter.AscIIHexString("Byte", ModuleMCC.ChecksumFromString(Line));
                                                 Line = Line + "\r";
                                                 FormMCC.Default.RichTextBoxCommand.AppendText(Line);
