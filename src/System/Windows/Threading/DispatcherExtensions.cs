@@ -26,7 +26,7 @@ namespace System.Windows.Threading
 
                 AutoResetEvent autoResetEvent = new AutoResetEvent(false);
 
-                dispatcher.BeginInvoke((Action)(() =>
+                dispatcher.BeginInvoke(() =>
                 {
                     try
                     {
@@ -40,7 +40,7 @@ namespace System.Windows.Threading
                     {
                         autoResetEvent.Set();
                     }
-                }));
+                });
 
                 // Holds the pool thread until the dispatcher has run the action. Blocking on this
                 // task's Result from the dispatcher's own thread would therefore deadlock.
