@@ -30,8 +30,8 @@ namespace MineTra._330
 
                    // This replaces the comma separators set just above, so the record separator
                    // character 30 is what actually goes on the wire.
-                   NewCharSeparators = (char)30 + "00";
-                   NewCharSeparators2 = Convert.ToString((char)30);
+                   NewCharSeparators = Checksum.NewcharSeparators + "00";
+                   NewCharSeparators2 = Convert.ToString(Checksum.NewcharSeparators);
                    
                    // Header for command 43. The same prefix is copied into NewCommand2, so both
                    // parts start with the same header.
