@@ -48,7 +48,7 @@ namespace MineTra
 
             // This comes after the error counter check, so a timeout on the same call replaces an
             // error state chosen just above.
-            if (AutoManagerCalibrationTimeot == 425)
+            if (AutoManagerCalibrationTimeot == TIMEOUT_AUTO_MANAGER)
             {
                 StatusCalibration520Manager = Calibration520ManagerStates.ErrorManagerTimeOut;
             }
