@@ -525,7 +525,7 @@ namespace MineTra
 
                 case DoCorrectionByteModeDef.ErrorUndef:
                     TimeOutCorrectionByte = 0;
-                    CalibrationError = 7;
+                    CalibrationError = ERROR_CORRECTION_BYTE;
                     TimerCalibrationMode = CalibrationErrorHandler;
                     TimerCorrectionByte.Enabled = false;
                     if (FormCalibrationControl.Default.CheckBoxMessage.Checked)
@@ -539,7 +539,7 @@ namespace MineTra
                     break;
                 case DoCorrectionByteModeDef.ErrorState:
                     TimeOutCorrectionByte = 0;
-                    CalibrationError = 7;
+                    CalibrationError = ERROR_CORRECTION_BYTE;
                     TimerCalibrationMode = CalibrationErrorHandler;
                     TimerCorrectionByte.Enabled = false;
                     if (FormCalibrationControl.Default.CheckBoxMessage.Checked)
@@ -553,7 +553,7 @@ namespace MineTra
                     break;
                 case DoCorrectionByteModeDef.ErrorCommunication:
                     TimeOutCorrectionByte = 0;
-                    CalibrationError = 7;
+                    CalibrationError = ERROR_CORRECTION_BYTE;
                     TimerCalibrationMode = CalibrationErrorHandler;
                     TimerCorrectionByte.Enabled = false;
                     if (FormCalibrationControl.Default.CheckBoxMessage.Checked)
@@ -567,7 +567,7 @@ namespace MineTra
                     break;
                 case DoCorrectionByteModeDef.ErrorMeasuring:
                     TimeOutCorrectionByte = 0;
-                    CalibrationError = 7;
+                    CalibrationError = ERROR_CORRECTION_BYTE;
                     TimerCalibrationMode = CalibrationErrorHandler;
                     TimerCorrectionByte.Enabled = false;
                     if (FormCalibrationControl.Default.CheckBoxMessage.Checked)

@@ -1041,7 +1041,7 @@ namespace MineTra
             // untouched.
             switch (TimerCalibrationModeFloatingZero)
             {
-                case 1000:            // Store current mode and start measurement
+                case CalibrationStep_1_1_min:            // Store current mode and start measurement
             {
                 LabelNumber.Text = "1";
                 // The calibration timer is stopped before the mode changes, so that a tick cannot

@@ -485,7 +485,7 @@ namespace MineTra
 
 				default:
 					// Any unknown mode stops this machine with error code 9.
-					CalibrationError = 9;
+					CalibrationError = ERROR_MEASURING;
 					TimerCalibrationMode = CalibrationErrorHandler;
 					TimerOneMeasure.Enabled = false;
 					TimerCalibration.Enabled = true;
@@ -547,7 +547,7 @@ namespace MineTra
 				if (string.IsNullOrEmpty(ReadCurrentBack))
 				{
 					DoOneMeasureMode = 1000;
-					CalibrationError = 1;
+					CalibrationError = READING_ERROR_AGILENT;
 					TimerCalibrationMode = CalibrationErrorHandler;
 				}
 			}

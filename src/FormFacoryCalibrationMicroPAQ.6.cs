@@ -217,7 +217,7 @@ namespace MineTra
 					FormCalibrationControl.Default.RichTextBoxInfo.Text = FormCalibrationControl.Default.RichTextBoxInfo.Text + "\n";
 					FormCalibrationControl.Default.RichTextBoxInfo.Text = FormCalibrationControl.Default.RichTextBoxInfo.Text + "No" + "\t" + "Range" + "\t\t" + "Gain" + "\t" + "Spann" + "\t" + "Lower Range" + "\t" + "Upper Range" + "\t" + "Lin RTD" + "\t" + "Measure Final" + "\t" + "Register     " + "\n";
 
-					TimerCalibrationMode = 1000;
+					TimerCalibrationMode = CalibrationStep_1_1_min;
 					LastTimerCalibrationMode = TimerCalibrationMode;
 
 					// TYPE 4 starts the calibration run at CalibrationStep_OPC_1 instead of mode
@@ -243,7 +243,7 @@ namespace MineTra
 					WarmingUpStateTimeoutCounter = 0;
 					// Error codes used by the warm-up: 14 is a state timeout, 15 is a measuring
 					// error and 16 is drift.
-					CalibrationError = 14;
+					CalibrationError = ERROR_STATE_WARMING_UP;
 					TimerCalibrationMode = CalibrationErrorHandler;
 					// The timer is disabled while the message box is open, so ticks don't re-enter
 					// this handler, then re-enabled so FinishAlwaysOut can run.
@@ -260,7 +260,7 @@ namespace MineTra
 				case WarmingUpStateDef.ErrorDrift:
 					TimerWarmingUp.Interval = CalibrationTimerSetupDevice;
 					WarmingUpStateTimeoutCounter = 0;
-					CalibrationError = 16;
+					CalibrationError = ERROR_WARMING_UP_DRIFT;
 					TimerCalibrationMode = CalibrationErrorHandler;
 					TimerWarmingUp.Enabled = false;
 
@@ -274,7 +274,7 @@ namespace MineTra
 				case WarmingUpStateDef.ErrorMeasuring:
 					TimerWarmingUp.Interval = CalibrationTimerSetupDevice;
 					WarmingUpStateTimeoutCounter = 0;
-					CalibrationError = 15;
+					CalibrationError = ERROR_WARMING_UP_MEASURING;
 					TimerCalibrationMode = CalibrationErrorHandler;
 					TimerWarmingUp.Enabled = false;
 
