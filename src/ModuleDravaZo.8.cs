@@ -18,7 +18,7 @@ namespace MineTra
         {
             // Stays 0 unless a band below matches. A value under the lowest band or above 1123
             // therefore returns 0 with no message.
-            int Foo = 0; // Fixed 0 in vb.net
+            int gainIndex = 0; // Fixed 0 in vb.net
             // The bands within each Range are tested from low to high, and the first band whose
             // bounds contain the value wins. Step 6 always covers the lowest and narrowest band,
             // and step 1 always ends at 1123.
@@ -34,7 +34,7 @@ namespace MineTra
                         // 261 - 250.7 = 10.3, stored as 10.
                         CustomTemp = (int)(261 - Conversion.Val(InputHighRange));
                         CustomSpann = 18;
-                        Foo = 6;
+                        gainIndex = 6;
                     }
                     // G 35, G2 10 vb 42
                     else if (262 <= Conversion.Val(InputHighRange) && Conversion.Val(InputHighRange) <= 299)
@@ -43,7 +43,7 @@ namespace MineTra
                         // step 5.
                         CustomTemp = (int)(299 - Conversion.Val(InputHighRange));
                         CustomSpann = 37;
-                        Foo = 5;
+                        gainIndex = 5;
                     }
                     // G 77, G2 9 vb 76
                     else if (300 <= Conversion.Val(InputHighRange) && Conversion.Val(InputHighRange) <= 376)
@@ -52,21 +52,21 @@ namespace MineTra
                         // with step 4.
                         CustomTemp = (int)(376 - Conversion.Val(InputHighRange));
                         CustomSpann = 76;
-                        Foo = 4;
+                        gainIndex = 4;
                     }
                     // G 155, G2 8 vb 153
                     else if (377 <= Conversion.Val(InputHighRange) && Conversion.Val(InputHighRange) <= 530)
                     {
                         CustomTemp = (int)(530 - Conversion.Val(InputHighRange));
                         CustomSpann = 153;
-                        Foo = 3;
+                        gainIndex = 3;
                     }
                     // G 302, G2 7 vb 304
                     else if (531 <= Conversion.Val(InputHighRange) && Conversion.Val(InputHighRange) <= 835)
                     {
                         CustomTemp = (int)(835 - Conversion.Val(InputHighRange));
                         CustomSpann = 304;
-                        Foo = 2;
+                        gainIndex = 2;
                     }
                     // G 569, G2 6 vb 288
                     else if (836 <= Conversion.Val(InputHighRange) && Conversion.Val(InputHighRange) <= 1123)
@@ -75,9 +75,9 @@ namespace MineTra
                         // Each CustomSpann is a fixed value for its band, not computed from the
                         // bounds. Here it is 287, while 1123 - 836 = 287.
                         CustomSpann = 287;
-                        Foo = 1;
+                        gainIndex = 1;
                     }
-                    // Reached with Foo still 0 when the value fits no Range 1 band. No message is
+                    // Reached with gainIndex still 0 when the value fits no Range 1 band. No message is
                     // shown on this path.
                     break;
                 // Range 2 uses the same six-step layout as Range 1, with lower bounds shifted
@@ -88,35 +88,35 @@ namespace MineTra
                     {
                         CustomTemp = (int)(286 - Conversion.Val(InputHighRange));
                         CustomSpann = 18;
-                        Foo = 6;
+                        gainIndex = 6;
                     }
                     // G 35, G2 11 vb 42
                     else if (287 <= Conversion.Val(InputHighRange) && Conversion.Val(InputHighRange) <= 325)
                     {
                         CustomTemp = (int)(325 - Conversion.Val(InputHighRange));
                         CustomSpann = 38;
-                        Foo = 5;
+                        gainIndex = 5;
                     }
                     // G 77, G2 9 vb 76
                     else if (326 <= Conversion.Val(InputHighRange) && Conversion.Val(InputHighRange) <= 402)
                     {
                         CustomTemp = (int)(402 - Conversion.Val(InputHighRange));
                         CustomSpann = 76;
-                        Foo = 4;
+                        gainIndex = 4;
                     }
                     // G 155, G2 8 vb 153
                     else if (403 <= Conversion.Val(InputHighRange) && Conversion.Val(InputHighRange) <= 557)
                     {
                         CustomTemp = (int)(557 - Conversion.Val(InputHighRange));
                         CustomSpann = 154;
-                        Foo = 3;
+                        gainIndex = 3;
                     }
                     /* G 305, G2 7 vb 304 */
                     else if (558 <= Conversion.Val(InputHighRange) && Conversion.Val(InputHighRange) <= 864)
                     {
                         CustomTemp = (int)(864 - Conversion.Val(InputHighRange));
                         CustomSpann = 306;
-                        Foo = 2;
+                        gainIndex = 2;
                     }
                     // G 259, G2 6 vb 288
                     else if (865 <= Conversion.Val(InputHighRange) && Conversion.Val(InputHighRange) <= 1123)
@@ -125,7 +125,7 @@ namespace MineTra
                         // but still ends at 1123: 1123 - 865 = 258, matching CustomSpann 258.
                         CustomTemp = (int)(1123 - Conversion.Val(InputHighRange));
                         CustomSpann = 258;
-                        Foo = 1;
+                        gainIndex = 1;
                     }
                     break;
                 // For Range 3 these bounds and spans are the same as Range 3 in GetGainIndex_2, so
@@ -137,35 +137,35 @@ namespace MineTra
                     {
                         CustomTemp = (int)(311 - Conversion.Val(InputHighRange));
                         CustomSpann = 18;
-                        Foo = 6;
+                        gainIndex = 6;
                     }
                     // G 35, G2 11 vb 42
                     else if (312 <= Conversion.Val(InputHighRange) && Conversion.Val(InputHighRange) <= 350)
                     {
                         CustomTemp = (int)(350 - Conversion.Val(InputHighRange));
                         CustomSpann = 38;
-                        Foo = 5;
+                        gainIndex = 5;
                     }
                     // G 77, G2 9 vb 76
                     else if (351 <= Conversion.Val(InputHighRange) && Conversion.Val(InputHighRange) <= 428)
                     {
                         CustomTemp = (int)(428 - Conversion.Val(InputHighRange));
                         CustomSpann = 77;
-                        Foo = 4;
+                        gainIndex = 4;
                     }
                     // G 155, G2 8 vb 153
                     else if (429 <= Conversion.Val(InputHighRange) && Conversion.Val(InputHighRange) <= 584)
                     {
                         CustomTemp = (int)(584 - Conversion.Val(InputHighRange));
                         CustomSpann = 155;
-                        Foo = 3;
+                        gainIndex = 3;
                     }
                     // G 305, G2 7 vb 304
                     else if (585 <= Conversion.Val(InputHighRange) && Conversion.Val(InputHighRange) <= 893)
                     {
                         CustomTemp = (int)(893 - Conversion.Val(InputHighRange));
                         CustomSpann = 308;
-                        Foo = 2;
+                        gainIndex = 2;
                     }
                     // G 259, G2 6 vb 288
                     else if (894 <= Conversion.Val(InputHighRange) && Conversion.Val(InputHighRange) <= 1123)
@@ -174,7 +174,7 @@ namespace MineTra
                         // 1.
                         CustomTemp = (int)(1123 - Conversion.Val(InputHighRange));
                         CustomSpann = 229;
-                        Foo = 1;
+                        gainIndex = 1;
                     }
                     break;
                 // Range 4 starts its lowest band at 318 and gives step 6 a span of 19 instead of
@@ -186,35 +186,35 @@ namespace MineTra
                     {
                         CustomTemp = (int)(337 - Conversion.Val(InputHighRange));
                         CustomSpann = 19;
-                        Foo = 6;
+                        gainIndex = 6;
                     }
                     // G 35, G2 11 vb 42
                     else if (338 <= Conversion.Val(InputHighRange) && Conversion.Val(InputHighRange) <= 376)
                     {
                         CustomTemp = (int)(376 - Conversion.Val(InputHighRange));
                         CustomSpann = 38;
-                        Foo = 5;
+                        gainIndex = 5;
                     }
                     // G 77, G2 9 vb 76
                     else if (377 <= Conversion.Val(InputHighRange) && Conversion.Val(InputHighRange) <= 455)
                     {
                         CustomTemp = (int)(455 - Conversion.Val(InputHighRange));
                         CustomSpann = 78;
-                        Foo = 4;
+                        gainIndex = 4;
                     }
                     // G 155, G2 8 vb 153
                     else if (456 <= Conversion.Val(InputHighRange) && Conversion.Val(InputHighRange) <= 611)
                     {
                         CustomTemp = (int)(611 - Conversion.Val(InputHighRange));
                         CustomSpann = 155;
-                        Foo = 3;
+                        gainIndex = 3;
                     }
                     // G 305, G2 7 vb 304
                     else if (612 <= Conversion.Val(InputHighRange) && Conversion.Val(InputHighRange) <= 923)
                     {
                         CustomTemp = (int)(923 - Conversion.Val(InputHighRange));
                         CustomSpann = 311;
-                        Foo = 2;
+                        gainIndex = 2;
                     }
                     /* G 259, G2 6 vb 288 */
                     else if (924 <= Conversion.Val(InputHighRange) && Conversion.Val(InputHighRange) <= 1123)
@@ -222,7 +222,7 @@ namespace MineTra
                         // Example: "924" gives 1123 - 924 = 199, equal to this band's CustomSpann.
                         CustomTemp = (int)(1123 - Conversion.Val(InputHighRange));
                         CustomSpann = 199;
-                        Foo = 1;
+                        gainIndex = 1;
                     }
                     break;
                 // Range 5 has the highest lower bounds. Its lowest band starts at 343.
@@ -234,35 +234,35 @@ namespace MineTra
                         // Example: "350" gives 362 - 350 = 12, with step 6.
                         CustomTemp = (int)(362 - Conversion.Val(InputHighRange));
                         CustomSpann = 19;
-                        Foo = 6;
+                        gainIndex = 6;
                     }
                     // 370G in vb.net
                     else if (363 <= Conversion.Val(InputHighRange) && Conversion.Val(InputHighRange) <= 402)
                     {
                         CustomTemp = (int)(402 - Conversion.Val(InputHighRange));
                         CustomSpann = 39;
-                        Foo = 5;
+                        gainIndex = 5;
                     }
                     // 450G in vb.net
                     else if (403 <= Conversion.Val(InputHighRange) && Conversion.Val(InputHighRange) <= 481)
                     {
                         CustomTemp = (int)(481 - Conversion.Val(InputHighRange));
                         CustomSpann = 78;
-                        Foo = 4;
+                        gainIndex = 4;
                     }
                     // 600G in vb.net
                     else if (482 <= Conversion.Val(InputHighRange) && Conversion.Val(InputHighRange) <= 639)
                     {
                         CustomTemp = (int)(639 - Conversion.Val(InputHighRange));
                         CustomSpann = 157;
-                        Foo = 3;
+                        gainIndex = 3;
                     }
                     // 900G in vb.net
                     else if (640 <= Conversion.Val(InputHighRange) && Conversion.Val(InputHighRange) <= 953)
                     {
                         CustomTemp = (int)(953 - Conversion.Val(InputHighRange));
                         CustomSpann = 313;
-                        Foo = 2;
+                        gainIndex = 2;
                     }
                     // From 1200G to 1400 (highest standard value of gain) in vb.net
                     else if (953 <= Conversion.Val(InputHighRange) && Conversion.Val(InputHighRange) <= 1123)
@@ -270,7 +270,7 @@ namespace MineTra
                         // Example: "1123" gives 0, the top of every table.
                         CustomTemp = (int)(1123 - Conversion.Val(InputHighRange));
                         CustomSpann = 170;
-                        Foo = 1;
+                        gainIndex = 1;
                     }
                     break;
                 // This branch handles a Range outside 1 to 5. It returns 0 and leaves CustomTemp
@@ -285,7 +285,7 @@ namespace MineTra
                     }
                     break;
             }
-            return Foo;
+            return gainIndex;
         }
 
         /// <summary>
@@ -296,7 +296,7 @@ namespace MineTra
         static int GetGainIndex_2(string InputHighRange, int Range)
         {
             // Stays 0 when no band or Range matches, just as in GetGainIndex.
-            int Foo = 0; // Fixed 0 in vb.net
+            int gainIndex = 0; // Fixed 0 in vb.net
             switch (Range)
             {
                 // Range 1 bands here start at 253, ten above Range 1 in GetGainIndex.
@@ -307,14 +307,14 @@ namespace MineTra
                         // Example: "260" gives 271 - 260 = 11, with CustomSpann 18 and step 6.
                         CustomTemp = (int)(271 - Conversion.Val(InputHighRange));
                         CustomSpann = 18;
-                        Foo = 6;
+                        gainIndex = 6;
                     }
                     // G 36
                     else if (272 <= Conversion.Val(InputHighRange) && Conversion.Val(InputHighRange) <= 310)
                     {
                         CustomTemp = (int)(310 - Conversion.Val(InputHighRange));
                         CustomSpann = 38;
-                        Foo = 5;
+                        gainIndex = 5;
                     }
                     // G 75
                     else if (311 <= Conversion.Val(InputHighRange) && Conversion.Val(InputHighRange) <= 387)
@@ -322,21 +322,21 @@ namespace MineTra
                         // Example: "350" gives 387 - 350 = 37, with step 4.
                         CustomTemp = (int)(387 - Conversion.Val(InputHighRange));
                         CustomSpann = 76;
-                        Foo = 4;
+                        gainIndex = 4;
                     }
                     // G 152
                     else if (388 <= Conversion.Val(InputHighRange) && Conversion.Val(InputHighRange) <= 540)
                     {
                         CustomTemp = (int)(540 - Conversion.Val(InputHighRange));
                         CustomSpann = 152;
-                        Foo = 3;
+                        gainIndex = 3;
                     }
                     // G 303
                     else if (541 <= Conversion.Val(InputHighRange) && Conversion.Val(InputHighRange) <= 846)
                     {
                         CustomTemp = (int)(846 - Conversion.Val(InputHighRange));
                         CustomSpann = 305;
-                        Foo = 2;
+                        gainIndex = 2;
                     }
                     // G 276
                     else if (847 <= Conversion.Val(InputHighRange) && Conversion.Val(InputHighRange) <= 1123)
@@ -344,7 +344,7 @@ namespace MineTra
                         CustomTemp = (int)(1123 - Conversion.Val(InputHighRange));
                         // CustomSpann equals the band width here: 1123 - 847 = 276.
                         CustomSpann = 276;
-                        Foo = 1;
+                        gainIndex = 1;
                     }
                     break;
                 // Range 2 bands here start at 273.
@@ -354,35 +354,35 @@ namespace MineTra
                     {
                         CustomTemp = (int)(291 - Conversion.Val(InputHighRange));
                         CustomSpann = 18;
-                        Foo = 6;
+                        gainIndex = 6;
                     }
                     // G 38
                     else if (292 <= Conversion.Val(InputHighRange) && Conversion.Val(InputHighRange) <= 330)
                     {
                         CustomTemp = (int)(330 - Conversion.Val(InputHighRange));
                         CustomSpann = 38;
-                        Foo = 5;
+                        gainIndex = 5;
                     }
                     // G 77
                     else if (331 <= Conversion.Val(InputHighRange) && Conversion.Val(InputHighRange) <= 408)
                     {
                         CustomTemp = (int)(408 - Conversion.Val(InputHighRange));
                         CustomSpann = 77;
-                        Foo = 4;
+                        gainIndex = 4;
                     }
                     // G 153
                     else if (409 <= Conversion.Val(InputHighRange) && Conversion.Val(InputHighRange) <= 562)
                     {
                         CustomTemp = (int)(562 - Conversion.Val(InputHighRange));
                         CustomSpann = 153;
-                        Foo = 3;
+                        gainIndex = 3;
                     }
                     // G 307
                     else if (563 <= Conversion.Val(InputHighRange) && Conversion.Val(InputHighRange) <= 870)
                     {
                         CustomTemp = (int)(870 - Conversion.Val(InputHighRange));
                         CustomSpann = 307;
-                        Foo = 2;
+                        gainIndex = 2;
                     }
                     // G 252
                     else if (871 <= Conversion.Val(InputHighRange) && Conversion.Val(InputHighRange) <= 1123)
@@ -390,7 +390,7 @@ namespace MineTra
                         // Example: "900" gives 1123 - 900 = 223, with CustomSpann 252 and step 1.
                         CustomTemp = (int)(1123 - Conversion.Val(InputHighRange));
                         CustomSpann = 252;
-                        Foo = 1;
+                        gainIndex = 1;
                     }
                     break;
                 // These bounds and spans are the same values as Range 3 in GetGainIndex.
@@ -400,42 +400,42 @@ namespace MineTra
                     {
                         CustomTemp = (int)(311 - Conversion.Val(InputHighRange));
                         CustomSpann = 18;
-                        Foo = 6;
+                        gainIndex = 6;
                     }
                     //E29: G 38
                     else if (312 <= Conversion.Val(InputHighRange) && Conversion.Val(InputHighRange) <= 350)
                     {
                         CustomTemp = (int)(350 - Conversion.Val(InputHighRange));
                         CustomSpann = 38;
-                        Foo = 5;
+                        gainIndex = 5;
                     }
                     // E29: G 77
                     else if (351 <= Conversion.Val(InputHighRange) && Conversion.Val(InputHighRange) <= 428)
                     {
                         CustomTemp = (int)(428 - Conversion.Val(InputHighRange));
                         CustomSpann = 77;
-                        Foo = 4;
+                        gainIndex = 4;
                     }
                     // E29: G 155
                     else if (429 <= Conversion.Val(InputHighRange) && Conversion.Val(InputHighRange) <= 584)
                     {
                         CustomTemp = (int)(584 - Conversion.Val(InputHighRange));
                         CustomSpann = 155;
-                        Foo = 3;
+                        gainIndex = 3;
                     }
                     // E29: G 308
                     else if (585 <= Conversion.Val(InputHighRange) && Conversion.Val(InputHighRange) <= 893)
                     {
                         CustomTemp = (int)(893 - Conversion.Val(InputHighRange));
                         CustomSpann = 308;
-                        Foo = 2;
+                        gainIndex = 2;
                     }
                     // E29: G 229
                     else if (894 <= Conversion.Val(InputHighRange) && Conversion.Val(InputHighRange) <= 1123)
                     {
                         CustomTemp = (int)(1123 - Conversion.Val(InputHighRange));
                         CustomSpann = 229;
-                        Foo = 1;
+                        gainIndex = 1;
                     }
                     break;
                 // Unlike Range 4 in GetGainIndex, these bands start lower, at 313 instead of 318.
@@ -445,35 +445,35 @@ namespace MineTra
                     {
                         CustomTemp = (int)(332 - Conversion.Val(InputHighRange));
                         CustomSpann = 19;
-                        Foo = 6;
+                        gainIndex = 6;
                     }
                     // E 37: G 38
                     else if (333 <= Conversion.Val(InputHighRange) && Conversion.Val(InputHighRange) <= 371)
                     {
                         CustomTemp = (int)(371 - Conversion.Val(InputHighRange));
                         CustomSpann = 38;
-                        Foo = 5;
+                        gainIndex = 5;
                     }
                     // E 37: G 77
                     else if (372 <= Conversion.Val(InputHighRange) && Conversion.Val(InputHighRange) <= 449)
                     {
                         CustomTemp = (int)(449 - Conversion.Val(InputHighRange));
                         CustomSpann = 77;
-                        Foo = 4;
+                        gainIndex = 4;
                     }
                     // E 37: G 156
                     else if (450 <= Conversion.Val(InputHighRange) && Conversion.Val(InputHighRange) <= 606)
                     {
                         CustomTemp = (int)(606 - Conversion.Val(InputHighRange));
                         CustomSpann = 156;
-                        Foo = 3;
+                        gainIndex = 3;
                     }
                     // E 37: G 310
                     else if (607 <= Conversion.Val(InputHighRange) && Conversion.Val(InputHighRange) <= 917)
                     {
                         CustomTemp = (int)(917 - Conversion.Val(InputHighRange));
                         CustomSpann = 310;
-                        Foo = 2;
+                        gainIndex = 2;
                     }
                     // E 37: G 206
                     else if (918 <= Conversion.Val(InputHighRange) && Conversion.Val(InputHighRange) <= 1123)
@@ -482,7 +482,7 @@ namespace MineTra
                         // Example: "1000" gives 1123 - 1000 = 123, with CustomSpann 205 and step
                         // 1.
                         CustomSpann = 205;
-                        Foo = 1;
+                        gainIndex = 1;
                     }
                     break;
                 // Range 5 bands here start at 333, ten below Range 5 in GetGainIndex.
@@ -493,28 +493,28 @@ namespace MineTra
                         // Example: "340" gives 352 - 340 = 12, with step 6.
                         CustomTemp = (int)(352 - Conversion.Val(InputHighRange));
                         CustomSpann = 19;
-                        Foo = 6;
+                        gainIndex = 6;
                     }
                     // MICROPAQ Range 5 G: 39
                     else if (353 <= Conversion.Val(InputHighRange) && Conversion.Val(InputHighRange) <= 391)
                     {
                         CustomTemp = (int)(391 - Conversion.Val(InputHighRange));
                         CustomSpann = 38;
-                        Foo = 5;
+                        gainIndex = 5;
                     }
                     // MICROPAQ Range 5 G: 79
                     else if (392 <= Conversion.Val(InputHighRange) && Conversion.Val(InputHighRange) <= 470)
                     {
                         CustomTemp = (int)(470 - Conversion.Val(InputHighRange));
                         CustomSpann = 78;
-                        Foo = 4;
+                        gainIndex = 4;
                     }
                     // MICROPAQ Range 5 G: 160
                     else if (471 <= Conversion.Val(InputHighRange) && Conversion.Val(InputHighRange) <= 628)
                     {
                         CustomTemp = (int)(628 - Conversion.Val(InputHighRange));
                         CustomSpann = 157;
-                        Foo = 3;
+                        gainIndex = 3;
                     }
                     // MICROPAQ Range 5 G: 315
                     else if (628 <= Conversion.Val(InputHighRange) && Conversion.Val(InputHighRange) <= 941)
@@ -522,14 +522,14 @@ namespace MineTra
                         // Example: "700" gives 941 - 700 = 241, with CustomSpann 313 and step 2.
                         CustomTemp = (int)(941 - Conversion.Val(InputHighRange));
                         CustomSpann = 313;
-                        Foo = 2;
+                        gainIndex = 2;
                     }
                     // MICROPAQ Range 5 G: 182
                     else if (942 <= Conversion.Val(InputHighRange) && Conversion.Val(InputHighRange) <= 1123)
                     {
                         CustomTemp = (int)(1123 - Conversion.Val(InputHighRange));
                         CustomSpann = 181;
-                        Foo = 1;
+                        gainIndex = 1;
                     }
                     break;
                 // This has the same message text as GetGainIndex, so the text alone does not show
@@ -543,7 +543,7 @@ namespace MineTra
                     }
                     break;
             }
-            return Foo;
+            return gainIndex;
         }
     }
 }
