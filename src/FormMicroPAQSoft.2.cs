@@ -126,7 +126,7 @@ namespace MineTra
             {
                 double Kelvin;
                 Kelvin = ((double.Parse(UpperRangeValue) + 459.67) * 5 / 9);
-                Kelvin = Math.Round(Convert.ToDouble(Kelvin), 0);
+                Kelvin = Math.Round(Kelvin, 0);
                 UpperRangeValueK = Convert.ToString(Kelvin);
                 UpperRangeValueCal = Convert.ToString((Kelvin + 0.15));
             }
@@ -323,23 +323,23 @@ namespace MineTra
             // 293 K minus 273.15 gives 19.85, which rounds to "Min: 20".
             if (UnitText == "°C")
             {
-                double Kelvin;
+                double Celsius;
 
-                Kelvin = double.Parse(UpperRangeValueKMin) - 273.15;
-                Kelvin = double.Parse(Convert.ToString(Math.Round(double.Parse(Kelvin.ToString()), 0)));
-                LabelMinMaxUpperRangeValue.Text = "Min: " + Kelvin + " - Max 850";
-                LabelMinMaxUpperRangeValueCal.Text = "Min: " + Kelvin + " - Max 850";
+                Celsius = double.Parse(UpperRangeValueKMin) - 273.15;
+                Celsius = double.Parse(Convert.ToString(Math.Round(double.Parse(Celsius.ToString()), 0)));
+                LabelMinMaxUpperRangeValue.Text = "Min: " + Celsius + " - Max 850";
+                LabelMinMaxUpperRangeValueCal.Text = "Min: " + Celsius + " - Max 850";
             }
             if (UnitText == "°F")
             {
-                double Kelvin;
+                double Fahrenheit;
 
                 // This is the inverse of the °F to Kelvin conversion. For example, 293 K times 9/5
                 // minus 459.67 gives 67.73, which rounds to 68 °F.
-                Kelvin = (double.Parse(UpperRangeValueKMin) * 9 / 5) - 459.67;
-                Kelvin = Math.Round(Convert.ToDouble(Kelvin), 0);
-                LabelMinMaxUpperRangeValue.Text = "Min: " + Kelvin + " - Max 1562";
-                LabelMinMaxUpperRangeValueCal.Text = "Min: " + Kelvin + " - Max 1562";
+                Fahrenheit = (double.Parse(UpperRangeValueKMin) * 9 / 5) - 459.67;
+                Fahrenheit = Math.Round(Fahrenheit, 0);
+                LabelMinMaxUpperRangeValue.Text = "Min: " + Fahrenheit + " - Max 1562";
+                LabelMinMaxUpperRangeValueCal.Text = "Min: " + Fahrenheit + " - Max 1562";
             }
             if (UnitText == "K")
             {
@@ -401,11 +401,11 @@ namespace MineTra
 
 
                 //Fixed Text Boxes
-                double Kelvin;
+                double UpperCelsius;
 
-                Kelvin = double.Parse(UpperRangeValueK, System.Globalization.CultureInfo.InvariantCulture) - 273.15;
-                Kelvin = Math.Round(Kelvin, 0);
-                TextBoxUpperRangeValue.Text = Kelvin.ToString();
+                UpperCelsius = double.Parse(UpperRangeValueK, System.Globalization.CultureInfo.InvariantCulture) - 273.15;
+                UpperCelsius = Math.Round(UpperCelsius, 0);
+                TextBoxUpperRangeValue.Text = UpperCelsius.ToString();
 
                 //Message
                 LabelLowerRangeValue.Text = My.Resources.Resources.LowerRangeValue + " (" + "°C"+ ")";
@@ -433,7 +433,7 @@ namespace MineTra
                 double Fahrenheit;
 
                 Fahrenheit = (double.Parse(LowerRangeValueK, System.Globalization.CultureInfo.InvariantCulture) * 9 / 5) - 459.67;
-                Fahrenheit = Math.Round(Convert.ToDouble(Fahrenheit), 0);
+                Fahrenheit = Math.Round(Fahrenheit, 0);
                 TextBoxLowerRangeValue.Text = Fahrenheit.ToString();
 
                 //ComboBox
@@ -450,11 +450,11 @@ namespace MineTra
          
 
                 //Fixed Text Boxes
-                double Kelvin;
+                double UpperFahrenheit;
 
-                Kelvin = (double.Parse(UpperRangeValueK, System.Globalization.CultureInfo.InvariantCulture) * 9 / 5) - 459.67;
-                Kelvin = Math.Round(Convert.ToDouble(Kelvin), 0);
-                TextBoxUpperRangeValue.Text =Convert.ToString( Kelvin);
+                UpperFahrenheit = (double.Parse(UpperRangeValueK, System.Globalization.CultureInfo.InvariantCulture) * 9 / 5) - 459.67;
+                UpperFahrenheit = Math.Round(UpperFahrenheit, 0);
+                TextBoxUpperRangeValue.Text =Convert.ToString( UpperFahrenheit);
 
                 //Message
                 LabelLowerRangeValue.Text = My.Resources.Resources.LowerRangeValue + " (" + "°F" + ")";
@@ -467,15 +467,15 @@ namespace MineTra
                 LabelSensorErrorLowerValue.Text = My.Resources.Resources.SensorErrorLowerValue + " (" + "±°F" + ")";
                 LabelSensorErrorUpperValue.Text = My.Resources.Resources.SensorErrorUpperValue + " (" + "±°F" + ")";
 
-                Double Dummie;
+                Double SensorErrorFahrenheit;
                 // A temperature difference converts to °F with the factor only and no offset. For
                 // example, 0.5 K becomes 0.9 °F.
-                Dummie = SensorErrorLowerValueK * 9 / 5;
-                Dummie = Math.Round(Convert.ToDouble(Dummie), 2);
-                this.TextBoxSensorErrorLower.Text = Convert.ToString(Dummie);
-                Dummie = SensorErrorUpperValueK * 9 / 5;
-                Dummie = Math.Round(Convert.ToDouble(Dummie), 2);
-                this.TextBoxSensorErrorUpper.Text = Convert.ToString(Dummie);
+                SensorErrorFahrenheit = SensorErrorLowerValueK * 9 / 5;
+                SensorErrorFahrenheit = Math.Round(SensorErrorFahrenheit, 2);
+                this.TextBoxSensorErrorLower.Text = Convert.ToString(SensorErrorFahrenheit);
+                SensorErrorFahrenheit = SensorErrorUpperValueK * 9 / 5;
+                SensorErrorFahrenheit = Math.Round(SensorErrorFahrenheit, 2);
+                this.TextBoxSensorErrorUpper.Text = Convert.ToString(SensorErrorFahrenheit);
 
                 //MIN und MAX festlegen (Range)
                 SensorErrorSpannValue(null, null);
