@@ -285,7 +285,7 @@ namespace MineTra
 				// °F = K × 9/5 − 459.67, so 273.15 K gives 32 °F. A span such as
 				// MinMeasurementRange is a difference, so it is only scaled by 9/5 and not offset.
 				double num = double.Parse(LowerRangeValueK) * 9.0 / 5.0 - 459.67;
-				num = Math.Round(Convert.ToDouble(num), 2);
+				num = Math.Round(num, 2);
 				TextBoxLowerRangeValue.Text = num.ToString();
 				double num2 = double.Parse(UpperRangeValueK) * 9.0 / 5.0 - 459.67;
 				num2 = Math.Round(num2, 2);
@@ -379,7 +379,7 @@ namespace MineTra
 			if (ComboBoxUnit.Text == "°F")
 			{
 				double num = (double.Parse(LowerRangeValue) + 459.67) * 5.0 / 9.0;
-				num = Math.Round(Convert.ToDouble(num), 2);
+				num = Math.Round(num, 2);
 				LowerRangeValueK = Convert.ToString(num);
 			}
 			if (ComboBoxUnit.Text == "K" || ComboBoxUnit.Text == "mV")
@@ -517,7 +517,7 @@ namespace MineTra
 			{
 				num4 = Module220Global.ActivePcSensor.MaxLimit * 9.0 / 5.0 - 459.67;
 				num5 = double.Parse(UpperRangeValueKMin) * 9.0 / 5.0 - 459.67;
-				num5 = Math.Round(Convert.ToDouble(num5), 2);
+				num5 = Math.Round(num5, 2);
 				LabelMinMaxUpperRangeValue.Text = "Min: " + num5 + " - Max: " + num4;
 			}
 			if (Operators.CompareString(UnitText, "K", false) == 0 || UnitText == "mV")

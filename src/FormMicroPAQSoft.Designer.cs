@@ -439,7 +439,7 @@ namespace MineTra
             if (Operators.CompareString(MineTra.Properties.Settings.Default.CurrentTemperatureUnit, "°F", false) == 0)
             {
                 double d = (this.SensorErrorAllowK * 9.0) / 5.0;
-                d = Math.Round(Convert.ToDouble(d), 2);
+                d = Math.Round(d, 2);
                 this.SensorErrorAllowCurrent = Convert.ToString(d);
                 this.LabelSensorErrorLowerDescription.Text = "Max: ± " + this.SensorErrorAllowCurrent + " °F";
                 this.LabelSensorErrorUpperDescription.Text = "Max: ± " + this.SensorErrorAllowCurrent + " °F";

@@ -682,7 +682,7 @@ namespace MineTra
                     // int.Parse and leaves the Kelvin box as it was. Str puts a leading space
                     // before non-negative results.
                     TempK = int.Parse(FormCalibration.Default.TextBoxMinTempCelsius.Text);
-                    TempK = ((Convert.ToDouble(TempK) + 273.15));
+                    TempK = ((TempK + 273.15));
                     FormCalibration.Default.TextBoxMinTemp.Text = Microsoft.VisualBasic.Conversion.Str(TempK);
                 }
                 catch (Exception exep)
@@ -698,7 +698,7 @@ namespace MineTra
                 try
                 {
                     TempK = int.Parse(FormCalibration.Default.TextBoxMaxTempCelsius.Text);
-                    TempK = ((Convert.ToDouble(TempK) + 273.15));
+                    TempK = ((TempK + 273.15));
                     FormCalibration.Default.TextBoxMaxTemp.Text = Microsoft.VisualBasic.Conversion.Str(TempK);
                 }
                 catch (Exception exep)
