@@ -219,18 +219,18 @@ namespace MineTra
         public static string SetupCalibrationParameterString()
         {
             string result = null;
-            int num4 = default;
-            int num5 = default;
-            int num6 = default;
-            long num8 = default;
-            long num11 = default;
+            int missingSpann = default;
+            int missingGain = default;
+            int zeroWord = default;
+            long checkSum = default;
+            long checkSumWord = default;
             string strRomString = null;
-            string str3 = null;
-            int num = default;
-            int num3 = default;
-            int num2 = default;
-            int num9 = default;
-            int num10 = default;
+            string secondBlock = null;
+            int missingCount = default;
+            int spannNo = default;
+            int missingRange = default;
+            int gainNo = default;
+            int rangeNo = default;
 
             // LoadDefault must run before the ROM string is built, since the range calculation
             // follows it.
@@ -239,100 +239,100 @@ namespace MineTra
             // FinalWriting is held true only while CalculateNewDefaultRange runs and is cleared
             // right after. Leaving it set would affect later callers that read the flag.
             Module1.FinalWriting = true;
-            string text = FormCalibrationControl.Default.ComboBoxTypeOf201.Text;
+            string typeOf201 = FormCalibrationControl.Default.ComboBoxTypeOf201.Text;
             // Each 201 type picks its own upper/lower pair. Anything not listed falls back to the
             // same pair as the null case.
-            if (text == null) strRomString = CalculateNewDefaultRange("373.15", "273.15", MeasureArray[6, 1, 1].LowCurrent, MeasureArray[6, 1, 1].HighCurrent, MeasureArray[6, 1, 1].HighCurrent_2);
-            else if (text == "PeltaDor") strRomString = CalculateNewDefaultRange("423.15", "273.15", MeasureArray[6, 1, 1].LowCurrent, MeasureArray[6, 1, 1].HighCurrent, MeasureArray[6, 1, 1].HighCurrent_2);
-            else if (text == "PeltaDor Cryo") strRomString = CalculateNewDefaultRange("333.15", "233.15", MeasureArray[6, 1, 1].LowCurrent, MeasureArray[6, 1, 1].HighCurrent, MeasureArray[6, 1, 1].HighCurrent_2);
+            if (typeOf201 == null) strRomString = CalculateNewDefaultRange("373.15", "273.15", MeasureArray[6, 1, 1].LowCurrent, MeasureArray[6, 1, 1].HighCurrent, MeasureArray[6, 1, 1].HighCurrent_2);
+            else if (typeOf201 == "PeltaDor") strRomString = CalculateNewDefaultRange("423.15", "273.15", MeasureArray[6, 1, 1].LowCurrent, MeasureArray[6, 1, 1].HighCurrent, MeasureArray[6, 1, 1].HighCurrent_2);
+            else if (typeOf201 == "PeltaDor Cryo") strRomString = CalculateNewDefaultRange("333.15", "233.15", MeasureArray[6, 1, 1].LowCurrent, MeasureArray[6, 1, 1].HighCurrent, MeasureArray[6, 1, 1].HighCurrent_2);
             else strRomString = CalculateNewDefaultRange("373.15", "273.15", MeasureArray[6, 1, 1].LowCurrent, MeasureArray[6, 1, 1].HighCurrent, MeasureArray[6, 1, 1].HighCurrent_2);
 
             Module1.FinalWriting = false;
             // The second block repeats the ROM string with its first 6 characters replaced by the
             // "0132FF" marker. Substring throws if the ROM string is shorter than 6.
-            str3 = "0132FF" + strRomString.Substring(6);
-            result = strRomString + str3;
-            num = 0;
-            num8 = 0L;
+            secondBlock = "0132FF" + strRomString.Substring(6);
+            result = strRomString + secondBlock;
+            missingCount = 0;
+            checkSum = 0L;
             // The table is written range by range (1..5), then gain (1..6), then span (1..2), with
             // LowCurrent, HighCurrent and HighCurrent_2 for each. That is 5*6*2*3 = 180 values.
             // The order must match what the transmitter expects. Index 0 is never used.
-            for (num10 = 1; num10 <= 5; num10++)
+            for (rangeNo = 1; rangeNo <= 5; rangeNo++)
             {
-                for (num9 = 1; num9 <= 6; num9++)
+                for (gainNo = 1; gainNo <= 6; gainNo++)
                 {
-                    for (num3 = 1; num3 <= 2; num3++)
+                    for (spannNo = 1; spannNo <= 2; spannNo++)
                     {
-                        result += OneIntegerToAscii(Convert.ToInt64(MeasureArray[num10, num9, num3].LowCurrent));
+                        result += OneIntegerToAscii(Convert.ToInt64(MeasureArray[rangeNo, gainNo, spannNo].LowCurrent));
                         // The checksum adds the low byte and the high byte of each value
                         // separately. Only the lower 16 bits count. For example, 0x1234 adds 0x34
                         // + 0x12 = 52 + 18 = 70.
-                        num8 += MeasureArray[num10, num9, num3].LowCurrent & 0xFF;
-                        num8 += (MeasureArray[num10, num9, num3].LowCurrent & 0xFF00) / 256;
+                        checkSum += MeasureArray[rangeNo, gainNo, spannNo].LowCurrent & 0xFF;
+                        checkSum += (MeasureArray[rangeNo, gainNo, spannNo].LowCurrent & 0xFF00) / 256;
                         // A zero reading counts as missing. Each missing value bumps the counter,
                         // and the indices of the last missing entry are kept for the message.
                         // Entry [6,1,1] is written and summed but is never checked for zero.
-                        if (MeasureArray[num10, num9, num3].LowCurrent == 0)
+                        if (MeasureArray[rangeNo, gainNo, spannNo].LowCurrent == 0)
                         {
-                            num++;
-                            num2 = num10;
-                            num5 = num9;
-                            num4 = num3;
+                            missingCount++;
+                            missingRange = rangeNo;
+                            missingGain = gainNo;
+                            missingSpann = spannNo;
                         }
 
-                        result += OneIntegerToAscii(MeasureArray[num10, num9, num3].HighCurrent);
-                        num8 += MeasureArray[num10, num9, num3].HighCurrent & 0xFF;
-                        num8 += (MeasureArray[num10, num9, num3].HighCurrent & 0xFF00) / 256;
-                        if (MeasureArray[num10, num9, num3].HighCurrent == 0)
+                        result += OneIntegerToAscii(MeasureArray[rangeNo, gainNo, spannNo].HighCurrent);
+                        checkSum += MeasureArray[rangeNo, gainNo, spannNo].HighCurrent & 0xFF;
+                        checkSum += (MeasureArray[rangeNo, gainNo, spannNo].HighCurrent & 0xFF00) / 256;
+                        if (MeasureArray[rangeNo, gainNo, spannNo].HighCurrent == 0)
                         {
-                            num++;
-                            num2 = num10;
-                            num5 = num9;
-                            num4 = num3;
+                            missingCount++;
+                            missingRange = rangeNo;
+                            missingGain = gainNo;
+                            missingSpann = spannNo;
                         }
 
-                        result += OneIntegerToAscii(MeasureArray[num10, num9, num3].HighCurrent_2);
-                        num8 += MeasureArray[num10, num9, num3].HighCurrent_2 & 0xFF;
-                        num8 += (MeasureArray[num10, num9, num3].HighCurrent_2 & 0xFF00) / 256;
-                        if (MeasureArray[num10, num9, num3].HighCurrent_2 == 0)
+                        result += OneIntegerToAscii(MeasureArray[rangeNo, gainNo, spannNo].HighCurrent_2);
+                        checkSum += MeasureArray[rangeNo, gainNo, spannNo].HighCurrent_2 & 0xFF;
+                        checkSum += (MeasureArray[rangeNo, gainNo, spannNo].HighCurrent_2 & 0xFF00) / 256;
+                        if (MeasureArray[rangeNo, gainNo, spannNo].HighCurrent_2 == 0)
                         {
-                            num2 = num10;
-                            num5 = num9;
-                            num4 = num3;
-                            num++;
+                            missingRange = rangeNo;
+                            missingGain = gainNo;
+                            missingSpann = spannNo;
+                            missingCount++;
                         }
                     }
                 }
             }
             result += OneIntegerToAscii(MeasureArray[6, 1, 1].LowCurrent);
-            num8 += MeasureArray[6, 1, 1].LowCurrent & 0xFF;
-            num8 += (MeasureArray[6, 1, 1].LowCurrent & 0xFF00) / 256;
+            checkSum += MeasureArray[6, 1, 1].LowCurrent & 0xFF;
+            checkSum += (MeasureArray[6, 1, 1].LowCurrent & 0xFF00) / 256;
 
             result += OneIntegerToAscii(MeasureArray[6, 1, 1].HighCurrent);
-            num8 += MeasureArray[6, 1, 1].HighCurrent & 0xFF;
-            num8 += (MeasureArray[6, 1, 1].HighCurrent & 0xFF00) / 256;
+            checkSum += MeasureArray[6, 1, 1].HighCurrent & 0xFF;
+            checkSum += (MeasureArray[6, 1, 1].HighCurrent & 0xFF00) / 256;
             result += OneIntegerToAscii(MeasureArray[6, 1, 1].HighCurrent_2);
-            num8 += MeasureArray[6, 1, 1].HighCurrent_2 & 0xFF;
-            num8 += (MeasureArray[6, 1, 1].HighCurrent_2 & 0xFF00) / 256;
+            checkSum += MeasureArray[6, 1, 1].HighCurrent_2 & 0xFF;
+            checkSum += (MeasureArray[6, 1, 1].HighCurrent_2 & 0xFF00) / 256;
             // A zero word is written after the three reference values and before the checksum
             // words, and it is not added into the checksum.
-            num6 = 0;
-            result += OneIntegerToAscii(num6);
+            zeroWord = 0;
+            result += OneIntegerToAscii(zeroWord);
             // The 32-bit byte sum is sent as two words, high word first, then low word. For
             // example, a sum of 0x0001_2345 gives 0x0001 and then 0x2345.
-            num11 = num8 & 0xFFFF0000L;
-            num11 = num11 / 65536L;
-            result += OneIntegerToAscii(num11);
-            num11 = num8 & 65535L;
-            result += OneIntegerToAscii(num11);
+            checkSumWord = checkSum & 0xFFFF0000L;
+            checkSumWord = checkSumWord / 65536L;
+            result += OneIntegerToAscii(checkSumWord);
+            checkSumWord = checkSum & 65535L;
+            result += OneIntegerToAscii(checkSumWord);
             // ParameterError is set on every call, both to true and to false, so a result from an
             // earlier build never lingers. The message box is optional, but the flag is not.
-            if (num != 0)
+            if (missingCount != 0)
             {
                 ParameterError = true;
                 if (FormCalibrationControl.Default.CheckBoxMessage.Checked)
                 {
-                    MessageBox.Show("Error in calibration.Missing value(s) Counter = " + num.ToString() + " Range = " + num2.ToString() + " Gain = " + num5.ToString() + " Spann = " + num4.ToString());
+                    MessageBox.Show("Error in calibration.Missing value(s) Counter = " + missingCount.ToString() + " Range = " + missingRange.ToString() + " Gain = " + missingGain.ToString() + " Spann = " + missingSpann.ToString());
                 }
             }
             else
@@ -350,18 +350,18 @@ namespace MineTra
         public static string SetupCalibrationParameterStringFromOldValue()
         {
             string result = null;
-            int num4 = default;
-            int num5 = default;
-            int num6 = default;
-            long num8 = default;
-            long num11 = default;
+            int missingSpann = default;
+            int missingGain = default;
+            int zeroWord = default;
+            long checkSum = default;
+            long checkSumWord = default;
             string strRomString = null;
-            string str3 = null;
-            int num = default;
-            int num3 = default;
-            int num2 = default;
-            int num9 = default;
-            int num10 = default;
+            string secondBlock = null;
+            int missingCount = default;
+            int spannNo = default;
+            int missingRange = default;
+            int gainNo = default;
+            int rangeNo = default;
 
             LoadDefault();
             result = "";
@@ -371,48 +371,48 @@ namespace MineTra
 
             // In this variant only the first 4 characters are replaced, with "55AA". The range is
             // always computed with the default 373.15/273.15 pair, whatever the combo box says.
-            str3 = "55AA" + strRomString.Substring(4);
-            result = strRomString + str3;
-            num = 0;
-            num8 = 0L;
+            secondBlock = "55AA" + strRomString.Substring(4);
+            result = strRomString + secondBlock;
+            missingCount = 0;
+            checkSum = 0L;
 
-            for (num10 = 1; num10 <= 5; num10++)
+            for (rangeNo = 1; rangeNo <= 5; rangeNo++)
             {
-                for (num9 = 1; num9 <= 6; num9++)
+                for (gainNo = 1; gainNo <= 6; gainNo++)
                 {
-                    for (num3 = 1; num3 <= 2; num3++)
+                    for (spannNo = 1; spannNo <= 2; spannNo++)
                     {
-                        result += OneIntegerToAscii(PcMeasureArray[num10, num9, num3].LowCurrent);
-                        num8 += PcMeasureArray[num10, num9, num3].LowCurrent & 0xFF;
-                        num8 += (PcMeasureArray[num10, num9, num3].LowCurrent & 0xFF00) / 256;
-                        if (PcMeasureArray[num10, num9, num3].LowCurrent == 0)
+                        result += OneIntegerToAscii(PcMeasureArray[rangeNo, gainNo, spannNo].LowCurrent);
+                        checkSum += PcMeasureArray[rangeNo, gainNo, spannNo].LowCurrent & 0xFF;
+                        checkSum += (PcMeasureArray[rangeNo, gainNo, spannNo].LowCurrent & 0xFF00) / 256;
+                        if (PcMeasureArray[rangeNo, gainNo, spannNo].LowCurrent == 0)
                         {
-                            num++;
-                            num2 = num10;
-                            num5 = num9;
-                            num4 = num3;
+                            missingCount++;
+                            missingRange = rangeNo;
+                            missingGain = gainNo;
+                            missingSpann = spannNo;
                         }
 
-                        result += OneIntegerToAscii(Convert.ToInt64(PcMeasureArray[num10, num9, num3].HighCurrent));
-                        num8 += PcMeasureArray[num10, num9, num3].HighCurrent & 0xFF;
-                        num8 += (PcMeasureArray[num10, num9, num3].HighCurrent & 0xFF00) / 256;
-                        if (PcMeasureArray[num10, num9, num3].HighCurrent == 0)
+                        result += OneIntegerToAscii(Convert.ToInt64(PcMeasureArray[rangeNo, gainNo, spannNo].HighCurrent));
+                        checkSum += PcMeasureArray[rangeNo, gainNo, spannNo].HighCurrent & 0xFF;
+                        checkSum += (PcMeasureArray[rangeNo, gainNo, spannNo].HighCurrent & 0xFF00) / 256;
+                        if (PcMeasureArray[rangeNo, gainNo, spannNo].HighCurrent == 0)
                         {
-                            num++;
-                            num2 = num10;
-                            num5 = num9;
-                            num4 = num3;
+                            missingCount++;
+                            missingRange = rangeNo;
+                            missingGain = gainNo;
+                            missingSpann = spannNo;
                         }
 
-                        result += OneIntegerToAscii(PcMeasureArray[num10, num9, num3].HighCurrent_2);
-                        num8 += PcMeasureArray[num10, num9, num3].HighCurrent_2 & 0xFF;
-                        num8 += (PcMeasureArray[num10, num9, num3].HighCurrent_2 & 0xFF00) / 256;
-                        if (PcMeasureArray[num10, num9, num3].HighCurrent_2 == 0)
+                        result += OneIntegerToAscii(PcMeasureArray[rangeNo, gainNo, spannNo].HighCurrent_2);
+                        checkSum += PcMeasureArray[rangeNo, gainNo, spannNo].HighCurrent_2 & 0xFF;
+                        checkSum += (PcMeasureArray[rangeNo, gainNo, spannNo].HighCurrent_2 & 0xFF00) / 256;
+                        if (PcMeasureArray[rangeNo, gainNo, spannNo].HighCurrent_2 == 0)
                         {
-                            num2 = num10;
-                            num5 = num9;
-                            num4 = num3;
-                            num++;
+                            missingRange = rangeNo;
+                            missingGain = gainNo;
+                            missingSpann = spannNo;
+                            missingCount++;
                         }
                     }
                 }
@@ -420,33 +420,33 @@ namespace MineTra
 
             // VLOW 
             result += OneIntegerToAscii(PcMeasureArray[6, 1, 1].LowCurrent);
-            num8 += PcMeasureArray[6, 1, 1].LowCurrent & 0xFF;
-            num8 += (PcMeasureArray[6, 1, 1].LowCurrent & 0xFF00) / 256;
+            checkSum += PcMeasureArray[6, 1, 1].LowCurrent & 0xFF;
+            checkSum += (PcMeasureArray[6, 1, 1].LowCurrent & 0xFF00) / 256;
 
             // VHIGH1
             result += OneIntegerToAscii(PcMeasureArray[6, 1, 1].HighCurrent);
-            num8 += PcMeasureArray[6, 1, 1].HighCurrent & 0xFF;
-            num8 += (PcMeasureArray[6, 1, 1].HighCurrent & 0xFF00) / 256;
+            checkSum += PcMeasureArray[6, 1, 1].HighCurrent & 0xFF;
+            checkSum += (PcMeasureArray[6, 1, 1].HighCurrent & 0xFF00) / 256;
 
             // VHIGH2
             result += OneIntegerToAscii(Convert.ToInt64(PcMeasureArray[6, 1, 1].HighCurrent_2));
-            num8 += PcMeasureArray[6, 1, 1].HighCurrent_2 & 0xFF;
-            num8 += (PcMeasureArray[6, 1, 1].HighCurrent_2 & 0xFF00) / 256;
-            num6 = 0;
+            checkSum += PcMeasureArray[6, 1, 1].HighCurrent_2 & 0xFF;
+            checkSum += (PcMeasureArray[6, 1, 1].HighCurrent_2 & 0xFF00) / 256;
+            zeroWord = 0;
 
-            result += OneIntegerToAscii(num6);
+            result += OneIntegerToAscii(zeroWord);
 
-            num11 = num8 & 0xFFFF0000L;
-            num11 = num11 / 65536L;
-            result += OneIntegerToAscii(num11);
-            num11 = num8 & 65535L;
-            result += OneIntegerToAscii(num11);
-            if (num != 0)
+            checkSumWord = checkSum & 0xFFFF0000L;
+            checkSumWord = checkSumWord / 65536L;
+            result += OneIntegerToAscii(checkSumWord);
+            checkSumWord = checkSum & 65535L;
+            result += OneIntegerToAscii(checkSumWord);
+            if (missingCount != 0)
             {
                 ParameterError = true;
                 if (FormCalibrationControl.Default.CheckBoxMessage.Checked)
                 {
-                    MessageBox.Show("Error in calibration.Missing value(s) Counter = " + num.ToString() + " Range = " + num2.ToString() + " Gain = " + num5.ToString() + " Spann = " + num4.ToString());
+                    MessageBox.Show("Error in calibration.Missing value(s) Counter = " + missingCount.ToString() + " Range = " + missingRange.ToString() + " Gain = " + missingGain.ToString() + " Spann = " + missingSpann.ToString());
                 }
             }
             else
