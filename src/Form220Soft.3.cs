@@ -259,12 +259,12 @@ namespace MineTra
 			// 373.15 K.
 			if (ComboBoxUnit.Text == "°C")
 			{
-				double num = double.Parse(LowerRangeValueK) - 273.15;
-				num = double.Parse(Convert.ToString(Math.Round(double.Parse(num.ToString()), 2)));
-				TextBoxLowerRangeValue.Text = num.ToString();
-				double num2 = double.Parse(UpperRangeValueK) - 273.15;
-				num2 = double.Parse(Convert.ToString(Math.Round(double.Parse(num2.ToString()), 2)));
-				TextBoxUpperRangeValue.Text = num2.ToString();
+				double lower = double.Parse(LowerRangeValueK) - 273.15;
+				lower = double.Parse(Convert.ToString(Math.Round(double.Parse(lower.ToString()), 2)));
+				TextBoxLowerRangeValue.Text = lower.ToString();
+				double upper = double.Parse(UpperRangeValueK) - 273.15;
+				upper = double.Parse(Convert.ToString(Math.Round(double.Parse(upper.ToString()), 2)));
+				TextBoxUpperRangeValue.Text = upper.ToString();
 				MinLimitText = Conversion.Str(Conversion.Val(Module220Global.ActivePcSensor.MinLimit.ToString()) - 273.15);
 				// The upper bound shown for the lower range value is MaxLimit minus
 				// MinMeasurementRange. This leaves room for the smallest allowed span above the
@@ -284,16 +284,16 @@ namespace MineTra
 			{
 				// °F = K × 9/5 − 459.67, so 273.15 K gives 32 °F. A span such as
 				// MinMeasurementRange is a difference, so it is only scaled by 9/5 and not offset.
-				double num = double.Parse(LowerRangeValueK) * 9.0 / 5.0 - 459.67;
-				num = Math.Round(num, 2);
-				TextBoxLowerRangeValue.Text = num.ToString();
-				double num2 = double.Parse(UpperRangeValueK) * 9.0 / 5.0 - 459.67;
-				num2 = Math.Round(num2, 2);
-				TextBoxUpperRangeValue.Text = num2.ToString();
+				double lower = double.Parse(LowerRangeValueK) * 9.0 / 5.0 - 459.67;
+				lower = Math.Round(lower, 2);
+				TextBoxLowerRangeValue.Text = lower.ToString();
+				double upper = double.Parse(UpperRangeValueK) * 9.0 / 5.0 - 459.67;
+				upper = Math.Round(upper, 2);
+				TextBoxUpperRangeValue.Text = upper.ToString();
 				MinLimitText = Module220Global.ActivePcSensor.MinLimit * 9.0 / 5.0 - 459.67;
 				MinLimitMaxText = Module220Global.ActivePcSensor.MaxLimit * 9.0 / 5.0 - 459.67;
-				double num3 = Module220Global.ActivePcSensor.MinMeasurementRange * 9.0 / 5.0;
-				MinLimitMaxText = Convert.ToDouble(MinLimitMaxText) - num3;
+				double minSpan = Module220Global.ActivePcSensor.MinMeasurementRange * 9.0 / 5.0;
+				MinLimitMaxText = Convert.ToDouble(MinLimitMaxText) - minSpan;
 				MinLimitMaxText = Math.Round(Convert.ToDouble(MinLimitMaxText), 2);
 				LabelLowerRangeValue.Text = "Lower range value (°F)";
 				LabelUpperRangeValue.Text = "Upper range value (°F)";
@@ -307,12 +307,12 @@ namespace MineTra
 			}
 			if (ComboBoxUnit.Text == "K" || ComboBoxUnit.Text == "mV")
 			{
-				double num = double.Parse(LowerRangeValueK) * 1.0;
-				num = double.Parse(Convert.ToString(Math.Round(double.Parse(num.ToString()), 2)));
-				TextBoxLowerRangeValue.Text = num.ToString();
-				double num2 = double.Parse(UpperRangeValueK) * 1.0;
-				num2 = double.Parse(Convert.ToString(Math.Round(double.Parse(num2.ToString()), 2)));
-				TextBoxUpperRangeValue.Text = num2.ToString();
+				double lower = double.Parse(LowerRangeValueK) * 1.0;
+				lower = double.Parse(Convert.ToString(Math.Round(double.Parse(lower.ToString()), 2)));
+				TextBoxLowerRangeValue.Text = lower.ToString();
+				double upper = double.Parse(UpperRangeValueK) * 1.0;
+				upper = double.Parse(Convert.ToString(Math.Round(double.Parse(upper.ToString()), 2)));
+				TextBoxUpperRangeValue.Text = upper.ToString();
 				MinLimitText = Conversion.Str(Conversion.Val(Module220Global.ActivePcSensor.MinLimit.ToString()));
 				MinLimitMaxText = Conversion.Str(Conversion.Val(Module220Global.ActivePcSensor.MaxLimit.ToString()) - Conversion.Val(Module220Global.ActivePcSensor.MinMeasurementRange.ToString()));
 				LabelLowerRangeValue.Text = "Lower range value (" + ComboBoxUnit.Text + ")";
@@ -348,7 +348,7 @@ namespace MineTra
 		/// </summary>
 		public void LoweRangeText()
 		{
-			bool flag = Information.IsNumeric(TextBoxLowerRangeValue.Text);
+			bool isNumeric = Information.IsNumeric(TextBoxLowerRangeValue.Text);
 			if (string.IsNullOrEmpty(TextBoxLowerRangeValue.Text))
 			{
 				LowerRangeValue = "0";
@@ -359,7 +359,7 @@ namespace MineTra
 			}
 			else
 			{
-				if (!flag)
+				if (!isNumeric)
 				{
 					TextBoxLowerRangeValue.Text = LowerRangeValue;
 				}
@@ -372,27 +372,27 @@ namespace MineTra
 			// decimals, so 212 °F gives 373.15 K.
 			if (ComboBoxUnit.Text == "°C")
 			{
-				double num = double.Parse(LowerRangeValue) + 273.15;
-				num = double.Parse(Convert.ToString(Math.Round(double.Parse(num.ToString()), 2)));
-				LowerRangeValueK = num.ToString();
+				double kelvin = double.Parse(LowerRangeValue) + 273.15;
+				kelvin = double.Parse(Convert.ToString(Math.Round(double.Parse(kelvin.ToString()), 2)));
+				LowerRangeValueK = kelvin.ToString();
 			}
 			if (ComboBoxUnit.Text == "°F")
 			{
-				double num = (double.Parse(LowerRangeValue) + 459.67) * 5.0 / 9.0;
-				num = Math.Round(num, 2);
-				LowerRangeValueK = Convert.ToString(num);
+				double kelvin = (double.Parse(LowerRangeValue) + 459.67) * 5.0 / 9.0;
+				kelvin = Math.Round(kelvin, 2);
+				LowerRangeValueK = Convert.ToString(kelvin);
 			}
 			if (ComboBoxUnit.Text == "K" || ComboBoxUnit.Text == "mV")
 			{
-				double num = double.Parse(LowerRangeValue) * 1.0;
-				num = double.Parse(Convert.ToString(Math.Round(double.Parse(num.ToString()), 2)));
-				LowerRangeValueK = num.ToString();
+				double kelvin = double.Parse(LowerRangeValue) * 1.0;
+				kelvin = double.Parse(Convert.ToString(Math.Round(double.Parse(kelvin.ToString()), 2)));
+				LowerRangeValueK = kelvin.ToString();
 			}
 		}
 
 		public void UpperRangeText()
 		{
-			bool flag = Information.IsNumeric(TextBoxUpperRangeValue.Text);
+			bool isNumeric = Information.IsNumeric(TextBoxUpperRangeValue.Text);
 			if (string.IsNullOrEmpty(TextBoxUpperRangeValue.Text))
 			{
 				UpperRangeValue = "0";
@@ -403,7 +403,7 @@ namespace MineTra
 			}
 			else
 			{
-				if (!flag)
+				if (!isNumeric)
 				{
 					TextBoxUpperRangeValue.Text = UpperRangeValue;
 				}
@@ -414,21 +414,21 @@ namespace MineTra
 			}
 			if (ComboBoxUnit.Text == "°C")
 			{
-				double num = double.Parse(UpperRangeValue) + 273.15;
-				num = double.Parse(Convert.ToString(Math.Round(double.Parse(num.ToString()), 2)));
-				UpperRangeValueK = num.ToString();
+				double kelvin = double.Parse(UpperRangeValue) + 273.15;
+				kelvin = double.Parse(Convert.ToString(Math.Round(double.Parse(kelvin.ToString()), 2)));
+				UpperRangeValueK = kelvin.ToString();
 			}
 			if (ComboBoxUnit.Text == "°F")
 			{
-				double num = (double.Parse(UpperRangeValue) + 459.67) * 5.0 / 9.0;
-				num = Math.Round(num, 2);
-				UpperRangeValueK = num.ToString();
+				double kelvin = (double.Parse(UpperRangeValue) + 459.67) * 5.0 / 9.0;
+				kelvin = Math.Round(kelvin, 2);
+				UpperRangeValueK = kelvin.ToString();
 			}
 			if (ComboBoxUnit.Text == "K" || ComboBoxUnit.Text == "mV")
 			{
-				double num = double.Parse(UpperRangeValue) * 1.0;
-				num = double.Parse(Convert.ToString(Math.Round(double.Parse(num.ToString()), 2)));
-				UpperRangeValueK = num.ToString();
+				double kelvin = double.Parse(UpperRangeValue) * 1.0;
+				kelvin = double.Parse(Convert.ToString(Math.Round(double.Parse(kelvin.ToString()), 2)));
+				UpperRangeValueK = kelvin.ToString();
 			}
 		}
 
@@ -441,7 +441,7 @@ namespace MineTra
 		{
 			string s = LowerRangeValueK;
 			s = Convert.ToString(double.Parse(s) * 1.0);
-			double num = Module220Global.ActivePcSensor.MaxRange - Module220Global.ActivePcSensor.MinMeasurementRange;
+			double maxLower = Module220Global.ActivePcSensor.MaxRange - Module220Global.ActivePcSensor.MinMeasurementRange;
 			if (double.Parse(s) < Module220Global.ActivePcSensor.MinLimit)
 			{
 				LabelValidOutsideValidRange.Visible = true;
@@ -449,7 +449,7 @@ namespace MineTra
 				ButtonTransferToTransmitter.Enabled = false;
 				TransferToTransmitterToolStripMenuItem.Enabled = false;
 			}
-			else if (double.Parse(s) >= Module220Global.ActivePcSensor.MinLimit && double.Parse(s) <= num)
+			else if (double.Parse(s) >= Module220Global.ActivePcSensor.MinLimit && double.Parse(s) <= maxLower)
 			{
 				LabelValidOutsideValidRange.Visible = false;
 				TextBoxLowerRangeValue.BackColor = Color.White;
@@ -461,7 +461,7 @@ namespace MineTra
 					TransferToTransmitterToolStripMenuItem.Enabled = true;
 				}
 			}
-			else if (double.Parse(s) > num)
+			else if (double.Parse(s) > maxLower)
 			{
 				LabelValidOutsideValidRange.Visible = true;
 				TextBoxLowerRangeValue.BackColor = Color.Red;
@@ -498,34 +498,34 @@ namespace MineTra
 				ButtonTransferToTransmitter.Enabled = false;
 				TransferToTransmitterToolStripMenuItem.Enabled = false;
 			}
-			double num2;
-			double num3;
-			double num4;
-			double num5;
-			double num6;
-			double num7;
+			double maxCelsius;
+			double minCelsius;
+			double maxFahrenheit;
+			double minFahrenheit;
+			double maxKelvin;
+			double minKelvin;
 			// This uses UnitText, not the combo text, so with Ohm selected the upper label keeps
 			// the last temperature unit.
 			if (Operators.CompareString(UnitText, "°C", false) == 0)
 			{
-				num2 = Module220Global.ActivePcSensor.MaxLimit - 273.15;
-				num3 = double.Parse(UpperRangeValueKMin) - 273.15;
-				num3 = double.Parse(Convert.ToString(Math.Round(double.Parse(num3.ToString()), 2)));
-				LabelMinMaxUpperRangeValue.Text = "Min: " + num3 + " - Max: " + num2;
+				maxCelsius = Module220Global.ActivePcSensor.MaxLimit - 273.15;
+				minCelsius = double.Parse(UpperRangeValueKMin) - 273.15;
+				minCelsius = double.Parse(Convert.ToString(Math.Round(double.Parse(minCelsius.ToString()), 2)));
+				LabelMinMaxUpperRangeValue.Text = "Min: " + minCelsius + " - Max: " + maxCelsius;
 			}
 			if (Operators.CompareString(UnitText, "°F", false) == 0)
 			{
-				num4 = Module220Global.ActivePcSensor.MaxLimit * 9.0 / 5.0 - 459.67;
-				num5 = double.Parse(UpperRangeValueKMin) * 9.0 / 5.0 - 459.67;
-				num5 = Math.Round(num5, 2);
-				LabelMinMaxUpperRangeValue.Text = "Min: " + num5 + " - Max: " + num4;
+				maxFahrenheit = Module220Global.ActivePcSensor.MaxLimit * 9.0 / 5.0 - 459.67;
+				minFahrenheit = double.Parse(UpperRangeValueKMin) * 9.0 / 5.0 - 459.67;
+				minFahrenheit = Math.Round(minFahrenheit, 2);
+				LabelMinMaxUpperRangeValue.Text = "Min: " + minFahrenheit + " - Max: " + maxFahrenheit;
 			}
 			if (Operators.CompareString(UnitText, "K", false) == 0 || UnitText == "mV")
 			{
-				num6 = Module220Global.ActivePcSensor.MaxLimit;
-				num7 = double.Parse(UpperRangeValueKMin) * 1.0;
-				num7 = double.Parse(Convert.ToString(Math.Round(double.Parse(num7.ToString()), 2)));
-				LabelMinMaxUpperRangeValue.Text = "Min: " + num7 + " - Max: " + num6;
+				maxKelvin = Module220Global.ActivePcSensor.MaxLimit;
+				minKelvin = double.Parse(UpperRangeValueKMin) * 1.0;
+				minKelvin = double.Parse(Convert.ToString(Math.Round(double.Parse(minKelvin.ToString()), 2)));
+				LabelMinMaxUpperRangeValue.Text = "Min: " + minKelvin + " - Max: " + maxKelvin;
 			}
 			// A valid upper value may have just re-enabled transfer. This re-applies the
 			// lower-value failure, so either field being out of range keeps transfer disabled.
