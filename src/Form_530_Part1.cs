@@ -38,16 +38,16 @@ namespace MineTra
             unchecked
             {
                 var temperatureUnit = new TemperatureUnit(Properties.Settings.Default.CurrentTemperatureUnit);
-                decimal num = 0M;
-                decimal num2 = 0M;
+                decimal MeasuredDecimalValue = 0M;
+                decimal ReferenceDecimalValue = 0M;
                 TextBox textBox = (TextBox)sender;
-                if (!decimal.TryParse(textBox.Text, out num))
+                if (!decimal.TryParse(textBox.Text, out MeasuredDecimalValue))
                 {
                     SetError((Control)sender, My.Resources.Resources.MustBeNumeric);
                 }
                 else
                 {
-                    num = decimal.Round(new AbsoluteTemperature(num, temperatureUnit)[TemperatureUnit.K], 3);
+                    MeasuredDecimalValue = decimal.Round(new AbsoluteTemperature(MeasuredDecimalValue, temperatureUnit)[TemperatureUnit.K], 3);
                     // The span is taken as a difference in kelvin, so no offset is applied; the
                     // double round trip may add a small binary rounding error.
                     decimal d = new AbsoluteTemperature((decimal)(0.1 * (double)(this.rangeUpper - this.rangeLower)), TemperatureUnit.K)[TemperatureUnit.K];
@@ -61,21 +61,21 @@ namespace MineTra
                     // field. An unparsable reference flags the measured field, not the reference.
                     if (sender.Equals(this.TextBoxMeasuredHigh))
                     {
-                        if (!decimal.TryParse(this.TextBoxReferenceHigh.Text, out num2))
+                        if (!decimal.TryParse(this.TextBoxReferenceHigh.Text, out ReferenceDecimalValue))
                         {
                             SetError((Control)sender, My.Resources.Resources.MustBeNumeric);
                             return;
                         }
-                        decimal d3 = new AbsoluteTemperature(num2, temperatureUnit)[TemperatureUnit.K];
+                        decimal d3 = new AbsoluteTemperature(ReferenceDecimalValue, temperatureUnit)[TemperatureUnit.K];
                         d3 = decimal.Round(d3, 3);
                         // Math.Abs compares magnitudes, so a negative entry is checked the same as
                         // its positive value.
-                        if (Math.Abs(num) > d3 + d)
+                        if (Math.Abs(MeasuredDecimalValue) > d3 + d)
                         {
                             SetError((Control)sender, My.Resources.Resources.OutsideRange);
                             return;
                         }
-                        if (Math.Abs(num) < d3 - d)
+                        if (Math.Abs(MeasuredDecimalValue) < d3 - d)
                         {
                             SetError((Control)sender, My.Resources.Resources.OutsideRange);
                             return;
@@ -87,19 +87,19 @@ namespace MineTra
                     }
                     if (sender.Equals(this.TextBoxMeasuredLow))
                     {
-                        if (!decimal.TryParse(this.TextBoxReferenceLow.Text, out num2))
+                        if (!decimal.TryParse(this.TextBoxReferenceLow.Text, out ReferenceDecimalValue))
                         {
                             SetError((Control)sender, My.Resources.Resources.MustBeNumeric);
                             return;
                         }
-                        decimal d4 = new AbsoluteTemperature(num2, temperatureUnit)[TemperatureUnit.K];
+                        decimal d4 = new AbsoluteTemperature(ReferenceDecimalValue, temperatureUnit)[TemperatureUnit.K];
                         d4 = decimal.Round(d4, 3);
-                        if (Math.Abs(num) > d4 + d)
+                        if (Math.Abs(MeasuredDecimalValue) > d4 + d)
                         {
                             SetError((Control)sender, My.Resources.Resources.OutsideRange);
                             return;
                         }
-                        if (Math.Abs(num) < d4 - d)
+                        if (Math.Abs(MeasuredDecimalValue) < d4 - d)
                         {
                             SetError((Control)sender, My.Resources.Resources.OutsideRange);
                             return;
@@ -112,22 +112,22 @@ namespace MineTra
                     // rejects more than the first.
                     if (sender.Equals(this.TextBoxReferenceHigh))
                     {
-                        if (Math.Abs(num) > d + this.rangeUpper)
+                        if (Math.Abs(MeasuredDecimalValue) > d + this.rangeUpper)
                         {
                             SetError((Control)sender, My.Resources.Resources.OutsideRange);
                             return;
                         }
-                        if (Math.Abs(num) < this.rangeUpper - d)
+                        if (Math.Abs(MeasuredDecimalValue) < this.rangeUpper - d)
                         {
                             SetError((Control)sender, My.Resources.Resources.OutsideRange);
                             return;
                         }
-                        if (Math.Abs(num) > this.rangeUpper + 5M)
+                        if (Math.Abs(MeasuredDecimalValue) > this.rangeUpper + 5M)
                         {
                             SetError((Control)sender, My.Resources.Resources.OutsideRange);
                             return;
                         }
-                        if (Math.Abs(num) < this.rangeUpper - 5M)
+                        if (Math.Abs(MeasuredDecimalValue) < this.rangeUpper - 5M)
                         {
                             SetError((Control)sender, My.Resources.Resources.OutsideRange);
                             return;
@@ -137,22 +137,22 @@ namespace MineTra
                     }
                     if (sender.Equals(this.TextBoxReferenceLow))
                     {
-                        if (Math.Abs(num) > d + this.rangeLower)
+                        if (Math.Abs(MeasuredDecimalValue) > d + this.rangeLower)
                         {
                             SetError((Control)sender, My.Resources.Resources.OutsideRange);
                             return;
                         }
-                        if (Math.Abs(num) < this.rangeLower - d)
+                        if (Math.Abs(MeasuredDecimalValue) < this.rangeLower - d)
                         {
                             SetError((Control)sender, My.Resources.Resources.OutsideRange);
                             return;
                         }
-                        if (Math.Abs(num) > this.rangeLower + 5M)
+                        if (Math.Abs(MeasuredDecimalValue) > this.rangeLower + 5M)
                         {
                             SetError((Control)sender, My.Resources.Resources.OutsideRange);
                             return;
                         }
-                        if (Math.Abs(num) < this.rangeLower - 5M)
+                        if (Math.Abs(MeasuredDecimalValue) < this.rangeLower - 5M)
                         {
                             SetError((Control)sender, My.Resources.Resources.OutsideRange);
                             return;
@@ -213,26 +213,26 @@ namespace MineTra
             if (this.textBoxCableResistance.Visible)
             {
                 var temperatureUnit = new TemperatureUnit(Properties.Settings.Default.CurrentTemperatureUnit);
-                decimal num = 0M;
-                if (!decimal.TryParse(this.textBoxCableResistance.Text, out num))
+                decimal DecimalValue = 0M;
+                if (!decimal.TryParse(this.textBoxCableResistance.Text, out DecimalValue))
                 {
                     SetError(this.textBoxCableResistance, My.Resources.Resources.MustBeNumeric);
                     return;
                 }
 
-                if (num > 100M)
+                if (DecimalValue > 100M)
                 {
                     SetError(this.textBoxCableResistance, My.Resources.Resources.MustBeLessThanMax);
                     return;
                 }
 
-                if (num < 0M)
+                if (DecimalValue < 0M)
                 {
                     SetError(this.textBoxCableResistance, My.Resources.Resources.MustBeGreaterThanMin);
                     return;
                 }
 
-                this.CableResistance = num;
+                this.CableResistance = DecimalValue;
                 this.ClearError((Control)sender);
                 return;
             }
@@ -253,26 +253,26 @@ namespace MineTra
             if (this.textBoxResistance.Visible)
             {
                 var temperatureUnit = new TemperatureUnit(Properties.Settings.Default.CurrentTemperatureUnit);
-                decimal num = 0M;
-                if (!decimal.TryParse(this.textBoxResistance.Text, out num))
+                decimal DecimalValue = 0M;
+                if (!decimal.TryParse(this.textBoxResistance.Text, out DecimalValue))
                 {
                     SetError(this.textBoxResistance, My.Resources.Resources.MustBeNumeric);
                     return;
                 }
 
-                if (num > 1000M)
+                if (DecimalValue > 1000M)
                 {
                     SetError(this.textBoxResistance, My.Resources.Resources.MustBeLessThanMax);
                     return;
                 }
                 
-                if (num < 10M)
+                if (DecimalValue < 10M)
                 {
                     SetError(this.textBoxResistance, My.Resources.Resources.MustBeGreaterThanMin);
                     return;
                 }
 
-                this.PtxResistance = num;
+                this.PtxResistance = DecimalValue;
                 this.ClearError((Control)sender);
                 return;
             }
@@ -292,13 +292,13 @@ namespace MineTra
         {
             if (this.CheckBoxFixedCurrentMode.Checked)
             {
-                int num = 0;
-                if (!int.TryParse(this.TextBoxHART.Text, out num))
+                int Address = 0;
+                if (!int.TryParse(this.TextBoxHART.Text, out Address))
                 {
                     SetError(this.TextBoxHART, My.Resources.Resources.MustBeNumeric);
                     return;
                 }
-                else if (!(1 <= num && num <= 63))
+                else if (!(1 <= Address && Address <= 63))
                 {
                     SetError(this.TextBoxHART, My.Resources.Resources.InvalidValue);
                     return;
@@ -373,7 +373,7 @@ namespace MineTra
             this.labelPasswordInfo.Text = My.Resources.Resources.PasswordDefault;
             this.labelPlintTemp.Text = My.Resources.Resources.TerminalTemp;
 
-            string text = Module1.DeviceDisplayText;
+            string DeviceName = Module1.DeviceDisplayText;
 
             #region Dropdown Other Unit
 
@@ -720,16 +720,16 @@ namespace MineTra
 
         public void textBoxSimulationCurrent_Validating(object sender, CancelEventArgs e)
         {
-            decimal num = 0M;
+            decimal Result = 0M;
             var textBox = (TextBox)sender;
             // Reset first so that a failed entry leaves zero rather than the last valid current.
             this.simulatedcurrent = 0U;
-            if (!decimal.TryParse(textBox.Text, out num))
+            if (!decimal.TryParse(textBox.Text, out Result))
             {
                 SetError((Control)sender, My.Resources.Resources.MustBeNumeric);
                 return;
             }
-            else if (num < 4M | num > 20M)
+            else if (Result < 4M | Result > 20M)
             {
                 SetError((Control)sender, My.Resources.Resources.OutsideRange);
                 return;
@@ -739,7 +739,7 @@ namespace MineTra
                 // The current is stored in microamps, e.g. 12.5 mA becomes 12500; the 4 to 20 mA
                 // check above keeps this within 4000..20000, so the unsigned conversion cannot
                 // overflow.
-                this.simulatedcurrent = Convert.ToUInt32(num * 1000M);
+                this.simulatedcurrent = Convert.ToUInt32(Result * 1000M);
                 this.ClearError(this.textBoxSimulationCurrent);
             }
         }
