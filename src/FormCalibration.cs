@@ -2137,13 +2137,13 @@ namespace MineTra
         {
             // Three confirmations in a row. Cancel at any step returns without touching the
             // device; only three OK answers reach ClearEEMemory.
-            object result = Interaction.MsgBox("Clear ee memory ????? Are you sure ", (MsgBoxStyle)Constants.vbOKCancel, null);
+            object result = Interaction.MsgBox("Clear ee memory ????? Are you sure ", Constants.vbOKCancel, null);
             if ((MsgBoxResult)result == MsgBoxResult.Ok)
             {
-                result = Interaction.MsgBox("All memory and calibration will be lost. STILL SURE?", (MsgBoxStyle)Constants.vbOKCancel, null);
+                result = Interaction.MsgBox("All memory and calibration will be lost. STILL SURE?", Constants.vbOKCancel, null);
                 if ((MsgBoxResult)result == MsgBoxResult.Ok)
                 {
-                    result = Interaction.MsgBox("OK let's do it", (MsgBoxStyle)Constants.vbOKCancel, null);
+                    result = Interaction.MsgBox("OK let's do it", Constants.vbOKCancel, null);
                     if ((MsgBoxResult)result == MsgBoxResult.Ok)
                     {
                         ModuleDravaZo.ClearEEMemory();
@@ -2242,10 +2242,9 @@ namespace MineTra
                 Microsoft.Win32.Registry.CurrentUser.CreateSubKey(RegKey + "TypeOf201");
                 //Add the key and its value 
                 Microsoft.Win32.Registry.SetValue(RegKey, "TypeOf201", "Static 201");
-                // On the very first selection, with no key yet, this returns after storing the
-                // default, so the chosen product is not set up and TextBoxProductName is not
-                // filled.
-                return;
+                // On the very first selection, with no key yet, the default is stored and read
+                // back, and the chosen product is then set up below like any other selection.
+                TypeOf201 = System.Convert.ToString(Microsoft.Win32.Registry.GetValue(RegKey, "TypeOf201", "None"));
             }
             else
             {

@@ -460,13 +460,13 @@ namespace MineTra
                                     // Left-pads the week to two digits. For example, week 3
                                     // becomes "03", while week 12 gets nothing added because
                                     // "00".Substring(0, 0) is empty.
-                                    Serial = Serial + "00".Substring(0, 2 - (int)Strings.Len(Date)) + Date;
+                                    Serial = Serial + "00".Substring(0, 2 - Strings.Len(Date)) + Date;
                                     Serial = Serial + TextBoxCalibrationDate.Text.Substring(0, 2);
                                     TextBoxNewSerialNumber.Text = Serial;
                                     // The print line is the template name, the new serial, then
                                     // two empty fields separated by semicolons.
                                     TextBoxPrintFile.Text = TextBoxAddedText.Text + ";" + TextBoxNewSerialNumber.Text + ";;";
-                                    if (!string.IsNullOrEmpty(TextBoxFileName.Text))
+                                    if (!string.IsNullOrEmpty(TextBoxFileName.Text) && TextBoxFileName.Text != "Select file")
                                     {
                                         ButtonSave.Enabled = false;
                                         RichTextBox1.Clear();
@@ -503,7 +503,7 @@ namespace MineTra
                                 Serial = Serial + TextBoxCalibrationDate.Text;
                                 TextBoxPrintFile.Text = Serial;
                                 Timer1.Enabled = false;
-                                MessageBox.Show("Error in date");
+                                MyMsgBox("Error in date");
                             }
                             // Whatever path was taken above, polling stops once a "DONE" has been
                             // handled.

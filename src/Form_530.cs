@@ -237,7 +237,7 @@ namespace MineTra
 					if (CheckBoxErrorCorrection.Checked)
 					{
 						transmitter_530.ErrorCorrectionSwitch = true;
-						transmitter_530.My530.SensorCorrectionSwitch = 1;
+						transmitter_530.My530.SensorCorrectionSwitch = (byte)(RadioButtonSystemErrorCorrection.Checked ? 2 : 1);
 					}
 					else
 					{
@@ -281,9 +281,13 @@ namespace MineTra
 				transmitter_530.My530.Descriptor = this.textBoxDescriptor.Text;
 				transmitter_530.My530.Message = this.textBoxMessage.Text;
 				transmitter_530.My530.HartLongTag = this.textBoxHartLongTag.Text;
-				// Convert.ToUInt32 throws on empty or non-numeric text here, and unlike the
-				// counters below it is not caught.
-				transmitter_530.My530.HartFinalAssemblyNumber = Convert.ToUInt32(this.textBoxHartAssemblyNumber.Text);
+				// An empty or non-numeric assembly number leaves the device value at its default,
+				// like the counters below.
+				uint assemblyNumber;
+				if (UInt32.TryParse(this.textBoxHartAssemblyNumber.Text, out assemblyNumber))
+				{
+					transmitter_530.My530.HartFinalAssemblyNumber = assemblyNumber;
+				}
                 transmitter_530.FilterLevel = ComboFilterLevel.SelectedIndex;
                 transmitter_530.My530.MainFilter = (byte)ComboFilterLevel.SelectedIndex;
 
@@ -345,11 +349,16 @@ namespace MineTra
                 transmitter_530.My530.CVD_C = CVD_C;
                 
                 // Fixed-current mode writes multidrop mode 0 with the entered bus address;
-                // otherwise mode 1 and address 0. Convert.ToByte throws for text outside 0 to 255.
+                // otherwise mode 1 and address 0. Text outside 0 to 255 leaves the address at
+                // its default.
                 if (this.CheckBoxFixedCurrentMode.Checked)
 				{
 					transmitter_530.My530.HartMultiDropMode = 0;
-					transmitter_530.My530.HartBusAddress = Convert.ToByte(this.TextBoxHART.Text);
+					byte pollingAddress;
+					if (Byte.TryParse(this.TextBoxHART.Text, out pollingAddress))
+					{
+						transmitter_530.My530.HartBusAddress = pollingAddress;
+					}
 				}
 				else
 				{
@@ -483,6 +492,11 @@ namespace MineTra
 							this.rangeUpper = (decimal)this.ConvertKelvinToOutputSpann((float)this.rangeUpper, b3);
 							this.rangeUpper = decimal.Round(this.rangeUpper, 2);
 						}
+						if (transmitter_530.My530.MyCompleteSensor.SensorNumber == 130)
+						{
+							this.rangeLower = this.rangeLower * 1000;
+							this.rangeUpper = this.rangeUpper * 1000;
+						}
 						break;
 					}
 				}
@@ -540,8 +554,8 @@ namespace MineTra
                                     this.FormTabel.IsTemperature = true;
                                     transmitter_530.My530.SpanLoFloat = this.ConvertHartOutputSpannToKelvin((float)this.rangeLower, transmitter_530.My530.HartOutputUnitCode);
                                     transmitter_530.My530.SpanHiFloat = this.ConvertHartOutputSpannToKelvin((float)this.rangeUpper, transmitter_530.My530.HartOutputUnitCode);
-                                    this.rangeLower = (decimal)transmitter_530.My530.SpanLoFloat;
-                                    this.rangeUpper = (decimal)transmitter_530.My530.SpanHiFloat;
+                                    this.rangeLower = this.rangeLower;
+                                    this.rangeUpper = this.rangeUpper;
                                 }
 							}
 							else
@@ -567,8 +581,8 @@ namespace MineTra
 					try
 					{
 						this.comboBoxConnection.Text = transmitter_530.My530.MyCompleteSensor.ConnectionName;
-						this.comboBoxConnection.SelectedIndex = (int)transmitter_530.My530.MyCompleteSensor.IndexNumberToConnectionCombobox(transmitter_530.My530.MyCompleteSensor.Connection);
-						this.comboBoxSensors.SelectedIndex = (int)transmitter_530.My530.MyCompleteSensor.IndexNumberToSensorCombobox_530(transmitter_530.My530.MyCompleteSensor.SensorNumber);
+						this.comboBoxConnection.SelectedIndex = transmitter_530.My530.MyCompleteSensor.IndexNumberToConnectionCombobox(transmitter_530.My530.MyCompleteSensor.Connection);
+						this.comboBoxSensors.SelectedIndex = transmitter_530.My530.MyCompleteSensor.IndexNumberToSensorCombobox_530(transmitter_530.My530.MyCompleteSensor.SensorNumber);
 					}
 					catch (Exception)
 					{
@@ -579,8 +593,8 @@ namespace MineTra
 					string text5 = transmitter_530.My530.MyCompleteSensor.ComboBoxName;
 					this.Temperature = transmitter_530.My530.MyCompleteSensor.Temperature;
 					this.comboBoxConnection.Text = transmitter_530.My530.MyCompleteSensor.ConnectionName;
-                    this.comboBoxConnection.SelectedIndex = (int)transmitter_530.My530.MyCompleteSensor.IndexNumberToConnectionCombobox(transmitter_530.My530.MyCompleteSensor.Connection);
-                    this.comboBoxSensors.SelectedIndex = (int)transmitter_530.My530.MyCompleteSensor.IndexNumberToSensorCombobox_530(transmitter_530.My530.MyCompleteSensor.SensorNumber);
+                    this.comboBoxConnection.SelectedIndex = transmitter_530.My530.MyCompleteSensor.IndexNumberToConnectionCombobox(transmitter_530.My530.MyCompleteSensor.Connection);
+                    this.comboBoxSensors.SelectedIndex = transmitter_530.My530.MyCompleteSensor.IndexNumberToSensorCombobox_530(transmitter_530.My530.MyCompleteSensor.SensorNumber);
                 }
 				this.textBoxResistance.Text = (transmitter_530.My530.PtXResistanceZeroDegreeCelsius / 1000M).ToString();
 				this.textBoxCableResistance.Text = (transmitter_530.My530.RTD_2wireLoopResistance / 1000M).ToString();
@@ -726,12 +740,12 @@ namespace MineTra
 				this.TextHardwareVersion.Text = transmitter_530.My530.HWVersion;
 				this.textConfigurationCounter.Text = transmitter_530.My530.ConfigurationCounter.ToString();
 				this.textBoxMaxLoopVoltage.Text = transmitter_530.My530.MaxVoltageLoop.ToString();
-				this.MaxAmbientTemperature = (decimal)transmitter_530.My530.AmbientTemperaturMax;
-				this.MinAmbientTemperature = (decimal)transmitter_530.My530.AmbientTemperaturMin;
-				this.CurrentAmbientTemperature = (decimal)transmitter_530.My530.DeviceTemperature;
+				this.MaxAmbientTemperature = transmitter_530.My530.AmbientTemperaturMax;
+				this.MinAmbientTemperature = transmitter_530.My530.AmbientTemperaturMin;
+				this.CurrentAmbientTemperature = transmitter_530.My530.DeviceTemperature;
 				// Loop voltage is stored in thousandths and divided as an unsigned integer, so the
 				// fraction is lost, e.g. 23800 gives 23. Values under 1 are shown as 0.
-				decimal num = (decimal)(transmitter_530.My530.LoopVoltage / 1000u);
+				decimal num = transmitter_530.My530.LoopVoltage / 1000u;
 				if (num < 1)
 				{
 					num = 0;

@@ -639,6 +639,12 @@ namespace MineTra
                         Module202.RS232_9600_Answer = "";
                         Module202.RS232_LastCommand = "06";
                         Module202.RS232_Command = SetupCommand_03("Factory");
+                        if (Module202.RS232_Command == "")
+                        {
+                            Timer_RS232_9600_State = CommunicationStatusDef.ComInit;
+                            MyButtonsOn();
+                            break;
+                        }
 
                        FormCommunication.Default.OpenAndSendTo_RS232_9600Comport(Module202.RS232_Command,true);
                       
@@ -966,13 +972,13 @@ namespace MineTra
             // command id keeps that id in field 0.
             M1 = Convert.ToChar(InString.Substring(0, 1));
 
-            if((char)M1 == (char)ModuleFormParameter.NAK)
+            if(M1 == (char)ModuleFormParameter.NAK)
             {
                 CommandParameter[0] = "NAK";
 
             }
 
-            if ((char)M1 == (char)ModuleFormParameter.ACK)
+            if (M1 == (char)ModuleFormParameter.ACK)
             {
                 CommandParameter[0] = "ACK";
             }
@@ -1094,10 +1100,11 @@ namespace MineTra
             bool Loop = true;
 
             ControlChecksum = true;
-            // This loop stops only at ETX, so the frame must contain ETX. Each character is added
-            // before the test, so ETX itself is part of the sum.
+            // This loop stops at ETX, and a frame that ends without ETX fails the check. Each
+            // character is added before the test, so ETX itself is part of the sum.
             while (Loop)
             {
+                if (St1 > InString.Length) { return false; }
                 M1 = Convert.ToChar(InString.Substring(St1 - 1, 1));
                 CheckSum = CheckSum + Convert.ToByte(M1);
                 if ((char)M1 != (char)ModuleFormParameter.ETX)
@@ -1149,7 +1156,7 @@ namespace MineTra
             {
                 M1 = Convert.ToChar(InString.Substring(St1 - 1, 1));
                 CheckSum = CheckSum + Convert.ToByte(M1);
-                if ((char)M1 != (char)ModuleFormParameter.ETX)
+                if (M1 != (char)ModuleFormParameter.ETX)
                 {
                     St1 = St1 + 1;
                 }
@@ -1456,6 +1463,7 @@ namespace MineTra
                     catch (System.Exception)
                     {
                         SendErrorMessage("Error in Ad high indata");
+                        return "";
                     }
                     //Calibration low
                     try
@@ -1469,6 +1477,7 @@ namespace MineTra
                     catch (System.Exception)
                     {
                         SendErrorMessage("Error in Ad low indata");
+                        return "";
                     }
                     //Calibration 400
                     try
@@ -1482,6 +1491,7 @@ namespace MineTra
                     catch (System.Exception)
                     {
                         SendErrorMessage("Error in Ad low indata");
+                        return "";
                     }
 
                     //DACOffset

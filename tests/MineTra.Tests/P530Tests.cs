@@ -150,6 +150,204 @@ namespace MineTra.Tests
             }
         }
 
+        /// <summary>A 530 configuration written to the device, read back into its form and handed
+        /// on again, as the main view does for Read then Write.</summary>
+        private static Transmitter_530 ThroughThe530Form(Action<Transmitter_530> configure)
+        {
+            Play("530");
+            var written = Read530();
+            var tabel = new DataTable();
+            tabel.Columns.Add("In", typeof(string));
+            tabel.Columns.Add("Out", typeof(string));
+            for (int i = 0; i < 5; i++)
+                tabel.Rows.Add((100 + i).ToString(), (5 * i).ToString());
+            written.My530.MainCustomTabel.MyCustomTabel = tabel;
+            configure(written);
+            Assert.Equal(CommunicationStatus.Done, written.InitWriteToTransmitter());
+            using (var form = new Form_530(Read530()))
+            {
+                form.Show();
+                return (Transmitter_530)form.Transmitter;
+            }
+        }
+
+        [Fact]
+        public void A530ReadIntoItsFormIsHandedOnWithItsCorrectionModeAndSpan()
+        {
+            string unit = MineTra.Properties.Settings.Default.CurrentTemperatureUnit;
+            MineTra.Properties.Settings.Default.CurrentTemperatureUnit = "°C";
+            try
+            {
+                // System error correction (switch 2) stays system error correction.
+                Transmitter_530 handed = ThroughThe530Form(t => t.My530.SensorCorrectionSwitch = 2);
+                Assert.Equal(2, handed.My530.SensorCorrectionSwitch);
+
+                // A table sensor 130 span is kept divided by 1000 on the device (2000 mV as 2).
+                handed = ThroughThe530Form(t =>
+                {
+                    t.My530.SensorType = 130;
+                    t.My530.CustomTableSwitch = 1;
+                    t.My530.HartOutputUnitClass = 0x53;
+                    t.My530.HartOutputUnitCode = 0x3a;
+                    t.My530.SpanLoFloat = 0.5f;
+                    t.My530.SpanHiFloat = 2f;
+                });
+                Assert.Equal(130, handed.My530.SensorType);
+                Assert.Equal(2f, handed.My530.SpanHiFloat, 3);
+                Assert.Equal(0.5f, handed.My530.SpanLoFloat, 3);
+
+                // A sensor 208 span read in °C goes out as it came in.
+                handed = ThroughThe530Form(t =>
+                {
+                    t.My530.SensorType = 208;
+                    t.My530.CustomTableSwitch = 1;
+                    t.My530.HartOutputUnitCode = 0x20;
+                    t.My530.SpanLoFloat = 273.15f;
+                    t.My530.SpanHiFloat = 373.15f;
+                });
+                Assert.Equal(208, handed.My530.SensorType);
+                Assert.Equal(373.15f, handed.My530.SpanHiFloat, 2);
+                Assert.Equal(273.15f, handed.My530.SpanLoFloat, 2);
+            }
+            finally
+            {
+                MineTra.Properties.Settings.Default.CurrentTemperatureUnit = unit;
+            }
+        }
+
+        [Fact]
+        public void SystemCorrectionMeasurementOfA530ResistanceSensorStoresTheReading()
+        {
+            Play("530");
+            var written = Read530();
+            written.My530.SensorType = 3; // Ohms 3 wire
+            Assert.Equal(CommunicationStatus.Done, written.InitWriteToTransmitter());
+            using (var form = new Form_530(Read530()))
+            {
+                form.Show();
+                const BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
+                FieldInfo mode = typeof(Form_530).GetField("SysMode330", flags);
+                MethodInfo tick = typeof(Form_530).GetMethod("timerMeasure_Tick_1", flags);
+                // Upper point, the kit connected: the measurement asks the device for one reading.
+                typeof(Form_530).GetField("UpperMeasuring", flags).SetValue(form, true);
+                mode.SetValue(form, Enum.ToObject(mode.FieldType, 40)); // SysWriting
+                var watch = Stopwatch.StartNew();
+                while ((int)mode.GetValue(form) != 80 && watch.Elapsed.TotalSeconds < 5) // SysFinishOk
+                {
+                    tick.Invoke(form, new object[] { null, EventArgs.Empty });
+                    Application.DoEvents();
+                    Thread.Sleep(20);
+                }
+                Assert.Equal(80, (int)mode.GetValue(form));
+                Assert.Equal(296.15m, (decimal)typeof(Form_530).GetField("errorCorrectionMeasuringUpper", flags).GetValue(form));
+                Assert.Equal("296.15", Control<TextBox>(form, "TextBoxMeasuredHigh").Text);
+            }
+        }
+
+        [Fact]
+        public void SystemCorrectionMeasurementOfA1601ResistanceSensorStoresTheReading()
+        {
+            Play("1601");
+            var written = Read1601();
+            written.My330.SensorType = 3; // Ohms 3 wire
+            Assert.Equal(CommunicationStatus.Done, written.InitWriteToTransmitter());
+            using (var form = new Form_1601(Read1601()))
+            {
+                form.Show();
+                const BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
+                FieldInfo mode = typeof(Form_1601).GetField("SysMode330", flags);
+                MethodInfo tick = typeof(Form_1601).GetMethod("timerMeasure_Tick_1", flags);
+                // Upper point, the kit connected: the measurement asks the device for one reading.
+                typeof(Form_1601).GetField("UpperMeasuring", flags).SetValue(form, true);
+                mode.SetValue(form, Enum.ToObject(mode.FieldType, 40)); // SysWriting
+                var watch = Stopwatch.StartNew();
+                while ((int)mode.GetValue(form) != 80 && watch.Elapsed.TotalSeconds < 5) // SysFinishOk
+                {
+                    tick.Invoke(form, new object[] { null, EventArgs.Empty });
+                    Application.DoEvents();
+                    Thread.Sleep(20);
+                }
+                Assert.Equal(80, (int)mode.GetValue(form));
+                Assert.Equal(296.15m, (decimal)typeof(Form_1601).GetField("errorCorrectionMeasuringUpper", flags).GetValue(form));
+            }
+        }
+
+        [Fact]
+        public void A1601FormKeepsTheFractionOfATypedRange()
+        {
+            string unit = MineTra.Properties.Settings.Default.CurrentTemperatureUnit;
+            MineTra.Properties.Settings.Default.CurrentTemperatureUnit = "°C";
+            try
+            {
+                Play("1601");
+                using (var form = new Form_1601(Read1601()))
+                {
+                    form.Show();
+                    // As leaving the boxes does: Leave, then Validating.
+                    TextBox upper = Control<TextBox>(form, "TextBoxRangeUpper");
+                    upper.Text = "100.5";
+                    form.TextRangeUpper_Leave(upper, EventArgs.Empty);
+                    form.TextRangeUpper_Validating(upper, new System.ComponentModel.CancelEventArgs());
+                    TextBox lower = Control<TextBox>(form, "TextBoxLowerRange");
+                    lower.Text = "0.5";
+                    form.TextRangeLowerNew_Leave(lower, EventArgs.Empty);
+                    form.TextRangeLowerNew_Validating(lower, new System.ComponentModel.CancelEventArgs());
+                    Assert.Equal("100.5", upper.Text);
+                    Assert.Equal("0.5", lower.Text);
+                    var handed = (Transmitter_1601)form.Transmitter;
+                    Assert.Equal(373650, handed.My330.SpanHi);
+                    Assert.Equal(273650, handed.My330.SpanLo);
+                }
+            }
+            finally
+            {
+                MineTra.Properties.Settings.Default.CurrentTemperatureUnit = unit;
+            }
+        }
+
+        [Fact]
+        public void A530TableWithAFractionalFirstOutputTakesItsUpperLimitFromTheLastRow()
+        {
+            if (string.IsNullOrEmpty(MineTra.Properties.Settings.Default.CurrentTemperatureUnit))
+                MineTra.Properties.Settings.Default.CurrentTemperatureUnit = "°C";
+            int boxes = 0;
+            var answer = new System.Windows.Forms.Timer { Interval = 100 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    boxes++;
+                    box.Close();
+                }
+            };
+            answer.Start();
+            try
+            {
+                using (var form = new Form_530(new Transmitter_530("C/R530")))
+                {
+                    form.Show();
+                    Control<ComboBox>(form, "comboBoxSensors").SelectedIndex = 20; // Lin table; Resistance
+                    Control<CheckBox>(form, "checkBoxLinearize").Checked = true;
+                    Control<TabControl>(form, "TabControl").SelectedTab = Control<TabPage>(form, "TabLinearization");
+                    Application.DoEvents();
+                    var grid = (DataTable)Control<DataGridView>(form, "DataGridViewCustomTab").DataSource;
+                    grid.Rows.Add("100", "0.5");
+                    grid.Rows.Add("138.5", "100");
+                    grid.Rows.Add("175.86", "200");
+                    form.GetType().GetMethod("buttonSaveTabel_Click", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(form, new object[] { null, EventArgs.Empty });
+                    // The row that is not a whole number is reported once; the last row still sets
+                    // the upper limit.
+                    Assert.Equal(1, boxes);
+                    Assert.Equal(200m, (decimal)typeof(Form_530).GetField("rangeMaxUpper", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form));
+                }
+            }
+            finally
+            {
+                answer.Dispose();
+            }
+        }
+
         [Fact]
         public void ReadHistoryOf530ReturnsTheConfigurationBeforeTheLastWrite()
         {
