@@ -1095,15 +1095,7 @@ namespace MineTra
                         {
                             Lines[i] = Convert.ToString(Lines[i].Replace("\r", ""));
                         }
-                        if (Lines[i] != "")
-                        {
-
-                            i += 1;
-                        }
-                        else
-                        {
-                            i += 1;
-                        }
+                        i += 1;
                     }
                     i = 0;
                     foreach (string a in Lines)

@@ -995,14 +995,7 @@ namespace MineTra
                         lines[Index] = Convert.ToString(lines[Index].Replace("\r", ""));
                     }
 
-                    if (lines[Index] != "")
-                    {
-                        Index = Index + 1;
-                    }
-                    else
-                    {
-                        Index = Index + 1;
-                    }
+                    Index = Index + 1;
                 }
 
                 Index = 0;

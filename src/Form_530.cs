@@ -554,8 +554,6 @@ namespace MineTra
                                     this.FormTabel.IsTemperature = true;
                                     transmitter_530.My530.SpanLoFloat = this.ConvertHartOutputSpannToKelvin((float)this.rangeLower, transmitter_530.My530.HartOutputUnitCode);
                                     transmitter_530.My530.SpanHiFloat = this.ConvertHartOutputSpannToKelvin((float)this.rangeUpper, transmitter_530.My530.HartOutputUnitCode);
-                                    this.rangeLower = this.rangeLower;
-                                    this.rangeUpper = this.rangeUpper;
                                 }
 							}
 							else
