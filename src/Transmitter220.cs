@@ -817,10 +817,9 @@ namespace MineTra
                                 double zero = double.Parse(customSensor1.DataPoints[(int)i][1].ToString()) / double.Parse(dataX);
                                 printLine = zero + " " + customSensor1.MaxLimit.Unit.ToString();
                                 e.Graphics.DrawString(printLine, regularFont, Brushes.Black, x + 0, yLogo + 130 + step);
-                                // Integer division drops the fraction here, so 1500 prints as 1
-                                // rather than 1.5, unlike the decimal division used in the RTD
-                                // branch. int.Parse throws if the point is not a whole number.
-                                int printmV = (int.Parse(customSensor1.DataPoints[(int)i][0].ToString())) / 1000;
+                                // Column 0 holds thousandths of Ω or mV, as in the RTD branch,
+                                // so 1500 prints as 1.5.
+                                decimal printmV = (decimal.Parse(customSensor1.DataPoints[(int)i][0].ToString())) / 1000;
                                 string ohm = "";
                                 if (ModuleC220Globals.UserConfigurationReadWrite.Channel1.Output == OutputType.Resistance)
                                 {
@@ -944,7 +943,7 @@ namespace MineTra
                                 double zero = double.Parse(customSensor2.DataPoints[(int)i][1].ToString()) / double.Parse(dataX);
                                 printLine = zero + " " + customSensor2.MaxLimit.Unit.ToString();
                                 e.Graphics.DrawString(printLine, regularFont, Brushes.Black, x + 300, yLogo + 130 + step);
-                                int printmV = (int.Parse(customSensor2.DataPoints[(int)i][0].ToString())) / 1000;
+                                decimal printmV = (decimal.Parse(customSensor2.DataPoints[(int)i][0].ToString())) / 1000;
                                 string ohm = "";
                                 if (ModuleC220Globals.UserConfigurationReadWrite.Channel2.Output == OutputType.Resistance)
                                 {

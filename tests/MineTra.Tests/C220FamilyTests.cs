@@ -204,6 +204,31 @@ namespace MineTra.Tests
             Assert.Single(Print(transmitter));
         }
 
+        [Fact]
+        public void PrintsTheTableOfANonLinearOtherSensorWithFractionalOutputs()
+        {
+            Transmitter220 saved = ModuleC220Globals.UserConfigurationReadWrite;
+            try
+            {
+                for (int channel = 1; channel <= 2; channel++)
+                {
+                    var transmitter = new Transmitter220("C520");
+                    var sensor = new CustomSensor { Input = InputType.Other, IsLinear = false, MinLimit = new PhysicalQuantity(0M, "bar"), MaxLimit = new PhysicalQuantity(10M, "bar") };
+                    sensor.DataPoints.Add(new[] { 1500.5M, 0M });
+                    sensor.DataPoints.Add(new[] { 2000M, 10000M });
+                    transmitter.SetSensorType_ch1((int)SensorNumber220.PT100_385_NO);
+                    transmitter.SetSensorType_ch2((int)SensorNumber220.PT100_385_NO);
+                    if (channel == 1) transmitter.Channel1 = sensor; else transmitter.Channel2 = sensor;
+                    ModuleC220Globals.UserConfigurationReadWrite = transmitter;
+                    Assert.Equal(2, Print(transmitter).Count);
+                }
+            }
+            finally
+            {
+                ModuleC220Globals.UserConfigurationReadWrite = saved;
+            }
+        }
+
         static List<Bitmap> Print(TransmitterBase transmitter)
         {
             MethodInfo onPage = typeof(Transmitter220).GetMethod("OnPrintProtocolPage", BindingFlags.NonPublic | BindingFlags.Instance);
