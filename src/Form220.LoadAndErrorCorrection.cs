@@ -190,9 +190,9 @@ public partial class Form220 : FormTransmitter
         string Ch2MinM = TextBoxCh2MinM.Text;
 
 
-        // An empty or lone "-" entry counts as 0 for the calculation, and its kelvin display is
-        // blanked. Any other non-numeric text makes decimal.Parse throw out of this handler.
-        if (Ch1MaxR == "" | Ch1MaxR == "-")
+        // An empty, lone "-" or other non-numeric entry (its validator flags it) counts as 0 for
+        // the calculation, and its kelvin display is blanked.
+        if (!decimal.TryParse(Ch1MaxR, out test))
         {
             Ch1MaxR = "0";
             Ch1MaxRKShow = "";
@@ -201,7 +201,7 @@ public partial class Form220 : FormTransmitter
         {
             Ch1MaxRKShow = new AbsoluteTemperature(decimal.Parse(Ch1MaxR), currentTempUnit).ToString("0.##", TemperatureUnit.K);
         }
-        if (Ch1MaxM == "" | Ch1MaxM == "-")
+        if (!decimal.TryParse(Ch1MaxM, out test))
         {
             Ch1MaxM = "0";
             Ch1MaxMKShow = "";
@@ -210,7 +210,7 @@ public partial class Form220 : FormTransmitter
         {
             Ch1MaxMKShow = new AbsoluteTemperature(decimal.Parse(Ch1MaxM), currentTempUnit).ToString("0.##", TemperatureUnit.K);
         }
-        if (Ch1MinR == "" | Ch1MinR == "-")
+        if (!decimal.TryParse(Ch1MinR, out test))
         {
             Ch1MinR = "0";
             Ch1MinRKShow = "";
@@ -219,7 +219,7 @@ public partial class Form220 : FormTransmitter
         {
             Ch1MinRKShow = new AbsoluteTemperature(decimal.Parse(Ch1MinR), currentTempUnit).ToString("0.##", TemperatureUnit.K);
         }
-        if (Ch1MinM == "" | Ch1MinM == "-")
+        if (!decimal.TryParse(Ch1MinM, out test))
         {
             Ch1MinM = "0";
             Ch1MinMKShow = "";
@@ -228,7 +228,7 @@ public partial class Form220 : FormTransmitter
         {
             Ch1MinMKShow = new AbsoluteTemperature(decimal.Parse(Ch1MinM), currentTempUnit).ToString("0.##", TemperatureUnit.K);
         }
-        if (Ch2MaxR == "" | Ch2MaxR == "-")
+        if (!decimal.TryParse(Ch2MaxR, out test))
         {
             Ch2MaxR = "0";
             Ch2MaxRKShow = "";
@@ -237,7 +237,7 @@ public partial class Form220 : FormTransmitter
         {
             Ch2MaxRKShow = new AbsoluteTemperature(decimal.Parse(Ch2MaxR), currentTempUnit).ToString("0.##", TemperatureUnit.K);
         }
-        if (Ch2MaxM == "" | Ch2MaxM == "-")
+        if (!decimal.TryParse(Ch2MaxM, out test))
         {
             Ch2MaxM = "0";
             Ch2MaxMKShow = "";
@@ -246,7 +246,7 @@ public partial class Form220 : FormTransmitter
         {
             Ch2MaxMKShow = new AbsoluteTemperature(decimal.Parse(Ch2MaxM), currentTempUnit).ToString("0.##", TemperatureUnit.K);
         }
-        if (Ch2MinR == "" | Ch2MinR == "-")
+        if (!decimal.TryParse(Ch2MinR, out test))
         {
             Ch2MinR = "0";
             Ch2MinRKShow = "";
@@ -255,7 +255,7 @@ public partial class Form220 : FormTransmitter
         {
             Ch2MinRKShow = new AbsoluteTemperature(decimal.Parse(Ch2MinR), currentTempUnit).ToString("0.##", TemperatureUnit.K);
         }
-        if (Ch2MinM == "" | Ch2MinM == "-")
+        if (!decimal.TryParse(Ch2MinM, out test))
         {
             Ch2MinM = "0";
             Ch2MinMKShow = "";

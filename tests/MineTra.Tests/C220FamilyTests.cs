@@ -5,6 +5,7 @@ using System.Drawing.Printing;
 using System.Diagnostics;
 using System.IO;
 using System.Reflection;
+using System.Runtime.Serialization;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -227,6 +228,29 @@ namespace MineTra.Tests
             {
                 ModuleC220Globals.UserConfigurationReadWrite = saved;
             }
+        }
+
+        /// <summary>Form220 without its constructor, which needs WPF; its text boxes are plain ones.</summary>
+        static Form220 BareForm220()
+        {
+            var form = (Form220)FormatterServices.GetUninitializedObject(typeof(Form220));
+            GC.SuppressFinalize(form);
+            foreach (FieldInfo field in typeof(Form220).GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+                if (field.FieldType == typeof(TextBox) || field.FieldType == typeof(RichTextBox))
+                    field.SetValue(form, Activator.CreateInstance(field.FieldType));
+            return form;
+        }
+
+        [Fact]
+        public void Form220ErrorCorrectionIsCalculatedWhileAChannel2FieldIsNotANumber()
+        {
+            Form220 form = BareForm220();
+            form.TextOutputMin.Text = "4";
+            form.TextOutputMax.Text = "20";
+            form.TextBoxCh1MaxR.Text = "100";
+            form.TextBoxCh2MaxR.Text = "abc";
+            form.ButtonCalculate_Click(null, EventArgs.Empty);
+            Assert.Equal("0", form.TextBoxSensorErrorUpper2.Text);
         }
 
         static List<Bitmap> Print(TransmitterBase transmitter)
