@@ -97,7 +97,7 @@ namespace MineTra
                     str = "4001027302";
                     break;
 
-                case "VTT1421xxx1xx000":
+                case "VTT142U1xxx1xx000":
                     str = "4001170001";
                     break;
             }
@@ -150,7 +150,7 @@ namespace MineTra
                     break;
 
                 case "4001170001":
-                    str = "VTT1421xxx1xx000";
+                    str = "VTT142U1xxx1xx000";
                     break;
             }
             return str;

@@ -253,6 +253,15 @@ namespace MineTra.Tests
             Assert.Equal("0", form.TextBoxSensorErrorUpper2.Text);
         }
 
+        [Fact]
+        public void Form220MapsTheTypeCodeOfA142U1xxx1ToItsNumberAndBack()
+        {
+            Form220 form = BareForm220();
+            BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
+            Assert.Equal("4001170001", typeof(Form220).GetMethod("Get_4000_number", flags).Invoke(form, new object[] { "VTT142U1xxx1xx000" }));
+            Assert.Equal("VTT142U1xxx1xx000", typeof(Form220).GetMethod("Replace_4000_number", flags).Invoke(form, new object[] { "4001170001" }));
+        }
+
         static List<Bitmap> Print(TransmitterBase transmitter)
         {
             MethodInfo onPage = typeof(Transmitter220).GetMethod("OnPrintProtocolPage", BindingFlags.NonPublic | BindingFlags.Instance);
