@@ -5,6 +5,7 @@ using System.Drawing.Printing;
 using System.Diagnostics;
 using System.IO;
 using System.Reflection;
+using System.Runtime.Serialization;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -202,6 +203,63 @@ namespace MineTra.Tests
             transmitter.Channel1 = null;
             transmitter.SetSensorType_ch2((int)SensorNumber220.PT100_385_NO);
             Assert.Single(Print(transmitter));
+        }
+
+        [Fact]
+        public void PrintsTheTableOfANonLinearOtherSensorWithFractionalOutputs()
+        {
+            Transmitter220 saved = ModuleC220Globals.UserConfigurationReadWrite;
+            try
+            {
+                for (int channel = 1; channel <= 2; channel++)
+                {
+                    var transmitter = new Transmitter220("C520");
+                    var sensor = new CustomSensor { Input = InputType.Other, IsLinear = false, MinLimit = new PhysicalQuantity(0M, "bar"), MaxLimit = new PhysicalQuantity(10M, "bar") };
+                    sensor.DataPoints.Add(new[] { 1500.5M, 0M });
+                    sensor.DataPoints.Add(new[] { 2000M, 10000M });
+                    transmitter.SetSensorType_ch1((int)SensorNumber220.PT100_385_NO);
+                    transmitter.SetSensorType_ch2((int)SensorNumber220.PT100_385_NO);
+                    if (channel == 1) transmitter.Channel1 = sensor; else transmitter.Channel2 = sensor;
+                    ModuleC220Globals.UserConfigurationReadWrite = transmitter;
+                    Assert.Equal(2, Print(transmitter).Count);
+                }
+            }
+            finally
+            {
+                ModuleC220Globals.UserConfigurationReadWrite = saved;
+            }
+        }
+
+        /// <summary>Form220 without its constructor, which needs WPF; its text boxes are plain ones.</summary>
+        static Form220 BareForm220()
+        {
+            var form = (Form220)FormatterServices.GetUninitializedObject(typeof(Form220));
+            GC.SuppressFinalize(form);
+            foreach (FieldInfo field in typeof(Form220).GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+                if (field.FieldType == typeof(TextBox) || field.FieldType == typeof(RichTextBox))
+                    field.SetValue(form, Activator.CreateInstance(field.FieldType));
+            return form;
+        }
+
+        [Fact]
+        public void Form220ErrorCorrectionIsCalculatedWhileAChannel2FieldIsNotANumber()
+        {
+            Form220 form = BareForm220();
+            form.TextOutputMin.Text = "4";
+            form.TextOutputMax.Text = "20";
+            form.TextBoxCh1MaxR.Text = "100";
+            form.TextBoxCh2MaxR.Text = "abc";
+            form.ButtonCalculate_Click(null, EventArgs.Empty);
+            Assert.Equal("0", form.TextBoxSensorErrorUpper2.Text);
+        }
+
+        [Fact]
+        public void Form220MapsTheTypeCodeOfA142U1xxx1ToItsNumberAndBack()
+        {
+            Form220 form = BareForm220();
+            BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
+            Assert.Equal("4001170001", typeof(Form220).GetMethod("Get_4000_number", flags).Invoke(form, new object[] { "VTT142U1xxx1xx000" }));
+            Assert.Equal("VTT142U1xxx1xx000", typeof(Form220).GetMethod("Replace_4000_number", flags).Invoke(form, new object[] { "4001170001" }));
         }
 
         static List<Bitmap> Print(TransmitterBase transmitter)
