@@ -560,9 +560,9 @@ namespace MineTra
 				}
 
 
-				// This final step sets the buttons from the warning label alone, whichever branch
-				// ran. Visible warning always disables the actions; no warning enables them only
-				// when ReadFromDeviceTrue is set.
+				// This final step sets the buttons from the warning label, whichever branch ran.
+				// Visible warning always disables the actions; no warning enables them only when
+				// ReadFromDeviceTrue is set and the box is not empty.
 				if (LabelValidOutsideValidRange3.Visible)
 				{
 					ButtonTransferToTransmitter.Enabled            = false;
@@ -573,7 +573,7 @@ namespace MineTra
 					ToolStripMenuPrint.Enabled = false;
 					ToolStripMenuSave.Enabled  = false;
 				}
-				else if (!LabelValidOutsideValidRange3.Visible & ReadFromDeviceTrue)
+				else if (!LabelValidOutsideValidRange3.Visible & ReadFromDeviceTrue & !string.IsNullOrEmpty(TextBoxWireResistance.Text))
 				{
 					ButtonTransferToTransmitter.Enabled            = true;
 					TransferToTransmitterToolStripMenuItem.Enabled = true;

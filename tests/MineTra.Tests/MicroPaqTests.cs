@@ -102,6 +102,16 @@ namespace MineTra.Tests
         }
 
         [Fact]
+        public void EmptyTwoWireResistanceBlocksTransfer()
+        {
+            FormMicroPAQSoft form = ReadWithForm();
+            form.RadioButtonWire2.Checked = true;
+            form.TextBoxWireResistance.Text = "";
+            Assert.False(form.ButtonTransferToTransmitter.Enabled);
+            Assert.False(form.ButtonSave.Enabled);
+        }
+
+        [Fact]
         public void TransferToTransmitterWritesTheCustomSettings()
         {
             Transmitter201 before = Read201();
