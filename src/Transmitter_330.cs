@@ -560,6 +560,10 @@ namespace MineTra
                         }
                     }
                 }
+                else
+                {
+                    return CommunicationStatus.ErrorState;
+                }
 
             }
 

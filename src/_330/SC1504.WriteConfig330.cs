@@ -13,8 +13,8 @@ namespace MineTra._330
                /// <summary>
                /// Builds the command that writes a custom table. Up to 25 points fit in
                /// NewCommand1; more than that puts the rest in NewCommand2, and with 25 or fewer,
-               /// NewCommand2 ends up "" on the framed path. Rows that fail to convert are skipped
-               /// without any notice, and the method always returns true.
+               /// NewCommand2 ends up "" on the framed path. A row that fails to convert, such as an
+               /// empty cell or a value outside the int range, stops the build and returns false.
                /// </summary>
                public bool BuilNewWriteUserTabel(CustomTabel MyTabel, ref string NewCommand1, ref string NewCommand2, bool CompleteCommand)
                {
@@ -46,10 +46,8 @@ namespace MineTra._330
                    string Teller1 = "";
                    decimal Convfactor = 0;
 
-                   // The row is read by the counter N, not by item. Because N and Teller only
-                   // advance after every conversion has succeeded, a row that throws leaves N
-                   // unchanged, and the next pass reads that same row again. The final count can
-                   // therefore be lower than the number of rows.
+                   // The row is read by the counter N, not by item. N and Teller only advance
+                   // after every conversion has succeeded; a row that throws ends the build.
                    foreach (var item in MyTabel.MyCustomTabel.Rows)
                    {
                        try
@@ -117,7 +115,7 @@ namespace MineTra._330
 
                            // Truncates toward zero, so table outputs finer than one thousandth are
                            // dropped rather than rounded; a value outside the int range throws,
-                           // and the catch below skips the whole row.
+                           // and the catch below returns false.
                            int Convfactor1 = (int)Convfactor;
                            InputString2 = Convert.ToString(Convfactor1.ToString("X"));
                            FixedStingLength(ref InputString2, 8);
@@ -143,6 +141,8 @@ namespace MineTra._330
 
                        catch (Exception)
                        {
+                           Out = false;
+                           return Out;
                        }
                    }
 

@@ -83,6 +83,26 @@ namespace MineTra.Tests
         }
 
         [Fact]
+        public void G1TableWithARowThatDoesNotConvertIsNotWritten()
+        {
+            Play("330");
+            var transmitter = Read330();
+            byte sensor = transmitter.My330.SensorType;
+            var tabel = new DataTable();
+            tabel.Columns.Add("In", typeof(string));
+            tabel.Columns.Add("Out", typeof(string));
+            tabel.Rows.Add("100", "0");
+            tabel.Rows.Add("110", "3000000");
+            tabel.Rows.Add("120", "10");
+            transmitter.My330.SensorType = 203;
+            transmitter.My330.MainCustomTabel = new CustomTabel { MyCustomTabel = tabel, UnitNumber = 36 };
+            Assert.Equal(CommunicationStatus.ErrorState, transmitter.InitWriteToTransmitter());
+
+            transmitter.My330.SensorType = sensor;
+            Assert.Equal(CommunicationStatus.Done, transmitter.InitWriteToTransmitter());
+        }
+
+        [Fact]
         public void G2WrittenConfigurationAndTableAreReadBack()
         {
             Play("330G2");
