@@ -640,9 +640,9 @@ namespace MineTra._330 {
                             Tempr = Tempr / 1000;
                             Tempc = Tempc / 1000;
                             if (i == TempInt) {
-                                // In the second block, the MaxUpper for a non-temperature unit is
-                                // not multiplied by 1000, unlike the limits set in block 0.
-                                MyTabel.MaxUpper = Convert.ToInt32(Tempc);
+                                // As in block 0, the limit is rounded to a whole unit and kept in
+                                // thousandths.
+                                MyTabel.MaxUpper = Convert.ToInt32(Tempc) * 1000;
                             }
                             break;
                     }

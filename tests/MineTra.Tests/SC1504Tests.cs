@@ -276,6 +276,18 @@ namespace MineTra.Tests
         }
 
         [Fact]
+        public void TableInMillivoltsReadInTwoBlocksKeepsItsUpperLimitInThousandths()
+        {
+            var tabel = new CustomTabel();
+            int rows = 0;
+            string[] pairs = Enumerable.Range(0, 30).Select(i => (i * 1000).ToString("X8") + ":" + (i * 2000).ToString("X8")).ToArray();
+            Assert.True(SC1504.UpDateFromReadTabel_44(Answer(new[] { "00", "00", "00", "44", "00", "1E", "00" }.Concat(pairs.Take(25)).ToArray()), ref tabel, ref rows, 36));
+            Assert.True(SC1504.UpDateFromReadTabel_44(Answer(new[] { "00", "00", "00", "44", "00", "1E", "01" }.Concat(pairs.Skip(25)).ToArray()), ref tabel, ref rows, 36));
+            Assert.Equal(30, tabel.MyCustomTabel.Rows.Count);
+            Assert.Equal(58000, tabel.MaxUpper);
+        }
+
+        [Fact]
         public void TableTemperaturesTravelInMillikelvin()
         {
             var tabel = new CustomTabel();
