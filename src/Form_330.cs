@@ -997,9 +997,9 @@ namespace MineTra {
                     DeviceErrorCorrectionLowerString = TextBoxMeasuredLow.Text;
                     DeviceErrorCorrectionUpperString = TextBoxMeasuredHigh.Text;
                     TextBoxMeasuredLow.Text =
-                        Convert.ToString(decimal.Round(measuredValueLower, 3));
+                        Convert.ToString(decimal.Round(errorCorrectionMeasuringLower, 3));
                     TextBoxMeasuredHigh.Text =
-                        Convert.ToString(decimal.Round(measuredValueUpper, 3));
+                        Convert.ToString(decimal.Round(errorCorrectionMeasuringUpper, 3));
                     TextBoxReferenceHigh.Text = TextBoxRangeUpper.Text;
                     TextBoxReferenceLow.Text = TextBoxLowerRange.Text;
                     var MyQuantity = new PhysicalQuantity(new decimal(0), UpDateUnit(SensorType));

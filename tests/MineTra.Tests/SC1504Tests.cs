@@ -244,6 +244,37 @@ namespace MineTra.Tests
         }
 
         [Fact]
+        public void G1FormShowsTheErrorCorrectionOfAResistanceInOhm()
+        {
+            Play("330");
+            string unit = MineTra.Properties.Settings.Default.CurrentTemperatureUnit;
+            MineTra.Properties.Settings.Default.CurrentTemperatureUnit = "°C";
+            var transmitter = Read330();
+            transmitter.My330.MyCompleteSensor = new MineTra._330.Sensor(3);
+            transmitter.My330.SensorType = 3;
+            transmitter.My330.SpanLo = 0;
+            transmitter.My330.SpanHi = 200000;
+            transmitter.My330.SensorCorrectionSwitch = 1;
+            transmitter.My330.SensorCorrectionLoMeasuredValue = 1000;
+            transmitter.My330.SensorCorrectionHiMeasuredValue = 199000;
+            transmitter.My330.SensorCorrectionHiReferenceValue = 200000;
+            try
+            {
+                using (var form = new Form_330(transmitter))
+                {
+                    form.Show();
+                    var measuredHigh = Control<TextBox>(form, "TextBoxMeasuredHigh");
+                    Assert.Equal("1", Control<TextBox>(form, "TextBoxMeasuredLow").Text);
+                    Assert.Equal("199", measuredHigh.Text);
+                }
+            }
+            finally
+            {
+                MineTra.Properties.Settings.Default.CurrentTemperatureUnit = unit;
+            }
+        }
+
+        [Fact]
         public void MonitorParsesOneExtendedLogAnswer()
         {
             Play("330");
