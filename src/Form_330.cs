@@ -1450,9 +1450,9 @@ namespace MineTra {
         //====================================
 
         public void TextError_Validating(object sender, CancelEventArgs e) {
-            // Checks one of the four correction boxes. All values are converted to kelvin and
-            // rounded to three decimals. The tolerance is 10% of the span, capped at 5 K, as in
-            // UpdateErrorLimitLabel.
+            // Checks one of the four correction boxes. All values are converted to kelvin (a
+            // non-temperature sensor's values are taken as typed) and rounded to three decimals.
+            // The tolerance is 10% of the span, capped at 5 K, as in UpdateErrorLimitLabel.
             var UnitValue = new TemperatureUnit(Settings.Default.CurrentTemperatureUnit);
 
             // Measured value
@@ -1464,7 +1464,7 @@ namespace MineTra {
                 return;
             }
             else {
-                decimal A = new AbsoluteTemperature(TempValue, UnitValue)[ TemperatureUnit.K ];
+                decimal A = Temperature ? new AbsoluteTemperature(TempValue, UnitValue)[ TemperatureUnit.K ] : TempValue;
                 TempValue = decimal.Round(A, 3);
             }
             decimal MaxTempValue = new AbsoluteTemperature((decimal) (0.1*((double) (rangeUpper - rangeLower))), TemperatureUnit.K)[ TemperatureUnit.K ];
@@ -1479,7 +1479,7 @@ namespace MineTra {
                     SetError((Control)sender, My.Resources.Resources.MustBeNumeric);
                     return;
                 }
-                decimal hReferenceTemperatureValue = new AbsoluteTemperature(ReferenceValue, UnitValue)[ TemperatureUnit.K ];
+                decimal hReferenceTemperatureValue = Temperature ? new AbsoluteTemperature(ReferenceValue, UnitValue)[ TemperatureUnit.K ] : ReferenceValue;
                 hReferenceTemperatureValue = decimal.Round(hReferenceTemperatureValue, 3);
 
                 if (Math.Abs(TempValue) > (hReferenceTemperatureValue + MaxTempValue)) {
@@ -1501,7 +1501,7 @@ namespace MineTra {
                     SetError((Control)sender, My.Resources.Resources.MustBeNumeric);
                     return;
                 }
-                decimal hReferenceTemperatureValue = new AbsoluteTemperature(ReferenceValue, UnitValue)[ TemperatureUnit.K ];
+                decimal hReferenceTemperatureValue = Temperature ? new AbsoluteTemperature(ReferenceValue, UnitValue)[ TemperatureUnit.K ] : ReferenceValue;
                 hReferenceTemperatureValue = decimal.Round(hReferenceTemperatureValue, 3);
 
                 if (Math.Abs(TempValue) > (hReferenceTemperatureValue + MaxTempValue)) {
@@ -1573,8 +1573,9 @@ namespace MineTra {
         }
 
         /// <summary>
-        /// Stores the box value in kelvin, rounded to three decimals, in the field that belongs to
-        /// the sending box. Unparsable text leaves the field unchanged.
+        /// Stores the box value in kelvin (a non-temperature sensor's value as typed), rounded to
+        /// three decimals, in the field that belongs to the sending box. Unparsable text leaves the
+        /// field unchanged.
         /// </summary>
         public void TextError_Leave(object sender, EventArgs e) {
             var TemperatureUnit = new TemperatureUnit(Settings.Default.CurrentTemperatureUnit);
@@ -1582,7 +1583,7 @@ namespace MineTra {
             decimal TempValue = 0;
 
             if (decimal.TryParse(ObjectControl.Text, out TempValue)) {
-                decimal A = new AbsoluteTemperature(TempValue, TemperatureUnit)[ TemperatureUnit.K ];
+                decimal A = Temperature ? new AbsoluteTemperature(TempValue, TemperatureUnit)[ TemperatureUnit.K ] : TempValue;
                 decimal Result = decimal.Round(A, 3);
                 if (sender.Equals(TextBoxMeasuredHigh)) {
                     errorCorrectionMeasuringUpper = Result;

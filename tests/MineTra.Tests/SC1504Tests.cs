@@ -244,7 +244,7 @@ namespace MineTra.Tests
         }
 
         [Fact]
-        public void G1FormShowsTheErrorCorrectionOfAResistanceInOhm()
+        public void G1FormShowsAndKeepsTheErrorCorrectionOfAResistanceInOhm()
         {
             Play("330");
             string unit = MineTra.Properties.Settings.Default.CurrentTemperatureUnit;
@@ -266,6 +266,13 @@ namespace MineTra.Tests
                     var measuredHigh = Control<TextBox>(form, "TextBoxMeasuredHigh");
                     Assert.Equal("1", Control<TextBox>(form, "TextBoxMeasuredLow").Text);
                     Assert.Equal("199", measuredHigh.Text);
+                    measuredHigh.Text = "198";
+                    form.TextError_Leave(measuredHigh, EventArgs.Empty);
+                    var referenceHigh = Control<TextBox>(form, "TextBoxReferenceHigh");
+                    Assert.Equal("200", referenceHigh.Text);
+                    form.TextError_Validating(referenceHigh, new System.ComponentModel.CancelEventArgs());
+                    Assert.NotEqual(System.Drawing.Color.LightCoral, referenceHigh.BackColor);
+                    Assert.Equal(198000, ((Transmitter_330)form.Transmitter).My330.SensorCorrectionHiMeasuredValue);
                 }
             }
             finally
