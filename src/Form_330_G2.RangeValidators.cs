@@ -127,8 +127,8 @@ namespace MineTra
 				this.DeviceErrorCorrectionLowerString = TextBoxMeasuredLow.Text;
 				this.DeviceErrorCorrectionUpperString = TextBoxMeasuredHigh.Text;
 
-				this.TextBoxMeasuredLow.Text = Convert.ToString(Decimal.Round(this.measuredValueLower, 3));
-				this.TextBoxMeasuredHigh.Text = Convert.ToString(Decimal.Round(this.measuredValueUpper, 3));
+				this.TextBoxMeasuredLow.Text = Convert.ToString(Decimal.Round(this.errorCorrectionMeasuringLower, 3));
+				this.TextBoxMeasuredHigh.Text = Convert.ToString(Decimal.Round(this.errorCorrectionMeasuringUpper, 3));
 				// The reference points copy the range text, so they always match the range limits
 				// as displayed.
 				this.TextBoxReferenceHigh.Text = this.TextBoxRangeUpper.Text;

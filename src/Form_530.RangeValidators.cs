@@ -77,8 +77,8 @@ namespace MineTra
                 // values, so these two lines must stay between the writes above and below.
                 DeviceErrorCorrectionLowerString = TextBoxMeasuredLow.Text;
                 DeviceErrorCorrectionUpperString = TextBoxMeasuredHigh.Text;
-                TextBoxMeasuredLow.Text = System.Convert.ToString(decimal.Round(this.measuredValueLower, 3));
-                TextBoxMeasuredHigh.Text = System.Convert.ToString(decimal.Round(this.measuredValueUpper, 3));
+                TextBoxMeasuredLow.Text = System.Convert.ToString(decimal.Round(this.errorCorrectionMeasuringLower, 3));
+                TextBoxMeasuredHigh.Text = System.Convert.ToString(decimal.Round(this.errorCorrectionMeasuringUpper, 3));
 
                 TextBoxReferenceHigh.Text = TextBoxRangeUpper.Text;
                 TextBoxReferenceLow.Text = TextBoxLowerRange.Text;

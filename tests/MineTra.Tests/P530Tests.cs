@@ -216,6 +216,35 @@ namespace MineTra.Tests
         }
 
         [Fact]
+        public void A530FormShowsTheErrorCorrectionOfAResistanceInOhm()
+        {
+            Play("530");
+            string unit = MineTra.Properties.Settings.Default.CurrentTemperatureUnit;
+            MineTra.Properties.Settings.Default.CurrentTemperatureUnit = "°C";
+            var transmitter = Read530();
+            transmitter.My530.SensorType = 3;
+            transmitter.My530.MyCompleteSensor = new MineTra._330.Sensor(3);
+            transmitter.My530.SpanLoFloat = 0f;
+            transmitter.My530.SpanHiFloat = 200f;
+            transmitter.My530.SensorCorrectionSwitch = 1;
+            transmitter.My530.SensorCorrectionHiMeasuredFloat = 199f;
+            transmitter.My530.SensorCorrectionHiReferenceFloat = 200f;
+            try
+            {
+                using (var form = new Form_530(transmitter))
+                {
+                    form.Show();
+                    var measuredHigh = Control<TextBox>(form, "TextBoxMeasuredHigh");
+                    Assert.Equal("199", measuredHigh.Text);
+                }
+            }
+            finally
+            {
+                MineTra.Properties.Settings.Default.CurrentTemperatureUnit = unit;
+            }
+        }
+
+        [Fact]
         public void SystemCorrectionMeasurementOfA530ResistanceSensorStoresTheReading()
         {
             Play("530");
