@@ -32,8 +32,8 @@ namespace MineTra
 
         /// <summary>
         /// Validates the four error-correction boxes. The typed value is converted from the current
-        /// display unit to Kelvin and rounded to 3 decimals before it is compared, so all
-        /// comparisons are made in Kelvin.
+        /// display unit to Kelvin (a non-temperature sensor's value is taken as typed) and rounded
+        /// to 3 decimals before it is compared.
         /// </summary>
         public void TextError_Validating(object sender, CancelEventArgs e)
         {
@@ -46,7 +46,7 @@ namespace MineTra
                 SetError((Control)sender, My.Resources.Resources.MustBeNumeric);
                 return;
             }
-            MeasuredDecimalValue = new AbsoluteTemperature(MeasuredDecimalValue, Unit)[TemperatureUnit.K];
+            MeasuredDecimalValue = Temperature ? new AbsoluteTemperature(MeasuredDecimalValue, Unit)[TemperatureUnit.K] : MeasuredDecimalValue;
             MeasuredDecimalValue = decimal.Round(MeasuredDecimalValue, 3);
 
             // The tolerance is 10% of the span, capped at 5 below. For example, a span of 0 to 30
@@ -68,7 +68,7 @@ namespace MineTra
                     SetError((Control)sender, My.Resources.Resources.MustBeNumeric);
                     return;
                 }
-                ReferenceDecimalValue = new AbsoluteTemperature(ReferenceDecimalValue, Unit)[TemperatureUnit.K];
+                ReferenceDecimalValue = Temperature ? new AbsoluteTemperature(ReferenceDecimalValue, Unit)[TemperatureUnit.K] : ReferenceDecimalValue;
                 ReferenceDecimalValue = decimal.Round(ReferenceDecimalValue, 3);
 
                 // The measured value is compared as an absolute value, so a negative entry is
@@ -94,7 +94,7 @@ namespace MineTra
                     return;
                 }
 
-                ReferenceDecimalValue = new AbsoluteTemperature(ReferenceDecimalValue, Unit)[TemperatureUnit.K];
+                ReferenceDecimalValue = Temperature ? new AbsoluteTemperature(ReferenceDecimalValue, Unit)[TemperatureUnit.K] : ReferenceDecimalValue;
                 ReferenceDecimalValue = decimal.Round(ReferenceDecimalValue, 3);
 
                 if (Math.Abs(MeasuredDecimalValue) > ReferenceDecimalValue + Tolerance)
@@ -167,8 +167,9 @@ namespace MineTra
         }
 
         /// <summary>
-        /// On leave, a numeric entry is stored in Kelvin, rounded to 3 decimals. Non-numeric text
-        /// leaves the stored field unchanged, even if Validating has already flagged it.
+        /// On leave, a numeric entry is stored in Kelvin (a non-temperature sensor's value as
+        /// typed), rounded to 3 decimals. Non-numeric text leaves the stored field unchanged, even
+        /// if Validating has already flagged it.
         /// </summary>
         public void TextError_Leave(object sender, EventArgs e)
         {
@@ -177,7 +178,7 @@ namespace MineTra
             decimal DecimalValue = default;
             if (decimal.TryParse(TextboxWithData.Text, out DecimalValue))
             {
-                decimal ConvertedNumber = new AbsoluteTemperature(DecimalValue, Unit)[TemperatureUnit.K];
+                decimal ConvertedNumber = Temperature ? new AbsoluteTemperature(DecimalValue, Unit)[TemperatureUnit.K] : DecimalValue;
                 decimal ConvertedRoundedNumber = decimal.Round(ConvertedNumber, 3);
 
 

@@ -28,10 +28,10 @@ namespace MineTra
 
         #region TextError_Validating
         /// <summary>
-        /// Checks the four two-point correction fields. All values are converted to kelvin and
-        /// rounded to 3 decimals before comparing. The tolerance d is 10 % of the span rangeUpper -
-        /// rangeLower, capped at 5 K; e.g. a span of 30 gives d = 3, a span of 200 gives 20 capped
-        /// to 5.
+        /// Checks the four two-point correction fields. All values are converted to kelvin (a
+        /// non-temperature sensor's values are taken as typed) and rounded to 3 decimals before
+        /// comparing. The tolerance d is 10 % of the span rangeUpper - rangeLower, capped at 5 K;
+        /// e.g. a span of 30 gives d = 3, a span of 200 gives 20 capped to 5.
         /// </summary>
         public void TextError_Validating(object sender, CancelEventArgs e)
         {
@@ -47,7 +47,7 @@ namespace MineTra
                 }
                 else
                 {
-                    MeasuredDecimalValue = decimal.Round(new AbsoluteTemperature(MeasuredDecimalValue, temperatureUnit)[TemperatureUnit.K], 3);
+                    MeasuredDecimalValue = decimal.Round(this.Temperature ? new AbsoluteTemperature(MeasuredDecimalValue, temperatureUnit)[TemperatureUnit.K] : MeasuredDecimalValue, 3);
                     // The span is taken as a difference in kelvin, so no offset is applied; the
                     // double round trip may add a small binary rounding error.
                     decimal d = new AbsoluteTemperature((decimal)(0.1 * (double)(this.rangeUpper - this.rangeLower)), TemperatureUnit.K)[TemperatureUnit.K];
@@ -66,7 +66,7 @@ namespace MineTra
                             SetError((Control)sender, My.Resources.Resources.MustBeNumeric);
                             return;
                         }
-                        decimal d3 = new AbsoluteTemperature(ReferenceDecimalValue, temperatureUnit)[TemperatureUnit.K];
+                        decimal d3 = this.Temperature ? new AbsoluteTemperature(ReferenceDecimalValue, temperatureUnit)[TemperatureUnit.K] : ReferenceDecimalValue;
                         d3 = decimal.Round(d3, 3);
                         // Math.Abs compares magnitudes, so a negative entry is checked the same as
                         // its positive value.
@@ -92,7 +92,7 @@ namespace MineTra
                             SetError((Control)sender, My.Resources.Resources.MustBeNumeric);
                             return;
                         }
-                        decimal d4 = new AbsoluteTemperature(ReferenceDecimalValue, temperatureUnit)[TemperatureUnit.K];
+                        decimal d4 = this.Temperature ? new AbsoluteTemperature(ReferenceDecimalValue, temperatureUnit)[TemperatureUnit.K] : ReferenceDecimalValue;
                         d4 = decimal.Round(d4, 3);
                         if (Math.Abs(MeasuredDecimalValue) > d4 + d)
                         {
@@ -167,9 +167,9 @@ namespace MineTra
 
         #region TextError_Leave
         /// <summary>
-        /// Stores the entry in kelvin, rounded to 3 decimals, the same form the validation
-        /// compares; an unparsable entry leaves the stored value unchanged. The store happens
-        /// whether or not validation passed.
+        /// Stores the entry in kelvin (a non-temperature sensor's entry as typed), rounded to 3
+        /// decimals, the same form the validation compares; an unparsable entry leaves the stored
+        /// value unchanged. The store happens whether or not validation passed.
         /// </summary>
         public void TextError_Leave(object sender, EventArgs e)
         {
@@ -178,7 +178,7 @@ namespace MineTra
             decimal d = 0M;
             if (decimal.TryParse(textBox.Text, out d))
             {
-                decimal d2 = new AbsoluteTemperature(d, temperatureUnit)[TemperatureUnit.K];
+                decimal d2 = this.Temperature ? new AbsoluteTemperature(d, temperatureUnit)[TemperatureUnit.K] : d;
                 decimal d3 = decimal.Round(d2, 3);
                 if (sender.Equals(this.TextBoxMeasuredHigh))
                 {

@@ -216,7 +216,7 @@ namespace MineTra.Tests
         }
 
         [Fact]
-        public void A530FormShowsTheErrorCorrectionOfAResistanceInOhm()
+        public void A530FormShowsAndKeepsTheErrorCorrectionOfAResistanceInOhm()
         {
             Play("530");
             string unit = MineTra.Properties.Settings.Default.CurrentTemperatureUnit;
@@ -236,6 +236,13 @@ namespace MineTra.Tests
                     form.Show();
                     var measuredHigh = Control<TextBox>(form, "TextBoxMeasuredHigh");
                     Assert.Equal("199", measuredHigh.Text);
+                    measuredHigh.Text = "198";
+                    form.TextError_Leave(measuredHigh, EventArgs.Empty);
+                    var referenceHigh = Control<TextBox>(form, "TextBoxReferenceHigh");
+                    Assert.Equal("200", referenceHigh.Text);
+                    form.TextError_Validating(referenceHigh, new System.ComponentModel.CancelEventArgs());
+                    Assert.NotEqual(Color.LightCoral, referenceHigh.BackColor);
+                    Assert.Equal(198f, ((Transmitter_530)form.Transmitter).My530.SensorCorrectionHiMeasuredFloat);
                 }
             }
             finally
