@@ -282,6 +282,41 @@ namespace MineTra.Tests
         }
 
         [Fact]
+        public void G2FormShowsAndKeepsTheErrorCorrectionOfAResistanceInOhm()
+        {
+            Play("330G2");
+            string unit = MineTra.Properties.Settings.Default.CurrentTemperatureUnit;
+            MineTra.Properties.Settings.Default.CurrentTemperatureUnit = "°C";
+            var transmitter = Read330G2WithoutTable();
+            transmitter.My330_G2.SensorType = 3;
+            transmitter.My330_G2.MyCompleteSensor = new MineTra._330.Sensor(3);
+            transmitter.My330_G2.SpanLoFloat = 0f;
+            transmitter.My330_G2.SpanHiFloat = 200f;
+            transmitter.My330_G2.SensorCorrectionSwitch = 1;
+            transmitter.My330_G2.SensorCorrectionHiMeasuredFloat = 199f;
+            transmitter.My330_G2.SensorCorrectionHiReferenceFloat = 200f;
+            try
+            {
+                using (var form = new Form_330_G2(transmitter))
+                {
+                    form.Show();
+                    var measuredHigh = Control<TextBox>(form, "TextBoxMeasuredHigh");
+                    Assert.Equal("199", measuredHigh.Text);
+                    measuredHigh.Text = "198";
+                    form.TextError_Leave(measuredHigh, EventArgs.Empty);
+                    var referenceHigh = Control<TextBox>(form, "TextBoxReferenceHigh");
+                    form.TextError_Validating(referenceHigh, new System.ComponentModel.CancelEventArgs());
+                    Assert.NotEqual(System.Drawing.Color.LightCoral, referenceHigh.BackColor);
+                    Assert.Equal(198f, ((Transmitter_330_G2)form.Transmitter).My330_G2.SensorCorrectionHiMeasuredFloat);
+                }
+            }
+            finally
+            {
+                MineTra.Properties.Settings.Default.CurrentTemperatureUnit = unit;
+            }
+        }
+
+        [Fact]
         public void MonitorParsesOneExtendedLogAnswer()
         {
             Play("330");
