@@ -83,6 +83,26 @@ namespace MineTra.Tests
         }
 
         [Fact]
+        public void G1TableWithARowThatDoesNotConvertIsNotWritten()
+        {
+            Play("330");
+            var transmitter = Read330();
+            byte sensor = transmitter.My330.SensorType;
+            var tabel = new DataTable();
+            tabel.Columns.Add("In", typeof(string));
+            tabel.Columns.Add("Out", typeof(string));
+            tabel.Rows.Add("100", "0");
+            tabel.Rows.Add("110", "3000000");
+            tabel.Rows.Add("120", "10");
+            transmitter.My330.SensorType = 203;
+            transmitter.My330.MainCustomTabel = new CustomTabel { MyCustomTabel = tabel, UnitNumber = 36 };
+            Assert.Equal(CommunicationStatus.ErrorState, transmitter.InitWriteToTransmitter());
+
+            transmitter.My330.SensorType = sensor;
+            Assert.Equal(CommunicationStatus.Done, transmitter.InitWriteToTransmitter());
+        }
+
+        [Fact]
         public void G2WrittenConfigurationAndTableAreReadBack()
         {
             Play("330G2");
@@ -224,6 +244,79 @@ namespace MineTra.Tests
         }
 
         [Fact]
+        public void G1FormShowsAndKeepsTheErrorCorrectionOfAResistanceInOhm()
+        {
+            Play("330");
+            string unit = MineTra.Properties.Settings.Default.CurrentTemperatureUnit;
+            MineTra.Properties.Settings.Default.CurrentTemperatureUnit = "°C";
+            var transmitter = Read330();
+            transmitter.My330.MyCompleteSensor = new MineTra._330.Sensor(3);
+            transmitter.My330.SensorType = 3;
+            transmitter.My330.SpanLo = 0;
+            transmitter.My330.SpanHi = 200000;
+            transmitter.My330.SensorCorrectionSwitch = 1;
+            transmitter.My330.SensorCorrectionLoMeasuredValue = 1000;
+            transmitter.My330.SensorCorrectionHiMeasuredValue = 199000;
+            transmitter.My330.SensorCorrectionHiReferenceValue = 200000;
+            try
+            {
+                using (var form = new Form_330(transmitter))
+                {
+                    form.Show();
+                    var measuredHigh = Control<TextBox>(form, "TextBoxMeasuredHigh");
+                    Assert.Equal("1", Control<TextBox>(form, "TextBoxMeasuredLow").Text);
+                    Assert.Equal("199", measuredHigh.Text);
+                    measuredHigh.Text = "198";
+                    form.TextError_Leave(measuredHigh, EventArgs.Empty);
+                    var referenceHigh = Control<TextBox>(form, "TextBoxReferenceHigh");
+                    Assert.Equal("200", referenceHigh.Text);
+                    form.TextError_Validating(referenceHigh, new System.ComponentModel.CancelEventArgs());
+                    Assert.NotEqual(System.Drawing.Color.LightCoral, referenceHigh.BackColor);
+                    Assert.Equal(198000, ((Transmitter_330)form.Transmitter).My330.SensorCorrectionHiMeasuredValue);
+                }
+            }
+            finally
+            {
+                MineTra.Properties.Settings.Default.CurrentTemperatureUnit = unit;
+            }
+        }
+
+        [Fact]
+        public void G2FormShowsAndKeepsTheErrorCorrectionOfAResistanceInOhm()
+        {
+            Play("330G2");
+            string unit = MineTra.Properties.Settings.Default.CurrentTemperatureUnit;
+            MineTra.Properties.Settings.Default.CurrentTemperatureUnit = "°C";
+            var transmitter = Read330G2WithoutTable();
+            transmitter.My330_G2.SensorType = 3;
+            transmitter.My330_G2.MyCompleteSensor = new MineTra._330.Sensor(3);
+            transmitter.My330_G2.SpanLoFloat = 0f;
+            transmitter.My330_G2.SpanHiFloat = 200f;
+            transmitter.My330_G2.SensorCorrectionSwitch = 1;
+            transmitter.My330_G2.SensorCorrectionHiMeasuredFloat = 199f;
+            transmitter.My330_G2.SensorCorrectionHiReferenceFloat = 200f;
+            try
+            {
+                using (var form = new Form_330_G2(transmitter))
+                {
+                    form.Show();
+                    var measuredHigh = Control<TextBox>(form, "TextBoxMeasuredHigh");
+                    Assert.Equal("199", measuredHigh.Text);
+                    measuredHigh.Text = "198";
+                    form.TextError_Leave(measuredHigh, EventArgs.Empty);
+                    var referenceHigh = Control<TextBox>(form, "TextBoxReferenceHigh");
+                    form.TextError_Validating(referenceHigh, new System.ComponentModel.CancelEventArgs());
+                    Assert.NotEqual(System.Drawing.Color.LightCoral, referenceHigh.BackColor);
+                    Assert.Equal(198f, ((Transmitter_330_G2)form.Transmitter).My330_G2.SensorCorrectionHiMeasuredFloat);
+                }
+            }
+            finally
+            {
+                MineTra.Properties.Settings.Default.CurrentTemperatureUnit = unit;
+            }
+        }
+
+        [Fact]
         public void MonitorParsesOneExtendedLogAnswer()
         {
             Play("330");
@@ -253,6 +346,18 @@ namespace MineTra.Tests
             Assert.True(sc.CheckAnswer(Answer("00", "00", "47", "0A"), ref status, ref device));
             Assert.Equal("Sensor open", device);
             Assert.False(SC1504.UpDateFromReadGeneric_01(Answer("09", "00", "00", "01"), sc));
+        }
+
+        [Fact]
+        public void TableInMillivoltsReadInTwoBlocksKeepsItsUpperLimitInThousandths()
+        {
+            var tabel = new CustomTabel();
+            int rows = 0;
+            string[] pairs = Enumerable.Range(0, 30).Select(i => (i * 1000).ToString("X8") + ":" + (i * 2000).ToString("X8")).ToArray();
+            Assert.True(SC1504.UpDateFromReadTabel_44(Answer(new[] { "00", "00", "00", "44", "00", "1E", "00" }.Concat(pairs.Take(25)).ToArray()), ref tabel, ref rows, 36));
+            Assert.True(SC1504.UpDateFromReadTabel_44(Answer(new[] { "00", "00", "00", "44", "00", "1E", "01" }.Concat(pairs.Skip(25)).ToArray()), ref tabel, ref rows, 36));
+            Assert.Equal(30, tabel.MyCustomTabel.Rows.Count);
+            Assert.Equal(58000, tabel.MaxUpper);
         }
 
         [Fact]
