@@ -1362,16 +1362,20 @@ namespace MineTra
                             ModuleCalibration.AutoCalibrationStatusLine = "ERROR: SAVE IPM PARAMETERS";
                             break;
 
-                        // The stored text differs from the case label, so the box shows "ERROR:
-                        // SAVE OPM PARAMETERS" after the write-back. A later check against "ERROR:
-                        // SAVE OPM" will not match the box.
+                        // The stored text differs from the first case label, so the box shows
+                        // "ERROR: SAVE OPM PARAMETERS" after the write-back (its own label keeps it
+                        // when the write-back re-enters). A later check against "ERROR: SAVE OPM"
+                        // will not match the box.
                         case "ERROR: SAVE OPM":
+                        case "ERROR: SAVE OPM PARAMETERS":
                             ModuleCalibration.AutoCalibrationStatusLine = "ERROR: SAVE OPM PARAMETERS";
                             break;
 
-                        // The stored text differs from the case label. Code comparing
+                        // The stored text differs from the first case label and is listed as the
+                        // second, so the re-entrant call keeps it. Code comparing
                         // AutoCalibrationStatusLine must use the stored text.
                         case "ERROR: TRANSFER PARAMETERS":
+                        case "ERROR: TRANSFER PARAMETERS PARAMETERS":
                             ModuleCalibration.AutoCalibrationStatusLine = "ERROR: TRANSFER PARAMETERS PARAMETERS";
                             break;
 
@@ -1447,13 +1451,17 @@ namespace MineTra
                             ModuleCalibration.AutoCalibrationStatusLine = "ERROR: TIMEOUT";
                             break;
 
-                        // The stored text differs from the case label.
+                        // The stored text differs from the first case label and is listed as the
+                        // second, so the re-entrant call keeps it.
                         case "ERROR: NonRecverable Error":
+                        case "ERROR: : NonRecverable Error":
                             ModuleCalibration.AutoCalibrationStatusLine = "ERROR: : NonRecverable Error";
                             break;
 
-                        // The stored text differs from the case label.
+                        // The stored text differs from the first case label and is listed as the
+                        // second, so the re-entrant call keeps it.
                         case "ERROR: IPM Reset":
+                        case "ERROR:IPM Reset":
                             ModuleCalibration.AutoCalibrationStatusLine = "ERROR:IPM Reset";
                             break;
 

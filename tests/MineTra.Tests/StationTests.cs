@@ -188,6 +188,17 @@ namespace MineTra.Tests
 			Assert.Equal("1", OnUi(() => DialogCalibration.Default.TextBox_PC_0605.Text));
 		}
 
+		/// <summary>The IPM's fatal errors stay in the status box in their stored form.</summary>
+		[Fact]
+		public void StatusBoxKeepsTheIpmErrors()
+		{
+			foreach (var error in new[] { ("ERROR: IPM Reset", "ERROR:IPM Reset"), ("ERROR: NonRecverable Error", "ERROR: : NonRecverable Error") })
+			{
+				Do(() => { ModuleCalibration.AutoCalibrationStatusLineChanged = false; Station.TextBoxStatusCalibration.Text = error.Item1; });
+				Assert.Equal(error.Item2, OnUi(() => Station.TextBoxStatusCalibration.Text));
+			}
+		}
+
 		[Fact]
 		public void HartTestAcceptsTheProductsIdAndRefusesAnother()
 		{
