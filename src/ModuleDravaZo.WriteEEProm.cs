@@ -1000,7 +1000,7 @@ namespace MineTra
 			SetupInitParameterStringRet = ValueTemp;
 			ValueTemp = Conversion.Str(FactorySettings.ProductId).Trim();
 
-			if (Convert.ToBoolean(Strings.Len((double.Parse(ValueTemp) < 2))))
+			if (Strings.Len(ValueTemp) < 2)
 			{
 				ValueTemp = "0" + ValueTemp;
 			}
@@ -1008,7 +1008,7 @@ namespace MineTra
 			SetupInitParameterStringRet = SetupInitParameterStringRet + ValueTemp;
 			ValueTemp = Conversion.Str(FactorySettings.SoftWareVer).Trim();
 
-			if (Convert.ToBoolean(Strings.Len((double.Parse(ValueTemp) < 2))))
+			if (Strings.Len(ValueTemp) < 2)
 			{
 				ValueTemp = "0" + ValueTemp;
 			}
