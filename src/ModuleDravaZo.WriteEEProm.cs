@@ -214,6 +214,7 @@ namespace MineTra
 								if (MicroPAQSerialBuffer[InIndex] == 0x15)
 								{
 									Module1.CommandStatus = "ERROR";
+									return;
 								}
 							}
 							Module1.CommandStatus = "START";
