@@ -34,28 +34,31 @@ namespace MineTra
 			int num = 0;
 			bool flag = true;
 			decimal num1 = new decimal(0);
+			// Each channel keeps its own sample buffer and ring index.
+			decimal[] MeanValue = Ch == 2 ? ModuleFormParameter.MeanValueCh2 : ModuleFormParameter.MeanValueCh1;
+			ref int MeanIndex = ref (Ch == 2 ? ref ModuleFormParameter.MeanIndex_2 : ref ModuleFormParameter.MeanIndex_1);
 			NumberOfElements_1 = 0;
 			num = 0;
 			while (num <= 49)
 			{
 				// A slot equal to zero counts as empty. This loop stops at the first empty slot
 				// and stores the new value there, so the buffer fills from slot 0 upward.
-				if (ModuleFormParameter.MeanValueCh1[num] == new decimal(0))
+				if (MeanValue[num] == new decimal(0))
 				{
-					ModuleFormParameter.MeanValueCh1[num] = value;
-					ModuleFormParameter.MeanIndex_1 = num;
+					MeanValue[num] = value;
+					MeanIndex = num;
 					flag = false;
 					// Setting num to 50 ends the loop after the increment below. That means slots
 					// after the one just filled are neither counted nor summed.
 					num = 50;
-					FormParameter.Default.TextBoxCh1_mv.Text = "Wait";
+					(Ch == 2 ? FormParameter.Default.TextBoxCh2_mv : FormParameter.Default.TextBoxCh1_mv).Text = "Wait";
 				}
 				else
 				{
 					// This count reaches 50 only when no slot is empty. The averaging branch runs
 					// only in that case, so the division below divides by 50.
 					ModuleFormParameter.NumberOfElements_1++;
-					num1 = num1 + ModuleFormParameter.MeanValueCh1[num];
+					num1 = num1 + MeanValue[num];
 				}
 				// The mean is only computed once all 50 slots are filled. While any slot still
 				// holds zero, the box shows "Wait" instead of a mean.
@@ -63,21 +66,21 @@ namespace MineTra
 			}
 			if (flag)
 			{
-				// Once the buffer is full it becomes a ring. MeanIndex_1 is the next slot to
+				// Once the buffer is full it becomes a ring. MeanIndex is the next slot to
 				// overwrite, and it returns to 0 after passing 49.
-				if (ModuleFormParameter.MeanIndex_1 > 49)
+				if (MeanIndex > 49)
 				{
-					ModuleFormParameter.MeanIndex_1 = 0;
+					MeanIndex = 0;
 				}
-				ModuleFormParameter.MeanValueCh1[ModuleFormParameter.MeanIndex_1] = value;
-				ModuleFormParameter.MeanIndex_1++;
+				MeanValue[MeanIndex] = value;
+				MeanIndex++;
 				// The sum is rebuilt from scratch after the overwrite. The partial sum from the
 				// first loop predates the new value.
 				num1 = new decimal(0);
 				num = 0;
 				while (num <= 49)
 				{
-					num1 = num1 + ModuleFormParameter.MeanValueCh1[num];
+					num1 = num1 + MeanValue[num];
 					num++;
 				}
 				// An exception in the division or formatting only shows "Error" and is not
