@@ -384,19 +384,23 @@ namespace MineTra
 
             Version.Text = String.Format(Version.Text, new Microsoft.VisualBasic.ApplicationServices.WindowsFormsApplicationBase().Info.Version.Major, new Microsoft.VisualBasic.ApplicationServices.WindowsFormsApplicationBase().Info.Version.Minor);
 
-            MyStartCalibrationRegisterString = Microsoft.Win32.Registry.CurrentUser.Name + "\\Software\\Symeza\\520_CalibrationParameters";
+            // The instrument chosen last, as RadioButtonAgilent33410_CheckedChanged stores it.
+            MyStartCalibrationRegisterString = Microsoft.Win32.Registry.CurrentUser.Name + "\\Software\\Symeza\\\\CalibParameter";
 
-		    string MyString = (Microsoft.Win32.Registry.GetValue(MyStartCalibrationRegisterString, "34410A", "On") ?? "On").ToString();
-		    if (MyString == "On")
+		    string MyString = (Microsoft.Win32.Registry.GetValue(MyStartCalibrationRegisterString, "Instrument", "Agilent33410") ?? "Agilent33410").ToString();
+		    if (MyString == "Agilent33410")
 		    {
 		        RadioButtonAgilent33410.Checked = true;
 		    }
 		    else
 		    {
-                MyString = (Microsoft.Win32.Registry.GetValue(MyStartCalibrationRegisterString, "34405A", "On") ?? "On").ToString();
-                if (MyString == "On")
+                if (MyString == "Agilent33405")
                 {
                     RadioButtonAgilent33405.Checked = true;
+                }
+                else if (MyString == "Martel")
+                {
+                    RadioButtonMartel.Checked = true;
                 }
                 else
                 {

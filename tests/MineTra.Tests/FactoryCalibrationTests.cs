@@ -303,6 +303,27 @@ namespace MineTra.Tests
             }
         }
 
+        /// <summary>The instrument chosen on the start form is the one the next start shows.</summary>
+        [Fact]
+        public void StartFormShowsTheInstrumentChosenLast()
+        {
+            bool running = Module1.CalibrationProgramRunning;
+            StartCalibration201.Default.RadioButtonAgilent33405.Checked = true;
+            try
+            {
+                using (var next = new StartCalibration201())
+                {
+                    next.StartCalibration201_Load(null, EventArgs.Empty);
+                    Assert.True(next.RadioButtonAgilent33405.Checked);
+                }
+            }
+            finally
+            {
+                StartCalibration201.Default.RadioButtonAgilent33410.Checked = true;
+                Module1.CalibrationProgramRunning = running;
+            }
+        }
+
         /// <summary>Closes the message boxes FormAgilent shows when no meter answers.</summary>
         private static System.Windows.Forms.Timer AnswerMessageBoxes()
         {
