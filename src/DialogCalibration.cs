@@ -1049,9 +1049,13 @@ namespace MineTra
             else if ((string)TagString == "0605")
             {
                 // The PC box holds the HART number in decimal; MyHart turns it into its device
-                // text form for the device box, which OK_Button_Click parses back as hex.
-                MyHart.Value = uint.Parse(TextBox_PC_0605.Text);
-                TextBox_0605.Text = MyHart.StringValue;
+                // text form for the device box, which OK_Button_Click parses back as hex. A PC box
+                // without a number ("No value" after reloading) leaves the device box as it is.
+                if (uint.TryParse(TextBox_PC_0605.Text, out uint Hart))
+                {
+                    MyHart.Value = Hart;
+                    TextBox_0605.Text = MyHart.StringValue;
+                }
             }
             else if ((string)TagString == "ALL")
             {
@@ -1060,10 +1064,11 @@ namespace MineTra
                 TextBox_0004.Text = TextBox_PC_0004.Text;
                 TextBox_0005.Text = TextBox_PC_0005.Text;
                 // "<- All" copies the HART number only while the device value is unassigned (0 or
-                // low 24 bits 0xFFFFFF), so an assigned number is never overwritten.
-                if (Convert.ToInt64(ModuleFactory.PC_P0605.Value) == 0 || (Convert.ToInt64(ModuleFactory.PC_P0605.Value) & 0xFFFFFF) == 0xFFFFFF)
+                // low 24 bits 0xFFFFFF), so an assigned number is never overwritten, and only when
+                // the PC box holds a number.
+                if ((Convert.ToInt64(ModuleFactory.PC_P0605.Value) == 0 || (Convert.ToInt64(ModuleFactory.PC_P0605.Value) & 0xFFFFFF) == 0xFFFFFF) && uint.TryParse(TextBox_PC_0605.Text, out uint AllHart))
                 {
-                    MyHart.Value = uint.Parse(TextBox_PC_0605.Text);
+                    MyHart.Value = AllHart;
                     TextBox_0605.Text = MyHart.StringValue;
                 }
             }

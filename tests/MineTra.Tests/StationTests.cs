@@ -199,6 +199,22 @@ namespace MineTra.Tests
 			}
 		}
 
+		/// <summary>On a station that holds no HART number, reloading the PC values and then '<-' of the HART number leaves the device box.</summary>
+		[Fact]
+		public void HartCopyWithoutAPcNumberLeavesTheDeviceBox()
+		{
+			Registry.CurrentUser.CreateSubKey(@"Software\Symeza\520_CalibrationParameters").DeleteValue("PC_P0605", false);
+			Do(() =>
+			{
+				DialogCalibration dialog = DialogCalibration.Default;
+				dialog.RegString = Station.RegisterParameters;
+				dialog.TextBox_0605.Text = "00000A";
+				dialog.ButtonPCToDevice_Click(new Button { Tag = "PC" }, EventArgs.Empty);
+				dialog.ButtonPCToDevice_Click(dialog.Button9, EventArgs.Empty);
+			});
+			Assert.Equal("00000A", OnUi(() => DialogCalibration.Default.TextBox_0605.Text));
+		}
+
 		[Fact]
 		public void HartTestAcceptsTheProductsIdAndRefusesAnother()
 		{
