@@ -214,6 +214,7 @@ namespace MineTra
 								if (MicroPAQSerialBuffer[InIndex] == 0x15)
 								{
 									Module1.CommandStatus = "ERROR";
+									return;
 								}
 							}
 							Module1.CommandStatus = "START";
@@ -1000,7 +1001,7 @@ namespace MineTra
 			SetupInitParameterStringRet = ValueTemp;
 			ValueTemp = Conversion.Str(FactorySettings.ProductId).Trim();
 
-			if (Convert.ToBoolean(Strings.Len((double.Parse(ValueTemp) < 2))))
+			if (Strings.Len(ValueTemp) < 2)
 			{
 				ValueTemp = "0" + ValueTemp;
 			}
@@ -1008,7 +1009,7 @@ namespace MineTra
 			SetupInitParameterStringRet = SetupInitParameterStringRet + ValueTemp;
 			ValueTemp = Conversion.Str(FactorySettings.SoftWareVer).Trim();
 
-			if (Convert.ToBoolean(Strings.Len((double.Parse(ValueTemp) < 2))))
+			if (Strings.Len(ValueTemp) < 2)
 			{
 				ValueTemp = "0" + ValueTemp;
 			}
