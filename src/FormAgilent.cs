@@ -233,7 +233,7 @@ namespace MineTra
 
 public static FormAgilent Default {
 			get {
-				if (defaultInstance == null) {
+				if (defaultInstance == null || defaultInstance.IsDisposed) {
 					defaultInstance = new FormAgilent();
 					defaultInstance.FormClosed += defaultInstance_FormClosed;
 				}
@@ -349,6 +349,7 @@ public static FormAgilent Default {
 				Interaction.MsgBox(LabelDescrition.Text, MsgBoxStyle.OkOnly);
 				UsbInstrument = false;
 				Dispose(true);
+				return;
 			}
 
 
@@ -675,7 +676,8 @@ public static FormAgilent Default {
 		
 		public void FormAgilent_Disposed(System.Object sender, System.EventArgs e)
 		{
-			Dispose(true);
+			if (!IsDisposed)
+				Dispose(true);
 		}
 
 		public void FormAgilent_Load(System.Object sender, System.EventArgs e)

@@ -345,6 +345,34 @@ namespace MineTra.Tests
             Assert.Equal((martel.mACurrent * 10000).ToString("0"), martel.TextBoxMartelCurrentmicroA.Text);
             martel.Hide();
         }
+
+        /// <summary>
+        /// With the meter off, FormAgilent's self test says that no instrument was found and ends
+        /// there: no identity is shown, and the next use of the form gets a new one.
+        /// </summary>
+        [Fact]
+        public void AgilentWithoutAMeterEndsItsSelfTestAndLeavesANewForm()
+        {
+            string off = Path.Combine(Path.GetDirectoryName(DeviceFile), "dmm.off");
+            StartCalibration201.Default.RadioButtonAgilent33410.Checked = true;
+            FormAgilent agilent = FormAgilent.Default;
+            System.Windows.Forms.Timer answer = AnswerMessageBoxes();
+            try
+            {
+                File.WriteAllText(off, "");
+                Thread.Sleep(200);
+                agilent.LabelVendor.Text = "LabelVendor"; // as a new form shows it
+                agilent.SelfTest();
+            }
+            finally
+            {
+                answer.Stop();
+                File.Delete(off);
+            }
+            Assert.True(agilent.IsDisposed);
+            Assert.Equal("LabelVendor", agilent.LabelVendor.Text);
+            Assert.False(FormAgilent.Default.IsDisposed);
+        }
         #endregion
     }
 }
