@@ -209,7 +209,7 @@ namespace MineTra
 		{
 			get
 			{
-				if (defaultInstance is null)
+				if (defaultInstance is null || defaultInstance.IsDisposed)
 				{
 					defaultInstance = new FormFluke525A();
 					defaultInstance.FormClosed += defaultInstance_FormClosed;

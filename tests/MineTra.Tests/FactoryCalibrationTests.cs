@@ -373,6 +373,32 @@ namespace MineTra.Tests
             Assert.Equal("LabelVendor", agilent.LabelVendor.Text);
             Assert.False(FormAgilent.Default.IsDisposed);
         }
+
+        /// <summary>
+        /// A command to a port that is not there: the Fluke's form says so and goes, and the next
+        /// use of it gets a new form.
+        /// </summary>
+        [Fact]
+        public void FlukeSendingToAMissingPortLeavesANewFormForTheNextUse()
+        {
+            FormFluke525A fluke = FormFluke525A.Default;
+            fluke.Show();
+            string port = ModuleDravaZo.MyComPort;
+            ModuleDravaZo.MyComPort = "/dev/ttyMissing";
+            System.Windows.Forms.Timer answer = AnswerMessageBoxes();
+            try
+            {
+                fluke.ButtonDirectCommand_Click(null, EventArgs.Empty);
+            }
+            finally
+            {
+                answer.Stop();
+                ModuleDravaZo.MyComPort = port;
+            }
+            Assert.True(fluke.IsDisposed);
+            Assert.False(FormFluke525A.Default.IsDisposed);
+            FormFluke525A.Default.Close();
+        }
         #endregion
     }
 }
