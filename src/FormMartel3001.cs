@@ -527,23 +527,6 @@ namespace MineTra
         {
             if (!string.IsNullOrEmpty(this.Martel_3001ComPort.PortName))
             {
-                if (!this.Martel_3001ComPort.IsOpen)
-                {
-                    try
-                    {
-                        this.Martel_3001ComPort.Open();
-                        ProjectData.ClearProjectError();
-                    }
-                    catch (Exception exception1)
-                    {
-                        ProjectData.SetProjectError(exception1);
-                        // Closes the port after a failed open so a later call retries the open
-                        // from scratch.
-                        this.Martel_3001ComPort.Close();
-                        MessageBox.Show("Can't open ComPort");
-                        ProjectData.ClearProjectError();
-                    }
-                }
                 if (!ModuleCalibration.MartelOnLine)
                 {
                     try
@@ -558,6 +541,23 @@ namespace MineTra
                     catch (Exception exception2)
                     {
                         ProjectData.SetProjectError(exception2);
+                        ProjectData.ClearProjectError();
+                    }
+                }
+                if (!this.Martel_3001ComPort.IsOpen)
+                {
+                    try
+                    {
+                        this.Martel_3001ComPort.Open();
+                        ProjectData.ClearProjectError();
+                    }
+                    catch (Exception exception1)
+                    {
+                        ProjectData.SetProjectError(exception1);
+                        // Closes the port after a failed open so a later call retries the open
+                        // from scratch.
+                        this.Martel_3001ComPort.Close();
+                        MessageBox.Show("Can't open ComPort");
                         ProjectData.ClearProjectError();
                     }
                 }

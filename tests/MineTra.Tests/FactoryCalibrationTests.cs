@@ -399,6 +399,27 @@ namespace MineTra.Tests
             Assert.False(FormFluke525A.Default.IsDisposed);
             FormFluke525A.Default.Close();
         }
+
+        /// <summary>
+        /// The Martel set to another port in its port box before the first command: that command
+        /// opens the port chosen, with the Martel's framing (9600 8N2).
+        /// </summary>
+        [Fact]
+        public void MartelOpensThePortChosenWithItsFraming()
+        {
+            string chosen = Environment.GetEnvironmentVariable("MINETRA_SIM_PORT");
+            Registry.SetValue(Registry.CurrentUser.Name + @"\Software\Symeza\\CalibParameter", "ComPort", Environment.GetEnvironmentVariable("MINETRA_CALIBRATOR_PORT"));
+            FormMartel3001.Default.CloseMartelComPort();
+            FormMartel3001.Default = null;
+            FormMartel3001 martel = FormMartel3001.Default;
+            martel.Show();
+            martel.ComboBoxSerialPort.Text = chosen;
+            martel.ButtonRemote_Click(null, EventArgs.Empty);
+            Assert.True(martel.Martel_3001ComPort.IsOpen);
+            Assert.Equal(chosen, martel.Martel_3001ComPort.PortName);
+            Assert.Equal(System.IO.Ports.StopBits.Two, martel.Martel_3001ComPort.StopBits);
+            martel.Hide();
+        }
         #endregion
     }
 }
