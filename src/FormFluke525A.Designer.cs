@@ -21,6 +21,7 @@ namespace MineTra
 			{
 				if (components is object)
 					components.Dispose();
+				Fluke525APort.Dispose();
 			}
 			base.Dispose(disposing);
 		}

@@ -104,6 +104,7 @@ namespace MineTra
                 if (disposing && (this.components != null))
                 {
                     this.components.Dispose();
+                    this.Martel_3001ComPort.Dispose();
                 }
             }
             finally

@@ -402,23 +402,49 @@ namespace MineTra.Tests
 
         /// <summary>
         /// The Martel set to another port in its port box before the first command: that command
-        /// opens the port chosen, with the Martel's framing (9600 8N2).
+        /// opens the port chosen, with the Martel's framing (9600 8N2); closed, the form lets the
+        /// port go, and the next form opens it again.
         /// </summary>
         [Fact]
-        public void MartelOpensThePortChosenWithItsFraming()
+        public void MartelOpensThePortChosenWithItsFramingAndLetsItGoWhenClosed()
         {
             string chosen = Environment.GetEnvironmentVariable("MINETRA_SIM_PORT");
             Registry.SetValue(Registry.CurrentUser.Name + @"\Software\Symeza\\CalibParameter", "ComPort", Environment.GetEnvironmentVariable("MINETRA_CALIBRATOR_PORT"));
             FormMartel3001.Default.CloseMartelComPort();
             FormMartel3001.Default = null;
-            FormMartel3001 martel = FormMartel3001.Default;
-            martel.Show();
-            martel.ComboBoxSerialPort.Text = chosen;
-            martel.ButtonRemote_Click(null, EventArgs.Empty);
-            Assert.True(martel.Martel_3001ComPort.IsOpen);
-            Assert.Equal(chosen, martel.Martel_3001ComPort.PortName);
-            Assert.Equal(System.IO.Ports.StopBits.Two, martel.Martel_3001ComPort.StopBits);
-            martel.Hide();
+            for (int i = 0; i < 2; i++)
+            {
+                FormMartel3001 martel = FormMartel3001.Default;
+                martel.Show();
+                martel.ComboBoxSerialPort.Text = chosen;
+                martel.ButtonRemote_Click(null, EventArgs.Empty);
+                Assert.True(martel.Martel_3001ComPort.IsOpen);
+                Assert.Equal(chosen, martel.Martel_3001ComPort.PortName);
+                Assert.Equal(System.IO.Ports.StopBits.Two, martel.Martel_3001ComPort.StopBits);
+                martel.Close();
+                Assert.False(martel.Martel_3001ComPort.IsOpen);
+            }
+        }
+
+        /// <summary>
+        /// The Fluke 525A's form closed after a command lets its port go; the next form opens it again.
+        /// </summary>
+        [Fact]
+        public void FlukeLetsItsPortGoWhenClosed()
+        {
+            ModuleDravaZo.MyComPort = Environment.GetEnvironmentVariable("MINETRA_SIM_PORT");
+            FormFluke525A.Default.CloseFluke525APort();
+            FormFluke525A.Default = null;
+            for (int i = 0; i < 2; i++)
+            {
+                FormFluke525A fluke = FormFluke525A.Default;
+                fluke.Show();
+                fluke.TextBoxCommand.Text = "100";
+                fluke.ButtonSendToFluke525A_Click(null, EventArgs.Empty);
+                Assert.True(fluke.Fluke525APort.IsOpen);
+                fluke.Close();
+                Assert.False(fluke.Fluke525APort.IsOpen);
+            }
         }
         #endregion
     }
