@@ -250,7 +250,7 @@ namespace MineTra
 			RegisterCalibration = FormCalibration520.Default.RegisterParameters;
 
 			string RtdSimulatorPort = null;
-			RtdSimulatorPort = (string)Microsoft.Win32.Registry.GetValue(RegisterCalibration, "RtdSimulatorPort", "NoPort");
+			RtdSimulatorPort = (string)Microsoft.Win32.Registry.GetValue(RegisterCalibration, "RtdSimulatorPort", "NoPort") ?? "NoPort";
 			if (RtdSimulatorPort != "NoPort")
 			{
 				ModuleDravaZo.MyComPort = RtdSimulatorPort;
