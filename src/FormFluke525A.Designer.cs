@@ -21,6 +21,7 @@ namespace MineTra
 			{
 				if (components is object)
 					components.Dispose();
+				Fluke525APort.Dispose();
 			}
 			base.Dispose(disposing);
 		}
@@ -209,7 +210,7 @@ namespace MineTra
 		{
 			get
 			{
-				if (defaultInstance is null)
+				if (defaultInstance is null || defaultInstance.IsDisposed)
 				{
 					defaultInstance = new FormFluke525A();
 					defaultInstance.FormClosed += defaultInstance_FormClosed;
@@ -249,7 +250,7 @@ namespace MineTra
 			RegisterCalibration = FormCalibration520.Default.RegisterParameters;
 
 			string RtdSimulatorPort = null;
-			RtdSimulatorPort = (string)Microsoft.Win32.Registry.GetValue(RegisterCalibration, "RtdSimulatorPort", "NoPort");
+			RtdSimulatorPort = (string)Microsoft.Win32.Registry.GetValue(RegisterCalibration, "RtdSimulatorPort", "NoPort") ?? "NoPort";
 			if (RtdSimulatorPort != "NoPort")
 			{
 				ModuleDravaZo.MyComPort = RtdSimulatorPort;

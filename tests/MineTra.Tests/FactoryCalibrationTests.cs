@@ -366,6 +366,107 @@ namespace MineTra.Tests
             Assert.Equal((martel.mACurrent * 10000).ToString("0"), martel.TextBoxMartelCurrentmicroA.Text);
             martel.Hide();
         }
+
+        /// <summary>
+        /// With the meter off, FormAgilent's self test says that no instrument was found and ends
+        /// there: no identity is shown, and the next use of the form gets a new one.
+        /// </summary>
+        [Fact]
+        public void AgilentWithoutAMeterEndsItsSelfTestAndLeavesANewForm()
+        {
+            string off = Path.Combine(Path.GetDirectoryName(DeviceFile), "dmm.off");
+            StartCalibration201.Default.RadioButtonAgilent33410.Checked = true;
+            FormAgilent agilent = FormAgilent.Default;
+            System.Windows.Forms.Timer answer = AnswerMessageBoxes();
+            try
+            {
+                File.WriteAllText(off, "");
+                Thread.Sleep(200);
+                agilent.LabelVendor.Text = "LabelVendor"; // as a new form shows it
+                agilent.SelfTest();
+            }
+            finally
+            {
+                answer.Stop();
+                File.Delete(off);
+            }
+            Assert.True(agilent.IsDisposed);
+            Assert.Equal("LabelVendor", agilent.LabelVendor.Text);
+            Assert.False(FormAgilent.Default.IsDisposed);
+        }
+
+        /// <summary>
+        /// A command to a port that is not there: the Fluke's form says so and goes, and the next
+        /// use of it gets a new form.
+        /// </summary>
+        [Fact]
+        public void FlukeSendingToAMissingPortLeavesANewFormForTheNextUse()
+        {
+            FormFluke525A fluke = FormFluke525A.Default;
+            fluke.Show();
+            string port = ModuleDravaZo.MyComPort;
+            ModuleDravaZo.MyComPort = "/dev/ttyMissing";
+            System.Windows.Forms.Timer answer = AnswerMessageBoxes();
+            try
+            {
+                fluke.ButtonDirectCommand_Click(null, EventArgs.Empty);
+            }
+            finally
+            {
+                answer.Stop();
+                ModuleDravaZo.MyComPort = port;
+            }
+            Assert.True(fluke.IsDisposed);
+            Assert.False(FormFluke525A.Default.IsDisposed);
+            FormFluke525A.Default.Close();
+        }
+
+        /// <summary>
+        /// The Martel set to another port in its port box before the first command: that command
+        /// opens the port chosen, with the Martel's framing (9600 8N2); closed, the form lets the
+        /// port go, and the next form opens it again.
+        /// </summary>
+        [Fact]
+        public void MartelOpensThePortChosenWithItsFramingAndLetsItGoWhenClosed()
+        {
+            string chosen = Environment.GetEnvironmentVariable("MINETRA_SIM_PORT");
+            Registry.SetValue(Registry.CurrentUser.Name + @"\Software\Symeza\\CalibParameter", "ComPort", Environment.GetEnvironmentVariable("MINETRA_CALIBRATOR_PORT"));
+            FormMartel3001.Default.CloseMartelComPort();
+            FormMartel3001.Default = null;
+            for (int i = 0; i < 2; i++)
+            {
+                FormMartel3001 martel = FormMartel3001.Default;
+                martel.Show();
+                martel.ComboBoxSerialPort.Text = chosen;
+                martel.ButtonRemote_Click(null, EventArgs.Empty);
+                Assert.True(martel.Martel_3001ComPort.IsOpen);
+                Assert.Equal(chosen, martel.Martel_3001ComPort.PortName);
+                Assert.Equal(System.IO.Ports.StopBits.Two, martel.Martel_3001ComPort.StopBits);
+                martel.Close();
+                Assert.False(martel.Martel_3001ComPort.IsOpen);
+            }
+        }
+
+        /// <summary>
+        /// The Fluke 525A's form closed after a command lets its port go; the next form opens it again.
+        /// </summary>
+        [Fact]
+        public void FlukeLetsItsPortGoWhenClosed()
+        {
+            ModuleDravaZo.MyComPort = Environment.GetEnvironmentVariable("MINETRA_SIM_PORT");
+            FormFluke525A.Default.CloseFluke525APort();
+            FormFluke525A.Default = null;
+            for (int i = 0; i < 2; i++)
+            {
+                FormFluke525A fluke = FormFluke525A.Default;
+                fluke.Show();
+                fluke.TextBoxCommand.Text = "100";
+                fluke.ButtonSendToFluke525A_Click(null, EventArgs.Empty);
+                Assert.True(fluke.Fluke525APort.IsOpen);
+                fluke.Close();
+                Assert.False(fluke.Fluke525APort.IsOpen);
+            }
+        }
         #endregion
     }
 }
