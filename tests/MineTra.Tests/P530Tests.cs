@@ -219,36 +219,17 @@ namespace MineTra.Tests
         public void A530FormShowsAndKeepsTheErrorCorrectionOfAResistanceInOhm()
         {
             Play("530");
-            string unit = MineTra.Properties.Settings.Default.CurrentTemperatureUnit;
-            MineTra.Properties.Settings.Default.CurrentTemperatureUnit = "°C";
             var transmitter = Read530();
             transmitter.My530.SensorType = 3;
             transmitter.My530.MyCompleteSensor = new MineTra._330.Sensor(3);
             transmitter.My530.SpanLoFloat = 0f;
             transmitter.My530.SpanHiFloat = 200f;
             transmitter.My530.SensorCorrectionSwitch = 1;
+            transmitter.My530.SensorCorrectionLoMeasuredFloat = 1f;
             transmitter.My530.SensorCorrectionHiMeasuredFloat = 199f;
             transmitter.My530.SensorCorrectionHiReferenceFloat = 200f;
-            try
-            {
-                using (var form = new Form_530(transmitter))
-                {
-                    form.Show();
-                    var measuredHigh = Control<TextBox>(form, "TextBoxMeasuredHigh");
-                    Assert.Equal("199", measuredHigh.Text);
-                    measuredHigh.Text = "198";
-                    form.TextError_Leave(measuredHigh, EventArgs.Empty);
-                    var referenceHigh = Control<TextBox>(form, "TextBoxReferenceHigh");
-                    Assert.Equal("200", referenceHigh.Text);
-                    form.TextError_Validating(referenceHigh, new System.ComponentModel.CancelEventArgs());
-                    Assert.NotEqual(Color.LightCoral, referenceHigh.BackColor);
-                    Assert.Equal(198f, ((Transmitter_530)form.Transmitter).My530.SensorCorrectionHiMeasuredFloat);
-                }
-            }
-            finally
-            {
-                MineTra.Properties.Settings.Default.CurrentTemperatureUnit = unit;
-            }
+            var edited = (Transmitter_530)EditTheErrorCorrectionOfAResistance(() => new Form_530(transmitter), form => form.TextError_Leave, form => form.TextError_Validating);
+            Assert.Equal(198f, edited.My530.SensorCorrectionHiMeasuredFloat);
         }
 
         [Fact]

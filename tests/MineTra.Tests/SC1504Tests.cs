@@ -247,8 +247,6 @@ namespace MineTra.Tests
         public void G1FormShowsAndKeepsTheErrorCorrectionOfAResistanceInOhm()
         {
             Play("330");
-            string unit = MineTra.Properties.Settings.Default.CurrentTemperatureUnit;
-            MineTra.Properties.Settings.Default.CurrentTemperatureUnit = "°C";
             var transmitter = Read330();
             transmitter.My330.MyCompleteSensor = new MineTra._330.Sensor(3);
             transmitter.My330.SensorType = 3;
@@ -258,62 +256,25 @@ namespace MineTra.Tests
             transmitter.My330.SensorCorrectionLoMeasuredValue = 1000;
             transmitter.My330.SensorCorrectionHiMeasuredValue = 199000;
             transmitter.My330.SensorCorrectionHiReferenceValue = 200000;
-            try
-            {
-                using (var form = new Form_330(transmitter))
-                {
-                    form.Show();
-                    var measuredHigh = Control<TextBox>(form, "TextBoxMeasuredHigh");
-                    Assert.Equal("1", Control<TextBox>(form, "TextBoxMeasuredLow").Text);
-                    Assert.Equal("199", measuredHigh.Text);
-                    measuredHigh.Text = "198";
-                    form.TextError_Leave(measuredHigh, EventArgs.Empty);
-                    var referenceHigh = Control<TextBox>(form, "TextBoxReferenceHigh");
-                    Assert.Equal("200", referenceHigh.Text);
-                    form.TextError_Validating(referenceHigh, new System.ComponentModel.CancelEventArgs());
-                    Assert.NotEqual(System.Drawing.Color.LightCoral, referenceHigh.BackColor);
-                    Assert.Equal(198000, ((Transmitter_330)form.Transmitter).My330.SensorCorrectionHiMeasuredValue);
-                }
-            }
-            finally
-            {
-                MineTra.Properties.Settings.Default.CurrentTemperatureUnit = unit;
-            }
+            var edited = (Transmitter_330)EditTheErrorCorrectionOfAResistance(() => new Form_330(transmitter), form => form.TextError_Leave, form => form.TextError_Validating);
+            Assert.Equal(198000, edited.My330.SensorCorrectionHiMeasuredValue);
         }
 
         [Fact]
         public void G2FormShowsAndKeepsTheErrorCorrectionOfAResistanceInOhm()
         {
             Play("330G2");
-            string unit = MineTra.Properties.Settings.Default.CurrentTemperatureUnit;
-            MineTra.Properties.Settings.Default.CurrentTemperatureUnit = "°C";
             var transmitter = Read330G2WithoutTable();
             transmitter.My330_G2.SensorType = 3;
             transmitter.My330_G2.MyCompleteSensor = new MineTra._330.Sensor(3);
             transmitter.My330_G2.SpanLoFloat = 0f;
             transmitter.My330_G2.SpanHiFloat = 200f;
             transmitter.My330_G2.SensorCorrectionSwitch = 1;
+            transmitter.My330_G2.SensorCorrectionLoMeasuredFloat = 1f;
             transmitter.My330_G2.SensorCorrectionHiMeasuredFloat = 199f;
             transmitter.My330_G2.SensorCorrectionHiReferenceFloat = 200f;
-            try
-            {
-                using (var form = new Form_330_G2(transmitter))
-                {
-                    form.Show();
-                    var measuredHigh = Control<TextBox>(form, "TextBoxMeasuredHigh");
-                    Assert.Equal("199", measuredHigh.Text);
-                    measuredHigh.Text = "198";
-                    form.TextError_Leave(measuredHigh, EventArgs.Empty);
-                    var referenceHigh = Control<TextBox>(form, "TextBoxReferenceHigh");
-                    form.TextError_Validating(referenceHigh, new System.ComponentModel.CancelEventArgs());
-                    Assert.NotEqual(System.Drawing.Color.LightCoral, referenceHigh.BackColor);
-                    Assert.Equal(198f, ((Transmitter_330_G2)form.Transmitter).My330_G2.SensorCorrectionHiMeasuredFloat);
-                }
-            }
-            finally
-            {
-                MineTra.Properties.Settings.Default.CurrentTemperatureUnit = unit;
-            }
+            var edited = (Transmitter_330_G2)EditTheErrorCorrectionOfAResistance(() => new Form_330_G2(transmitter), form => form.TextError_Leave, form => form.TextError_Validating);
+            Assert.Equal(198f, edited.My330_G2.SensorCorrectionHiMeasuredFloat);
         }
 
         [Fact]
