@@ -449,6 +449,7 @@ namespace MineTra
         /// </summary>
         public void ComboBoxSerialPort_SelectedIndexChanged(object sender, EventArgs e)
         {
+            this.CloseMartelComPort();
             if (ModuleCalibration.MartelOnLine)
             {
                 string subKey = Registry.CurrentUser.Name + @"\Software\Symeza\" + @"\CalibParameter";

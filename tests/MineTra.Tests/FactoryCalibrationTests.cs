@@ -448,6 +448,42 @@ namespace MineTra.Tests
         }
 
         /// <summary>
+        /// Another port chosen in the Martel's port box while its port is open, on line or not:
+        /// the next command goes out on the port chosen.
+        /// </summary>
+        [Fact]
+        public void MartelMovesToAnotherPortChosenWhileItsPortIsOpen()
+        {
+            string first = Environment.GetEnvironmentVariable("MINETRA_CALIBRATOR_PORT");
+            string chosen = Environment.GetEnvironmentVariable("MINETRA_SIM_PORT");
+            bool onLine = ModuleCalibration.MartelOnLine;
+            Registry.SetValue(Registry.CurrentUser.Name + @"\Software\Symeza\\CalibParameter", "ComPort", first);
+            FormMartel3001.Default.CloseMartelComPort();
+            FormMartel3001.Default = null;
+            try
+            {
+                foreach (bool online in new[] { false, true })
+                {
+                    ModuleCalibration.MartelOnLine = online;
+                    FormMartel3001 martel = FormMartel3001.Default;
+                    martel.Show();
+                    martel.ButtonRemote_Click(null, EventArgs.Empty);
+                    Assert.Equal(first, martel.Martel_3001ComPort.PortName);
+                    martel.ComboBoxSerialPort.Text = chosen;
+                    martel.ComboBoxSerialPort_SelectedIndexChanged(martel.ComboBoxSerialPort, EventArgs.Empty);
+                    martel.ButtonRemote_Click(null, EventArgs.Empty);
+                    Assert.True(martel.Martel_3001ComPort.IsOpen);
+                    Assert.Equal(chosen, martel.Martel_3001ComPort.PortName);
+                    martel.Close();
+                }
+            }
+            finally
+            {
+                ModuleCalibration.MartelOnLine = onLine;
+            }
+        }
+
+        /// <summary>
         /// The Fluke 525A's form closed after a command lets its port go; the next form opens it again.
         /// </summary>
         [Fact]
